@@ -1,0 +1,7 @@
+namespace MIVAVEL.Bean
+{
+    public class TThaiHD
+    {
+        public int TThai { get; set; }
+    }
+}
