@@ -5,7 +5,7 @@ using System.Data;
 
 namespace MIVAVEL.Dal
 {
-    public class Ctiet_DAL
+    public partial class Ctiet_DAL
     {
         public DataTable loadCTGS(string tk, string madt, DateTime tuNgay, DateTime denNgay, SqlConnection conn)
         {

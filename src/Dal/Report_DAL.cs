@@ -7,7 +7,7 @@ namespace MIVAVEL.Dal
     using System.Data.SqlClient;
     using MIVAVEL.Reports;
 
-    internal  class Report_DAL
+    internal  partial class Report_DAL
     {
         /// <summary>
         /// Fills rptDonViChuQuan from the tax list entry whose ID is taxCha.

@@ -21,23 +21,11 @@ namespace MIVAVEL.Dal
     /// number and identifier back to lstHoadon, CTGHISO and VAT331. The decimal fields below are
     /// running totals used by CapnhapHoaDon_VNIS.
     /// </summary>
-    class eHoadon_DAL
+    partial class eHoadon_DAL
     {
         #region  -  VNIS  -
 
-        decimal sumtien;
-        decimal TongtienCkhau;
-        decimal TongThue;
-        decimal TongPtThue;
-        decimal ThanhTien;
-        decimal ThanhTienThue;
-        decimal TongThanhTien;
 
-        BangCTGS bangCT;
-        lstHoaDon_Bean chitiet_HD;
-        HoaDonDT hoadondt;
-        VatTu_BLL vattu_bll;
-        VAT_BLL vat_bll;
 
 
         /// <summary>

@@ -7,7 +7,7 @@ using MIVAVEL.Bean;
 using System.Web;
 namespace MIVAVEL.Dal
 {
-    class eHoadon_DAL
+    partial class eHoadon_DAL
     {
         public string DieuchinhInvoice_VNIS(int TaxRateID, string tbl_Mau, BangCTGS bangCT, lstHoaDon_Bean chitiet_HD, SqlConnection conn)
         {
@@ -429,8 +429,6 @@ namespace MIVAVEL.Dal
 
 
 
-        BangCTGS bangCT;
-        lstHoaDon_Bean chitiet_HD;
     }
     
 }

@@ -15,19 +15,8 @@ namespace MIVAVEL.Dal
     /// Builds e-invoice requests from invoice and line-item data, sends them to the provider APIs,
     /// and writes the returned number or status back to lstHoadon and related tables.
     /// </summary>
-    class eHoadon_DAL
+    partial class eHoadon_DAL
     {
-        decimal sumtien = 0;
-        decimal TongtienCkhau = 0;
-        decimal TongThue = 0;
-        decimal TongPtThue = 0;
-        decimal ThanhTien = 0;
-        decimal ThanhTienThue = 0;
-        decimal TongThanhTien = 0;
-        BangCTGS bangCT;
-        lstHoaDon_Bean chitiet_HD;
-        HoaDonDT hoadondt;
-        VatTu_BLL vattu_bll;
         /// <summary>
         /// Logs in, posts one invoice with its line items, and on a non-empty reply stores the
         /// returned invoice number and id. Status is set to 1 only when the reply contains "ok".

@@ -24,13 +24,9 @@ namespace MIVAVEL.View
     public partial class frmUpdate : DevExpress.XtraEditors.XtraForm
     {
         // focused row
-        public static int focusRow = 0;
 
 
         // set last ngay, thang, nam edit
-        public static int ngay = 0;
-        public static int thang = 0;
-        public static int nam = 0;
         public void loadCTGS_HieuLuc()
         {
             if (!this.isLoad)

@@ -9,7 +9,6 @@ namespace MIVAVEL.View
 {
     public partial class frmUpdate : DevExpress.XtraEditors.XtraForm
     {
-        public static bool mLock;
 
         public void deleteCurrentItem()
         {

@@ -23,7 +23,6 @@ namespace MIVAVEL.View
 {
     public partial class frmUpdate : DevExpress.XtraEditors.XtraForm
     {
-        public static bool mLock;
         public static int nam;
         int locDataIndex;
         int locDataCount;

@@ -2,7 +2,7 @@ namespace MIVAVEL.utilities
 {
     using System;
 
-    internal class ModHTKK
+    internal partial class ModHTKK
     {
         public static string HTKKVer = "4.5.5";
         /// <summary>

@@ -11,14 +11,13 @@ using System.IO;
 
 namespace MIVAVEL.utilities
 {
-    class ModHTKK
+    partial class ModHTKK
     {
         /// <summary>
         /// Supplies the double-quote character for every attribute in the generated XML, so it must
         /// be set to a quote before Ghi_01A_TNDN_xml runs, or all attribute values come out
         /// unquoted.
         /// </summary>
-        public static string Nhaykep;
 
         //----------------------------- KY_BANG_KE TO KHAI THUE THU NHAP DOANH NGHIEP
         public  void Ghi_01A_TNDN_xml(int Ky, Worksheet xlSheet, string FileHTKK, string HTKKdir, int cot, int hang, SqlConnection conn)

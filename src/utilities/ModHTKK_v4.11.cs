@@ -1,7 +1,7 @@
 namespace MIVAVEL.utilities
 {
     #region "Class ModHTKK_v4"
-    public class ModHTKK_v4
+    public partial class ModHTKK_v4
     {
         
         

@@ -7,7 +7,7 @@ namespace MIVAVEL.utilities {
     /// shared with other sections is hang_chay. This method reads it at the start and writes it
     /// back at the end, so sections must run one after another in worksheet order.
     /// </summary>
-    public class ModHTKK_v4 {
+    public partial class ModHTKK_v4 {
         /// <summary>
         /// Reads 25 consecutive worksheet rows starting at hang_chay and returns 75 Cell entries,
         /// three per row, one per line. Column cot holds the note reference, cot + 1 the year-end

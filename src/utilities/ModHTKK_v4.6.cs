@@ -7,8 +7,6 @@ namespace MIVAVEL.utilities
         /// Nhaykep delimits every attribute value and must be set before MO_Cells200_v4 runs. If it
         /// is null, string concatenation treats it as empty, so every attribute comes out unquoted.
         /// </summary>
-        public static string Nhaykep;
-        public static string HTKKVer;
         /// <summary>
         /// Returns only the opening fragment, starting with the XML declaration, so it must be
         /// written first in the export.

@@ -11,7 +11,6 @@ namespace MIVAVEL.utilities
 {
     public partial class ModHTKK_v4
     {
-        public static int hang_chay;
 
         /// <summary>
         /// Writes the balance sheet for one period as an XML file under HTKKdir\DataFiles\&lt;tax
