@@ -9,8 +9,8 @@ namespace MIVAVEL.Reports
     /// The rest of the typed DataSet that dsReport.Designer.cs declares: one table class per
     /// field, the properties, InitClass and SchemaChanged. Most tables are filled through
     /// SqlDataAdapter.Fill, which adds the columns of the query itself, so they declare no
-    /// columns; a table declares only the columns that the code writes into rows it builds itself
-    /// or reads from rows that no query fills.
+    /// columns; a table declares only the columns that the code writes into rows it builds itself,
+    /// reads from rows that no query fills, or (rptSSKHO) counts on whichever query fills it.
     /// </summary>
     public partial class dsReport
     {
