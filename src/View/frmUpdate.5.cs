@@ -3,6 +3,7 @@ namespace MIVAVEL.View
     using MIVAVEL.Bean;
     using MIVAVEL.Dal;
     using MIVAVEL.utilities;
+    using CommonFunctions = MIVAVEL.utilities.CommonFunctions;
     using DevExpress.Data;
     using DevExpress.Utils;
     using DevExpress.Utils.Menu;

@@ -290,7 +290,7 @@ namespace MIVAVEL.utilities
       {
         // Failures are only logged and not rethrown. The caller gets no exception, and the file
         // may be missing, since it was deleted before the rewrite.
-        MIVAVEL.Bean.Config.Errlog("Ket xuat HTKK - GHI_021_GTGT: ", exx.Message);
+        MIVAVEL.utilities.Config.Errlog("Ket xuat HTKK - GHI_021_GTGT: ", exx.Message);
       }
     }
   }
