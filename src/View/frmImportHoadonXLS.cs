@@ -299,15 +299,15 @@ namespace MIVAVEL.View
                                         // finishes, so it shows the complete row set.
                                         gcImport.DataSource = ds.Import;
                                         //Release the excel objects
-                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkSheet);
+                                        if (System.Runtime.InteropServices.Marshal.IsComObject(xlWorkSheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkSheet);
                                         xlWorkBook.Close(misValue, misValue, misValue);
-                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkBook);
+                                        if (System.Runtime.InteropServices.Marshal.IsComObject(xlWorkBook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkBook);
                                         xlApp.Quit();
 
                                         // Unlike the other branches, this one leaves the fields
                                         // holding released objects. The reset after the outer if
                                         // clears them.
-                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
+                                        if (System.Runtime.InteropServices.Marshal.IsComObject(xlApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
                                     }
                                     else
                                     {
@@ -315,12 +315,12 @@ namespace MIVAVEL.View
                                         fm.ShowDialog();
                                         gcImport.DataSource = ds.Import;
                                         //Release the excel objects
-                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkSheet);
+                                        if (System.Runtime.InteropServices.Marshal.IsComObject(xlWorkSheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkSheet);
                                         xlWorkBook.Close(misValue, misValue, misValue);
-                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkBook);
+                                        if (System.Runtime.InteropServices.Marshal.IsComObject(xlWorkBook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkBook);
                                         xlApp.Quit();
 
-                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
+                                        if (System.Runtime.InteropServices.Marshal.IsComObject(xlApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
                                         xlWorkSheet = null;
                                         xlWorkBook = null;
                                         xlApp = null;
@@ -334,12 +334,12 @@ namespace MIVAVEL.View
                                         fm.ShowDialog();
                                         gcCTGHISO.DataSource = dsKT.rptCTGHISO;
                                         //Release the excel objects
-                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkSheet);
+                                        if (System.Runtime.InteropServices.Marshal.IsComObject(xlWorkSheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkSheet);
                                         xlWorkBook.Close(misValue, misValue, misValue);
-                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkBook);
+                                        if (System.Runtime.InteropServices.Marshal.IsComObject(xlWorkBook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkBook);
                                         xlApp.Quit();
 
-                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
+                                        if (System.Runtime.InteropServices.Marshal.IsComObject(xlApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
                                         xlWorkSheet = null;
                                         xlWorkBook = null;
                                         xlApp = null;
@@ -350,12 +350,12 @@ namespace MIVAVEL.View
                                         fm.ShowDialog();
                                         gcImport.DataSource = ds.Import;
                                         //Release the excel objects
-                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkSheet);
+                                        if (System.Runtime.InteropServices.Marshal.IsComObject(xlWorkSheet)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkSheet);
                                         xlWorkBook.Close(misValue, misValue, misValue);
-                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkBook);
+                                        if (System.Runtime.InteropServices.Marshal.IsComObject(xlWorkBook)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlWorkBook);
                                         xlApp.Quit();
 
-                                        System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
+                                        if (System.Runtime.InteropServices.Marshal.IsComObject(xlApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
                                         xlWorkSheet = null;
                                         xlWorkBook = null;
                                         xlApp = null;
