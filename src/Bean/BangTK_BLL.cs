@@ -1,0 +1,71 @@
+using System.Data;
+using System.Data.SqlClient;
+using MIVAVEL.Dal;
+
+namespace MIVAVEL.Bean
+{
+    /// <summary>
+    /// Chart of accounts (BangTK) for the forms; every call goes to BangTK_DAL.
+    /// </summary>
+    public class BangTK_BLL
+    {
+        private BangTK_DAL dal = new BangTK_DAL();
+
+        public bool CheckLT(string so_tk, SqlConnection conn)
+        {
+            return dal.CheckLT(so_tk, conn);
+        }
+        public DataTable GetRegisteredAcc(SqlConnection conn)
+        {
+            return dal.GetRegisteredAcc(conn);
+        }
+        public int GetidCha(string SO_TK, SqlConnection conn)
+        {
+            return dal.GetidCha(SO_TK, conn);
+        }
+        public bool checkSoTk(string sotk, SqlConnection conn)
+        {
+            return dal.checkSoTk(sotk, conn);
+        }
+        public bool existedSOTK(string sotk, SqlConnection conn)
+        {
+            return dal.existedSOTK(sotk, conn);
+        }
+        public bool isCCDC(string TK_CO, string TK_NO, SqlConnection conn)
+        {
+            return dal.isCCDC(TK_CO, TK_NO, conn);
+        }
+        public bool isLuongtinhGoc(string so_tk, SqlConnection conn)
+        {
+            return dal.isLuongtinhGoc(so_tk, conn);
+        }
+        public bool isTSCD(string TK_CO, string TK_NO, SqlConnection conn)
+        {
+            return dal.isTSCD(TK_CO, TK_NO, conn);
+        }
+        public bool isVatTu(string TK, SqlConnection conn)
+        {
+            return dal.isVatTu(TK, conn);
+        }
+        public bool kiemtraTKcon(string sotk, SqlConnection conn)
+        {
+            return dal.kiemtraTKcon(sotk, conn);
+        }
+        public string laymaubySotk(string sotk, SqlConnection conn)
+        {
+            return dal.laymaubysotk(sotk, conn);
+        }
+        public DataTable loadTK2cbb(int Kieu, string DKloc, SqlConnection conn)
+        {
+            return dal.loadTK2cbb(Kieu, DKloc, conn);
+        }
+        public int tinhtong(string sotk, int idCha, SqlConnection conn)
+        {
+            return dal.tinhtong(sotk, idCha, conn);
+        }
+        public int updateSodu(string sotk, decimal duno, decimal duco, bool isLuongtinh, SqlConnection conn)
+        {
+            return dal.updateSodu(sotk, duno, duco, isLuongtinh, conn);
+        }
+    }
+}

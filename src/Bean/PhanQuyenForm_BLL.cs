@@ -1,0 +1,16 @@
+using System.Data;
+using System.Data.SqlClient;
+using MIVAVEL.Dal;
+
+namespace MIVAVEL.Bean
+{
+    public class PhanQuyenForm_BLL
+    {
+        private PhanQuyenForm_DAL dal = new PhanQuyenForm_DAL();
+
+        public DataTable getURquyenALL(string Uname, SqlConnection conn)
+        {
+            return dal.getURquyenALL(Uname, conn);
+        }
+    }
+}
