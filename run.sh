@@ -1,11 +1,24 @@
 #!/bin/bash
 # ./run.sh test   builds everything and runs the tests (under Xvfb when there is no display)
-# ./run.sh start  builds the program and starts it (under Xvfb when there is no display)
+# ./run.sh start  builds the program and starts it (under Xvfb when there is no display), with the
+#                 SQL Server stand-in on a free port (MIVAVEL_SQL_PORT fixes one) and its databases in
+#                 MIVAVEL_SQL_DATA (default ~/.local/share/MIVAVEL/sql); MIVAVEL_SQL_SERVER tells the
+#                 program's settings where it listens ("127.0.0.1,PORT")
 set -e
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 build() {
+  dotnet build -nologo -v q stubs/SqlServer/SqlServer.csproj
   dotnet build -nologo -v q tests/MIVAVEL.Tests.csproj
+}
+start_sql() {
+  local dir="${MIVAVEL_SQL_DATA:-$HOME/.local/share/MIVAVEL/sql}" log
+  mkdir -p "$dir"; log="$dir/server.log"; : > "$log"
+  dotnet stubs/SqlServer/bin/Debug/net10.0/SqlServer.dll "${MIVAVEL_SQL_PORT:-0}" "$dir" $$ > "$log" 2>&1 &
+  for _ in $(seq 100); do grep -q '^listening' "$log" && break; sleep 0.1; done
+  MIVAVEL_SQL_SERVER=$(sed -n 's/^listening on //p' "$log")
+  [ -n "$MIVAVEL_SQL_SERVER" ] || { cat "$log"; exit 1; }
+  export MIVAVEL_SQL_SERVER
 }
 xrun() {
   if [ -z "$DISPLAY" ]; then xvfb-run -a -s "-screen 0 1280x1024x24" "$@"; else "$@"; fi
@@ -28,6 +41,7 @@ PY
   start)
     build
     shift
+    start_sql
     xrun mono src/bin/Debug/net48/MIVAVEL.exe "$@"
     ;;
   *)

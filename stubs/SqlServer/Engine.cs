@@ -39,7 +39,7 @@ namespace SqlServerStandIn
             if (!Exists("master")) Open("master", true);
         }
 
-        string FileOf(string db) => Path.Combine(Dir, db + ".sqlite");
+        public string FileOf(string db) => Path.Combine(Dir, db + ".sqlite");
         public string[] Databases() => Directory.GetFiles(Dir, "*.sqlite").Select(Path.GetFileNameWithoutExtension).OrderBy(x => x).ToArray();
         public string Real(string db) => Databases().FirstOrDefault(d => d.Equals(db, StringComparison.OrdinalIgnoreCase));
         public bool Exists(string db) => Real(db) != null;
@@ -47,6 +47,10 @@ namespace SqlServerStandIn
 
         public string DatabasesSql() => string.Join(" UNION ALL ", Databases().Select((d, i) =>
             $"SELECT '{d.Replace("'", "''")}' COLLATE NOCASE AS name, {i + 1} AS database_id, 0 AS state"));
+
+        /// <summary>sys.database_files of a database, and RESTORE FILELISTONLY of a backup: a data and a log file.</summary>
+        public static string FilesSql(string name, string path) => $"SELECT '{name.Replace("'", "''")}' AS name, 1 AS file_id, 0 AS type, 'D' AS Type2, '{path.Replace("'", "''")}' AS physical_name "
+            + $"UNION ALL SELECT '{name.Replace("'", "''")}_log', 2, 1, 'L', '{path.Replace("'", "''")}-wal'";
 
         public SqliteConnection Open(string db, bool create = false)
         {
@@ -478,6 +482,13 @@ namespace SqlServerStandIn
                 case "RESTORE":
                     {
                         int disk = t.FindIndex(y => y.Is("DISK")), with = Tsql.FindTop(t, disk, "WITH");
+                        if (h2 == "FILELISTONLY" && disk > 0)
+                        {
+                            string file = Eng.MapPath(Fn.Text(Eval(t.GetRange(disk + 2, (with < 0 ? t.Count : with) - disk - 2))));
+                            Query(Tsql.Lex("SELECT name AS LogicalName, physical_name AS PhysicalName, Type2 AS Type FROM " +
+                                "(" + Engine.FilesSql(Path.GetFileNameWithoutExtension(file), file) + ")"));
+                            return;
+                        }
                         if (h2 != "DATABASE" || disk < 0) break;
                         string db = t[2].K == K.Var ? Fn.Text(Eval(t.GetRange(2, 1))) : t[2].T;
                         string path = Fn.Text(Eval(t.GetRange(disk + 2, (with < 0 ? t.Count : with) - disk - 2)));

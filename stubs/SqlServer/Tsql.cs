@@ -286,6 +286,7 @@ namespace SqlServerStandIn
                     string sub = q switch
                     {
                         "sys.databases" => c.Eng.DatabasesSql(),
+                        "sys.database_files" => Engine.FilesSql(c.Db, c.Eng.FileOf(c.Db)),
                         "sys.tables" => "SELECT name COLLATE NOCASE AS name, rowid AS object_id, 'U' AS type FROM sqlite_master WHERE type = 'table' AND name NOT IN ('sqlite_sequence', '__procs')",
                         "sys.objects" => "SELECT name COLLATE NOCASE AS name, rowid AS object_id, CASE type WHEN 'table' THEN 'U' ELSE 'V' END AS type FROM sqlite_master WHERE type IN ('table', 'view') AND name NOT IN ('sqlite_sequence', '__procs') UNION ALL SELECT name, -rowid, kind FROM __procs",
                         "information_schema.tables" => "SELECT name COLLATE NOCASE AS TABLE_NAME, 'dbo' AS TABLE_SCHEMA, 'BASE TABLE' AS TABLE_TYPE FROM sqlite_master WHERE type = 'table' AND name NOT IN ('sqlite_sequence', '__procs')",
