@@ -1,0 +1,29 @@
+using System;
+using System.Data.SqlClient;
+
+namespace MIVAVEL.Dal
+{
+    /// <summary>
+    /// Template-2 detail tables (debtors/creditors: Ma_nhom, Ma_dt, Ten_dt, Du_no, Du_co, ...).
+    /// </summary>
+    public class Bang2CT_DAL
+    {
+        /// <summary>
+        /// True when the table already has a partner with code Ma_dt.
+        /// </summary>
+        public bool checkMa(string tableName, string Ma_dt, SqlConnection conn)
+        {
+            try
+            {
+                CommonFunctions.openConn(conn);
+                SqlCommand comm = new SqlCommand("SELECT COUNT(*) FROM [" + tableName.Replace("]", "]]") + "] WHERE Ma_dt =@Ma_dt", conn);
+                comm.Parameters.AddWithValue("@Ma_dt", Ma_dt ?? "");
+                return (int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), 0) > 0;
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+    }
+}
