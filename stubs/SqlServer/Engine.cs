@@ -17,11 +17,11 @@ namespace SqlServerStandIn
         public int Count = -1; public string Cmd; public string NewDb;
     }
 
-    public sealed class Session { public string Db, LoginDb; public object Ident; public long RowCount; public bool NoCount; public string DateFormat = "mdy"; }
+    public sealed class Session { public string Db, LoginDb; public object Ident; public long RowCount; public string DateFormat = "mdy"; }
 
     public sealed class Arg { public string Name; public object Value; public bool Output; }
 
-    public sealed class Reply { public List<Result> Out = new List<Result>(); public SqlErr Error; public List<(string, object)> Outs = new List<(string, object)>(); }
+    public sealed class Reply { public List<Result> Out = new List<Result>(); public SqlErr Error; public List<(string, object)> Outs = new List<(string, object)>(); public int Status; }
 
     public sealed class Var { public string Type; public object Value; }
 
@@ -278,7 +278,7 @@ namespace SqlServerStandIn
                 x.RunText(args.Count > 0 ? Fn.Text(args[0].Value) ?? "" : "");
                 foreach (var a in args.Skip(2).Where(a => a.Output)) r.Outs.Add((a.Name, x.V[a.Name].Value));
             }
-            else CallProc(s, r.Out, name, args, r.Outs);
+            else r.Status = (int)(Fn.Clean(CallProc(s, r.Out, name, args, r.Outs)) is long st ? st : 0);
         });
 
         Reply Guard(Session s, Action<Reply> f)
@@ -469,11 +469,21 @@ namespace SqlServerStandIn
                     return;
                 case "SET":
                     if (t[1].K == K.Var && t.Count > 3 && t[2].Is("=")) { Assign(t[1].T, Eval(t.GetRange(3, t.Count - 3))); return; }
-                    if (h2 == "NOCOUNT") S.NoCount = t[2].Is("ON");
+                    if (t[1].K == K.Var && t.Count > 4 && (t[2].Is("+") || t[2].Is("-")) && t[3].Is("="))
+                    {   // SET @x += e
+                        var e = new List<Tok> { t[1], t[2], new Tok(K.Op, "(") }; e.AddRange(t.Skip(4)); e.Add(new Tok(K.Op, ")"));
+                        Assign(t[1].T, Eval(e)); return;
+                    }
                     if (h2 == "DATEFORMAT") S.DateFormat = t[2].T.ToLowerInvariant();
                     return;
                 case "EXEC": case "EXECUTE": ExecProc(t); return;
                 case "PRINT": return;
+                case "RAISERROR":
+                    {
+                        var a = Tsql.Split(t, 2, Tsql.Match(t, 1));
+                        if (Convert.ToInt64(Eval(a[1])) >= 11) throw new SqlErr(Fn.Text(Eval(a[0])), 50000);
+                        return;
+                    }
                 case "USE":
                     S.Db = Eng.Real(t[1].T) ?? throw Engine.NoDb(t[1].T);
                     Out.Add(new Result { NewDb = S.Db });

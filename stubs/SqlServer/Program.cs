@@ -210,7 +210,7 @@ namespace SqlServerStandIn
 
         void Handle(ushort sid, byte type, byte[] b, byte status)
         {
-            if ((status & 0x18) != 0) { ses.Db = ses.LoginDb; ses.NoCount = false; ses.DateFormat = "mdy"; }
+            if ((status & 0x18) != 0) { ses.Db = ses.LoginDb; ses.DateFormat = "mdy"; }
             switch (type)
             {
                 case 1:
@@ -271,7 +271,7 @@ namespace SqlServerStandIn
                 if (more) rd.ReadByte();
                 var r = eng.Rpc(ses, proc, args);
                 Reply(w, r, 0xFF, ref db);
-                w.B(0x79); w.U32(0);
+                w.B(0x79); w.U32(r.Status);
                 for (int i = 0; i < ps.Count; i++)
                 {
                     if (!ps[i].Out) continue;

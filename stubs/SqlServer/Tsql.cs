@@ -90,7 +90,7 @@ namespace SqlServerStandIn
 
         static readonly HashSet<string> Starts = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         { "SELECT", "INSERT", "UPDATE", "DELETE", "DECLARE", "SET", "EXEC", "EXECUTE", "BEGIN", "IF", "WHILE", "RETURN",
-          "PRINT", "TRUNCATE", "DROP", "CREATE", "ALTER", "USE", "BACKUP", "RESTORE", "BREAK", "CONTINUE", "WITH" };
+          "PRINT", "TRUNCATE", "DROP", "CREATE", "ALTER", "USE", "BACKUP", "RESTORE", "BREAK", "CONTINUE", "WITH", "RAISERROR" };
 
         public static List<Node> Parse(List<Tok> t)
         {
@@ -309,13 +309,13 @@ namespace SqlServerStandIn
                 string f = x.T.ToLowerInvariant();
                 switch (f)
                 {
-                    case "isnull": x.T = "ifnull"; break;
-                    case "len": case "left": case "right": case "charindex": case "getdate": x.T = "tsql_" + f; break;
-                    case "getutcdate": case "sysdatetime": x.T = "tsql_getdate"; break;
-                    case "nchar": x.T = "char"; break;
-                    case "ascii": x.T = "unicode"; break;
+                    case "isnull": t[i] = new Tok(K.Id, "ifnull"); break;
+                    case "len": case "left": case "right": case "charindex": case "getdate": t[i] = new Tok(K.Id, "tsql_" + f); break;
+                    case "getutcdate": case "sysdatetime": t[i] = new Tok(K.Id, "tsql_getdate"); break;
+                    case "nchar": t[i] = new Tok(K.Id, "char"); break;
+                    case "ascii": t[i] = new Tok(K.Id, "unicode"); break;
                     case "datepart": case "datediff": case "dateadd": case "datename":
-                        x.T = "tsql_" + f; if (i + 2 < t.Count && t[i + 2].K == K.Id) t[i + 2] = new Tok(K.Str, t[i + 2].T.ToLowerInvariant()); break;
+                        t[i] = new Tok(K.Id, "tsql_" + f); if (i + 2 < t.Count && t[i + 2].K == K.Id) t[i + 2] = new Tok(K.Str, t[i + 2].T.ToLowerInvariant()); break;
                     case "scope_identity": t.RemoveRange(i, 3); t.Insert(i, new Tok(K.Var, "@__identity")); break;
                     case "db_name": t.RemoveRange(i, Match(t, i + 1) - i + 1); t.Insert(i, new Tok(K.Str, c.Db)); break;
                     case "convert":
@@ -323,7 +323,7 @@ namespace SqlServerStandIn
                             int e = Match(t, i + 1), j = i + 2, d = 0; var sb = new StringBuilder();
                             for (; j < e && !(d == 0 && t[j].Is(",")); j++) { if (t[j].Is("(")) d++; else if (t[j].Is(")")) d--; sb.Append(t[j].T); }
                             t.RemoveRange(i + 2, j - i - 2); t.Insert(i + 2, new Tok(K.Str, sb.ToString().ToLowerInvariant()));
-                            x.T = "tsql_convert"; break;
+                            t[i] = new Tok(K.Id, "tsql_convert"); break;
                         }
                     case "cast":
                         {
@@ -333,7 +333,7 @@ namespace SqlServerStandIn
                             string ty = string.Concat(t.GetRange(a + 1, e - a - 1).Select(y => y.T)).ToLowerInvariant();
                             t.RemoveRange(a, e - a);
                             t.Insert(i + 2, new Tok(K.Str, ty)); t.Insert(i + 3, new Tok(K.Op, ","));
-                            x.T = "tsql_convert"; break;
+                            t[i] = new Tok(K.Id, "tsql_convert"); break;
                         }
                     case "object_id":
                         {
