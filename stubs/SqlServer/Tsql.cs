@@ -90,7 +90,7 @@ namespace SqlServerStandIn
 
         static readonly HashSet<string> Starts = new HashSet<string>(StringComparer.OrdinalIgnoreCase)
         { "SELECT", "INSERT", "UPDATE", "DELETE", "DECLARE", "SET", "EXEC", "EXECUTE", "BEGIN", "IF", "WHILE", "RETURN",
-          "PRINT", "TRUNCATE", "DROP", "CREATE", "ALTER", "USE", "BACKUP", "RESTORE", "BREAK", "CONTINUE", "WITH", "RAISERROR" };
+          "PRINT", "TRUNCATE", "DROP", "CREATE", "ALTER", "USE", "BACKUP", "RESTORE", "BREAK", "CONTINUE", "RAISERROR" };
 
         public static List<Node> Parse(List<Tok> t)
         {
@@ -156,9 +156,7 @@ namespace SqlServerStandIn
                             else if (x.Is("SET")) cont = head == "UPDATE" && !seenSet;
                             else if (x.Is("DELETE") || x.Is("UPDATE")) cont = prev != null && prev.Is("ON");
                             else if (x.Is("IF")) cont = prev != null && (prev.Is("TABLE") || prev.Is("PROCEDURE") || prev.Is("VIEW") || prev.Is("FUNCTION") || prev.Is("INDEX") || prev.Is("DATABASE"));
-                            else if (x.Is("WITH")) cont = true;
                         }
-                        else cont = x.Is("WITH");
                         if (!cont) break;
                         if (x.Is("SELECT") || x.Is("INSERT") || x.Is("UPDATE") || x.Is("DELETE")) seenBody = true;
                         if (x.Is("SET")) seenSet = true;
@@ -228,8 +226,6 @@ namespace SqlServerStandIn
 
         public static string Join(IEnumerable<Tok> t) => string.Join(" ", t.Select(x => x.ToString()));
 
-        public static string Name(Tok x) => x.T;
-
         /// <summary>Reads a possibly qualified object name ([db].[dbo].[T], dbo.T, T) and returns its last part.</summary>
         public static string ReadName(List<Tok> t, ref int i)
         {
@@ -288,8 +284,6 @@ namespace SqlServerStandIn
                         "sys.databases" => c.Eng.DatabasesSql(),
                         "sys.database_files" => Engine.FilesSql(c.Db, c.Eng.FileOf(c.Db)),
                         "sys.tables" => "SELECT name COLLATE NOCASE AS name, rowid AS object_id, 'U' AS type FROM sqlite_master WHERE type = 'table' AND name NOT IN ('sqlite_sequence', '__procs')",
-                        "sys.objects" => "SELECT name COLLATE NOCASE AS name, rowid AS object_id, CASE type WHEN 'table' THEN 'U' ELSE 'V' END AS type FROM sqlite_master WHERE type IN ('table', 'view') AND name NOT IN ('sqlite_sequence', '__procs') UNION ALL SELECT name, -rowid, kind FROM __procs",
-                        "information_schema.tables" => "SELECT name COLLATE NOCASE AS TABLE_NAME, 'dbo' AS TABLE_SCHEMA, 'BASE TABLE' AS TABLE_TYPE FROM sqlite_master WHERE type = 'table' AND name NOT IN ('sqlite_sequence', '__procs')",
                         "information_schema.columns" => "SELECT m.name COLLATE NOCASE AS TABLE_NAME, p.name COLLATE NOCASE AS COLUMN_NAME, tsql_typename(p.type) AS DATA_TYPE, p.cid + 1 AS ORDINAL_POSITION, 'dbo' AS TABLE_SCHEMA, CASE p.\"notnull\" WHEN 1 THEN 'NO' ELSE 'YES' END AS IS_NULLABLE FROM sqlite_master m JOIN pragma_table_info(m.name) p WHERE m.type = 'table'",
                         _ => null
                     };
@@ -357,7 +351,6 @@ namespace SqlServerStandIn
                 if (!t[i].Is("TOP") || !(t[i - 1].Is("SELECT") || t[i - 1].Is("DISTINCT") || t[i - 1].Is("ALL"))) continue;
                 int e = t[i + 1].Is("(") ? Match(t, i + 1) + 1 : i + 2;
                 var n = t.GetRange(i + 1, e - i - 1);
-                if (e < t.Count && t[e].Is("PERCENT")) e++;
                 t.RemoveRange(i, e - i);
                 int sel = i - 1; while (!t[sel].Is("SELECT")) sel--;
                 int d = 0, j = i;
