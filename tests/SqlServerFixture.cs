@@ -27,10 +27,11 @@ namespace MIVAVEL.Tests
             Directory.CreateDirectory(dataDir);
             server = Process.Start(new ProcessStartInfo("dotnet", "\"" + dll + "\" 0 \"" + dataDir + "\" " + Process.GetCurrentProcess().Id)
             {
-                UseShellExecute = false, RedirectStandardOutput = true, RedirectStandardError = true
+                UseShellExecute = false, RedirectStandardOutput = true
             });
-            string line = server.StandardOutput.ReadLine() ?? "";
-            if (!line.StartsWith("listening on ")) throw new InvalidOperationException("SQL Server stand-in did not start: " + line + server.StandardError.ReadToEnd());
+            string line;
+            while ((line = server.StandardOutput.ReadLine()) != null && !line.StartsWith("listening on ")) { }
+            if (line == null) throw new InvalidOperationException("SQL Server stand-in did not start (" + dll + ")");
             Server = line.Substring("listening on ".Length);
         }
 
