@@ -484,56 +484,57 @@ namespace SqlServerStandIn
             }
         }
 
-        /// <summary>UPDATE a SET a.x = b.y FROM T a JOIN U b ON c WHERE w  =>  UPDATE T AS a SET x = b.y FROM U b WHERE (c) AND (w).</summary>
+        /// <summary>
+        /// UPDATE a SET a.x = e FROM T a JOIN U b ON c WHERE w, where a names a table of the FROM list, becomes
+        /// UPDATE T AS __u SET x = (SELECT e FROM T a JOIN U b ON c WHERE (w) AND a.rowid = __u.rowid)
+        /// WHERE __u.rowid IN (SELECT a.rowid FROM T a JOIN U b ON c WHERE (w)), which keeps every kind of join.
+        /// </summary>
         static List<Tok> UpdateFrom(List<Tok> t)
         {
             int set = FindTop(t, 1, "SET");
             if (set < 0) return t;
             int from = FindTop(t, set, "FROM"), where = FindTop(t, set, "WHERE");
-            if (from > where && where >= 0) from = -1;
-            int end = where >= 0 ? where : t.Count, aend = from >= 0 ? from : end;
-            var r = new List<Tok>();
-            var target = t.GetRange(1, set - 1);
-            var assigns = Split(t, set + 1, aend).Select(a =>
+            if (where >= 0 && from > where) from = -1;
+            int end = where >= 0 ? where : t.Count;
+            var assigns = Split(t, set + 1, from >= 0 ? from : end).Select(x =>
             {
-                var l = new List<Tok>(a);
-                int eq = l.FindIndex(y => y.Is("="));
-                if (eq >= 2 && l[eq - 2].Is(".")) l.RemoveRange(0, eq - 1);
-                return l;
+                int eq = x.FindIndex(y => y.Is("="));
+                return (x.GetRange(eq - 1, 1), x.GetRange(eq + 1, x.Count - eq - 1));
             }).ToList();
-            var extraCond = new List<Tok>();
-            var fromList = from >= 0 ? t.GetRange(from + 1, end - from - 1) : new List<Tok>();
-            string tname = target.Count > 0 ? target[^1].T : "";
-            if (fromList.Count > 0)
-            {   // the first table of FROM: T [AS] a
-                int k = 1; string alias = fromList[0].T; var tbl = new List<Tok> { fromList[0] };
-                if (k < fromList.Count && fromList[k].Is("AS")) k++;
-                if (k < fromList.Count && fromList[k].IsName && !Words.Contains(fromList[k].T)) alias = fromList[k++].T;
-                if (string.Equals(alias, tname, StringComparison.OrdinalIgnoreCase) || string.Equals(fromList[0].T, tname, StringComparison.OrdinalIgnoreCase))
-                {
-                    target = new List<Tok>(tbl) { new Tok(K.Id, "AS"), new Tok(K.QId, alias) };
-                    var rest = fromList.GetRange(k, fromList.Count - k);
-                    if (rest.Count > 0 && rest[0].Is(",")) rest.RemoveAt(0);
-                    else if (rest.FindIndex(y => y.Is("JOIN")) is int jn && jn >= 0)
-                    {
-                        int on = FindTop(rest, jn, "ON");
-                        int next = on < 0 ? -1 : FindTop(rest, on + 1, "JOIN", "INNER", "LEFT", "RIGHT", "CROSS", "FULL");
-                        if (next < 0) next = rest.Count;
-                        if (on > 0) { extraCond = rest.GetRange(on + 1, next - on - 1); rest = rest.GetRange(jn + 1, on - jn - 1).Concat(rest.Skip(next)).ToList(); }
-                    }
-                    fromList = rest;
-                }
-            }
-            r.Add(t[0]); r.AddRange(target); r.Add(new Tok(K.Id, "SET"));
-            for (int a = 0; a < assigns.Count; a++) { if (a > 0) r.Add(new Tok(K.Op, ",")); r.AddRange(assigns[a]); }
-            if (fromList.Count > 0) { r.Add(new Tok(K.Id, "FROM")); r.AddRange(fromList); }
-            var w = where >= 0 ? t.GetRange(where + 1, t.Count - where - 1) : new List<Tok>();
-            if (extraCond.Count > 0 || w.Count > 0)
+            string tname = t[set - 1].T, table = null, alias = null;
+            var fl = from >= 0 ? t.GetRange(from + 1, end - from - 1) : new List<Tok>();
+            for (int j = 0, d = 0; j < fl.Count && table == null; j++)
             {
-                r.Add(new Tok(K.Id, "WHERE"));
-                if (extraCond.Count > 0) { r.AddRange(Lex("(")); r.AddRange(extraCond); r.AddRange(Lex(")")); if (w.Count > 0) r.Add(new Tok(K.Id, "AND")); }
-                if (w.Count > 0) { r.AddRange(Lex("(")); r.AddRange(w); r.AddRange(Lex(")")); }
+                if (fl[j].Is("(")) d++; else if (fl[j].Is(")")) d--;
+                if (d > 0 || !fl[j].IsName || !(j == 0 || fl[j - 1].Is(",") || fl[j - 1].Is("JOIN"))) continue;
+                int k = j + 1; if (k < fl.Count && fl[k].Is("AS")) k++;
+                string al = k < fl.Count && fl[k].IsName && !Words.Contains(fl[k].T) ? fl[k].T : fl[j].T;
+                if (al.Equals(tname, StringComparison.OrdinalIgnoreCase) || fl[j].T.Equals(tname, StringComparison.OrdinalIgnoreCase)) { table = fl[j].T; alias = al; }
             }
+            var r = new List<Tok> { t[0] };
+            var w = where >= 0 ? t.GetRange(where + 1, t.Count - where - 1) : new List<Tok>();
+            if (table == null)
+            {   // a plain UPDATE, or one whose table is not in its FROM list: SQLite's UPDATE ... FROM as it is
+                r.AddRange(t.GetRange(1, set)); 
+                for (int a = 0; a < assigns.Count; a++) { if (a > 0) r.Add(new Tok(K.Op, ",")); r.AddRange(assigns[a].Item1); r.Add(new Tok(K.Op, "=")); r.AddRange(assigns[a].Item2); }
+                r.AddRange(t.Skip(from >= 0 ? from : end));
+                return r;
+            }
+            List<Tok> Select(List<Tok> what, bool correlated)
+            {
+                var q = new List<Tok> { new Tok(K.Op, "("), new Tok(K.Id, "SELECT") }; q.AddRange(what); q.Add(new Tok(K.Id, "FROM")); q.AddRange(fl);
+                q.AddRange(Lex("WHERE (")); q.AddRange(w.Count > 0 ? w : Lex("1 = 1")); q.Add(new Tok(K.Op, ")"));
+                if (correlated) q.AddRange(Lex("AND \"" + alias + "\".rowid = __u.rowid"));
+                q.Add(new Tok(K.Op, ")"));
+                return q;
+            }
+            r.AddRange(Lex("\"" + table + "\" AS __u SET"));
+            for (int a = 0; a < assigns.Count; a++)
+            {
+                if (a > 0) r.Add(new Tok(K.Op, ","));
+                r.AddRange(assigns[a].Item1); r.Add(new Tok(K.Op, "=")); r.AddRange(Select(assigns[a].Item2, true));
+            }
+            r.AddRange(Lex("WHERE __u.rowid IN")); r.AddRange(Select(Lex("\"" + alias + "\".rowid"), false));
             return r;
         }
 
