@@ -516,14 +516,13 @@ namespace SqlServerStandIn
             string sql = Tsql.Xlate(t, this);
             using var cmd = Cmd(sql);
             using var r = cmd.ExecuteReader();
-            var res = new Result { Names = new string[r.FieldCount], Decl = new string[r.FieldCount], Rows = new List<object[]>() };
+            var res = new Result { Names = new string[r.FieldCount], Decl = Fn.DeclTypes(Conn, sql), Rows = new List<object[]>() };
             for (int i = 0; i < r.FieldCount; i++)
             {
                 // SQLite names a column without alias after its expression's text; SQL Server leaves it unnamed
                 string n = r.GetName(i);
                 bool expr = n.Length > 0 && (n[0] == '@' || n[0] == '\'' || char.IsDigit(n[0]) || (n.Contains(' ') && !sql.Contains("\"" + n + "\"")));
                 res.Names[i] = expr ? "" : n;
-                try { res.Decl[i] = r.GetDataTypeName(i); } catch (Exception) { }
             }
             while (r.Read())
             {

@@ -48,6 +48,18 @@ namespace SqlServerStandIn
             c.CreateFunction("tsql_typename", (object v) => Tsql.TypeName(Text(v)));
         }
 
+        /// <summary>The declared types of a query's result columns (null for an expression).</summary>
+        public static string[] DeclTypes(SqliteConnection c, string sql)
+        {
+            SQLitePCL.raw.sqlite3_prepare_v2(c.Handle, sql, out SQLitePCL.sqlite3_stmt st);
+            using (st)
+            {
+                var r = new string[SQLitePCL.raw.sqlite3_column_count(st)];
+                for (int i = 0; i < r.Length; i++) r[i] = SQLitePCL.raw.sqlite3_column_decltype(st, i).utf8_to_string();
+                return r;
+            }
+        }
+
         // ------------------------------------------------------------ values
 
         public static object Clean(object v) => v is DBNull ? null : v;

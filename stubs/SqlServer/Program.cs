@@ -427,7 +427,7 @@ namespace SqlServerStandIn
                 : new Ty { T = 0xE7, Len = vals.Any(v => Fn.Text(v).Length > 4000) ? 0xFFFF : 8000, Coll = new byte[] { 0x09, 0x04, 0xD0, 0x00, 0x34 } };
             Ty Int() => new Ty { T = 0x26, Len = vals.All(v => Long(v) is long l && l >= int.MinValue && l <= int.MaxValue) ? 4 : 8 };
             if (dt == "BIT") return new Ty { T = 0x68, Len = 1 };
-            if (dt == "INT") return Int();
+            if (dt == "INT" || dt == "INTEGER") return Int();
             if (dt == "BIGINT") return new Ty { T = 0x26, Len = 8 };
             if (dt.StartsWith("REAL_DECIMAL_"))
             {
