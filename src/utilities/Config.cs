@@ -185,7 +185,7 @@ namespace MIVAVEL.utilities
             if (BienTc.DK6M)
             {
                 CommonFunctions.openConn(conn);
-                DateTime homnay = (DateTime)CommonFunctions.Parse(new SqlCommand("SELECT GETDATE()", conn).ExecuteScalar().ToString(), 4);
+                DateTime homnay = Convert.ToDateTime(new SqlCommand("SELECT GETDATE()", conn).ExecuteScalar());
                 if (homnay > BienTc.NgayDK.AddMonths(6)) BienTc.isKetthuc = true;
             }
         }
