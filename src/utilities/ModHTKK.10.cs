@@ -5,7 +5,6 @@ using Microsoft.Office.Interop.Excel;
 using System.IO;
 using MIVAVEL.Bean;
 using MIVAVEL.Dal;
-using MIVAVEL.data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 

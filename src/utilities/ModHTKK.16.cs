@@ -3,20 +3,16 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 
 using MIVAVEL.Bean;
-using MIVAVEL.Bean.BangThueKhoanDauQuyetToan;
 using MIVAVEL.Dal;
 
 using DevExpress.XtraEditors;
-using Props;
 using DevExpress.XtraPrinting;
-using MIVAVEL.Desktop;
 using DevExpress.XtraReports.UI;
 using DevExpress.XtraScheduler.Diagnostics;
 using Excel = Microsoft.Office.Interop.Excel;
 using System.IO;
 using DevExpress.XtraExport;
 using Microsoft.Office.Interop.Excel;
-using MIVAVEL.Dal.BangThueKhoanDauQuyetToan;
 
 namespace MIVAVEL.utilities
 {

@@ -4,16 +4,11 @@ using MIVAVEL.Bean;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors;
 using DevExpress.XtraReports.UI;
-using MIVAVEL.Bean.BLL;
-using MIVAVEL.Bean.DAL;
 using MIVAVEL.Dal;
 using System.Windows.Forms;
-using MIVAVEL.Admin;
 using DevExpress.XtraSplashScreen;
-using MIVAVEL.Forms.Admin;
 using Microsoft.Office.Interop.Excel;
 using System.Runtime.InteropServices;
-using Forms;
 using DevExpress.XtraPrintingLinks;
 using ClosedXML.Excel;
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using MIVAVEL.Dal;
 using DevExpress.XtraReports.UI;
 using MIVAVEL.utilities;
-using bc_taichinh;
 
 
 namespace MIVAVEL.utilities

@@ -1,11 +1,8 @@
 using System;
 using Microsoft.Office.Interop.Excel;
 using System.Data.SqlClient;
-using Microsoft.Samples.KB.Security.Cryptography;
 using MIVAVEL.Bean;
 using MIVAVEL.Dal;
-using MIVAVEL.Dao;
-using MIVAVEL.Uti;
 using System.Windows.Forms;
 using System.IO;
 

@@ -4,7 +4,6 @@ using MIVAVEL.Dal;
 using MIVAVEL.Bean;
 using System.Data.SqlClient;
 using System.IO;
-using MIVAVEL.BLL;
 
 namespace MIVAVEL.utilities
 {

@@ -9,10 +9,8 @@ using Excel = Microsoft.Office.Interop.Excel;
 using System.Management;
 
 using MIVAVEL.Bean;
-using BaoCaoThueGTGT;
 using MIVAVEL.Dal;
 using MIVAVEL.utilities;
-using MIVAVEL.controller;
 
 namespace MIVAVEL.utilities
 {

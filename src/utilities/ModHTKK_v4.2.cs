@@ -4,8 +4,6 @@ using System.IO;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using MIVAVEL;
-using MIVAVEL.business;
-using MIVAVEL.controller;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Repository;
 

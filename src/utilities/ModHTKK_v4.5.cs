@@ -1,13 +1,9 @@
 using System;
 using System.Windows.Forms;
-using DataAccess;
 using System.IO;
 using Microsoft.Office.Interop.Excel;
-using Newtonsoft.Json;
-using MIVAVEL.CONFIG;
 using System.Security.Cryptography;
 using System.ServiceProcess;
-using MIVAVEL.structures;
 
 namespace MIVAVEL.utilities
 {

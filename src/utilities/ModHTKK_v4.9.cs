@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using System.IO;
 using MIVAVEL.Bean;
-using MIVAVEL.Controller;
 using MIVAVEL.Dal;
 using Excel = Microsoft.Office.Interop.Excel;
 namespace MIVAVEL.utilities

@@ -1,0 +1,29 @@
+using System;
+using System.Data.SqlClient;
+using MIVAVEL.Dal;
+using MIVAVEL.Reports;
+
+namespace MIVAVEL.Bean
+{
+    public class Report_BLL
+    {
+        private Report_DAL dal = new Report_DAL();
+
+        public dsReport reportDungChung(dsReport ds, string storeName, string tableName, SqlConnection conn)
+        {
+            return dal.reportDungChung(ds, storeName, tableName, conn);
+        }
+        public dsReport lamToKhai(DateTime TuNgay, DateTime DenNgay, decimal Thue_Vanglai, decimal Denghi_Hoan, SqlConnection conn)
+        {
+            return dal.lamToKhai(TuNgay, DenNgay, Thue_Vanglai, Denghi_Hoan, conn);
+        }
+        public dsReport bc_BangkeCNO_HD_DK_All(dsReport ds, string tk, SqlConnection conn)
+        {
+            return dal.bc_BangkeCNO_HD_DK_All(ds, tk, conn);
+        }
+        public dsReport bc_BangkeCNO_HD_All(dsReport ds, string tk, SqlConnection conn)
+        {
+            return dal.bc_BangkeCNO_HD_All(ds, tk, conn);
+        }
+    }
+}
