@@ -17,14 +17,15 @@ namespace MIVAVEL.Dal
     {
         /// <summary>
         /// Appends the receivables brought forward on account tk that are not yet settled
-        /// (DMCNO_DK, isDaTT 0). They carry no voucher (ID_REC 0) and keep their own due date.
+        /// (DMCNO_DK, isDaTT 0). They carry no voucher (ID_REC and LOAI 0: no VAT or payment log is
+        /// matched to them, settling one marks it isDaTT) and keep their own due date.
         /// </summary>
         public dsReport bc_BangkeCNO_HD_DK_All(dsReport ds, string tk, SqlConnection conn)
         {
             try
             {
                 CommonFunctions.openConn(conn);
-                SqlCommand comm = new SqlCommand(@"SELECT 0 AS ID_REC, d.LOAI, d.SOCT AS SO_HD, d.NGAYCT AS NGAY, d.MA_DT, d.TEN_DT, k.MST, k.NHOM,
+                SqlCommand comm = new SqlCommand(@"SELECT 0 AS ID_REC, 0 AS LOAI, d.SOCT AS SO_HD, d.NGAYCT AS NGAY, d.MA_DT, d.TEN_DT, k.MST, k.NHOM,
                     d.NOI_DUNG, d.TIEN AS THANH_TIEN, d.NGAYTT AS HANTT, '' AS GHICHU, 0 AS TIEN_NT, 0 AS TY_GIA, d.Muser AS TEN_NV, d.SOCT AS BILL_NO
                     FROM DMCNO_DK d
                     LEFT JOIN (SELECT Ma_dt, MAX(MST) AS MST, MAX(Ma_Nhom) AS NHOM FROM DSKH WHERE isPublic = 1 GROUP BY Ma_dt) k ON k.Ma_dt = d.MA_DT

@@ -150,7 +150,7 @@ namespace MIVAVEL.Reports
             this.xrLabel15,
             this.xrLabel16,
             this.xrLabel17});
-            this.Detail.HeightF = 577F;
+            this.Detail.HeightF = 587F;
             this.Detail.Name = "Detail";
             // 
             // xrLabel1
@@ -706,14 +706,14 @@ namespace MIVAVEL.Reports
             this.xrLabel15.Font = new System.Drawing.Font("Times New Roman", 9F, System.Drawing.FontStyle.Bold);
             this.xrLabel15.LocationFloat = new DevExpress.Utils.PointFloat(347F, 452F);
             this.xrLabel15.Name = "xrLabel15";
-            this.xrLabel15.SizeF = new System.Drawing.SizeF(380F, 20F);
+            this.xrLabel15.SizeF = new System.Drawing.SizeF(380F, 34F);
             this.xrLabel15.Text = "NGƯỜI NỘP THUẾ hoặc ĐẠI DIỆN HỢP PHÁP CỦA NGƯỜI NỘP THUẾ";
             this.xrLabel15.TextAlignment = DevExpress.XtraPrinting.TextAlignment.MiddleCenter;
             // 
             // xrLabel16
             // 
             this.xrLabel16.Font = new System.Drawing.Font("Times New Roman", 8F, System.Drawing.FontStyle.Italic);
-            this.xrLabel16.LocationFloat = new DevExpress.Utils.PointFloat(347F, 472F);
+            this.xrLabel16.LocationFloat = new DevExpress.Utils.PointFloat(347F, 487F);
             this.xrLabel16.Name = "xrLabel16";
             this.xrLabel16.SizeF = new System.Drawing.SizeF(380F, 18F);
             this.xrLabel16.Text = "(Ký, ghi rõ họ tên; chức vụ và đóng dấu (nếu có))";
@@ -722,7 +722,7 @@ namespace MIVAVEL.Reports
             // xrLabel17
             // 
             this.xrLabel17.Font = new System.Drawing.Font("Times New Roman", 10F, System.Drawing.FontStyle.Bold);
-            this.xrLabel17.LocationFloat = new DevExpress.Utils.PointFloat(347F, 547F);
+            this.xrLabel17.LocationFloat = new DevExpress.Utils.PointFloat(347F, 557F);
             this.xrLabel17.Name = "xrLabel17";
             this.xrLabel17.SizeF = new System.Drawing.SizeF(380F, 20F);
             this.xrLabel17.Text = "";
