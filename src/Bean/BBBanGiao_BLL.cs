@@ -1,5 +1,5 @@
 using System;
-using MIVAVEL.DAL;
+using MIVAVEL.Dal;
 using System.Data.SqlClient;
 using System.Data;
 

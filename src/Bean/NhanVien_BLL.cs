@@ -1,0 +1,10 @@
+namespace MIVAVEL.Bean
+{
+    /// <summary>
+    /// Staff (table DMNhanvien). The payroll sheet holds one but calls none of its members yet,
+    /// so it has none.
+    /// </summary>
+    public class NhanVien_BLL
+    {
+    }
+}

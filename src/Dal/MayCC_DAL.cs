@@ -1,0 +1,57 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace MIVAVEL.Dal
+{
+    /// <summary>
+    /// Time clocks (table MayChamCong) and the punches read from them (table LichSuMayCC: the
+    /// employee's time-clock code MaNV = DMNhanvien.MaNVCC, the time NgayGio and the shift Buoi it
+    /// falls in). The talk with the devices themselves is not here.
+    /// </summary>
+    public class MayCC_DAL
+    {
+        /// <summary>
+        /// Stores one punch under the registered shift (DMDangKyCaLamViec / DMCaLamViec) whose
+        /// window, after Bat_Dau_Cham and before Gio_Het_Ca, holds its time (Buoi 0 when none
+        /// does). A punch already stored is skipped. Returns the rows stored.
+        /// </summary>
+        public int insertLichSuMCC(string MaNV, DateTime NgayGio, SqlConnection conn)
+        {
+            try
+            {
+                CommonFunctions.openConn(conn);
+                SqlCommand comm = new SqlCommand("SELECT COUNT(*) FROM LichSuMayCC WHERE MaNV =@MaNV AND NgayGio =@NgayGio", conn);
+                comm.Parameters.AddWithValue("@MaNV", MaNV ?? "");
+                comm.Parameters.AddWithValue("@NgayGio", NgayGio);
+                if ((int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), 0) > 0) return 0;
+
+                comm = new SqlCommand("SELECT DMCaLamViec.Ma_Ca, DMCaLamViec.Bat_Dau_Cham, DMCaLamViec.Gio_Het_Ca FROM DMNhanvien INNER JOIN DMDangKyCaLamViec ON DMDangKyCaLamViec.Ma_NV = DMNhanvien.Ma_dt INNER JOIN DMCaLamViec ON DMCaLamViec.Ma_Ca = DMDangKyCaLamViec.Ma_Ca WHERE DMNhanvien.MaNVCC =@MaNV", conn);
+                comm.Parameters.AddWithValue("@MaNV", MaNV ?? "");
+                DataTable ca = new DataTable();
+                new SqlDataAdapter(comm).Fill(ca);
+                int buoi = 0;
+                foreach (DataRow r in ca.Rows)
+                {
+                    TimeSpan tu, den;
+                    if (TimeSpan.TryParse(r["Bat_Dau_Cham"].ToString(), out tu) && TimeSpan.TryParse(r["Gio_Het_Ca"].ToString(), out den)
+                        && NgayGio.TimeOfDay > tu && NgayGio.TimeOfDay < den)
+                    {
+                        buoi = (int)CommonFunctions.Parse(r["Ma_Ca"].ToString(), 0);
+                        break;
+                    }
+                }
+
+                comm = new SqlCommand("INSERT INTO LichSuMayCC(NgayGio,MaNV,Buoi,isPublic) VALUES(@NgayGio,@MaNV,@Buoi,1)", conn);
+                comm.Parameters.AddWithValue("@NgayGio", NgayGio);
+                comm.Parameters.AddWithValue("@MaNV", MaNV ?? "");
+                comm.Parameters.AddWithValue("@Buoi", buoi);
+                return comm.ExecuteNonQuery();
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+    }
+}
