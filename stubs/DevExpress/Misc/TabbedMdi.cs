@@ -35,8 +35,9 @@ namespace DevExpress.XtraTabbedMdi
 
         void ChildActivated(object sender, EventArgs e)
         {
+            if (parent == null || parent.IsDisposed) return;
             Form child = parent.ActiveMdiChild;
-            if (child != null && !tabs.ContainsKey(child)) AddTab(child);
+            if (child != null && !child.IsDisposed && child.Visible && !tabs.ContainsKey(child)) AddTab(child);
             foreach (var kv in tabs) Mark(kv.Value, kv.Key == child);
         }
 
@@ -44,18 +45,21 @@ namespace DevExpress.XtraTabbedMdi
         {
             if (strip.Parent == null)
             {
-                // the strip docks under the parent's other top bars, just above its MDI client area
+                // first in z-order, the strip docks under the parent's other top bars, just above
+                // its MDI client area
                 parent.Controls.Add(strip);
-                int client = -1;
-                for (int i = 0; i < parent.Controls.Count; i++) if (parent.Controls[i] is MdiClient) client = i;
-                if (client >= 0) parent.Controls.SetChildIndex(strip, client + 1 < parent.Controls.Count ? client + 1 : client);
+                parent.Controls.SetChildIndex(strip, 0);
             }
             var tab = new Panel { Height = 22, Margin = new Padding(0, 0, 2, 0), BorderStyle = BorderStyle.FixedSingle, Cursor = Cursors.Hand };
             var title = new Label { Text = child.Text, AutoSize = true, Location = new Point(4, 3) };
             var close = new Label { Text = "×", AutoSize = true, Cursor = Cursors.Hand };
             tab.Controls.Add(title); tab.Controls.Add(close);
-            tab.Width = title.PreferredWidth + 26;
-            close.Location = new Point(tab.Width - 18, 2);
+            Action size = () =>
+            {
+                using (var bold = new Font(tab.Font, FontStyle.Bold)) tab.Width = TextRenderer.MeasureText(child.Text, bold).Width + 28;
+                close.Location = new Point(tab.Width - 18, 2);
+            };
+            size();
             MouseEventHandler down = (s, e) =>
             {
                 if (e.Button == MouseButtons.Middle && CloseTabOnMiddleClick == CloseTabOnMiddleClick.OnMouseDown) child.Close();
@@ -65,23 +69,27 @@ namespace DevExpress.XtraTabbedMdi
             tab.MouseDown += down; title.MouseDown += down;
             tab.MouseUp += up; title.MouseUp += up;
             close.Click += (s, e) => child.Close();
-            child.TextChanged += (s, e) => { title.Text = child.Text; tab.Width = title.PreferredWidth + 26; close.Location = new Point(tab.Width - 18, 2); };
+            child.TextChanged += (s, e) => { title.Text = child.Text; size(); };
             child.FormClosed += (s, e) =>
             {
                 tabs.Remove(child);
                 tab.Dispose();
                 strip.Visible = tabs.Count > 0;
+                if (parent.IsHandleCreated) parent.BeginInvoke((Action)(() => ChildActivated(parent, EventArgs.Empty)));
             };
             tabs[child] = tab;
             strip.Controls.Add(tab);
             strip.Visible = true;
-            child.WindowState = FormWindowState.Maximized;
+            // like a document page: no frame, filling the client area
+            child.FormBorderStyle = FormBorderStyle.None;
+            child.WindowState = FormWindowState.Normal;
+            child.Dock = DockStyle.Fill;
         }
 
         static void Mark(Control tab, bool active)
         {
             tab.BackColor = active ? SystemColors.Window : SystemColors.Control;
-            tab.Font = new Font(tab.Font, active ? FontStyle.Bold : FontStyle.Regular);
+            tab.Controls[0].Font = new Font(tab.Font, active ? FontStyle.Bold : FontStyle.Regular);
         }
 
         void ISupportInitialize.BeginInit() { }

@@ -133,7 +133,6 @@ namespace DevExpress.XtraBars.Alerter
             {
                 timer.Dispose();
                 base.OnFormClosed(e);
-                BeginInvoke((Action)Dispose);
             }
         }
     }

@@ -133,8 +133,7 @@ namespace DevExpress.XtraBars
             var strip = new ContextMenuStrip();
             BarMenus.Fill(strip.Items, LinksPersistInfo.Links, Manager);
             if (strip.Items.Count == 0) { strip.Dispose(); return; }
-            strip.Closed += (s, e) => strip.BeginInvoke((Action)(() => strip.Dispose()));
-            strip.Show(point);
+            BarMenus.Show(strip, () => strip.Show(point));
         }
 
         void ISupportInitialize.BeginInit() { }

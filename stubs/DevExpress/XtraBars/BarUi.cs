@@ -89,9 +89,18 @@ namespace DevExpress.XtraBars
             var menu = new ContextMenuStrip();
             if (item is BarLinkContainerItem || item is BarMdiChildrenListItem || item is RibbonGalleryBarItem) FillSub(menu.Items, item, link, owner);
             else if (item is BarButtonGroup g) Fill(menu.Items, g.ItemLinks, owner);
-            menu.Closed += (s, e) => under.BeginInvoke((Action)(() => menu.Dispose()));
             if (menu.Items.Count == 0) menu.Items.Add(new ToolStripMenuItem("") { Enabled = false });
-            menu.Show(under, new Point(0, under.Height));
+            Show(menu, () => menu.Show(under, new Point(0, under.Height)));
+        }
+
+        static ContextMenuStrip lastMenu;
+
+        /// <summary>Shows a menu; the one shown before is let go now (Windows Forms may still touch a closed menu).</summary>
+        public static void Show(ContextMenuStrip menu, Action show)
+        {
+            lastMenu?.Dispose();
+            lastMenu = menu;
+            show();
         }
     }
 
@@ -229,16 +238,17 @@ namespace DevExpress.XtraBars
             const int WM_KEYDOWN = 0x100, WM_SYSKEYDOWN = 0x104;
             if (m.Msg != WM_KEYDOWN && m.Msg != WM_SYSKEYDOWN) return false;
             Keys keys = (Keys)((int)(long)m.WParam & 0xFFFF) | Control.ModifierKeys;
-            return Run(keys);
+            Control target = Control.FromChildHandle(m.HWnd);
+            return Run(keys, target?.FindForm() ?? target as Form);
         }
 
-        /// <summary>Runs the shortcut's item; true when one ran.</summary>
-        internal static bool Run(Keys keys)
+        /// <summary>Runs the shortcut's item for the window that has the key; true when one ran.</summary>
+        static bool Run(Keys keys, Form form)
         {
-            Form active = Form.ActiveForm;
+            Form active = form ?? Form.ActiveForm;
             if (active == null) return false;
-            Form child = active.ActiveMdiChild;
-            foreach (Form f in new[] { child, active, active.MdiParent })
+            Form first = active.IsMdiContainer ? active.ActiveMdiChild : active;
+            foreach (Form f in new[] { first, first?.MdiParent ?? (active.IsMdiContainer ? active : null) })
             {
                 if (f == null) continue;
                 foreach (IBarItemOwner o in Live())

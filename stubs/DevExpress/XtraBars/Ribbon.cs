@@ -141,7 +141,7 @@ namespace DevExpress.XtraBars.Ribbon
         const int HeaderHeight = 26, BodyHeight = 94;
         readonly Panel header = new Panel { Dock = DockStyle.Top, Height = HeaderHeight };
         readonly FlowLayoutPanel tabs = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, Padding = new Padding(2, 3, 0, 0) };
-        readonly FlowLayoutPanel headerItems = new FlowLayoutPanel { Dock = DockStyle.Right, WrapContents = false, AutoSize = true, FlowDirection = FlowDirection.RightToLeft, Padding = new Padding(0, 2, 2, 0) };
+        readonly FlowLayoutPanel headerItems = new FlowLayoutPanel { Dock = DockStyle.Right, WrapContents = false, AutoSize = true, Padding = new Padding(0, 2, 2, 0) };
         readonly Button appButton = new Button { Dock = DockStyle.Left, Width = 34, FlatStyle = FlatStyle.Flat, TabStop = false, Text = "≡" };
         readonly FlowLayoutPanel body = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true, Padding = new Padding(2) };
         RibbonPage selected;

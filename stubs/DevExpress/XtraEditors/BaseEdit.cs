@@ -23,6 +23,9 @@ namespace DevExpress.XtraEditors
             properties = CreateProperties();
             properties.Changed += (s, e) => OnPropertiesChanged();
             SetStyle(ControlStyles.Selectable, false);
+            // editors take their own font and colour, not their container's
+            Font = DefaultFont;
+            ForeColor = SystemColors.ControlText;
         }
 
         internal virtual RepositoryItem CreateProperties() { return new RepositoryItem(); }

@@ -23,6 +23,8 @@ namespace DevExpress.XtraEditors
         public LabelControl()
         {
             AutoSize = true;
+            Font = DefaultFont;
+            ForeColor = SystemColors.ControlText;
             Appearance.Changed += (s, e) => ApplyAppearance();
         }
 
@@ -63,6 +65,7 @@ namespace DevExpress.XtraEditors
 
         public SimpleButton()
         {
+            Font = DefaultFont;
             Appearance.Changed += (s, e) =>
             {
                 if (Appearance.Font != null) Font = Appearance.Font;

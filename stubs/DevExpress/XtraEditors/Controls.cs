@@ -47,13 +47,12 @@ namespace DevExpress.XtraEditors.Controls
             {
                 switch (Kind)
                 {
-                    case ButtonPredefines.Combo: case ButtonPredefines.DropDown: case ButtonPredefines.Down: return "▾";
-                    case ButtonPredefines.Up: return "▴";
-                    case ButtonPredefines.Close: case ButtonPredefines.Delete: case ButtonPredefines.Clear: return "×";
+                    case ButtonPredefines.Up: return "^";
+                    case ButtonPredefines.Close: case ButtonPredefines.Delete: case ButtonPredefines.Clear: return "x";
                     case ButtonPredefines.Plus: return "+";
-                    case ButtonPredefines.Minus: return "−";
-                    case ButtonPredefines.OK: return "✓";
-                    default: return "…";
+                    case ButtonPredefines.Minus: return "-";
+                    case ButtonPredefines.OK: return "OK";
+                    default: return "...";
                 }
             }
         }

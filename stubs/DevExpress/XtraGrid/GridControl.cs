@@ -60,6 +60,9 @@ namespace DevExpress.XtraGrid
         object dataSource;
         BaseView mainView;
         int initCount, syncing;
+        /// <summary>Above zero while the table raises an event; changes to the table wait until it is done.</summary>
+        int inTableEvent;
+        bool rebuildPending, focusPending;
 
         public GridControl()
         {
@@ -77,7 +80,7 @@ namespace DevExpress.XtraGrid
                     table.CommitEdit(DataGridViewDataErrorContexts.Commit);
             };
             table.CellFormatting += TableCellFormatting;
-            table.CellBeginEdit += (s, e) => { if (View != null && !View.RaiseShowingEditor()) e.Cancel = true; };
+            table.CellBeginEdit += (s, e) => InTableEvent(() => { if (View != null && !View.RaiseShowingEditor()) e.Cancel = true; });
             table.EditingControlShowing += (s, e) => BeginInvoke((Action)(() => View?.RaiseShownEditor()));
             table.DataError += TableDataError;
             table.ColumnWidthChanged += (s, e) =>
@@ -87,16 +90,14 @@ namespace DevExpress.XtraGrid
                 LayoutFilterRow(); footer.Invalidate();
             };
             table.Scroll += (s, e) => { LayoutFilterRow(); footer.Invalidate(); };
-            table.Click += (s, e) => View?.RaiseClick(e);
-            table.DoubleClick += (s, e) => View?.RaiseDoubleClick(e);
-            table.MouseDown += (s, e) => View?.RaiseMouseDown(e);
-            table.KeyDown += (s, e) => View?.RaiseKeyDown(e);
-            table.CellClick += (s, e) =>
+            table.Click += (s, e) => InTableEvent(() => View?.RaiseClick(e));
+            table.DoubleClick += (s, e) => InTableEvent(() => View?.RaiseDoubleClick(e));
+            table.MouseDown += (s, e) => InTableEvent(() => View?.RaiseMouseDown(e));
+            table.KeyDown += (s, e) => InTableEvent(() => View?.RaiseKeyDown(e));
+            table.CellMouseDown += (s, e) =>
             {
-                // a click on the focused cell opens its editor
-                if (e.RowIndex >= 0 && e.ColumnIndex >= 0 && table.CurrentCell != null && table.CurrentCell.RowIndex == e.RowIndex
-                    && table.CurrentCell.ColumnIndex == e.ColumnIndex && !table.IsCurrentCellInEditMode && !table.CurrentCell.ReadOnly)
-                    table.BeginEdit(false);
+                clickedFocused = e.Button == MouseButtons.Left && e.RowIndex >= 0 && e.ColumnIndex >= 0 && table.CurrentCell != null
+                    && table.CurrentCell.RowIndex == e.RowIndex && table.CurrentCell.ColumnIndex == e.ColumnIndex;
             };
             table.CellMouseClick += TableCellMouseClick;
             table.RowsAdded += (s, e) => footer.Invalidate();
@@ -104,6 +105,12 @@ namespace DevExpress.XtraGrid
         }
 
         internal GridView View { get { return mainView as GridView; } }
+
+        void InTableEvent(Action a)
+        {
+            inTableEvent++;
+            try { a(); } finally { inTableEvent--; }
+        }
 
         public object DataSource
         {
@@ -147,6 +154,11 @@ namespace DevExpress.XtraGrid
         internal void Rebuild()
         {
             if (initCount > 0) return;
+            if (inTableEvent > 0 && IsHandleCreated)
+            {
+                if (!rebuildPending) { rebuildPending = true; BeginInvoke((Action)(() => { rebuildPending = false; Rebuild(); })); }
+                return;
+            }
             GridView v = View;
             syncing++;
             try
@@ -331,6 +343,11 @@ namespace DevExpress.XtraGrid
         {
             GridView v = View;
             if (v == null || syncing > 0 || table.Columns.Count == 0) return;
+            if (inTableEvent > 0 && IsHandleCreated)
+            {
+                if (!focusPending) { focusPending = true; BeginInvoke((Action)(() => { focusPending = false; ShowFocus(); })); }
+                return;
+            }
             int r = v.FocusedRowHandle;
             if (r < 0 || r >= table.Rows.Count) return;
             DataGridViewColumn col = v.FocusedColumn != null ? TableColumnOf(v.FocusedColumn) : null;
@@ -355,13 +372,13 @@ namespace DevExpress.XtraGrid
         void TableCurrentCellChanged(object sender, EventArgs e)
         {
             if (syncing > 0 || View == null || table.CurrentCell == null) return;
-            syncing++;
+            inTableEvent++;
             try
             {
                 View.SetFocusedColumn(table.Columns[table.CurrentCell.ColumnIndex].Tag as GridColumn, false);
                 View.SetFocusedRow(table.CurrentCell.RowIndex, false);
             }
-            finally { syncing--; }
+            finally { inTableEvent--; }
         }
 
         internal int TopRow
@@ -405,9 +422,9 @@ namespace DevExpress.XtraGrid
             }
             else (item as IEditableObject)?.EndEdit();
             footer.Invalidate();
-            int row = e.RowIndex;
-            // raised after the table has finished its own edit, so handlers may reload the grid
-            BeginInvoke((Action)(() => View?.RaiseCellValueChanged(row, c, c.IsUnbound ? value : View.GetRowCellValue(row, c))));
+            inTableEvent++;
+            try { View.RaiseCellValueChanged(e.RowIndex, c, c.IsUnbound ? value : View.GetRowCellValue(e.RowIndex, c)); }
+            finally { inTableEvent--; }
         }
 
         void TableCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
@@ -431,13 +448,17 @@ namespace DevExpress.XtraGrid
             BeginInvoke((Action)(() => MessageBox.Show(FindForm(), text, Text, MessageBoxButtons.OK, MessageBoxIcon.Error)));
         }
 
+        /// <summary>True when the last left mouse press was on the focused cell.</summary>
+        bool clickedFocused;
+
         void TableCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             if (e.RowIndex < 0 || e.ColumnIndex < 0 || e.Button != MouseButtons.Left) return;
             var col = table.Columns[e.ColumnIndex] as ButtonEditColumn;
-            if (col == null) return;
             Rectangle r = table.GetCellDisplayRectangle(e.ColumnIndex, e.RowIndex, false);
-            if (e.X >= r.Width - ButtonEditCell.ButtonWidth(r.Height)) PressButton(col, e.RowIndex);
+            if (col != null && e.X >= r.Width - ButtonEditCell.ButtonWidth(r.Height)) { PressButton(col, e.RowIndex); return; }
+            // a click on the focused cell opens its editor
+            if (clickedFocused && !table.IsCurrentCellInEditMode && table.CurrentCell != null && !table.CurrentCell.ReadOnly) table.BeginEdit(false);
         }
 
         /// <summary>Raises a ButtonEdit column's ButtonClick for its first button, on the row.</summary>
