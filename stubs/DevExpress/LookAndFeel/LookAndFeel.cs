@@ -39,7 +39,8 @@ namespace DevExpress.Skins
         internal IList<string> Names { get { return names; } }
         internal void Register(string name) { if (!names.Contains(name)) names.Add(name); }
 
-        public static bool FormSkinsEnabled { get; private set; }
+        /// <summary>Skinned form frames were asked for (kept; frames are not drawn).</summary>
+        internal static bool FormSkinsEnabled;
         public static void EnableFormSkins() { FormSkinsEnabled = true; }
     }
 }

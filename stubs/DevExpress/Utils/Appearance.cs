@@ -80,8 +80,11 @@ namespace DevExpress.Utils
     /// <summary>A display/edit format: the type of value and its .NET format string.</summary>
     public class FormatInfo
     {
-        public FormatType FormatType { get; set; }
-        public string FormatString { get; set; } = "";
+        FormatType formatType; string formatString = "";
+        /// <summary>Raised when the format changes, so that what shows it can follow.</summary>
+        internal event EventHandler Changed;
+        public FormatType FormatType { get { return formatType; } set { formatType = value; Changed?.Invoke(this, EventArgs.Empty); } }
+        public string FormatString { get { return formatString; } set { formatString = value ?? ""; Changed?.Invoke(this, EventArgs.Empty); } }
 
         public string Format(object value)
         {

@@ -30,9 +30,8 @@ namespace DevExpress.XtraBars
 
     public class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs(BarItem item, BarItemLink link) { Item = item; Link = link; }
+        public ItemClickEventArgs(BarItem item) { Item = item; }
         public BarItem Item { get; }
-        public BarItemLink Link { get; }
     }
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
@@ -40,8 +39,6 @@ namespace DevExpress.XtraBars
     {
         public AppearanceObject Normal { get; } = new AppearanceObject();
         public AppearanceObject Disabled { get; } = new AppearanceObject();
-        public AppearanceObject Hovered { get; } = new AppearanceObject();
-        public AppearanceObject Pressed { get; } = new AppearanceObject();
     }
 
     public class BarItem : Component
@@ -98,12 +95,12 @@ namespace DevExpress.XtraBars
         internal virtual void PerformClick(BarItemLink link)
         {
             if (!enabled) return;
-            ItemClick?.Invoke(this, new ItemClickEventArgs(this, link));
+            ItemClick?.Invoke(this, new ItemClickEventArgs(this));
         }
 
         internal void PerformDoubleClick(BarItemLink link)
         {
-            if (enabled) ItemDoubleClick?.Invoke(this, new ItemClickEventArgs(this, link));
+            if (enabled) ItemDoubleClick?.Invoke(this, new ItemClickEventArgs(this));
         }
     }
 
@@ -123,7 +120,7 @@ namespace DevExpress.XtraBars
                 if (isChecked == value) return;
                 isChecked = value;
                 OnChanged();
-                CheckedChanged?.Invoke(this, new ItemClickEventArgs(this, null));
+                CheckedChanged?.Invoke(this, new ItemClickEventArgs(this));
             }
         }
 
@@ -191,9 +188,9 @@ namespace DevExpress.XtraBars
     public class BarItemLink
     {
         internal BarItemLink(BarItem item, bool beginGroup, string keyTip) { Item = item; BeginGroup = beginGroup; KeyTip = keyTip ?? ""; }
-        public BarItem Item { get; }
-        public bool BeginGroup { get; set; }
-        public string KeyTip { get; set; }
+        internal BarItem Item { get; }
+        internal bool BeginGroup { get; }
+        internal string KeyTip { get; }
     }
 
     public class BarItemLinkCollection : Collection<BarItemLink>
@@ -222,9 +219,9 @@ namespace DevExpress.XtraBars
         public LinkPersistInfo(BarItem item) : this(item, false) { }
         public LinkPersistInfo(BarItem item, bool beginGroup) { Item = item; BeginGroup = beginGroup; }
         public LinkPersistInfo(BarLinkUserDefines userDefine, BarItem item, BarItemPaintStyle paintStyle) : this(item, false) { PaintStyle = paintStyle; }
-        public BarItem Item { get; }
-        public bool BeginGroup { get; }
-        public BarItemPaintStyle PaintStyle { get; }
+        internal BarItem Item { get; }
+        internal bool BeginGroup { get; }
+        internal BarItemPaintStyle PaintStyle { get; }
     }
 
     public class LinksInfo : Collection<LinkPersistInfo>

@@ -31,6 +31,8 @@ namespace DevExpress.XtraEditors.Repository
         public RepositoryItem()
         {
             Appearance.Changed += (s, e) => OnChanged();
+            DisplayFormat.Changed += (s, e) => OnChanged();
+            EditFormat.Changed += (s, e) => OnChanged();
         }
 
         /// <summary>Raised when a setting the owning editor shows changes.</summary>

@@ -19,8 +19,8 @@ namespace DevExpress.XtraGrid
 {
     public class GridSummaryItem
     {
-        public SummaryItemType SummaryType { get; set; }
-        public string DisplayFormat { get; set; } = "";
+        internal SummaryItemType SummaryType;
+        internal string DisplayFormat = "";
     }
 
     public class GridColumnSummaryItem : GridSummaryItem
@@ -69,7 +69,11 @@ namespace DevExpress.XtraGrid.Columns
             OptionsColumn.Changed = () => View?.OnColumnOptionsChanged(this);
             AppearanceCell.Changed += (s, e) => View?.OnColumnChanged(this, false);
             AppearanceHeader.Changed += (s, e) => View?.OnColumnChanged(this, false);
+            DisplayFormat.Changed += (s, e) => View?.OnColumnChanged(this, false);
+            editChanged = (s, e) => View?.OnColumnEditChanged(this);
         }
+
+        readonly EventHandler editChanged;
 
         /// <summary>The view that holds the column.</summary>
         public GridView View { get; internal set; }
@@ -88,7 +92,17 @@ namespace DevExpress.XtraGrid.Columns
         public OptionsColumnFilter OptionsFilter { get; } = new OptionsColumnFilter();
         public GridColumnSummaryItemCollection Summary { get; } = new GridColumnSummaryItemCollection();
 
-        public RepositoryItem ColumnEdit { get { return columnEdit; } set { columnEdit = value; View?.OnColumnChanged(this, true); } }
+        public RepositoryItem ColumnEdit
+        {
+            get { return columnEdit; }
+            set
+            {
+                if (columnEdit != null) columnEdit.Changed -= editChanged;
+                columnEdit = value;
+                if (columnEdit != null) columnEdit.Changed += editChanged;
+                View?.OnColumnChanged(this, true);
+            }
+        }
 
         public bool Visible
         {

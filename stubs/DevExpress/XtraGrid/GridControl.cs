@@ -150,6 +150,15 @@ namespace DevExpress.XtraGrid
 
         // ---- building the table from the view ----
 
+        /// <summary>Rebuilds once the current changes are done.</summary>
+        internal void RebuildLater()
+        {
+            if (!IsHandleCreated) { Rebuild(); return; }
+            if (rebuildPending) return;
+            rebuildPending = true;
+            BeginInvoke((Action)(() => { rebuildPending = false; Rebuild(); }));
+        }
+
         /// <summary>Shows the main view's visible columns and its rows.</summary>
         internal void Rebuild()
         {
@@ -588,7 +597,7 @@ namespace DevExpress.XtraGrid
                     var a = new AppearanceObject { Font = v.Appearance.FooterPanel.Font ?? Font };
                     a.TextOptions.HAlignment = HorzAlignment.Far;
                     var info = new FooterCellInfoArgs { DisplayText = Owner.SummaryText(c) };
-                    if (c.Summary.Count > 0 && v.RaiseCustomDrawFooterCell(new FooterCellCustomDrawEventArgs(cache, bounds, c, info, a))) continue;
+                    if (v.RaiseCustomDrawFooterCell(new FooterCellCustomDrawEventArgs(cache, bounds, c, info, a))) continue;
                     ControlPaint.DrawBorder3D(e.Graphics, bounds, Border3DStyle.SunkenOuter);
                     a.DrawString(cache, info.DisplayText, Rectangle.Inflate(bounds, -3, 0));
                 }

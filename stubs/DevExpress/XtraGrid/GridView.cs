@@ -354,6 +354,12 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (InitCount == 0) ColumnChanged?.Invoke(this, EventArgs.Empty);
         }
 
+        /// <summary>The column's in-place editor changed (its list, format...): the grid shows it again soon.</summary>
+        internal void OnColumnEditChanged(GridColumn column)
+        {
+            if (InitCount == 0 && GridControl != null && GridControl.MainView == this) GridControl.RebuildLater();
+        }
+
         internal void OnColumnOptionsChanged(GridColumn column) { if (InitCount == 0) GridControl?.RefreshColumn(column); }
 
         internal bool HasRowCellStyle { get { return RowCellStyle != null; } }
