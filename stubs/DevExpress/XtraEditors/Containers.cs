@@ -163,8 +163,11 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class SplitContainerControl : SplitContainer
+    public class SplitContainerControl : SplitContainer, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         SplitFixedPanel fixedPanel = SplitFixedPanel.Panel1;
         int position = -1;
 
@@ -216,13 +219,18 @@ namespace DevExpress.XtraEditors
         }
     }
 
-    public class ListBoxControl : ListBox
+    public class ListBoxControl : ListBox, ISupportInitialize
     {
         public ListBoxControl() { IntegralHeight = false; }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
     }
 
-    public class CheckedListBoxControl : CheckedListBox
+    public class CheckedListBoxControl : CheckedListBox, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
+
         readonly CheckedListBoxItemCollection items = new CheckedListBoxItemCollection();
         bool filling;
 

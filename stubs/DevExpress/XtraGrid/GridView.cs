@@ -345,7 +345,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         // ---- notifications from columns and the grid ----
 
-        internal void OnColumnsChanged() { OnLayoutChanged(); ColumnChanged?.Invoke(this, EventArgs.Empty); }
+        internal void OnColumnsChanged() { OnLayoutChanged(); if (InitCount == 0) ColumnChanged?.Invoke(this, EventArgs.Empty); }
 
         internal void OnColumnChanged(GridColumn column, bool structure)
         {
