@@ -60,6 +60,12 @@ namespace DevExpress.XtraBars.Alerter
 
         public void Show(Form owner, string caption, string text)
         {
+            // the window belongs to the owner's thread, whichever thread asks for it
+            if (owner != null && owner.IsHandleCreated && owner.InvokeRequired)
+            {
+                owner.BeginInvoke((Action)(() => Show(owner, caption, text)));
+                return;
+            }
             var f = new AlertForm(this, caption ?? "", text ?? "");
             f.Show();
         }

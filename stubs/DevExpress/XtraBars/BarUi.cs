@@ -131,6 +131,7 @@ namespace DevExpress.XtraBars
         void ItemChanged(object sender, EventArgs e)
         {
             if (IsDisposed) return;
+            if (IsHandleCreated && InvokeRequired) { BeginInvoke((EventHandler)ItemChanged, sender, e); return; }
             Visible = Item.IsShown;
             Enabled = Item.Enabled;
             Text = Item.Caption;
