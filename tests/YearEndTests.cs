@@ -60,5 +60,36 @@ namespace MIVAVEL.Tests
                 Assert.Equal(2, CommonFunctions.loadDataTable("SELECT LOAI FROM CTGHISO", conn).Rows.Count);
             }
         }
+
+        [Fact]
+        public void ForeignCurrencyBalanceIsCarriedIntoTheNextYearsTable()
+        {
+            using (var goc = new SqlConnection(sql.NewDatabase("NTE2024")))
+            using (var dich = new SqlConnection(sql.NewDatabase("NTE2025")))
+            {
+                string bang = "CREATE TABLE [6CT1122](ID INT PRIMARY KEY NOT NULL IDENTITY(1,1), Ngoai_te NVARCHAR(50), Ty_gia decimal(28,8), So_luong decimal(28,8), Thanh_tien decimal(28,8), isPublic bit DEFAULT ((1)))";
+                CommonFunctions.ExecuteQuery(bang, goc);
+                CommonFunctions.ExecuteQuery(bang, dich);
+                CommonFunctions.ExecuteQuery("INSERT INTO [6CT1122](Ngoai_te,Ty_gia,So_luong,Thanh_tien) VALUES('USD',23000,1000,23000000)", goc);
+                CommonFunctions.ExecuteQuery("INSERT INTO [6CT1122](Ngoai_te,Ty_gia,So_luong,Thanh_tien) VALUES('EUR',25000,0,0)", goc);
+                CommonFunctions.ExecuteQuery("INSERT INTO [6CT1122](Ngoai_te,Ty_gia,So_luong,Thanh_tien) VALUES('JPY',170,50,8500)", dich);
+                CommonFunctions.ExecuteQuery("CREATE TABLE CTGHISO(LOAI INT PRIMARY KEY NOT NULL IDENTITY(1,1), TK_NO nvarchar(50), TK_CO nvarchar(50), TIEN decimal(28,8), isPublic bit)", goc);
+                CommonFunctions.ExecuteQuery("CREATE TABLE CTNT(ID INT PRIMARY KEY NOT NULL IDENTITY(1,1), Loai int, Ngoai_te nvarchar(50), So_luong decimal(28,8), Thanh_tien decimal(28,8), isPublic bit)", goc);
+                CommonFunctions.ExecuteQuery("INSERT INTO CTGHISO(TK_NO,TK_CO,TIEN,isPublic) VALUES('331','1122',6900000,1)", goc);
+                CommonFunctions.ExecuteQuery("INSERT INTO CTNT(Loai,Ngoai_te,So_luong,Thanh_tien,isPublic) VALUES(1,'USD',300,6900000,1)", goc);
+                CommonFunctions.ExecuteQuery("INSERT INTO CTGHISO(TK_NO,TK_CO,TIEN,isPublic) VALUES('1122','131',4800000,1)", goc);
+                CommonFunctions.ExecuteQuery("INSERT INTO CTNT(Loai,Ngoai_te,So_luong,Thanh_tien,isPublic) VALUES(2,'USD',200,4800000,1)", goc);
+
+                new ChuyenSD_DAL().trans_NTE("1122", "6CT1122", new DateTime(2024, 1, 1), new DateTime(2024, 12, 31), goc, dich);
+
+                DataTable dt = CommonFunctions.loadDataTable("SELECT Ngoai_te, So_luong, Ty_gia, Thanh_tien, isPublic FROM [6CT1122]", dich);
+                Assert.Equal(1, dt.Rows.Count);
+                Assert.Equal("USD", dt.Rows[0]["Ngoai_te"]);
+                Assert.Equal(900m, (decimal)dt.Rows[0]["So_luong"]);
+                Assert.Equal(20900000m, (decimal)dt.Rows[0]["Thanh_tien"]);
+                Assert.Equal(23222m, (decimal)dt.Rows[0]["Ty_gia"]);
+                Assert.Equal(true, dt.Rows[0]["isPublic"]);
+            }
+        }
     }
 }
