@@ -6,8 +6,6 @@ using System.Text;
 using System.Windows.Forms;
 using MIVAVEL.Bean;
 using MIVAVEL.Dal;
-using MIVAVEL.Provider;
-using MIVAVEL.Utility;
 using System.Net;
 using System.IO;
 using Newtonsoft.Json;

@@ -200,7 +200,7 @@ namespace MIVAVEL.Dal
 
                         hoadonDT_bean = hddt.loadHDDT(conn);
                         bangCT.NOI_DUNG = "Doanh thu bán hàng hóa đơn " + soHD;
-                        bangCT.TIEN = (decimal?)CommonFunctions.Parse(item.Invoice.SumItemAmount.ToString(), 3);
+                        bangCT.TIEN = (decimal)CommonFunctions.Parse(item.Invoice.SumItemAmount.ToString(), 3);
                         // The posting-date rule comes from the e-invoice settings. LoaiCT 0 posts
                         // on the signing date; any other value posts on the invoice date. The
                         // month and year below always follow the signing date.

@@ -6,9 +6,7 @@ using System.Data.OleDb;
 using System.Linq;
 using System.Data.Common;
 using MIVAVEL.Bean;
-using MIVAVEL.bll;
 using MIVAVEL.utilities;
-using MIVAVEL.Common;
 
 namespace MIVAVEL.Dal
 {
