@@ -3,12 +3,16 @@
 # ./run.sh start  builds the program and starts it (under Xvfb when there is no display), with the
 #                 SQL Server stand-in on a free port (MIVAVEL_SQL_PORT fixes one) and its databases in
 #                 MIVAVEL_SQL_DATA (default ~/.local/share/MIVAVEL/sql); MIVAVEL_SQL_SERVER tells the
-#                 program's settings where it listens ("127.0.0.1,PORT")
+#                 program's settings where it listens ("127.0.0.1,PORT"); beside it the e-invoice service
+#                 stand-in on MIVAVEL_EINV_PORT (default 18790) with its invoices and partner account in
+#                 MIVAVEL_EINV_DATA (default ~/.local/share/MIVAVEL/einvoice); it prints the address,
+#                 PartnerGUID and PartnerToken that the invoice settings (tblHoaDonDT) must hold
 set -e
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
 build() {
   dotnet build -nologo -v q stubs/SqlServer/SqlServer.csproj
+  dotnet build -nologo -v q stubs/EInvoice/EInvoice.csproj
   dotnet build -nologo -v q tests/MIVAVEL.Tests.csproj
 }
 start_sql() {
@@ -19,6 +23,16 @@ start_sql() {
   MIVAVEL_SQL_SERVER=$(sed -n 's/^listening on //p' "$log")
   [ -n "$MIVAVEL_SQL_SERVER" ] || { cat "$log"; exit 1; }
   export MIVAVEL_SQL_SERVER
+}
+start_einv() {
+  local dir="${MIVAVEL_EINV_DATA:-$HOME/.local/share/MIVAVEL/einvoice}" log
+  mkdir -p "$dir"; log="$dir/server.log"; : > "$log"
+  [ -s "$dir/account" ] || echo "$(cat /proc/sys/kernel/random/uuid) $(cat /proc/sys/kernel/random/uuid | tr -d -)" > "$dir/account"
+  read -r guid token < "$dir/account"
+  dotnet stubs/EInvoice/bin/Debug/net10.0/EInvoice.dll "${MIVAVEL_EINV_PORT:-18790}" "$dir" "$guid" "$token" $$ > "$log" 2>&1 &
+  for _ in $(seq 100); do grep -q '^listening' "$log" && break; sleep 0.1; done
+  grep -q '^listening' "$log" || { cat "$log"; exit 1; }
+  echo "e-invoice service (invoice settings): eServer $(sed -n 's/^listening on //p' "$log")  PartnerGUID $guid  PartnerToken $token"
 }
 xrun() {
   if [ -z "$DISPLAY" ]; then xvfb-run -a -s "-screen 0 1280x1024x24" "$@"; else "$@"; fi
@@ -42,6 +56,7 @@ PY
     build
     shift
     start_sql
+    start_einv
     xrun mono src/bin/Debug/net48/MIVAVEL.exe "$@"
     ;;
   *)
