@@ -50,6 +50,17 @@ namespace MIVAVEL.Bean
                 throw;
             }
         }
+        public void Attach(string databaseName, string fileMDF, SqlConnection conn)
+        {
+            try
+            {
+                csdl_dal.Attach(databaseName, fileMDF, conn);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
         /// <summary>
         /// Returns the data layer's table of databases as is.
         /// </summary>

@@ -90,6 +90,24 @@ namespace MIVAVEL.Dal
         }
 
         /// <summary>
+        /// Attaches data file fileMDF (its log file beside it) as database databaseName.
+        /// </summary>
+        public void Attach(string databaseName, string fileMDF, SqlConnection conn)
+        {
+            try
+            {
+                CommonFunctions.openConn(conn);
+                SqlCommand comm = new SqlCommand("CREATE DATABASE " + tenDB(databaseName) + " ON (FILENAME = N'" + fileMDF.Replace("'", "''") + "') FOR ATTACH", conn);
+                comm.CommandTimeout = 0;
+                comm.ExecuteNonQuery();
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// The user databases on the server (column name), in name order.
         /// </summary>
         public DataTable loadAllDB(SqlConnection conn)

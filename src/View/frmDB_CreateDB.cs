@@ -8,7 +8,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using System.Threading;
 using System.Globalization;
-using MIVAVEL.DAO;
 using MIVAVEL.utilities;
 using LordaBex;
 

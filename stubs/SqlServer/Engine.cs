@@ -95,6 +95,19 @@ namespace SqlServerStandIn
             Open(db, true);
         }
 
+        /// <summary>CREATE DATABASE ... FOR ATTACH: a data file this stand-in wrote (an SQLite file) becomes the database (as a copy).</summary>
+        public void AttachFile(string db, string path)
+        {
+            if (Exists(db)) throw new SqlErr("Database '" + db + "' already exists. Choose a different database name.", 1801);
+            string src = MapPath(path);
+            if (!File.Exists(src)) throw new SqlErr("Unable to open the physical file \"" + path + "\". Operating system error 2: \"2(The system cannot find the file specified.)\".", 5120);
+            var head = new byte[16];
+            using (var f = File.OpenRead(src)) f.ReadExactly(head, 0, Math.Min(16, (int)f.Length));
+            if (Encoding.ASCII.GetString(head) != "SQLite format 3\0") throw new SqlErr("The header for file '" + path + "' is not a valid database file header.", 5172);
+            File.Copy(src, FileOf(db));
+            Open(db);
+        }
+
         public void DropDb(string db)
         {
             string real = Real(db) ?? throw new SqlErr("Cannot drop the database '" + db + "', because it does not exist or you do not have permission.", 3701);
@@ -443,7 +456,13 @@ namespace SqlServerStandIn
                 case "ALTER":
                     if (h2 == "PROC" || h2 == "PROCEDURE" || h2 == "FUNCTION") { Eng.StoreProc(this, t, Text(t)); return; }
                     if (h == "CREATE" && h2 == "TABLE") { NonQuery(Tsql.CreateTable(t, this)); return; }
-                    if (h == "CREATE" && h2 == "DATABASE") { Eng.CreateDb(t[2].T); return; }
+                    if (h == "CREATE" && h2 == "DATABASE")
+                    {
+                        int fn = t.FindIndex(y => y.Is("FILENAME"));
+                        if (t.Any(y => y.Is("ATTACH") || y.Is("ATTACH_REBUILD_LOG")) && fn > 0) Eng.AttachFile(t[2].T, Fn.Text(Eval(t.GetRange(fn + 2, 1))));
+                        else Eng.CreateDb(t[2].T);
+                        return;
+                    }
                     if (h == "CREATE" && h2 == "VIEW") { NonQuery(Tsql.Xlate(t, this)); return; }
                     if (h == "CREATE" && t.FindIndex(y => y.Is("INDEX")) is int ix && ix > 0 && ix <= 3) { CreateIndex(t, ix); return; }
                     if (h == "ALTER" && h2 == "TABLE") { AlterTable(t); return; }
