@@ -67,5 +67,9 @@ namespace MIVAVEL.Bean
         {
             return dal.updateSodu(sotk, duno, duco, isLuongtinh, conn);
         }
+        public DataTable layTKCon(string sotk, SqlConnection conn)
+        {
+            return dal.layTKCon(sotk, conn);
+        }
     }
 }
