@@ -25,5 +25,29 @@ namespace MIVAVEL.Bean
         {
             return dal.bc_BangkeCNO_HD_All(ds, tk, conn);
         }
+        public dsReport reportCTDT(dsReport ds, string so_tk, DateTime tungay, DateTime denngay, SqlConnection conn)
+        {
+            return dal.reportCTDT(ds, so_tk, tungay, denngay, conn);
+        }
+        public dsReport reportCTDT5111(dsReport ds, string so_tk, DateTime tungay, DateTime denngay, SqlConnection conn)
+        {
+            return dal.reportCTDT5111(ds, so_tk, tungay, denngay, conn);
+        }
+        public dsReport reportCTDT5112(dsReport ds, string so_tk, DateTime tungay, DateTime denngay, SqlConnection conn)
+        {
+            return dal.reportCTDT5112(ds, so_tk, tungay, denngay, conn);
+        }
+        public dsReport reportCTDT5113(dsReport ds, string so_tk, DateTime tungay, DateTime denngay, SqlConnection conn)
+        {
+            return dal.reportCTDT5113(ds, so_tk, tungay, denngay, conn);
+        }
+        public dsReport reportCTDT5114(dsReport ds, string so_tk, DateTime tungay, DateTime denngay, SqlConnection conn)
+        {
+            return dal.reportCTDT5114(ds, so_tk, tungay, denngay, conn);
+        }
+        public dsReport loadBangluong(dsReport ds, DateTime tungay, DateTime denngay, string manv, SqlConnection conn)
+        {
+            return dal.loadBangluong(ds, tungay, denngay, manv, conn);
+        }
     }
 }
