@@ -58,8 +58,8 @@ namespace MIVAVEL.Tests
             CommonFunctions.ExecuteQuery("CREATE TABLE CTGHISO(LOAI INT PRIMARY KEY NOT NULL IDENTITY(1,1), ID_REC int, TK_NO nvarchar(50), TK_CO nvarchar(50), SOCT2 nvarchar(50), TIEN decimal(28,8), isPublic bit)", conn);
             CommonFunctions.ExecuteQuery("INSERT INTO CTGHISO(ID_REC,TK_NO,TK_CO,TIEN,isPublic) VALUES(0,'1311','5111',3000000,1)", conn);
             CommonFunctions.ExecuteQuery("INSERT INTO CTGHISO(ID_REC,TK_NO,TK_CO,TIEN,isPublic) VALUES(1,'1311','33311',300000,1)", conn);
-            CommonFunctions.ExecuteQuery("CREATE TABLE VAT331(ID INT PRIMARY KEY NOT NULL IDENTITY(1,1), Loai int, So_HD nvarchar(50), GiaMua decimal(28,8), Thue_vat decimal(28,8), isPublic bit)", conn);
-            CommonFunctions.ExecuteQuery("INSERT INTO VAT331(Loai,So_HD,GiaMua,Thue_vat,isPublic) VALUES(2,'',3000000,300000,1)", conn);
+            CommonFunctions.ExecuteQuery("CREATE TABLE VAT331(ID INT PRIMARY KEY NOT NULL IDENTITY(1,1), Loai int, Mau nvarchar(10), So_HD nvarchar(50), Mat_hang nvarchar(500), Thue_suat decimal(28,8), GiaMua decimal(28,8), Thue_vat decimal(28,8), isPublic bit)", conn);
+            CommonFunctions.ExecuteQuery("INSERT INTO VAT331(Loai,Mau,So_HD,Mat_hang,Thue_suat,GiaMua,Thue_vat,isPublic) VALUES(2,'4','',N'Hàng hóa',10,3000000,300000,1)", conn);
             CommonFunctions.ExecuteQuery("CREATE TABLE VATTU(ID INT PRIMARY KEY NOT NULL IDENTITY(1,1), Loai int, Ma_VT nvarchar(50), Ten_VT nvarchar(500), DV_tinh nvarchar(50), So_Luong decimal(28,8)," +
                 " Gia_Mua decimal(28,8), Thanh_Tien decimal(28,8), CKhau decimal(28,8), Tien_CKhau decimal(28,8), isPublic bit)", conn);
             CommonFunctions.ExecuteQuery("INSERT INTO VATTU(Loai,Ma_VT,Ten_VT,DV_tinh,So_Luong,Gia_Mua,Thanh_Tien,CKhau,Tien_CKhau,isPublic) VALUES(1,'G01',N'Giấy A4','Ram',20,50000,1000000,0,0,1)", conn);

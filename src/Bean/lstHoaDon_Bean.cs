@@ -33,6 +33,8 @@ namespace MIVAVEL.Bean
         public string Ghi_chu { get; set; } = "";
         public int Pcount { get; set; }
         public string sGUID { get; set; } = "";
+        /// <summary>GUID cua hoa don dien tu do dich vu cap (chi doc; eHoadon_DAL ghi).</summary>
+        public string GuidHD { get; set; } = "";
     }
 
     /// <summary>

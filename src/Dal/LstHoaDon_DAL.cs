@@ -56,6 +56,7 @@ namespace MIVAVEL.Dal
                 foreach (DataRow dr in dt.Rows)
                 {
                     hd.ID = (int)CommonFunctions.Parse(dr["ID"].ToString(), DataType.intType);
+                    hd.GuidHD = dr["GuidHD"].ToString();
                     foreach (string c in cot)
                     {
                         if (dr[c] == DBNull.Value) continue;
@@ -116,6 +117,12 @@ namespace MIVAVEL.Dal
             {
                 throw;
             }
+        }
+
+        /// <summary>Cua so hoa don cua chung tu (tai khoan tk, bang chi tiet tbl_Mau).</summary>
+        public static System.Windows.Forms.Form Load_frmHoadon(BangCTGS bangCT, bool mLock, string tk, bool allowEdit, string tbl_Mau, SqlConnection conn)
+        {
+            return new View.frmHoadonVAT(bangCT, mLock, tk, allowEdit, tbl_Mau, conn);
         }
 
         /// <summary>
