@@ -356,10 +356,38 @@ namespace MIVAVEL.Dal
         }
 
         /// <summary>
+        /// Copies the live detail rows of line loaiCu (in every detail table) to line loaiMoi.
+        /// </summary>
+        private void copyChitiet(int loaiCu, int loaiMoi, SqlConnection conn)
+        {
+            foreach (string bang in bangChitiet)
+            {
+                if (!CommonFunctions.TableExisted(bang, conn)) continue;
+                SqlCommand sel = new SqlCommand("SELECT * FROM [" + bang + "] WHERE Loai = @LOAI AND isPublic = 1", conn);
+                sel.Parameters.AddWithValue("@LOAI", loaiCu);
+                foreach (DataRow r in fill(sel).Rows)
+                {
+                    StringBuilder cot = new StringBuilder(), gtri = new StringBuilder();
+                    SqlCommand comm = new SqlCommand("", conn);
+                    foreach (DataColumn c in r.Table.Columns)
+                    {
+                        if (c.ColumnName.ToUpper() == "ID") continue;
+                        int i = comm.Parameters.Count;
+                        cot.Append(i > 0 ? "," : "").Append("[").Append(c.ColumnName).Append("]");
+                        gtri.Append(i > 0 ? "," : "").Append("@p").Append(i);
+                        comm.Parameters.AddWithValue("@p" + i, c.ColumnName.ToUpper() == "LOAI" ? (object)loaiMoi : r[c]);
+                    }
+                    comm.CommandText = "INSERT INTO [" + bang + "](" + cot + ") VALUES(" + gtri + ")";
+                    comm.ExecuteNonQuery();
+                }
+            }
+        }
+
+        /// <summary>
         /// Compound entry. tatca false: one more line of voucher loai, copied from line loai; line
         /// loai becomes the voucher's first line (ID_REC = loai) and the copy hangs on it.
         /// tatca true: the whole voucher of line loai (its first line and the lines hanging on it)
-        /// is copied as a new voucher with the next STT. Returns the LOAI of the new (first) line,
+        /// is copied as a new voucher with the next STT, with the detail rows of its lines. Returns the LOAI of the new (first) line,
         /// 0 when line loai is not found.
         /// </summary>
         public int butToanKep(int loai, bool tatca, SqlConnection conn)
@@ -391,10 +419,11 @@ namespace MIVAVEL.Dal
                         SqlCommand comm = new SqlCommand("UPDATE CTGHISO SET ID_REC = @LOAI WHERE LOAI = @LOAI", conn);
                         comm.Parameters.AddWithValue("@LOAI", moi);
                         comm.ExecuteNonQuery();
+                        copyChitiet(toInt(r["LOAI"]), moi, conn);
                     }
                     else
                     {
-                        copyRow(r, moi, stt, conn);
+                        copyChitiet(toInt(r["LOAI"]), copyRow(r, moi, stt, conn), conn);
                     }
                 }
                 return moi;
