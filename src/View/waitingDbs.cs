@@ -20,6 +20,7 @@ namespace MIVAVEL.View
         private string xmlFile;
         private string connectionStr;
         private int kieu;
+        private SynchronizationContext ui;
 
         public waitingDbs(string xmlFile, string connectionStr, int kieu)
         {
@@ -86,11 +87,11 @@ namespace MIVAVEL.View
                 loi = ex.Message;
             }
             // The message and the closing go back to the window's own thread.
-            this.BeginInvoke(new MethodInvoker(delegate
+            ui.Post(delegate
             {
                 if (loi != "") CommonFunctions.thongBao(loi, 0);
                 this.Close();
-            }));
+            }, null);
         }
 
         private void waitingDbs_Load(object sender, EventArgs e)
@@ -98,6 +99,7 @@ namespace MIVAVEL.View
             // The list is read off the UI thread so the marquee keeps moving; the form closes
             // itself when it is done.
             Control.CheckForIllegalCrossThreadCalls = false;
+            ui = SynchronizationContext.Current;
             Thread backgroundThread = new Thread(new ThreadStart(doCmd));
             backgroundThread.Start();
         }

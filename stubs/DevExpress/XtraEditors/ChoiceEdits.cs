@@ -131,6 +131,10 @@ namespace DevExpress.XtraEditors
                 Controls[i].Enabled = !Properties.ReadOnly && Properties.Items[i].Enabled;
             }
             if (selectedIndex >= Properties.Items.Count) selectedIndex = -1;
+            // An EditValue set before the items (as the designer does) picks its item once it is there.
+            if (selectedIndex < 0 && base.EditValue != null)
+                for (int k = 0; k < Properties.Items.Count; k++)
+                    if (Equals(Properties.Items[k].Value, base.EditValue) || Convert.ToString(Properties.Items[k].Value) == Convert.ToString(base.EditValue)) { selectedIndex = k; break; }
             base.OnPropertiesChanged();
             ResumeLayout(true);
             ShowValue();
