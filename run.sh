@@ -6,7 +6,8 @@
 #                 program's settings where it listens ("127.0.0.1,PORT"); beside it the e-invoice service
 #                 stand-in on MIVAVEL_EINV_PORT (default 18790) with its invoices and partner account in
 #                 MIVAVEL_EINV_DATA (default ~/.local/share/MIVAVEL/einvoice); it prints the address,
-#                 PartnerGUID and PartnerToken that the invoice settings (tblHoaDonDT) must hold
+#                 PartnerGUID and PartnerToken that the invoice settings (tblHoaDonDT) must hold.
+#                 An optional tax code names the settings files (System.Uml<MST>.dll, config<MST>.dll)
 set -e
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
@@ -34,6 +35,17 @@ start_einv() {
   grep -q '^listening' "$log" || { cat "$log"; exit 1; }
   echo "e-invoice service (invoice settings): eServer $(sed -n 's/^listening on //p' "$log")  PartnerGUID $guid  PartnerToken $token"
 }
+# The program's system settings file (BienTc.Fini: System.Uml<tax code>.dll beside the program,
+# an INI file read through LordaBex.Inf): section SERVER, Srvname = the stand-in's address, written
+# on every start; User and Pass (the server login) are kept once the file has them.
+settings() {
+  local f="src/bin/Debug/net48/System.Uml$1.dll"
+  if [ -f "$f" ] && grep -q '^Srvname=' "$f"; then
+    sed -i "s/^Srvname=.*/Srvname=$MIVAVEL_SQL_SERVER/" "$f"
+  else
+    printf '[SERVER]\nSrvname=%s\nUser=sa\nPass=sa\n' "$MIVAVEL_SQL_SERVER" >> "$f"
+  fi
+}
 xrun() {
   if [ -z "$DISPLAY" ]; then xvfb-run -a -s "-screen 0 1280x1024x24" "$@"; else "$@"; fi
 }
@@ -57,7 +69,10 @@ PY
     shift
     start_sql
     start_einv
-    xrun mono src/bin/Debug/net48/MIVAVEL.exe "$@"
+    settings "$1"
+    # The program reads its files (notify.wav, theme.dat) from the folder it starts in.
+    cd src/bin/Debug/net48
+    xrun mono MIVAVEL.exe "$@"
     ;;
   *)
     echo "usage: $0 test|start [tax code]"; exit 2 ;;

@@ -1,3 +1,4 @@
+using System.Data;
 using System.Data.SqlClient;
 using MIVAVEL.Dal;
 
@@ -10,6 +11,11 @@ namespace MIVAVEL.Bean
         public bool check_admin(string Uname, SqlConnection conn)
         {
             return dal.check_admin(Uname, conn);
+        }
+
+        public DataTable loadUser(string Uname, SqlConnection conn)
+        {
+            return dal.loadUser(Uname, conn);
         }
     }
 }

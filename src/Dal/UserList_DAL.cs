@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Data.SqlClient;
 
 namespace MIVAVEL.Dal
@@ -21,6 +22,27 @@ namespace MIVAVEL.Dal
                 SqlCommand comm = new SqlCommand("SELECT COUNT(*) FROM UserList WHERE upper(Uname) = @Uname AND Supervisor <= 1 AND isPublic = 1", conn);
                 comm.Parameters.AddWithValue("@Uname", Uname.ToUpper());
                 return (int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), 0) > 0;
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
+        /// The public user of that name (any case): Uname, Pass (encrypted), Fullname, Supervisor;
+        /// no row when there is none.
+        /// </summary>
+        public DataTable loadUser(string Uname, SqlConnection conn)
+        {
+            try
+            {
+                CommonFunctions.openConn(conn);
+                SqlCommand comm = new SqlCommand("SELECT Uname, Pass, Fullname, Supervisor FROM UserList WHERE upper(Uname) = @Uname AND isPublic = 1", conn);
+                comm.Parameters.AddWithValue("@Uname", (Uname ?? "").Trim().ToUpper());
+                DataTable dt = new DataTable();
+                new SqlDataAdapter(comm).Fill(dt);
+                return dt;
             }
             catch (Exception)
             {

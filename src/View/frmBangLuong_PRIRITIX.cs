@@ -1,5 +1,4 @@
 using MIVAVEL.Bean;
-using MIVAVEL.Model;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

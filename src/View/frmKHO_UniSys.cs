@@ -6,7 +6,6 @@ using MIVAVEL.utilities;
 using System.Data;
 using System.Data.SqlClient;
 using MIVAVEL.Bean;
-using MIVAVEL.Common;
 using MIVAVEL.Dal;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraEditors.Controls;

@@ -8,6 +8,7 @@ using MIVAVEL.View;
 using System.Drawing.Drawing2D;
 using System.Threading;
 using MIVAVEL.Bean;
+using MIVAVEL.utilities;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
 

@@ -32,12 +32,8 @@ using DevExpress.XtraBars;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraBars.Alerter;
-using MIVAVEL.Controls;
-using MIVAVEL.Models;
-using MIVAVEL.Report;
 using Microsoft.Win32;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using MIVAVEL.DataAccess;
 
 namespace MIVAVEL.View
 {

@@ -262,7 +262,9 @@ namespace MIVAVEL.View
             this.Close();
             login_frm.isreload = true;
             login_frm.ShowDialog();
-            RefreshNgonNgu();
+            // This window is disposed by now (the login opened a new one); under Mono setting its
+            // title throws, so it is refreshed only while it lives.
+            if (!IsDisposed) RefreshNgonNgu();
         }
         
         #region ghi so

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors;
-using MIVAVEL.CSDL;
 
 namespace MIVAVEL.View
 {

@@ -9,7 +9,6 @@ using System.Management;
 using DevExpress.XtraEditors;
 using MIVAVEL.Bean;
 using MIVAVEL.Dal;
-using ElrorexEnx;
 using DevExpress.XtraReports.UI;
 
 namespace MIVAVEL.View

@@ -1,0 +1,32 @@
+namespace MIVAVEL.View
+{
+    partial class frmSOCPSXKD_PRIRITIX
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // frmSOCPSXKD_PRIRITIX
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(640, 400);
+            this.Name = "frmSOCPSXKD_PRIRITIX";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Sổ chi phí sản xuất, kinh doanh";
+            this.ResumeLayout(false);
+        }
+
+    }
+}
