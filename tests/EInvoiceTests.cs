@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Windows.Forms;
 using MIVAVEL.Bean;
 using MIVAVEL.Dal;
@@ -55,8 +57,8 @@ namespace MIVAVEL.Tests
                 " soTK nvarchar(50), NH nvarchar(200), DCNH nvarchar(200), ThanhToan nvarchar(50), Tygia decimal(28,8), VCode nvarchar(50), Ghi_chu nvarchar(500), Pcount int, MTC nvarchar(50)," +
                 " GuidHD nvarchar(50), sGUID nvarchar(50), isTThaiHD int, Id_HoaDonMinvoice nvarchar(50), isPublic bit)", conn);
             CommonFunctions.ExecuteQuery("CREATE TABLE ConfigMa(ID INT PRIMARY KEY NOT NULL IDENTITY(1,1), so_tk nvarchar(50))", conn);
-            CommonFunctions.ExecuteQuery("CREATE TABLE CTGHISO(LOAI INT PRIMARY KEY NOT NULL IDENTITY(1,1), ID_REC int, TK_NO nvarchar(50), TK_CO nvarchar(50), SOCT2 nvarchar(50), TIEN decimal(28,8), isPublic bit)", conn);
-            CommonFunctions.ExecuteQuery("INSERT INTO CTGHISO(ID_REC,TK_NO,TK_CO,TIEN,isPublic) VALUES(0,'1311','5111',3000000,1)", conn);
+            CommonFunctions.ExecuteQuery("CREATE TABLE CTGHISO(LOAI INT PRIMARY KEY NOT NULL IDENTITY(1,1), ID_REC int, NGAYCT datetime, TK_NO nvarchar(50), TK_CO nvarchar(50), SOCT2 nvarchar(50), TIEN decimal(28,8), isPublic bit)", conn);
+            CommonFunctions.ExecuteQuery("INSERT INTO CTGHISO(ID_REC,NGAYCT,TK_NO,TK_CO,TIEN,isPublic) VALUES(0,'2024-03-15','1311','5111',3000000,1)", conn);
             CommonFunctions.ExecuteQuery("INSERT INTO CTGHISO(ID_REC,TK_NO,TK_CO,TIEN,isPublic) VALUES(1,'1311','33311',300000,1)", conn);
             CommonFunctions.ExecuteQuery("CREATE TABLE VAT331(ID INT PRIMARY KEY NOT NULL IDENTITY(1,1), Loai int, Mau nvarchar(10), So_HD nvarchar(50), Mat_hang nvarchar(500), Thue_suat decimal(28,8), GiaMua decimal(28,8), Thue_vat decimal(28,8), isPublic bit)", conn);
             CommonFunctions.ExecuteQuery("INSERT INTO VAT331(Loai,Mau,So_HD,Mat_hang,Thue_suat,GiaMua,Thue_vat,isPublic) VALUES(2,'4','',N'Hàng hóa',10,3000000,300000,1)", conn);
@@ -70,6 +72,15 @@ namespace MIVAVEL.Tests
         }
 
         private static object o(string sql, SqlConnection conn) { return CommonFunctions.getCellValue(sql, conn); }
+
+        /// <summary>The main window's start-up e-invoice status check (frmMain.doTThaiHD) on this company.</summary>
+        private static void kiemTraKhoiDong(SqlConnection conn)
+        {
+            var f = FormatterServices.GetUninitializedObject(typeof(View.frmMain));
+            var g = new Dictionary<string, object> { { "conn", conn }, { "sVAT", new Vconfig() }, { "loadVAT", new Vconfig_BLL() } };
+            foreach (var v in g) typeof(View.frmMain).GetField(v.Key, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, v.Value);
+            typeof(View.frmMain).GetMethod("doTThaiHD", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, null);
+        }
 
         [Fact]
         public void InvoiceOfAVoucherIsCreatedThenIssuedWithTheProvidersNumberAndItsStatusReadBack()
@@ -97,7 +108,7 @@ namespace MIVAVEL.Tests
         }
 
         [Fact]
-        public void CancellingAnIssuedInvoiceMarksItCancelledAtTheProviderAndInTheList()
+        public void CancellingAnIssuedInvoiceMarksItCancelledAtTheProviderAndTheStartUpCheckCarriesItIntoTheList()
         {
             using (var einv = new EInvoiceFixture())
             using (var conn = congTy("HDDT_HUY", einv))
@@ -115,6 +126,15 @@ namespace MIVAVEL.Tests
                 Assert.Equal(3, new eHoadon_BLL().LayTThai_BKAV(guid));
                 Assert.Contains(BienTc.rm.GetString("eInvHuy_Ok") + " 00000001", hop.NoiDung);
                 Assert.NotEqual("", dal.HuyInvoice_BKAV(hd.ID + "2024", "9CT5111", ct, hd, conn));
+
+                // The list still shows it issued (as before the cancel): the start-up check reads the provider's status.
+                CommonFunctions.ExecuteQuery("UPDATE lstHoadon SET isTThaiHD = 11", conn);
+                CommonFunctions.ExecuteQuery("CREATE TABLE BTXK(ID INT PRIMARY KEY NOT NULL IDENTITY(1,1), KCCO nvarchar(50), TKDC nvarchar(50), isPublic bit)", conn);
+                CommonFunctions.ExecuteQuery("CREATE TABLE App_Log(ID INT PRIMARY KEY NOT NULL IDENTITY(1,1), Ngay datetime, Uname nvarchar(50), PCName nvarchar(50), Noidung nvarchar(500)," +
+                    " Chitiet nvarchar(2000), GiatriCu nvarchar(500), GiatriMoi nvarchar(500), Nguon nvarchar(50), Phanhe nvarchar(200), Thaotac nvarchar(50), isPublic bit)", conn);
+                kiemTraKhoiDong(conn);
+                Assert.Equal(3, Convert.ToInt32(o("select isTThaiHD from lstHoadon where Loai = 1", conn)));
+                Assert.Equal("Hóa đơn đã hủy", o("select Ghi_chu from lstHoadon where Loai = 1", conn));
             }
         }
     }

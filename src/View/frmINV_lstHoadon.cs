@@ -1,10 +1,16 @@
+using System;
+using System.Data;
 using System.Data.SqlClient;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using MIVAVEL.Bean;
+using MIVAVEL.Dal;
 
 namespace MIVAVEL.View
 {
     /// <summary>
-    /// Invoice list, an MDI child (mnInv_DSSD). What the form does comes with its own issue.
+    /// Danh sach hoa don ban ra (mnInv_DSSD, cua so con): moi hoa don voi so, nguoi mua va trang
+    /// thai hoa don dien tu; mo hoa don cua chung tu (frmHoadonVAT, sua duoc khi trang thai cho phep).
     /// </summary>
     public partial class frmINV_lstHoadon : XtraForm
     {
@@ -14,6 +20,40 @@ namespace MIVAVEL.View
         {
             InitializeComponent();
             this.conn = conn;
+        }
+
+        private void frmINV_lstHoadon_Load(object sender, EventArgs e)
+        {
+            napDS();
+            sbtnMo.Text = BienTc.rm.GetString("sbtnChon");
+            sbtnThoat.Text = BienTc.rm.GetString("sbtnThoat");
+        }
+
+        private void napDS()
+        {
+            gcHoadon.DataSource = LstHoaDon_DAL.loadDSHoaDon(conn);
+        }
+
+        private void sbtnMo_Click(object sender, EventArgs e)
+        {
+            DataRow dr = gvHoadon.GetFocusedDataRow();
+            if (dr == null) return;
+            int loai = (int)CommonFunctions.Parse(dr["Loai"].ToString(), 0);
+            BangCTGS ct = new CTGS_BLL().LoadCTGHISO_bean(loai, conn);
+            string tk = ct.TK_CO;
+            Form f = LstHoaDon_DAL.Load_frmHoadon(ct, false, tk, new eHoadon_DAL().eINV_Allowedit(loai, conn), CommonFunctions.getTableName(tk, conn), conn);
+            f.ShowDialog();
+            napDS();
+        }
+
+        private void sbtnNap_Click(object sender, EventArgs e)
+        {
+            napDS();
+        }
+
+        private void sbtnThoat_Click(object sender, EventArgs e)
+        {
+            Close();
         }
     }
 }
