@@ -164,6 +164,9 @@ namespace MIVAVEL.View
                 BienTc.csdl_des = des == null || des.ToString() == "" ? csdl : des.ToString();
                 napThongtin(conn);
                 Update_database.taoBang_Thieu(conn);
+                // The company issues e-invoices (the flag the main window's invoice check reads too).
+                object eHD = CommonFunctions.getCellValue("tblHoaDonDT", "eHD", "WHERE isPublic = 1", conn);
+                BienTc.isHDDT = eHD != null && eHD != DBNull.Value && (bool)CommonFunctions.Parse(eHD.ToString(), 5);
                 hh.write_str("DANGNHAP", "CSDL", csdl, BienTc.fileInicfg);
                 hh.write_str("DANGNHAP", "User", BienTc.username, BienTc.fileInicfg);
                 App_LogDAO.InsertApp_Log("Đăng nhập chương trình", BienTc.csdl_des, "", "", "frmLogin", "HỆ THỐNG", "DN", conn);
