@@ -18,7 +18,7 @@ namespace MIVAVEL.Reports
             lamCot(ds.rptBangluong_PRIRITIX,
                 new[] { "Mã NV", "Họ và tên", "Ngày công", "Lương cơ bản", "Phụ cấp", "Ăn ca", "Lương sản phẩm", "Ngoài giờ", "Thưởng", "Phạt", "Tổng lĩnh", "Các khoản trừ", "Tạm ứng", "Còn lĩnh" },
                 new[] { "Ma_dt", "Ten_dt", "NgayLam", "LCB", "PC", "AnCa", "LSP", "Ngoaigio", "Thuong", "Phat", "TongLinh", "GiamTru", "TamUng", "ConLai" },
-                new[] { 0.8, 2.0, 0.7, 1.1, 1.0, 1.0, 1.1, 1.0, 1.0, 1.0, 1.1, 1.1, 1.0, 1.1 },
+                new[] { 0.8, 2.0, 0.8, 1.1, 1.0, 1.0, 1.1, 1.0, 1.0, 1.0, 1.1, 1.1, 1.0, 1.1 },
                 new[] { false, false, false, true, true, true, true, true, true, true, true, true, true, true });
         }
     }

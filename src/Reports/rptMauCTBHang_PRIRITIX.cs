@@ -12,7 +12,7 @@ namespace MIVAVEL.Reports
             lamCot(doanhThu(tungay, denngay, false, conn),
                 new[] { "Số hiệu", "Ngày, tháng", "Diễn giải", "Số tiền" },
                 new[] { "SOCT2", "NGAYCT", "NOI_DUNG", "TIEN" },
-                new[] { 1.2, 1.2, 4.5, 1.6 }, new[] { false, false, false, true });
+                new[] { 1.2, 1.4, 4.5, 1.6 }, new[] { false, false, false, true });
             nhomTheo("TK", "Tài khoản");
         }
     }

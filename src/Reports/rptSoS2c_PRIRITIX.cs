@@ -17,7 +17,7 @@ namespace MIVAVEL.Reports
             lamCot(bang,
                 new[] { "Số hiệu", "Ngày, tháng", "Diễn giải", "Tài khoản", "Doanh thu" },
                 new[] { "SOCT2", "NGAYCT", "NOI_DUNG", "TK", "TIEN" },
-                new[] { 1.2, 1.2, 4.0, 1.0, 1.6 }, new[] { false, false, false, false, true });
+                new[] { 1.2, 1.4, 4.0, 1.0, 1.6 }, new[] { false, false, false, false, true });
             themDongCuoi("Thuế phải nộp (" + thuesuat + "% x doanh thu)", Math.Round(tong(bang, "TIEN") * thuesuat / 100));
         }
     }

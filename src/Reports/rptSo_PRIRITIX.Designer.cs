@@ -150,7 +150,7 @@ namespace MIVAVEL.Reports
             this.tblChitiet.LocationFloat = new DevExpress.Utils.PointFloat(0F, 0F);
             this.tblChitiet.SizeF = new System.Drawing.SizeF(727F, 22F);
             this.tblChitiet.Borders = DevExpress.XtraPrinting.BorderSide.Left | DevExpress.XtraPrinting.BorderSide.Right | DevExpress.XtraPrinting.BorderSide.Bottom;
-            this.tblChitiet.Font = thuong;
+            this.tblChitiet.Font = new System.Drawing.Font("Times New Roman", 9F);
             this.tblChitiet.Name = "tblChitiet";
             this.tblChitiet.Rows.Add(this.rowChitiet);
             this.Detail.Controls.Add(this.tblChitiet);

@@ -51,14 +51,19 @@ namespace MIVAVEL.Reports
             lblMau.LeftF = w - lblMau.WidthF;
             lblNguoiLap.LeftF = w / 2 - 260;
             lblChuHo.LeftF = lblNgay.LeftF = w - 260;
+            tblCuoi.WidthF = w * 0.6F;
+            // "Tong cong" stands in the widest column that is not summed
+            int chu = 0;
+            for (int i = 0; i < truong.Length; i++)
+                if (!tien[i] && rong[i] > rong[chu]) chu = i;
             for (int i = 0; i < truong.Length; i++)
             {
                 rowTieude.Cells.Add(o(tieude[i], rong[i], TextAlignment.MiddleCenter));
                 XRTableCell c = o("", rong[i], tien[i] ? TextAlignment.MiddleRight : TextAlignment.MiddleLeft);
                 c.DataBindings.Add("Text", null, truong[i], bang.Columns.Contains(truong[i]) && bang.Columns[truong[i]].DataType == typeof(DateTime) ? "{0:dd/MM/yyyy}" : tien[i] ? dinhdangTien : "");
                 rowChitiet.Cells.Add(c);
-                rowTong.Cells.Add(o(i == 0 ? "Tổng cộng" : "", rong[i], TextAlignment.MiddleRight, tien[i] ? truong[i] : null, SummaryRunning.Report));
-                rowNhom.Cells.Add(o(i == 0 ? "Cộng" : "", rong[i], TextAlignment.MiddleRight, tien[i] ? truong[i] : null, SummaryRunning.Group));
+                rowTong.Cells.Add(o(i == chu ? "Tổng cộng" : "", rong[i], TextAlignment.MiddleRight, tien[i] ? truong[i] : null, SummaryRunning.Report));
+                rowNhom.Cells.Add(o(i == chu ? "Cộng" : "", rong[i], TextAlignment.MiddleRight, tien[i] ? truong[i] : null, SummaryRunning.Group));
             }
         }
 
@@ -76,7 +81,7 @@ namespace MIVAVEL.Reports
             lamCot(bang,
                 new[] { "Số hiệu", "Ngày, tháng", "Diễn giải", (string)nhomNganh[0, 1], (string)nhomNganh[1, 1], (string)nhomNganh[2, 1], (string)nhomNganh[3, 1] },
                 new[] { "SOCT2", "NGAYCT", "NOI_DUNG", "TIEN5111", "TIEN5112", "TIEN5113", "TIEN5114" },
-                new[] { 1.0, 1.0, 3.0, 1.5, 1.5, 1.5, 1.5 }, new[] { false, false, false, true, true, true, true });
+                new[] { 1.0, 1.3, 2.8, 1.5, 1.5, 1.5, 1.5 }, new[] { false, false, false, true, true, true, true });
             for (int k = 0; k < 2; k++)
             {
                 if (k == 1 && !coTNCN) break;
