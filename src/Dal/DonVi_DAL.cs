@@ -75,6 +75,40 @@ namespace MIVAVEL.Dal
         }
 
         /// <summary>
+        /// The fiscal years of the company: ID, Nam_tc, Ten_dv, MST, NgayBD of every DONVI row, by year.
+        /// </summary>
+        public DataTable loadNamTC(SqlConnection conn)
+        {
+            try
+            {
+                CommonFunctions.openConn(conn);
+                DataTable dt = new DataTable();
+                new SqlDataAdapter(new SqlCommand("SELECT ID, Nam_tc, Ten_dv, MST, NgayBD FROM DONVI ORDER BY Nam_tc, ID", conn)).Fill(dt);
+                return dt;
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+
+        /// <summary>Removes the company record of one fiscal year (row ID).</summary>
+        public int xoaNamTC(int ID, SqlConnection conn)
+        {
+            try
+            {
+                CommonFunctions.openConn(conn);
+                SqlCommand comm = new SqlCommand("DELETE FROM DONVI WHERE ID = @ID", conn);
+                comm.Parameters.AddWithValue("@ID", ID);
+                return comm.ExecuteNonQuery();
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+
+        /// <summary>
         /// Writes the company record back (by ID; a year that has no row yet gets one). logo is the
         /// picture to keep, null for none.
         /// </summary>
