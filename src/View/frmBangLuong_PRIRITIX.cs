@@ -318,6 +318,7 @@ namespace MIVAVEL.View {
             this.lueNV.Properties.ValueMember = "ID";
             this.lueNV.Size = new System.Drawing.Size(390, 20);
             this.lueNV.TabIndex = 0;
+            this.lueNV.EditValueChanged += new System.EventHandler(this.lueTK_EditValueChanged);
             // 
             // frmBangLuong_PRIRITIX
             // 

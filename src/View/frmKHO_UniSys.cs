@@ -110,6 +110,7 @@ namespace MIVAVEL.View
             // unit, "dv_dich" for the target unit).
             frmChung2 fv = new frmChung2("DMDVTinh",MyId,FCheck, conn);
             fv.ShowDialog();
+            loadData();
         }
 
         private void rpbtDVQDoi_ButtonClick(object sender, ButtonPressedEventArgs e)
@@ -120,6 +121,7 @@ namespace MIVAVEL.View
             string FCheck = "dv_dich";
             frmChung2 fv = new frmChung2("DMDVTinh", MyId, FCheck, conn);
             fv.ShowDialog();
+            loadData();
         }
          
         private void gvwUnit_CellValueChanged(object sender, CellValueChangedEventArgs e)

@@ -131,10 +131,11 @@ namespace DevExpress.XtraEditors
                 Controls[i].Enabled = !Properties.ReadOnly && Properties.Items[i].Enabled;
             }
             if (selectedIndex >= Properties.Items.Count) selectedIndex = -1;
-            // An EditValue set before the items (as the designer does) picks its item once it is there.
-            if (selectedIndex < 0 && base.EditValue != null)
+            // An EditValue set before the items (as the designer does) picks its item once it is there;
+            // with none set, the first item whose Value is null matches it.
+            if (selectedIndex < 0)
                 for (int k = 0; k < Properties.Items.Count; k++)
-                    if (Equals(Properties.Items[k].Value, base.EditValue) || Convert.ToString(Properties.Items[k].Value) == Convert.ToString(base.EditValue)) { selectedIndex = k; break; }
+                    if (Equals(Properties.Items[k].Value, base.EditValue) || (base.EditValue != null && Convert.ToString(Properties.Items[k].Value) == Convert.ToString(base.EditValue))) { selectedIndex = k; break; }
             base.OnPropertiesChanged();
             ResumeLayout(true);
             ShowValue();
