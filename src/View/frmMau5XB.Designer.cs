@@ -90,7 +90,7 @@ namespace MIVAVEL.View
             // gcDVT
             // 
             this.gcDVT.Caption = "ĐVT";
-            this.gcDVT.FieldName = "DV_tinh";
+            this.gcDVT.FieldName = "DV_Tinh";
             this.gcDVT.Name = "gcDVT";
             this.gcDVT.OptionsColumn.AllowEdit = false;
             this.gcDVT.Visible = true;

@@ -87,7 +87,7 @@ namespace MIVAVEL.View
             // gcSL
             // 
             this.gcSL.Caption = "Số lượng";
-            this.gcSL.FieldName = "So_luong";
+            this.gcSL.FieldName = "So_Luong";
             this.gcSL.Name = "gcSL";
             this.gcSL.DisplayFormat.FormatString = "n2";
             this.gcSL.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -98,7 +98,7 @@ namespace MIVAVEL.View
             // gcDonGia
             // 
             this.gcDonGia.Caption = "Đơn giá";
-            this.gcDonGia.FieldName = "Don_gia";
+            this.gcDonGia.FieldName = "Don_Gia";
             this.gcDonGia.Name = "gcDonGia";
             this.gcDonGia.DisplayFormat.FormatString = "n0";
             this.gcDonGia.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -109,7 +109,7 @@ namespace MIVAVEL.View
             // gcThanhTien
             // 
             this.gcThanhTien.Caption = "Thành tiền";
-            this.gcThanhTien.FieldName = "Thanh_tien";
+            this.gcThanhTien.FieldName = "Thanh_Tien";
             this.gcThanhTien.Name = "gcThanhTien";
             this.gcThanhTien.DisplayFormat.FormatString = "n0";
             this.gcThanhTien.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;

@@ -105,7 +105,7 @@ namespace MIVAVEL.View
                 Tongtien = 0;
                 foreach (DataRow r in dt.Rows)
                 {
-                    Tongtien += (decimal)CommonFunctions.Parse(r["Thanh_tien"].ToString(), 3);
+                    Tongtien += (decimal)CommonFunctions.Parse(r["Thanh_Tien"].ToString(), 3);
                 }
                 lblTongtien.Text = Tongtien.ToString("#,##0");
             }
@@ -207,9 +207,9 @@ namespace MIVAVEL.View
                 DataRow r = gvwTS.GetDataRow(e.RowHandle);
                 string gtri = e.Value == null ? "" : e.Value.ToString();
                 string Ten_VT = r["Ten_VT"].ToString(), SO_TK = r["SO_TK"].ToString();
-                decimal So_luong = (decimal)CommonFunctions.Parse(r["So_luong"].ToString(), 3);
-                decimal Don_gia = (decimal)CommonFunctions.Parse(r["Don_gia"].ToString(), 3);
-                decimal Thanh_tien = (decimal)CommonFunctions.Parse(r["Thanh_tien"].ToString(), 3);
+                decimal So_luong = (decimal)CommonFunctions.Parse(r["So_Luong"].ToString(), 3);
+                decimal Don_gia = (decimal)CommonFunctions.Parse(r["Don_Gia"].ToString(), 3);
+                decimal Thanh_tien = (decimal)CommonFunctions.Parse(r["Thanh_Tien"].ToString(), 3);
                 if (e.Column.FieldName == "Ma_VT")
                 {
                     foreach (DataRow ts in dtTS.Select("Ma_VT = '" + gtri.Replace("'", "''") + "'"))
@@ -222,7 +222,7 @@ namespace MIVAVEL.View
                     }
                     Don_gia = So_luong != 0 ? Thanh_tien / So_luong : Thanh_tien;
                 }
-                else if (e.Column.FieldName == "Thanh_tien")
+                else if (e.Column.FieldName == "Thanh_Tien")
                     Don_gia = So_luong != 0 ? Thanh_tien / So_luong : Thanh_tien;
                 else
                     Thanh_tien = So_luong * Don_gia;

@@ -110,7 +110,7 @@ namespace MIVAVEL.View
                 Tongtien = 0;
                 foreach (DataRow r in dt.Rows)
                 {
-                    Tongtien += (decimal)CommonFunctions.Parse(r["Thanh_tien"].ToString(), 3);
+                    Tongtien += (decimal)CommonFunctions.Parse(r["Thanh_Tien"].ToString(), 3);
                 }
                 lblTongtien.Text = Tongtien.ToString("#,##0");
             }
@@ -222,12 +222,12 @@ namespace MIVAVEL.View
                     }
                     CommonFunctions.updateRowValue("CCDC", "Ma_VT", "WHERE ID = " + ID, gtri, conn);
                 }
-                else if (e.Column.FieldName == "So_luong" || e.Column.FieldName == "Don_gia" || e.Column.FieldName == "Thanh_tien")
+                else if (e.Column.FieldName == "So_Luong" || e.Column.FieldName == "Don_Gia" || e.Column.FieldName == "Thanh_Tien")
                 {
-                    decimal So_luong = (decimal)CommonFunctions.Parse(r["So_luong"].ToString(), 3);
-                    decimal Don_gia = (decimal)CommonFunctions.Parse(r["Don_gia"].ToString(), 3);
-                    decimal Thanh_tien = (decimal)CommonFunctions.Parse(r["Thanh_tien"].ToString(), 3);
-                    if (e.Column.FieldName == "Thanh_tien")
+                    decimal So_luong = (decimal)CommonFunctions.Parse(r["So_Luong"].ToString(), 3);
+                    decimal Don_gia = (decimal)CommonFunctions.Parse(r["Don_Gia"].ToString(), 3);
+                    decimal Thanh_tien = (decimal)CommonFunctions.Parse(r["Thanh_Tien"].ToString(), 3);
+                    if (e.Column.FieldName == "Thanh_Tien")
                         Don_gia = So_luong != 0 ? Thanh_tien / So_luong : Thanh_tien;
                     else
                         Thanh_tien = So_luong * Don_gia;
