@@ -202,9 +202,9 @@ namespace MIVAVEL.View
         }
 
         /// <summary>
-        /// "?" in the code opens the picker. A changed quantity or price gives the amount
-        /// (quantity x price), a changed amount gives the price back; the value left is the
-        /// tool's value before this line less the amount.
+        /// "?" in the code opens the picker, another code takes the tool's name and unit. A changed
+        /// quantity or price gives the amount (quantity x price), a changed amount gives the price
+        /// back; the value left is the tool's value before this line less the amount.
         /// </summary>
         private void gvwCCDC_CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
@@ -221,6 +221,12 @@ namespace MIVAVEL.View
                         return;
                     }
                     CommonFunctions.updateRowValue("CCDC", "Ma_VT", "WHERE ID = " + ID, gtri, conn);
+                    // A code of the account's tool table brings the tool's name and unit.
+                    foreach (DataRow cc in CommonFunctions.GetExistRow(bangtk.Mau, "Ma_VT", gtri, conn).Rows)
+                    {
+                        CommonFunctions.updateRowValue("CCDC", "Ten_VT", "WHERE ID = " + ID, cc["Ten_VT"].ToString(), conn);
+                        CommonFunctions.updateRowValue("CCDC", "DV_tinh", "WHERE ID = " + ID, cc["DV_Tinh"].ToString(), conn);
+                    }
                 }
                 else if (e.Column.FieldName == "So_Luong" || e.Column.FieldName == "Don_Gia" || e.Column.FieldName == "Thanh_Tien")
                 {
