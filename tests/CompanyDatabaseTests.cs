@@ -25,13 +25,6 @@ namespace MIVAVEL.Tests
         {
             this.sql = sql;
             Directory.CreateDirectory(dir);
-            // The program finds the template beside itself; under the test runner that is the runner's folder.
-            string mau = Path.Combine(Path.Combine(Application.StartupPath, "DATABASE"), Waiting3.FILE_MAU);
-            if (!File.Exists(mau))
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(mau));
-                File.Copy(Path.Combine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DATABASE"), Waiting3.FILE_MAU), mau);
-            }
         }
 
         public void Dispose()
@@ -39,10 +32,23 @@ namespace MIVAVEL.Tests
             try { Directory.Delete(dir, true); } catch (IOException) { }
         }
 
-        private bool taoCSDL(string ten, string mota, string nam)
+        /// <summary>A company database made from the template as frmDB_CreateDB has Waiting3 make it.</summary>
+        internal static bool taoCSDL(SqlServerFixture sql, string ten, string mota, string nam, string dir)
         {
+            // The program finds the template beside itself; under the test runner that is the runner's folder.
+            string mau = Path.Combine(Path.Combine(Application.StartupPath, "DATABASE"), Waiting3.FILE_MAU);
+            if (!File.Exists(mau))
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(mau));
+                File.Copy(Path.Combine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DATABASE"), Waiting3.FILE_MAU), mau);
+            }
             using (Waiting3 w = new Waiting3("", "", 1, sql.ConnectionString(null), ten, mota, ten, dir, nam, "", "", false))
                 return w.XuLy();
+        }
+
+        private bool taoCSDL(string ten, string mota, string nam)
+        {
+            return taoCSDL(sql, ten, mota, nam, dir);
         }
 
         [Fact]

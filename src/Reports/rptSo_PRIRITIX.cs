@@ -156,6 +156,28 @@ namespace MIVAVEL.Reports
             return s;
         }
 
+        /// <summary>
+        /// Cot thu cot (dem tu 0) cua lamCot: dinh dang rieng cho o du lieu va o cong (vd. so
+        /// luong "{0:#,##0.##}"); cong = false de trong o cong cua cot (vd. cot so du, don gia).
+        /// </summary>
+        protected void dinhDangCot(int cot, string dinhdang, bool cong)
+        {
+            rowChitiet.Cells[cot].DataBindings["Text"].FormatString = dinhdang;
+            foreach (XRTableRow r in new[] { rowTong, rowNhom })
+            {
+                XRTableCell c = r.Cells[cot];
+                if (c.Summary == null) continue;
+                if (cong) c.DataBindings["Text"].FormatString = c.Summary.FormatString = dinhdang;
+                else { c.DataBindings.Clear(); c.Summary = null; }
+            }
+        }
+
+        /// <summary>Chuc danh o cho ky ben phai (mac dinh nguoi dai dien ho kinh doanh).</summary>
+        protected void lamChuKy(string chucdanh)
+        {
+            lblChuHo.Text = chucdanh;
+        }
+
         private static XRTableCell o(string text, double rong, TextAlignment canh, string tongTruong = null, SummaryRunning pham = SummaryRunning.None)
         {
             XRTableCell c = new XRTableCell();

@@ -304,7 +304,12 @@ namespace SqlServerStandIn
                 switch (f)
                 {
                     case "isnull": t[i] = new Tok(K.Id, "ifnull"); break;
-                    case "len": case "left": case "right": case "charindex": case "getdate": t[i] = new Tok(K.Id, "tsql_" + f); break;
+                    case "len": case "left": case "right": case "charindex": case "getdate": t[i] = new Tok(K.Id, "tsql_" + f);
+                        {   // LEFT/RIGHT give text: a number compared with them (Left(Mau,1) =2) is compared as text, as SQL Server converts the text
+                            int m = f == "left" || f == "right" ? Match(t, i + 1) : -1;
+                            if (m > 0 && m + 2 < t.Count && (t[m + 1].Is("=") || t[m + 1].Is("<>")) && t[m + 2].K == K.Num) t[m + 2] = new Tok(K.Str, t[m + 2].T);
+                        }
+                        break;
                     case "getutcdate": case "sysdatetime": t[i] = new Tok(K.Id, "tsql_getdate"); break;
                     case "nchar": t[i] = new Tok(K.Id, "char"); break;
                     case "ascii": t[i] = new Tok(K.Id, "unicode"); break;
