@@ -39,6 +39,15 @@ namespace MIVAVEL.View
             this.conn = conn;
         }
 
+        /// <summary>Hides the bank and account boxes (vouchers that do not go through a bank).</summary>
+        protected void anNganHang()
+        {
+            lblNHang.Visible = txtNHang.Visible = lblTK.Visible = txtTK.Visible = false;
+            foreach (System.Windows.Forms.Control c in new System.Windows.Forms.Control[] { lblKemtheo, txtKemtheo, lblTien, txtTien, sbtnIn, sbtnThoat })
+                c.Top -= 60;
+            this.ClientSize = new System.Drawing.Size(this.ClientSize.Width, this.ClientSize.Height - 60);
+        }
+
         /// <summary>The report of the voucher from the company rows (rptDonVi) in ds.</summary>
         protected virtual XtraReport taoBaoCao(dsReport ds)
         {

@@ -17,7 +17,7 @@ namespace MIVAVEL.View
             : base(bangCTGS, strColumn != "TK_CO", conn)
         {
             this.strColumn = strColumn;
-            lblNHang.Visible = txtNHang.Visible = lblTK.Visible = txtTK.Visible = false;
+            anNganHang();
         }
 
         protected override void RefreshNgonNgu()

@@ -15,7 +15,7 @@ namespace MIVAVEL.View
         public frmPhieuNhap_Xuat(BangCTGS bangCTGS, int kieu, SqlConnection conn)
             : base(bangCTGS, kieu == 0, conn)
         {
-            lblNHang.Visible = txtNHang.Visible = lblTK.Visible = txtTK.Visible = false;
+            anNganHang();
         }
 
         protected override void RefreshNgonNgu()

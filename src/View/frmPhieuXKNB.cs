@@ -14,7 +14,7 @@ namespace MIVAVEL.View
         public frmPhieuXKNB(BangCTGS bangCTGS, SqlConnection conn)
             : base(bangCTGS, false, conn)
         {
-            lblNHang.Visible = txtNHang.Visible = lblTK.Visible = txtTK.Visible = false;
+            anNganHang();
         }
 
         protected override void RefreshNgonNgu()

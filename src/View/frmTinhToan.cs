@@ -10,8 +10,8 @@ namespace MIVAVEL.View
     /// <summary>
     /// May tinh so tien: shows the value of column cot of the row of table bang whose key is id
     /// (kieu 0: the key column is LOAI, as in CTGHISO; otherwise ID, as in the detail tables), lets
-    /// the user type an arithmetic expression (+ - * / and brackets, a dot for decimals) and
-    /// writes its result back to that cell when accepted.
+    /// the user type an arithmetic expression (+ - * / and brackets, numbers written as the
+    /// program's culture writes them) and writes its result back to that cell when accepted.
     /// </summary>
     public partial class frmTinhToan : DevExpress.XtraEditors.XtraForm
     {
@@ -46,7 +46,7 @@ namespace MIVAVEL.View
             {
                 object o = CommonFunctions.getCellValue(bang, cot, "WHERE " + cotKhoa() + " = @Value", id, conn);
                 ketqua = o == null || o == DBNull.Value ? 0 : Convert.ToDecimal(o);
-                txtBieuthuc.Text = ketqua.ToString(CultureInfo.InvariantCulture);
+                txtBieuthuc.Text = ketqua.ToString(CultureInfo.CurrentCulture);
                 lblKetqua.Text = CommonFunctions.formatNumber(ketqua, "###,##0.##");
             }
             catch (Exception ex)
@@ -58,7 +58,8 @@ namespace MIVAVEL.View
         /// <summary>The value of the expression; throws when it is not one.</summary>
         public static decimal tinh(string bieuthuc)
         {
-            string s = bieuthuc.Replace(" ", "").Replace(",", "");
+            NumberFormatInfo nf = CultureInfo.CurrentCulture.NumberFormat;
+            string s = bieuthuc.Replace(" ", "").Replace(nf.NumberGroupSeparator, "").Replace(nf.NumberDecimalSeparator, ".");
             object o = new DataTable().Compute(s.Length == 0 ? "0" : s, "");
             return Convert.ToDecimal(o, CultureInfo.InvariantCulture);
         }
