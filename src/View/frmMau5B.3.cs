@@ -137,7 +137,14 @@ namespace MIVAVEL.View
                 foreach (DataRow r in dt.Rows)
                 {
                     if (r["Ma_VT"].ToString() == "") continue;
-                    r["Luongton"] = Khohang_DB.getSL_Ton(bangtk.So_tk, r["Ma_VT"].ToString(), bangtk.Mau, (int)CommonFunctions.Parse(r["ID"].ToString(), 0), kPrice, ngayGS, conn);
+                    try
+                    {
+                        r["Luongton"] = Khohang_DB.getSL_Ton(bangtk.So_tk, r["Ma_VT"].ToString(), bangtk.Mau, (int)CommonFunctions.Parse(r["ID"].ToString(), 0), kPrice, ngayGS, conn);
+                    }
+                    catch
+                    {
+                        // no price layers for the account yet: the stock stays blank
+                    }
                 }
                 gcHHNK.DataSource = dt;
                 gcCPKhac.DataSource = CommonFunctions.load_DataTable("SELECT SOCT, NOI_DUNG, TK_NO, TK_CO, TIEN FROM CTGHISO WHERE isPublic = 1 AND ID_REC = " + loai
