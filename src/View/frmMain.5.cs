@@ -57,11 +57,11 @@ namespace MIVAVEL.View
             string s = "";
             if (mnSoanthao_Lock.Tag.Equals("DL_KHOA"))
             {
-                s = "DL_KOKHOA";
+                s = "DL_KHOA";
             }
             else
             {
-                s = "DL_KHOA";
+                s = "DL_KOKHOA";
             }
 
             frmUpdate o = (frmUpdate)Application.OpenForms["frmUpdate"];

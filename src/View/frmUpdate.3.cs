@@ -240,7 +240,9 @@ namespace MIVAVEL.View
         /// TT is the current Tag of mnuCTGS_LockMonth. When isLoad is false, only an admin can lock
         /// or unlock the month in the database, and the menu and main form change only if
         /// khoaDL_thang reports affected rows. When isLoad is true, only the menu and main form are
-        /// synced, with no database call and no admin check. Every exception is swallowed.
+        /// synced, with no database call and no admin check. A change in the database reloads the
+        /// month (cbbThangCT_SelectedIndexChanged), which sets mLock, the grid and both windows'
+        /// menus from the new state. Every exception is swallowed.
         /// </summary>
         public void lockMonthlyData(string TT, bool isLoad)
         {
@@ -261,7 +263,7 @@ namespace MIVAVEL.View
                             {
                                 mnuCTGS_LockMonth.Caption = BienTc.rm.GetString("mnuCTGS_LockMonth2");
                                 mnuCTGS_LockMonth.Tag = "DL_KHOA";
-                                frm_main.set_lock(false, "DL_KHOA", quyenlv);
+                                this.cbbThangCT_SelectedIndexChanged(null, null);
                                 MIVAVEL.Dal.App_LogDAO.InsertApp_Log("Cập nhật chứng từ phát sinh", "Khóa dữ liệu làm việc tháng" + BienTc.mThang + " năm " + BienTc.namLamViec, "", "", "", "CẬP NHẬP CHỨNG TỪ PHÁT SINH", "SUA", conn);
                             }
                         }
@@ -272,7 +274,7 @@ namespace MIVAVEL.View
                                 MIVAVEL.Dal.App_LogDAO.InsertApp_Log("Cập nhật chứng từ phát sinh", "Mở khóa dữ liệu làm việc tháng" + BienTc.mThang + " năm " + BienTc.namLamViec, "", "", "", "CẬP NHẬP CHỨNG TỪ PHÁT SINH", "SUA", conn);
                                 mnuCTGS_LockMonth.Caption = BienTc.rm.GetString("mnuCTGS_LockMonth1");
                                 mnuCTGS_LockMonth.Tag = "DL_KOKHOA";
-                                frm_main.set_lock(true, "DL_KOKHOA", quyenlv);
+                                this.cbbThangCT_SelectedIndexChanged(null, null);
                             }
                         }
                     }
