@@ -11,7 +11,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using MIVAVEL.utilities;
 using MIVAVEL.Bean;
-using MIVAVEL.View.Chung;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraPrinting;
