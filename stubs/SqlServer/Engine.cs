@@ -439,7 +439,7 @@ namespace SqlServerStandIn
                 case "SELECT": if (!AssignSelect(t)) Query(t); return;
                 case "INSERT": case "UPDATE": case "DELETE":
                     {
-                        int n = NonQuery(Tsql.Xlate(t, this));
+                        int n = NonQuery(Tsql.Xlate(h == "INSERT" ? DateLits(t) : t, this));
                         if (h == "INSERT" && n > 0) S.Ident = Scalar("SELECT last_insert_rowid()");
                         S.RowCount = n; Out.Add(new Result { Count = n, Cmd = h });
                         return;
@@ -526,6 +526,27 @@ namespace SqlServerStandIn
                     }
             }
             throw new SqlErr("Incorrect syntax near '" + t[0].T + "'.", 102);
+        }
+
+        /// <summary>INSERT … VALUES: a text literal going into a datetime column is stored as a datetime, as SQL Server converts it.</summary>
+        List<Tok> DateLits(List<Tok> t)
+        {
+            int i = t[1].Is("INTO") ? 2 : 1, v = Tsql.FindTop(t, i, "VALUES");
+            string table = Tsql.ReadName(t, ref i);
+            if (v < 0) return t;
+            var cols = new List<(string Name, bool Date)>();
+            using (var cmd = Cmd("SELECT name, type = 'TEXT_DATETIME' FROM pragma_table_info(@__n) ORDER BY cid", ("@__n", table)))
+            using (var r = cmd.ExecuteReader()) while (r.Read()) cols.Add((r.GetString(0), r.GetInt64(1) == 1));
+            var names = t[i].Is("(") ? Tsql.Split(t, i + 1, Tsql.Match(t, i)).Select(x => x[0].T).ToList() : cols.Select(x => x.Name).ToList();
+            var res = new List<Tok>(t);
+            for (int j = v + 1; j < t.Count && t[j].Is("("); j = Tsql.Match(t, j) + 2)
+            {
+                var vals = Tsql.Split(t, j + 1, Tsql.Match(t, j));
+                for (int k = 0; k < vals.Count && k < names.Count; k++)
+                    if (vals[k].Count == 1 && vals[k][0].K == K.Str && cols.Any(c => c.Date && c.Name.Equals(names[k], StringComparison.OrdinalIgnoreCase)) && Fn.Date(vals[k][0].T) is DateTime d)
+                        res[t.IndexOf(vals[k][0])] = new Tok(K.Str, d.ToString(Fn.Iso, System.Globalization.CultureInfo.InvariantCulture));
+            }
+            return res;
         }
 
         string Text(List<Tok> t) => src?.Substring(t[0].Pos) ?? throw new SqlErr("CREATE " + t[1].T + " must be the first statement in a query batch.", 111);

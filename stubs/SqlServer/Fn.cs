@@ -272,7 +272,8 @@ namespace SqlServerStandIn
         {
             var t = Tsql.Lex(s.Trim());
             int i = 0;
-            return t.Count == 0 ? s : Tsql.ReadName(t, ref i);
+            // a bare name may begin with a digit (2CT131), which reads as a number followed by a name
+            return t.Count == 0 ? s : t.Any(x => x.K == K.Num) ? s.Trim().Split('.').Last() : Tsql.ReadName(t, ref i);
         }
 
         /// <summary>An SQLite error as SQL Server would word it.</summary>

@@ -485,7 +485,7 @@ namespace SqlServerStandIn
                     rep.AddRange(R); rep.Add(new Tok(K.Op, ")"));
                 }
                 t.RemoveRange(ls, L.Count + 1 + R.Count); t.InsertRange(ls, rep);
-                i = ls + rep.Count - 1;
+                i = ls + rep.Count - R.Count - 2;   // go on inside R: its own '+' are still to do
             }
         }
 
