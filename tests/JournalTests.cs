@@ -18,7 +18,8 @@ namespace MIVAVEL.Tests
         private readonly SqlServerFixture sql;
         public JournalTests(SqlServerFixture sql) { this.sql = sql; }
 
-        private SqlConnection moCSDL(string ten)
+        /// <summary>A company database restored from the template under that name.</summary>
+        internal static SqlConnection moCSDL(SqlServerFixture sql, string ten)
         {
             string mau = Path.Combine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DATABASE"), "ELROREX_KT_TT88.elrorex");
             using (var m = new SqlConnection(sql.ConnectionString(null)))
@@ -32,7 +33,7 @@ namespace MIVAVEL.Tests
         [Fact]
         public void GoodsReceiptIsPostedWithItsLinesTotalAndCopiedWithThem()
         {
-            using (var conn = moCSDL("NHATKY1"))
+            using (var conn = moCSDL(sql, "NHATKY1"))
             {
                 var ctgs = new CTGS_BLL();
                 var vattu = new VatTu_BLL();
@@ -63,7 +64,7 @@ namespace MIVAVEL.Tests
         [Fact]
         public void LockedMonthStaysLockedUntilItIsOpenedAgain()
         {
-            using (var conn = moCSDL("NHATKY2"))
+            using (var conn = moCSDL(sql, "NHATKY2"))
             {
                 var ctgs = new CTGS_BLL();
                 Assert.False(ctgs.Mstatus("3", conn));

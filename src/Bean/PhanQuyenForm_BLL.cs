@@ -12,5 +12,15 @@ namespace MIVAVEL.Bean
         {
             return dal.getURquyenALL(Uname, conn);
         }
+
+        public int deleteURquyen(string Uname, SqlConnection conn)
+        {
+            return dal.deleteURquyen(Uname, conn);
+        }
+
+        public int insertURquyen(string Uname, string IName, string IID, string Nhom, int UR, SqlConnection conn)
+        {
+            return dal.insertURquyen(Uname, IName, IID, Nhom, UR, conn);
+        }
     }
 }

@@ -17,5 +17,30 @@ namespace MIVAVEL.Bean
         {
             return dal.loadUser(Uname, conn);
         }
+
+        public DataTable loadAll(SqlConnection conn)
+        {
+            return dal.loadAll(conn);
+        }
+
+        public int insertUser(string Uname, string Pass, string Fullname, int Supervisor, SqlConnection conn)
+        {
+            return dal.insertUser(Uname, Pass, Fullname, Supervisor, conn);
+        }
+
+        public int updateUser(string Uname, string Fullname, int Supervisor, SqlConnection conn)
+        {
+            return dal.updateUser(Uname, Fullname, Supervisor, conn);
+        }
+
+        public int updatePass(string Uname, string Pass, SqlConnection conn)
+        {
+            return dal.updatePass(Uname, Pass, conn);
+        }
+
+        public int deleteUser(string Uname, SqlConnection conn)
+        {
+            return dal.deleteUser(Uname, conn);
+        }
     }
 }

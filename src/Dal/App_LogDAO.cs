@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Data.SqlClient;
 using MIVAVEL.utilities;
 
@@ -41,6 +42,25 @@ namespace MIVAVEL.Dal
             {
                 Config.Errlog("InsertApp_Log", ex.Message);
                 return 0;
+            }
+        }
+
+        /// <summary>The entries of a period (whole days), newest first.</summary>
+        public static DataTable loadApp_Log(DateTime tuNgay, DateTime denNgay, SqlConnection conn)
+        {
+            try
+            {
+                CommonFunctions.openConn(conn);
+                SqlCommand cmd = new SqlCommand("SELECT * FROM App_Log WHERE isPublic = 1 AND Ngay >= @tu AND Ngay < @den ORDER BY Ngay DESC, ID DESC", conn);
+                cmd.Parameters.AddWithValue("@tu", tuNgay.Date);
+                cmd.Parameters.AddWithValue("@den", denNgay.Date.AddDays(1));
+                DataTable dt = new DataTable("App_Log");
+                new SqlDataAdapter(cmd).Fill(dt);
+                return dt;
+            }
+            catch (Exception)
+            {
+                throw;
             }
         }
     }

@@ -28,5 +28,42 @@ namespace MIVAVEL.Dal
                 throw;
             }
         }
+
+        /// <summary>Removes every right of the user (the user then holds full rights everywhere).</summary>
+        public int deleteURquyen(string Uname, SqlConnection conn)
+        {
+            try
+            {
+                CommonFunctions.openConn(conn);
+                SqlCommand comm = new SqlCommand("DELETE FROM URight WHERE upper(Uname) = @Uname", conn);
+                comm.Parameters.AddWithValue("@Uname", Uname.ToUpper());
+                return comm.ExecuteNonQuery();
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+
+        /// <summary>Gives the user level UR on item IID (its caption IName, page Nhom); returns the new row's ID.</summary>
+        public int insertURquyen(string Uname, string IName, string IID, string Nhom, int UR, SqlConnection conn)
+        {
+            try
+            {
+                CommonFunctions.openConn(conn);
+                SqlCommand comm = new SqlCommand("INSERT INTO URight (Uname, IName, INameE, IID, UR, Ghichu, GhichuE, Nhom, isPublic) " +
+                    "VALUES (@Uname, @IName, '', @IID, @UR, '', '', @Nhom, 1); SELECT @@IDENTITY", conn);
+                comm.Parameters.AddWithValue("@Uname", Uname.ToUpper());
+                comm.Parameters.AddWithValue("@IName", IName ?? "");
+                comm.Parameters.AddWithValue("@IID", IID);
+                comm.Parameters.AddWithValue("@UR", UR);
+                comm.Parameters.AddWithValue("@Nhom", Nhom ?? "");
+                return (int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), 0);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
     }
 }

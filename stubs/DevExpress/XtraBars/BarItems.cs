@@ -188,7 +188,7 @@ namespace DevExpress.XtraBars
     public class BarItemLink
     {
         internal BarItemLink(BarItem item, bool beginGroup, string keyTip) { Item = item; BeginGroup = beginGroup; KeyTip = keyTip ?? ""; }
-        internal BarItem Item { get; }
+        public BarItem Item { get; }
         internal bool BeginGroup { get; }
         internal string KeyTip { get; }
     }
