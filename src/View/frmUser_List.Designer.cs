@@ -34,7 +34,7 @@ namespace MIVAVEL.View
             this.sbtnXoa = new DevExpress.XtraEditors.SimpleButton();
             this.gcQuyen = new DevExpress.XtraGrid.GridControl();
             this.gvQuyen = new DevExpress.XtraGrid.Views.Grid.GridView();
-            this.repUR = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            this.repUR = new DevExpress.XtraEditors.Repository.RepositoryItemComboBox();
             this.colNhom = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colIName = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colUR = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -222,9 +222,6 @@ namespace MIVAVEL.View
             this.gcQuyen.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gvQuyen });
             this.gcQuyen.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { this.repUR });
             this.repUR.Name = "repUR";
-            this.repUR.DisplayMember = "Ten";
-            this.repUR.ValueMember = "UR";
-            this.repUR.NullText = "";
             // 
             // gvQuyen
             // 
@@ -257,7 +254,7 @@ namespace MIVAVEL.View
             // colUR
             // 
             this.colUR.Caption = "Quyền";
-            this.colUR.FieldName = "UR";
+            this.colUR.FieldName = "Quyen";
             this.colUR.Name = "colUR";
             this.colUR.Visible = true;
             this.colUR.VisibleIndex = 2;
@@ -364,7 +361,7 @@ namespace MIVAVEL.View
         private DevExpress.XtraEditors.SimpleButton sbtnXoa;
         private DevExpress.XtraGrid.GridControl gcQuyen;
         private DevExpress.XtraGrid.Views.Grid.GridView gvQuyen;
-        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repUR;
+        private DevExpress.XtraEditors.Repository.RepositoryItemComboBox repUR;
         private DevExpress.XtraGrid.Columns.GridColumn colNhom;
         private DevExpress.XtraGrid.Columns.GridColumn colIName;
         private DevExpress.XtraGrid.Columns.GridColumn colUR;

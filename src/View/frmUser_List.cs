@@ -55,11 +55,7 @@ namespace MIVAVEL.View
                 for (int i = 0; i <= 2; i++) cap.Rows.Add(i, BienTc.rm.GetString("user_cap" + i));
                 lueCap.Properties.DataSource = cap;
                 repCap.DataSource = cap;
-                DataTable muc = new DataTable();
-                muc.Columns.Add("UR", typeof(int));
-                muc.Columns.Add("Ten", typeof(string));
-                for (int i = 0; i <= 4; i++) muc.Rows.Add(i, BienTc.rm.GetString("quyen_" + i));
-                repUR.DataSource = muc;
+                for (int i = 0; i <= 4; i++) repUR.Items.Add(BienTc.rm.GetString("quyen_" + i));
                 lueCap.EditValue = 2;
                 napUser();
             }
@@ -101,7 +97,7 @@ namespace MIVAVEL.View
             return r == null ? "" : r["Uname"].ToString();
         }
 
-        /// <summary>The items with the chosen user's level on each.</summary>
+        /// <summary>The items with the chosen user's level on each (UR, and its name in Quyen).</summary>
         private void napQuyen()
         {
             string us = userChon();
@@ -121,6 +117,11 @@ namespace MIVAVEL.View
                     DataRow[] f = dtQuyen.Select("IID = '" + q["IID"].ToString().Replace("'", "''") + "'");
                     if (f.Length > 0) f[0]["UR"] = (int)CommonFunctions.Parse(q["UR"].ToString(), 0);
                 }
+                foreach (DataRow r in dtQuyen.Rows)
+                {
+                    int ur = Math.Min(4, Math.Max(0, (int)r["UR"]));
+                    r["Quyen"] = repUR.Items[ur];
+                }
             }
             dangNap = true;
             gcQuyen.DataSource = dtQuyen;
@@ -138,6 +139,7 @@ namespace MIVAVEL.View
             dt.Columns.Add("IName", typeof(string));
             dt.Columns.Add("IID", typeof(string));
             dt.Columns.Add("UR", typeof(int));
+            dt.Columns.Add("Quyen", typeof(string));
             Form main = Application.OpenForms["frmMain"];
             RibbonControl rb = main == null ? null : main.Controls.OfType<RibbonControl>().FirstOrDefault();
             if (rb != null)
@@ -148,11 +150,11 @@ namespace MIVAVEL.View
                         {
                             BarItem it = l.Item;
                             if (it == null || it.Name == "" || it.Caption.Trim() == "" || dt.Select("IID = '" + it.Name + "'").Length > 0) continue;
-                            dt.Rows.Add(p.Text, it.Caption, it.Name, 0);
+                            dt.Rows.Add(p.Text, it.Caption, it.Name, 0, "");
                         }
             }
             string nhom = BienTc.rm.GetString("quyen_chungtu");
-            foreach (string k in khoaCT) dt.Rows.Add(nhom, BienTc.rm.GetString("quyen_" + k), k, 0);
+            foreach (string k in khoaCT) dt.Rows.Add(nhom, BienTc.rm.GetString("quyen_" + k), k, 0, "");
             return dt;
         }
 
@@ -166,6 +168,9 @@ namespace MIVAVEL.View
             if (dangNap || e.Column != colUR) return;
             try
             {
+                DataRow r = gvQuyen.GetDataRow(e.RowHandle);
+                if (r == null) return;
+                r["UR"] = Math.Max(0, repUR.Items.IndexOf(r["Quyen"].ToString()));
                 luuQuyen(userChon());
             }
             catch (Exception ex)

@@ -439,8 +439,11 @@ namespace DevExpress.XtraGrid
         void TableCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             GridView v = View;
-            if (v == null || !v.HasRowCellStyle || e.RowIndex < 0 || e.ColumnIndex < 0) return;
+            if (v == null || e.RowIndex < 0 || e.ColumnIndex < 0) return;
             var c = table.Columns[e.ColumnIndex].Tag as GridColumn;
+            // a look-up column shows the display text of its value (Mono's combo cell shows the value)
+            if (c?.ColumnEdit is RepositoryItemLookUpEdit lu) { e.Value = lu.GetDisplayText(e.Value); e.FormattingApplied = true; }
+            if (!v.HasRowCellStyle) return;
             var a = new AppearanceObject();
             v.RaiseRowCellStyle(new RowCellStyleEventArgs(e.RowIndex, c, a));
             if (!a.BackColor.IsEmpty) e.CellStyle.BackColor = a.BackColor;
