@@ -134,7 +134,8 @@ namespace DevExpress.XtraGrid.Columns
         public int AbsoluteIndex { get { return View == null ? -1 : View.Columns.IndexOf(this); } }
         public int ColumnHandle { get { return AbsoluteIndex; } }
 
-        internal bool IsUnbound { get { return UnboundType != UnboundColumnType.Bound; } }
+        /// <summary>An unbound column whose field the data source has shows that field.</summary>
+        internal bool IsUnbound { get { return UnboundType != UnboundColumnType.Bound && (View == null || !View.HasField(FieldName)); } }
 
         /// <summary>The text a cell of this column shows for a value.</summary>
         internal string GetDisplayText(object value)

@@ -211,7 +211,7 @@ namespace DevExpress.XtraGrid
         {
             RepositoryItem edit = c.ColumnEdit;
             DataGridViewColumn col;
-            if (edit is RepositoryItemCheckEdit || (c.IsUnbound && c.UnboundType == UnboundColumnType.Boolean))
+            if (edit is RepositoryItemCheckEdit || c.UnboundType == UnboundColumnType.Boolean)
                 col = new DataGridViewCheckBoxColumn();
             else if (edit is RepositoryItemLookUpEdit lu)
             {

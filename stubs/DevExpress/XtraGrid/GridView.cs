@@ -92,6 +92,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         /// <summary>The rows shown: a DataView over a table source, or the source list.</summary>
         internal IList List { get { return list; } }
+        internal bool HasField(string field) { return list is ITypedList tl && tl.GetItemProperties(null).Find(field, true) != null; }
 
         internal void SetDataSource(object source)
         {
