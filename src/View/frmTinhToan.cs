@@ -46,7 +46,7 @@ namespace MIVAVEL.View
             {
                 object o = CommonFunctions.getCellValue(bang, cot, "WHERE " + cotKhoa() + " = @Value", id, conn);
                 ketqua = o == null || o == DBNull.Value ? 0 : Convert.ToDecimal(o);
-                txtBieuthuc.Text = ketqua.ToString(CultureInfo.CurrentCulture);
+                txtBieuthuc.Text = ketqua.ToString("0.##########", CultureInfo.CurrentCulture);
                 lblKetqua.Text = CommonFunctions.formatNumber(ketqua, "###,##0.##");
             }
             catch (Exception ex)
