@@ -61,6 +61,18 @@ namespace MIVAVEL.Bean
             }
         }
 
+        public int tinhGiaXuat(string sotk, DateTime tuNgay, DateTime denNgay, SqlConnection conn)
+        {
+            try
+            {
+                return bang5ct_dal.tinhGiaXuat(sotk, tuNgay, denNgay, conn);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+
         public int DoSynchronize(string sotk, string Ma_VT, string cot, string giatri, SqlConnection conn)
         {
             try

@@ -71,5 +71,45 @@ namespace MIVAVEL.Bean
         {
             return dal.layTKCon(sotk, conn);
         }
+        public string getTenTK(string so_tk, SqlConnection conn)
+        {
+            return dal.getTenTK(so_tk, conn);
+        }
+        public bool existedSOTK_BC(string sotk, SqlConnection conn)
+        {
+            return dal.existedSOTK_BC(sotk, conn);
+        }
+        public DataTable loadAll(bool isPublic, SqlConnection conn)
+        {
+            return dal.loadAll(isPublic, conn);
+        }
+        public int insert2BangTK(BangTK bangtk, int idCha, SqlConnection conn)
+        {
+            return dal.insert2BangTK(bangtk, idCha, conn);
+        }
+        public int update2BangTK(BangTK bangtk, SqlConnection conn)
+        {
+            return dal.update2BangTK(bangtk, conn);
+        }
+        public int delete2BangTK(int ID, bool isPublic, bool chkKhoiphuc, SqlConnection conn)
+        {
+            return dal.delete2BangTK(ID, isPublic, chkKhoiphuc, conn);
+        }
+        public bool haveChildren(int idCha, SqlConnection conn)
+        {
+            return dal.haveChildren(idCha, conn);
+        }
+        public bool checkHachtoan(string so_tk, SqlConnection conn)
+        {
+            return dal.checkHachtoan(so_tk, conn);
+        }
+        public void upDuDK(SqlConnection conn)
+        {
+            dal.upDuDK(conn);
+        }
+        public bool isKho_Binhquan(string so_tk, SqlConnection conn)
+        {
+            return dal.isKho_Binhquan(so_tk, conn);
+        }
     }
 }

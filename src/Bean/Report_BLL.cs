@@ -49,5 +49,9 @@ namespace MIVAVEL.Bean
         {
             return dal.loadBangluong(ds, tungay, denngay, manv, conn);
         }
+        public dsReport loadData_CNO(dsReport ds, string ma_nhom, int loai, SqlConnection conn)
+        {
+            return dal.loadData_CNO(ds, ma_nhom, loai, conn);
+        }
     }
 }

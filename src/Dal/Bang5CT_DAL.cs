@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using MIVAVEL.utilities;
 
 namespace MIVAVEL.Dal
 {
@@ -123,6 +124,86 @@ namespace MIVAVEL.Dal
             comm.Parameters.AddWithValue("@STT", STT);
             DataRow r = fill(comm).Rows[0];
             return new decimal[] { (decimal)CommonFunctions.Parse(r["Luong"].ToString(), 3), (decimal)CommonFunctions.Parse(r["Tien"].ToString(), 3) };
+        }
+
+        /// <summary>
+        /// Tinh gia von: recomputes the price of every goods line issued from stock account sotk
+        /// (credited, template table Mau) posted from tuNgay to denNgay, in posting order, by the
+        /// account's costing method (Price.KPrice): 2 the moving average (tinhGiaBinhQuan); 1 by
+        /// purchase price, the line keeps its price; any other the receipt lots in
+        /// Khohang_DB.do_NXT_donnhap, oldest first (newest first for 4), the line drawing its
+        /// quantity from them at their prices and taking the first lot as its XID. Each line's
+        /// amount becomes quantity x price and each voucher line's TIEN the sum of its goods lines.
+        /// The opening prices come first from the item table (BangTK_DAL.Lamgia_5CT). Returns the
+        /// number of goods lines recomputed.
+        /// </summary>
+        public int tinhGiaXuat(string sotk, DateTime tuNgay, DateTime denNgay, SqlConnection conn)
+        {
+            try
+            {
+                string mau = CommonFunctions.getTableName(sotk, conn);
+                int kPrice = new Price_DAL().getKPrice(sotk, conn);
+                BangTK_DAL bangtk_dal = new BangTK_DAL();
+                bool binhquan = bangtk_dal.isKho_Binhquan(sotk, conn);
+                if (!binhquan && !CommonFunctions.TableExisted("Gia" + sotk, conn)) new CreateTable_DAL().createtblGia(sotk, conn);
+                bangtk_dal.Lamgia_5CT(binhquan, mau, sotk, conn);
+                CommonFunctions.openConn(conn);
+                SqlCommand comm = new SqlCommand("SELECT VATTU.ID, VATTU.Ma_VT, VATTU.So_Luong, VATTU.Don_Gia, CTGHISO.LOAI, CTGHISO.STT, CTGHISO.NGAYGS FROM VATTU INNER JOIN CTGHISO ON VATTU.Loai = CTGHISO.LOAI"
+                    + " WHERE VATTU.isPublic =1 AND CTGHISO.isPublic =1 AND CTGHISO.TK_CO =@sotk AND CTGHISO.NGAYGS >= @tu AND CTGHISO.NGAYGS < @sau ORDER BY CTGHISO.NGAYGS, CTGHISO.STT, VATTU.ID", conn);
+                comm.Parameters.AddWithValue("@sotk", sotk ?? "");
+                comm.Parameters.AddWithValue("@tu", tuNgay.Date);
+                comm.Parameters.AddWithValue("@sau", denNgay.Date.AddDays(1));
+                DataTable xuat = fill(comm);
+                string bangNXT = BienTc.pcName + "_temp_XKGV" + sotk;
+                System.Collections.Generic.List<int> chungtu = new System.Collections.Generic.List<int>();
+                foreach (DataRow r in xuat.Rows)
+                {
+                    int id = (int)CommonFunctions.Parse(r["ID"].ToString(), 0);
+                    decimal luong = (decimal)CommonFunctions.Parse(r["So_Luong"].ToString(), 3);
+                    decimal gia = (decimal)CommonFunctions.Parse(r["Don_Gia"].ToString(), 3);
+                    DateTime ngay = (DateTime)r["NGAYGS"];
+                    string xid = null;
+                    if (binhquan)
+                        gia = tinhGiaBinhQuan(sotk, r["Ma_VT"].ToString(), mau, id, (int)CommonFunctions.Parse(r["STT"].ToString(), 0), ngay, conn);
+                    else if (kPrice != 1)
+                    {
+                        decimal con = luong, tien = 0;
+                        foreach (DataRow lo in Khohang_DB.do_NXT_donnhap(bangNXT, sotk, r["Ma_VT"].ToString(), id, ngay, kPrice, "", 1, conn).Rows)
+                        {
+                            decimal ton = (decimal)CommonFunctions.Parse(lo["luongTon"].ToString(), 3);
+                            decimal giaLo = (decimal)CommonFunctions.Parse(lo["Don_Gia"].ToString(), 3);
+                            if (xid == null)
+                            {
+                                xid = lo["XID"].ToString();
+                                gia = giaLo;
+                            }
+                            decimal lay = Math.Min(con, ton);
+                            tien += lay * giaLo;
+                            con -= lay;
+                            if (con <= 0) break;
+                        }
+                        if (luong > con) gia = Math.Round(tien / (luong - con), 8);
+                    }
+                    CommonFunctions.openConn(conn);
+                    comm = new SqlCommand("UPDATE VATTU SET Don_Gia =@Don_Gia, Thanh_Tien =@Thanh_Tien" + (xid == null ? "" : ", XID =@XID") + " WHERE ID =@ID", conn);
+                    comm.Parameters.AddWithValue("@Don_Gia", gia);
+                    comm.Parameters.AddWithValue("@Thanh_Tien", luong * gia);
+                    comm.Parameters.AddWithValue("@XID", xid ?? "");
+                    comm.Parameters.AddWithValue("@ID", id);
+                    comm.ExecuteNonQuery();
+                    int loai = (int)CommonFunctions.Parse(r["LOAI"].ToString(), 0);
+                    if (!chungtu.Contains(loai)) chungtu.Add(loai);
+                }
+                if (CommonFunctions.TableExisted(bangNXT, conn)) new CreateTable_DAL().dropBangCT(bangNXT, conn);
+                CTGS_DAL ctgs_dal = new CTGS_DAL();
+                foreach (int loai in chungtu)
+                    ctgs_dal.updateTien(loai, CommonFunctions.tinhTong("VATTU", "Thanh_Tien", "WHERE isPublic = 1 AND Loai = " + loai, conn), conn);
+                return xuat.Rows.Count;
+            }
+            catch (Exception)
+            {
+                throw;
+            }
         }
 
         /// <summary>

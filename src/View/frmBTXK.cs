@@ -1,21 +1,82 @@
+using System;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Base;
+using MIVAVEL.Bean;
 
 namespace MIVAVEL.View
 {
     /// <summary>
-    /// Automatic entry setup; loai "BTXK" stock issue, "BTGT" costing, "BTKH" bank. What the form does comes with its own issue.
+    /// Automatic-posting templates of table ten_bang: BTXK (automatic stock issues, run by
+    /// Khohang_DB.Stock_transfer: rows of stock account TKDC and side Loai, in Level order, post
+    /// debit KCNO / credit KCCO), BTKH and BTGT (same layout, CreateTable_BLL.createtbl_BTNH).
     /// </summary>
     public partial class frmBTXK : XtraForm
     {
         private SqlConnection conn;
-        private string loai;
+        private string ten_bang;
 
-        public frmBTXK(string loai, SqlConnection conn)
+        public frmBTXK(string ten_bang, SqlConnection conn)
         {
             InitializeComponent();
-            this.loai = loai;
+            this.ten_bang = ten_bang;
             this.conn = conn;
+        }
+
+        private void frmBTXK_Load(object sender, EventArgs e)
+        {
+            DanhMucLuoi.ngonNgu(this, ten_bang == "BTXK" ? "mnuDulieu_KHO_TLXKHO" : "frmBTXK_" + ten_bang, gvwDM, sbtnThem, sbtnXoa, sbtnThoat);
+            try
+            {
+                if (!CommonFunctions.TableExisted(ten_bang, conn))
+                {
+                    if (ten_bang == "BTXK") new CreateTable_BLL().createtbl_BTXK(conn);
+                    else new CreateTable_BLL().createtbl_BTNH(ten_bang, conn);
+                }
+                repTK.DataSource = new BangTK_BLL().loadTK2cbb(10, "", conn);
+                repTK.ValueMember = "SO_TK";
+                repTK.DisplayMember = "TEN";
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.thongBao(ex.Message, 0);
+            }
+            loadData();
+        }
+
+        private void loadData()
+        {
+            try
+            {
+                gcDM.DataSource = CommonFunctions.loadDataTable("SELECT * FROM [" + ten_bang.Replace("]", "]]") + "] WHERE isPublic = 1 ORDER BY TKDC, [Level], ID", conn);
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.thongBao(ex.Message, 0);
+            }
+        }
+
+        private void sbtnThem_Click(object sender, EventArgs e)
+        {
+            // A new line goes under the stock account of the focused one
+            System.Data.DataRow r = gvwDM.GetFocusedDataRow();
+            DanhMucLuoi.them(this, gvwDM, ten_bang, new[] { "Level", "Comment", "TKDC", "Loai", "KCNO", "KCCO", "isPublic" },
+                new object[] { gvwDM.RowCount + 1, "", r == null ? "" : r["TKDC"].ToString(), "CO", "", "", true }, colDM_Comment, loadData, conn);
+        }
+
+        private void sbtnXoa_Click(object sender, EventArgs e)
+        {
+            DanhMucLuoi.xoa(this, gvwDM, ten_bang, loadData, conn);
+        }
+
+        private void sbtnThoat_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void gvwDM_CellValueChanged(object sender, CellValueChangedEventArgs e)
+        {
+            DanhMucLuoi.sua(gvwDM, e, ten_bang, loadData, conn);
         }
     }
 }

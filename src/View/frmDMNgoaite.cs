@@ -1,19 +1,113 @@
+using System;
+using System.Data;
 using System.Data.SqlClient;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Base;
+using MIVAVEL.Bean;
+using MIVAVEL.Dal;
 
 namespace MIVAVEL.View
 {
     /// <summary>
-    /// Currencies and rates (mnFileDM_NTE). What the form does comes with its own issue.
+    /// Danh muc ngoai te: currencies and their exchange rates (DMNgoaite_Tygia, through
+    /// DMNgoaite_Tygia_BLL); added, edited in the grid, removed.
     /// </summary>
     public partial class frmDMNgoaite : XtraForm
     {
         private SqlConnection conn;
+        private DMNgoaite_Tygia_BLL nt_bll = new DMNgoaite_Tygia_BLL();
 
         public frmDMNgoaite(SqlConnection conn)
         {
             InitializeComponent();
             this.conn = conn;
+        }
+
+        private void frmDMNgoaite_Load(object sender, EventArgs e)
+        {
+            DanhMucLuoi.ngonNgu(this, "frmDMNgoaite", gvwDM, sbtnThem, sbtnXoa, sbtnThoat);
+            loadData();
+        }
+
+        private void loadData()
+        {
+            try
+            {
+                gcDM.DataSource = nt_bll.LoadDMNgoaite_Tygia(conn);
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.thongBao(ex.Message, 0);
+            }
+        }
+
+        private DMNgoaite_Tygia layBean(DataRow r)
+        {
+            DMNgoaite_Tygia nt = new DMNgoaite_Tygia();
+            nt.ID = (int)CommonFunctions.Parse(r["ID"].ToString(), 0);
+            nt.Ngoai_te = r["Ngoai_te"].ToString();
+            nt.Ten_NT = r["Ten_NT"].ToString();
+            nt.Ty_gia = (decimal)CommonFunctions.Parse(r["Ty_gia"].ToString(), 3);
+            if (r["Ngay"] != DBNull.Value) nt.Ngay = (DateTime)r["Ngay"];
+            return nt;
+        }
+
+        private void sbtnThem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                DMNgoaite_Tygia nt = new DMNgoaite_Tygia();
+                nt.Ngoai_te = "USD";
+                nt_bll.DMNgoaite_Tygia_Xuly(nt, conn);
+                App_LogDAO.InsertApp_Log(this.Text, "Thêm ngoại tệ", "", "", "", "DANH MỤC", "THEM", conn);
+                loadData();
+                gvwDM.FocusedRowHandle = gvwDM.RowCount - 1;
+                gvwDM.FocusedColumn = colDM_Ngoai_te;
+                gvwDM.ShowEditor();
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.thongBao(ex.Message, 0);
+            }
+        }
+
+        private void sbtnXoa_Click(object sender, EventArgs e)
+        {
+            DataRow r = gvwDM.GetFocusedDataRow();
+            if (r == null || CommonFunctions.thongBao(BienTc.rm.GetString("sys_delete"), 2) != DialogResult.Yes) return;
+            try
+            {
+                DMNgoaite_Tygia nt = layBean(r);
+                nt.isPublic = false;
+                if (nt_bll.DMNgoaite_Tygia_Xuly(nt, conn) > 0)
+                    App_LogDAO.InsertApp_Log(this.Text, "Xóa ngoại tệ " + nt.Ngoai_te, "", "", "", "DANH MỤC", "XOA", conn);
+                loadData();
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.thongBao(ex.Message, 0);
+            }
+        }
+
+        private void sbtnThoat_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void gvwDM_CellValueChanged(object sender, CellValueChangedEventArgs e)
+        {
+            DataRow r = gvwDM.GetDataRow(e.RowHandle);
+            if (r == null) return;
+            try
+            {
+                nt_bll.DMNgoaite_Tygia_Xuly(layBean(r), conn);
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.thongBao(ex.Message, 0);
+                loadData();
+            }
         }
     }
 }

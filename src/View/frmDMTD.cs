@@ -1,10 +1,15 @@
+using System;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Base;
+using MIVAVEL.Bean;
 
 namespace MIVAVEL.View
 {
     /// <summary>
-    /// Run the automatic bank entries (mnuDL_doBTNH). What the form does comes with its own issue.
+    /// Dinh muc (DMChitiet): what one unit of an item (Ma_goc on account TKGoc) takes of other
+    /// items (Ma_vt on account TK, So_Luong, Heso, Quydoi), used by the automatic receipts and
+    /// issues of Khohang_DB.DMNH_transfer.
     /// </summary>
     public partial class frmDMTD : XtraForm
     {
@@ -14,6 +19,57 @@ namespace MIVAVEL.View
         {
             InitializeComponent();
             this.conn = conn;
+        }
+
+        private void frmDMTD_Load(object sender, EventArgs e)
+        {
+            DanhMucLuoi.ngonNgu(this, "frmDMTD", gvwDM, sbtnThem, sbtnXoa, sbtnThoat);
+            try
+            {
+                if (!CommonFunctions.TableExisted("DMChitiet", conn)) new CreateTable_BLL().createtbl_DMChitiet("DMChitiet", conn);
+                repTK.DataSource = new BangTK_BLL().loadTK2cbb(11, "", conn);
+                repTK.ValueMember = "SO_TK";
+                repTK.DisplayMember = "TEN";
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.thongBao(ex.Message, 0);
+            }
+            loadData();
+        }
+
+        private void loadData()
+        {
+            try
+            {
+                gcDM.DataSource = CommonFunctions.loadDataTable("SELECT * FROM DMChitiet WHERE isPublic = 1 ORDER BY TKGoc, Ma_goc, ID", conn);
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.thongBao(ex.Message, 0);
+            }
+        }
+
+        private void sbtnThem_Click(object sender, EventArgs e)
+        {
+            System.Data.DataRow r = gvwDM.GetFocusedDataRow();
+            DanhMucLuoi.them(this, gvwDM, "DMChitiet", new[] { "Loai", "TKGoc", "Ma_goc", "TK", "Ma_vt", "So_Luong", "Heso", "Quydoi", "isPublic" },
+                new object[] { "NH", r == null ? "" : r["TKGoc"], r == null ? "" : r["Ma_goc"], r == null ? "" : r["TK"], "", 1, 1, 1, true }, colDM_Ma_vt, loadData, conn);
+        }
+
+        private void sbtnXoa_Click(object sender, EventArgs e)
+        {
+            DanhMucLuoi.xoa(this, gvwDM, "DMChitiet", loadData, conn);
+        }
+
+        private void sbtnThoat_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void gvwDM_CellValueChanged(object sender, CellValueChangedEventArgs e)
+        {
+            DanhMucLuoi.sua(gvwDM, e, "DMChitiet", loadData, conn);
         }
     }
 }

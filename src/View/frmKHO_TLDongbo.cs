@@ -1,10 +1,14 @@
+using System;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Base;
+using MIVAVEL.Bean;
 
 namespace MIVAVEL.View
 {
     /// <summary>
-    /// Stock synchronisation setup (mnuDulieu_KHO_Dongbo). What the form does comes with its own issue.
+    /// Thiet lap dong bo kho: pairs of stock accounts (DBKhoCfg TK_GOC -> TK_Dich) whose item
+    /// lists are kept alike (Bang5CT_DAL.DoSynchronize, frmDMucTon).
     /// </summary>
     public partial class frmKHO_TLDongbo : XtraForm
     {
@@ -14,6 +18,55 @@ namespace MIVAVEL.View
         {
             InitializeComponent();
             this.conn = conn;
+        }
+
+        private void frmKHO_TLDongbo_Load(object sender, EventArgs e)
+        {
+            DanhMucLuoi.ngonNgu(this, "mnuDulieu_KHO_Dongbo", gvwDM, sbtnThem, sbtnXoa, sbtnThoat);
+            try
+            {
+                // Stock accounts (templates 5 and 9)
+                repTK.DataSource = new BangTK_BLL().loadTK2cbb(11, "", conn);
+                repTK.ValueMember = "SO_TK";
+                repTK.DisplayMember = "TEN";
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.thongBao(ex.Message, 0);
+            }
+            loadData();
+        }
+
+        private void loadData()
+        {
+            try
+            {
+                gcDM.DataSource = CommonFunctions.loadDataTable("SELECT * FROM DBKhoCfg WHERE isPublic = 1 ORDER BY TK_GOC, TK_Dich", conn);
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.thongBao(ex.Message, 0);
+            }
+        }
+
+        private void sbtnThem_Click(object sender, EventArgs e)
+        {
+            DanhMucLuoi.them(this, gvwDM, "DBKhoCfg", new[] { "TK_GOC", "TK_Dich", "isPublic" }, new object[] { "", "", true }, colDM_TK_GOC, loadData, conn);
+        }
+
+        private void sbtnXoa_Click(object sender, EventArgs e)
+        {
+            DanhMucLuoi.xoa(this, gvwDM, "DBKhoCfg", loadData, conn);
+        }
+
+        private void sbtnThoat_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void gvwDM_CellValueChanged(object sender, CellValueChangedEventArgs e)
+        {
+            DanhMucLuoi.sua(gvwDM, e, "DBKhoCfg", loadData, conn);
         }
     }
 }

@@ -1,10 +1,16 @@
+using System;
 using System.Data.SqlClient;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using MIVAVEL.Bean;
+using MIVAVEL.Dal;
 
 namespace MIVAVEL.View
 {
     /// <summary>
-    /// Cost of goods sold (mnuDulieu_KHO_GVon). What the form does comes with its own issue.
+    /// Tinh gia von: recomputes the prices of the goods issued from a stock account over a
+    /// period by the account's costing method (Bang5CT_BLL.tinhGiaXuat), with the voucher
+    /// amounts that follow from them.
     /// </summary>
     public partial class frmKHO_doGiavon : XtraForm
     {
@@ -14,6 +20,40 @@ namespace MIVAVEL.View
         {
             InitializeComponent();
             this.conn = conn;
+        }
+
+        private void frmKHO_doGiavon_Load(object sender, EventArgs e)
+        {
+            KhoDialog.ngonNgu(this, "mnuDulieu_KHO_GVon", lblTK, lblTu, lblDen, sbtnChapNhan, sbtnThoat);
+            KhoDialog.napTK(lueTK, dtTu, dtDen, conn);
+        }
+
+        private void sbtnChapNhan_Click(object sender, EventArgs e)
+        {
+            string sotk = lueTK.EditValue == null ? "" : lueTK.EditValue.ToString();
+            if (sotk == "" || dtTu.DateTime > dtDen.DateTime)
+            {
+                CommonFunctions.thongBao(BienTc.rm.GetString(sotk == "" ? "frmUpdate_select_TK" : "sys_month_invalid"), 0);
+                return;
+            }
+            try
+            {
+                Cursor = Cursors.WaitCursor;
+                int n = new Bang5CT_BLL().tinhGiaXuat(sotk, dtTu.DateTime, dtDen.DateTime, conn);
+                App_LogDAO.InsertApp_Log(this.Text, "Tính giá vốn " + n + " dòng xuất của TK " + sotk + " từ " + dtTu.DateTime.ToString("dd/MM/yyyy") + " đến " + dtDen.DateTime.ToString("dd/MM/yyyy"), "", "", "", "KHO HÀNG", "TD", conn);
+                Cursor = Cursors.Default;
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_ProgressBar_Done"), 1);
+            }
+            catch (Exception ex)
+            {
+                Cursor = Cursors.Default;
+                CommonFunctions.thongBao(ex.Message, 0);
+            }
+        }
+
+        private void sbtnThoat_Click(object sender, EventArgs e)
+        {
+            this.Close();
         }
     }
 }

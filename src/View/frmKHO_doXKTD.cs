@@ -1,10 +1,16 @@
+using System;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors;
+using MIVAVEL.Bean;
+using MIVAVEL.Dal;
 
 namespace MIVAVEL.View
 {
     /// <summary>
-    /// Automatic stock issue (mnuDulieu_KHO_doXK). What the form does comes with its own issue.
+    /// Xuat kho tu dong: runs the automatic stock issues of a stock account up to a day, by the
+    /// templates of frmBTXK (waiting_form job 7: Khohang_DB.Stock_transfer, then the transfers of
+    /// the receipt templates), optionally for one related account only; LoaiGS 0 independent,
+    /// 1 dependent posting; Nhieu dong issues by the debit account over several lines.
     /// </summary>
     public partial class frmKHO_doXKTD : XtraForm
     {
@@ -14,6 +20,47 @@ namespace MIVAVEL.View
         {
             InitializeComponent();
             this.conn = conn;
+        }
+
+        private void frmKHO_doXKTD_Load(object sender, EventArgs e)
+        {
+            KhoDialog.ngonNgu(this, "mnuDulieu_KHO_doXK", lblTK, lblNgay, lblDich, sbtnChapNhan, sbtnThoat);
+            chkTheoTK.Properties.Caption = BienTc.rm.GetString("frmKHO_doXKTD_TheoTK");
+            cbLoaiGS.Properties.Items.Add(BienTc.rm.GetString("frmKHO_doXKTD_GS0"));
+            cbLoaiGS.Properties.Items.Add(BienTc.rm.GetString("frmKHO_doXKTD_GS1"));
+            cbLoaiGS.SelectedIndex = 0;
+            KhoDialog.napTK(lueTK, null, dtNgay, conn);
+            try
+            {
+                lueDich.Properties.DataSource = new BangTK_BLL().loadTK2cbb(10, "", conn);
+                lueDich.Properties.ValueMember = "SO_TK";
+                lueDich.Properties.DisplayMember = "TEN";
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.thongBao(ex.Message, 0);
+            }
+        }
+
+        private void sbtnChapNhan_Click(object sender, EventArgs e)
+        {
+            string sotk = lueTK.EditValue == null ? "" : lueTK.EditValue.ToString();
+            if (sotk == "")
+            {
+                CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_select_TK"), 0);
+                return;
+            }
+            using (waiting_form f = new waiting_form(this.Text, dtNgay.DateTime, 7, sotk, lueDich.EditValue == null ? "" : lueDich.EditValue.ToString(),
+                cbLoaiGS.SelectedIndex, chkTheoTK.Checked, conn))
+            {
+                f.ShowDialog();
+            }
+            App_LogDAO.InsertApp_Log(this.Text, "Xuất kho tự động TK " + sotk + " đến " + dtNgay.DateTime.ToString("dd/MM/yyyy"), "", "", "", "KHO HÀNG", "TD", conn);
+        }
+
+        private void sbtnThoat_Click(object sender, EventArgs e)
+        {
+            this.Close();
         }
     }
 }

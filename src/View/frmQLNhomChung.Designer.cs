@@ -15,18 +15,141 @@ namespace MIVAVEL.View
 
         private void InitializeComponent()
         {
+            this.repNhom = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            this.gcDM = new DevExpress.XtraGrid.GridControl();
+            this.gvwDM = new DevExpress.XtraGrid.Views.Grid.GridView();
+            this.colDM_Ma_Nhom = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colDM_Ma_dt = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colDM_Ten_dt = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.colDM_Ketthuc = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.pnBottom = new DevExpress.XtraEditors.PanelControl();
+            this.sbtnThoat = new DevExpress.XtraEditors.SimpleButton();
+            this.sbtnXoa = new DevExpress.XtraEditors.SimpleButton();
+            this.sbtnThem = new DevExpress.XtraEditors.SimpleButton();
+            ((System.ComponentModel.ISupportInitialize)(this.gcDM)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pnBottom)).BeginInit();
             this.SuspendLayout();
+            // 
+            // repNhom
+            // 
+            this.repNhom.Name = "repNhom";
+            this.repNhom.NullText = "";
+            // 
+            // gcDM
+            // 
+            this.gcDM.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gcDM.MainView = this.gvwDM;
+            this.gcDM.Name = "gcDM";
+            this.gcDM.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gvwDM });
+            this.gcDM.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { this.repNhom });
+            // 
+            // gvwDM
+            // 
+            this.gvwDM.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] { this.colDM_Ma_Nhom, this.colDM_Ma_dt, this.colDM_Ten_dt, this.colDM_Ketthuc });
+            this.gvwDM.GridControl = this.gcDM;
+            this.gvwDM.Name = "gvwDM";
+            this.gvwDM.OptionsView.ShowGroupPanel = false;
+            this.gvwDM.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gvwDM_CellValueChanged);
+            // 
+            // colDM_Ma_Nhom
+            // 
+            this.colDM_Ma_Nhom.Caption = "Nhóm";
+            this.colDM_Ma_Nhom.FieldName = "Ma_Nhom";
+            this.colDM_Ma_Nhom.Name = "colDM_Ma_Nhom";
+            this.colDM_Ma_Nhom.ColumnEdit = this.repNhom;
+            this.colDM_Ma_Nhom.Visible = true;
+            this.colDM_Ma_Nhom.VisibleIndex = 0;
+            this.colDM_Ma_Nhom.Width = 110;
+            // 
+            // colDM_Ma_dt
+            // 
+            this.colDM_Ma_dt.Caption = "Mã";
+            this.colDM_Ma_dt.FieldName = "Ma_dt";
+            this.colDM_Ma_dt.Name = "colDM_Ma_dt";
+            this.colDM_Ma_dt.Visible = true;
+            this.colDM_Ma_dt.VisibleIndex = 1;
+            this.colDM_Ma_dt.Width = 100;
+            // 
+            // colDM_Ten_dt
+            // 
+            this.colDM_Ten_dt.Caption = "Tên";
+            this.colDM_Ten_dt.FieldName = "Ten_dt";
+            this.colDM_Ten_dt.Name = "colDM_Ten_dt";
+            this.colDM_Ten_dt.Visible = true;
+            this.colDM_Ten_dt.VisibleIndex = 2;
+            this.colDM_Ten_dt.Width = 280;
+            // 
+            // colDM_Ketthuc
+            // 
+            this.colDM_Ketthuc.Caption = "Kết thúc";
+            this.colDM_Ketthuc.FieldName = "Ketthuc";
+            this.colDM_Ketthuc.Name = "colDM_Ketthuc";
+            this.colDM_Ketthuc.Visible = true;
+            this.colDM_Ketthuc.VisibleIndex = 3;
+            this.colDM_Ketthuc.Width = 80;
+            // 
+            // sbtnThoat
+            // 
+            this.sbtnThoat.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.sbtnThoat.Location = new System.Drawing.Point(550, 8);
+            this.sbtnThoat.Name = "sbtnThoat";
+            this.sbtnThoat.Size = new System.Drawing.Size(100, 28);
+            this.sbtnThoat.Text = "T&hoát";
+            this.sbtnThoat.Click += new System.EventHandler(this.sbtnThoat_Click);
+            // 
+            // sbtnXoa
+            // 
+            this.sbtnXoa.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.sbtnXoa.Location = new System.Drawing.Point(444, 8);
+            this.sbtnXoa.Name = "sbtnXoa";
+            this.sbtnXoa.Size = new System.Drawing.Size(100, 28);
+            this.sbtnXoa.Text = "&Xóa";
+            this.sbtnXoa.Click += new System.EventHandler(this.sbtnXoa_Click);
+            // 
+            // sbtnThem
+            // 
+            this.sbtnThem.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
+            this.sbtnThem.Location = new System.Drawing.Point(338, 8);
+            this.sbtnThem.Name = "sbtnThem";
+            this.sbtnThem.Size = new System.Drawing.Size(100, 28);
+            this.sbtnThem.Text = "&Thêm";
+            this.sbtnThem.Click += new System.EventHandler(this.sbtnThem_Click);
+            // 
+            // pnBottom
+            // 
+            this.pnBottom.Controls.Add(this.sbtnThem);
+            this.pnBottom.Controls.Add(this.sbtnXoa);
+            this.pnBottom.Controls.Add(this.sbtnThoat);
+            this.pnBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnBottom.Name = "pnBottom";
+            this.pnBottom.Size = new System.Drawing.Size(660, 44);
             // 
             // frmQLNhomChung
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(640, 400);
+            this.ClientSize = new System.Drawing.Size(660, 420);
+            this.Controls.Add(this.gcDM);
+            this.Controls.Add(this.pnBottom);
             this.Name = "frmQLNhomChung";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-            this.Text = "Quản lý nhóm";
+            this.Text = "Đối tượng chung";
+            this.Load += new System.EventHandler(this.frmQLNhomChung_Load);
+            ((System.ComponentModel.ISupportInitialize)(this.gcDM)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.pnBottom)).EndInit();
             this.ResumeLayout(false);
         }
 
+        private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repNhom;
+        private DevExpress.XtraGrid.GridControl gcDM;
+        private DevExpress.XtraGrid.Views.Grid.GridView gvwDM;
+        private DevExpress.XtraGrid.Columns.GridColumn colDM_Ma_Nhom;
+        private DevExpress.XtraGrid.Columns.GridColumn colDM_Ma_dt;
+        private DevExpress.XtraGrid.Columns.GridColumn colDM_Ten_dt;
+        private DevExpress.XtraGrid.Columns.GridColumn colDM_Ketthuc;
+        private DevExpress.XtraEditors.PanelControl pnBottom;
+        private DevExpress.XtraEditors.SimpleButton sbtnThoat;
+        private DevExpress.XtraEditors.SimpleButton sbtnXoa;
+        private DevExpress.XtraEditors.SimpleButton sbtnThem;
     }
 }

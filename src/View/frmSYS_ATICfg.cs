@@ -1,10 +1,16 @@
+using System;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Base;
+using MIVAVEL.Bean;
 
 namespace MIVAVEL.View
 {
     /// <summary>
-    /// Automatic voucher numbering (mnFileDM_DSO). What the form does comes with its own issue.
+    /// Cau hinh tai khoan tu dong (AutoTK): every account whose detail list follows a shared list
+    /// (Ctiet KH customers, NCC suppliers, NV staff, DA projects, GT costing objects), read by
+    /// MIMETO_FNC.check_AutoTK, BangTK_DAL.isAutoTKbyKH/loadTK2cbb and the partner renames of
+    /// Khohang_DB. frmTKChung edits the same rows for one kind.
     /// </summary>
     public partial class frmSYS_ATICfg : XtraForm
     {
@@ -14,6 +20,56 @@ namespace MIVAVEL.View
         {
             InitializeComponent();
             this.conn = conn;
+        }
+
+        private void frmSYS_ATICfg_Load(object sender, EventArgs e)
+        {
+            DanhMucLuoi.ngonNgu(this, "frmSYS_ATICfg", gvwDM, sbtnThem, sbtnXoa, sbtnThoat);
+            try
+            {
+                repTK.DataSource = new BangTK_BLL().loadTK2cbb(10, "", conn);
+                repTK.ValueMember = "SO_TK";
+                repTK.DisplayMember = "TEN";
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.thongBao(ex.Message, 0);
+            }
+            loadData();
+        }
+
+        private void loadData()
+        {
+            try
+            {
+                gcDM.DataSource = CommonFunctions.loadDataTable("SELECT * FROM AutoTK WHERE isPublic = 1 ORDER BY Ctiet, SO_TK", conn);
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.thongBao(ex.Message, 0);
+            }
+        }
+
+        private void sbtnThem_Click(object sender, EventArgs e)
+        {
+            DanhMucLuoi.them(this, gvwDM, "AutoTK", new[] { "SO_TK", "Ctiet", "Mau", "LoaiDT", "isPublic" }, new object[] { "", "KH", "", 0, true }, colDM_SO_TK, loadData, conn);
+        }
+
+        private void sbtnXoa_Click(object sender, EventArgs e)
+        {
+            DanhMucLuoi.xoa(this, gvwDM, "AutoTK", loadData, conn);
+        }
+
+        private void sbtnThoat_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void gvwDM_CellValueChanged(object sender, CellValueChangedEventArgs e)
+        {
+            if (!DanhMucLuoi.sua(gvwDM, e, "AutoTK", loadData, conn) || e.Column.FieldName != "SO_TK") return;
+            // The account's detail table goes with it
+            gvwDM.SetRowCellValue(e.RowHandle, "Mau", CommonFunctions.getTableName(e.Value == null ? "" : e.Value.ToString(), conn));
         }
     }
 }

@@ -199,6 +199,30 @@ namespace MIVAVEL.utilities
             }
         }
 
+        /// <summary>Them dong: adds a row with the given columns and values; returns its ID.</summary>
+        public static int insertRow(string table, string[] columns, object[] values, SqlConnection conn)
+        {
+            try
+            {
+                openConn(conn);
+                SqlCommand cmd = new SqlCommand("", conn);
+                string cot = "", gt = "";
+                for (int i = 0; i < columns.Length; i++)
+                {
+                    cot += (i == 0 ? "" : ",") + Q(columns[i]);
+                    gt += (i == 0 ? "" : ",") + "@p" + i;
+                    cmd.Parameters.AddWithValue("@p" + i, values[i] ?? DBNull.Value);
+                }
+                cmd.CommandText = "INSERT INTO " + Q(table) + "(" + cot + ") VALUES(" + gt + ") SELECT @@IDENTITY";
+                object o = cmd.ExecuteScalar();
+                return o == null ? 0 : (int)Parse(o.ToString(), 0);
+            }
+            catch (Exception)
+            {
+                throw;
+            }
+        }
+
         public static bool checkExistRow(string table, string where, SqlConnection conn)
         {
             object o = ExecuteScalar("SELECT COUNT(*) FROM " + Q(table) + " " + where, conn);
