@@ -132,8 +132,9 @@ namespace MIVAVEL.Dal
         /// account's costing method (Price.KPrice): 2 the moving average (tinhGiaBinhQuan); 1 by
         /// purchase price, the line keeps its price; any other the receipt lots in
         /// Khohang_DB.do_NXT_donnhap, oldest first (newest first for 4), the line drawing its
-        /// quantity from them at their prices and taking the first lot as its XID. Each line's
-        /// amount becomes quantity x price and each voucher line's TIEN the sum of its goods lines.
+        /// quantity from them at their prices (its amount their value, its price the amount over the
+        /// quantity) and taking the first lot as its XID. Otherwise a line's amount becomes quantity x
+        /// price and each voucher line's TIEN the sum of its goods lines.
         /// The opening prices come first from the item table (BangTK_DAL.Lamgia_5CT). Returns the
         /// number of goods lines recomputed.
         /// </summary>
@@ -163,6 +164,7 @@ namespace MIVAVEL.Dal
                     decimal gia = (decimal)CommonFunctions.Parse(r["Don_Gia"].ToString(), 3);
                     DateTime ngay = (DateTime)r["NGAYGS"];
                     string xid = null;
+                    decimal thanhTien = -1;
                     if (binhquan)
                         gia = tinhGiaBinhQuan(sotk, r["Ma_VT"].ToString(), mau, id, (int)CommonFunctions.Parse(r["STT"].ToString(), 0), ngay, conn);
                     else if (kPrice != 1)
@@ -183,11 +185,12 @@ namespace MIVAVEL.Dal
                             if (con <= 0) break;
                         }
                         if (luong > con) gia = Math.Round(tien / (luong - con), 8);
+                        if (con <= 0) thanhTien = tien;
                     }
                     CommonFunctions.openConn(conn);
                     comm = new SqlCommand("UPDATE VATTU SET Don_Gia =@Don_Gia, Thanh_Tien =@Thanh_Tien" + (xid == null ? "" : ", XID =@XID") + " WHERE ID =@ID", conn);
                     comm.Parameters.AddWithValue("@Don_Gia", gia);
-                    comm.Parameters.AddWithValue("@Thanh_Tien", luong * gia);
+                    comm.Parameters.AddWithValue("@Thanh_Tien", thanhTien >= 0 ? thanhTien : luong * gia);
                     comm.Parameters.AddWithValue("@XID", xid ?? "");
                     comm.Parameters.AddWithValue("@ID", id);
                     comm.ExecuteNonQuery();

@@ -29,6 +29,7 @@ namespace MIVAVEL.View
             this.colDM_TEN_DT = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colDM_isDaTT = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colDM_NGAYTT = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repCheck = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.pnBottom = new DevExpress.XtraEditors.PanelControl();
             this.sbtnThoat = new DevExpress.XtraEditors.SimpleButton();
             this.sbtnXoa = new DevExpress.XtraEditors.SimpleButton();
@@ -53,7 +54,11 @@ namespace MIVAVEL.View
             this.gcDM.MainView = this.gvwDM;
             this.gcDM.Name = "gcDM";
             this.gcDM.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gvwDM });
-            this.gcDM.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { this.repDT, this.repTK });
+            // 
+            // repCheck
+            // 
+            this.repCheck.Name = "repCheck";
+            this.gcDM.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { this.repCheck, this.repDT, this.repTK });
             // 
             // gvwDM
             // 
@@ -150,6 +155,7 @@ namespace MIVAVEL.View
             this.colDM_isDaTT.Caption = "Đã TT";
             this.colDM_isDaTT.FieldName = "isDaTT";
             this.colDM_isDaTT.Name = "colDM_isDaTT";
+            this.colDM_isDaTT.ColumnEdit = this.repCheck;
             this.colDM_isDaTT.Visible = true;
             this.colDM_isDaTT.VisibleIndex = 8;
             this.colDM_isDaTT.Width = 50;
@@ -194,12 +200,12 @@ namespace MIVAVEL.View
             // 
             // pnBottom
             // 
-            this.pnBottom.Controls.Add(this.sbtnThem);
-            this.pnBottom.Controls.Add(this.sbtnXoa);
-            this.pnBottom.Controls.Add(this.sbtnThoat);
             this.pnBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnBottom.Name = "pnBottom";
             this.pnBottom.Size = new System.Drawing.Size(980, 44);
+            this.pnBottom.Controls.Add(this.sbtnThem);
+            this.pnBottom.Controls.Add(this.sbtnXoa);
+            this.pnBottom.Controls.Add(this.sbtnThoat);
             // 
             // frmCNO_DK
             // 
@@ -231,6 +237,7 @@ namespace MIVAVEL.View
         private DevExpress.XtraGrid.Columns.GridColumn colDM_TEN_DT;
         private DevExpress.XtraGrid.Columns.GridColumn colDM_isDaTT;
         private DevExpress.XtraGrid.Columns.GridColumn colDM_NGAYTT;
+        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repCheck;
         private DevExpress.XtraEditors.PanelControl pnBottom;
         private DevExpress.XtraEditors.SimpleButton sbtnThoat;
         private DevExpress.XtraEditors.SimpleButton sbtnXoa;

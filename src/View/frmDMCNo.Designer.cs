@@ -35,6 +35,7 @@ namespace MIVAVEL.View
             this.colDM_NowTien = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colDM_NowTuoi = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colDM_Xuly = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repCheck = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.pnBottom = new DevExpress.XtraEditors.PanelControl();
             this.sbtnThoat = new DevExpress.XtraEditors.SimpleButton();
             ((System.ComponentModel.ISupportInitialize)(this.pnTop)).BeginInit();
@@ -112,6 +113,11 @@ namespace MIVAVEL.View
             this.gcDM.MainView = this.gvwDM;
             this.gcDM.Name = "gcDM";
             this.gcDM.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gvwDM });
+            // 
+            // repCheck
+            // 
+            this.repCheck.Name = "repCheck";
+            this.gcDM.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { this.repCheck });
             // 
             // gvwDM
             // 
@@ -218,6 +224,7 @@ namespace MIVAVEL.View
             this.colDM_Xuly.FieldName = "Xuly";
             this.colDM_Xuly.Name = "colDM_Xuly";
             this.colDM_Xuly.OptionsColumn.AllowEdit = false;
+            this.colDM_Xuly.ColumnEdit = this.repCheck;
             this.colDM_Xuly.Visible = true;
             this.colDM_Xuly.VisibleIndex = 9;
             this.colDM_Xuly.Width = 80;
@@ -233,10 +240,10 @@ namespace MIVAVEL.View
             // 
             // pnBottom
             // 
-            this.pnBottom.Controls.Add(this.sbtnThoat);
             this.pnBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnBottom.Name = "pnBottom";
             this.pnBottom.Size = new System.Drawing.Size(1000, 44);
+            this.pnBottom.Controls.Add(this.sbtnThoat);
             // 
             // frmDMCNo
             // 
@@ -276,6 +283,7 @@ namespace MIVAVEL.View
         private DevExpress.XtraGrid.Columns.GridColumn colDM_NowTien;
         private DevExpress.XtraGrid.Columns.GridColumn colDM_NowTuoi;
         private DevExpress.XtraGrid.Columns.GridColumn colDM_Xuly;
+        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repCheck;
         private DevExpress.XtraEditors.PanelControl pnBottom;
         private DevExpress.XtraEditors.SimpleButton sbtnThoat;
     }

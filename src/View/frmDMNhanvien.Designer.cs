@@ -32,6 +32,7 @@ namespace MIVAVEL.View
             this.colDM_LuongBH = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colDM_MaNVCC = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colDM_isCC = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repCheck = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.pnBottom = new DevExpress.XtraEditors.PanelControl();
             this.sbtnThoat = new DevExpress.XtraEditors.SimpleButton();
             this.sbtnXoa = new DevExpress.XtraEditors.SimpleButton();
@@ -51,7 +52,11 @@ namespace MIVAVEL.View
             this.gcDM.MainView = this.gvwDM;
             this.gcDM.Name = "gcDM";
             this.gcDM.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gvwDM });
-            this.gcDM.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { this.repPB });
+            // 
+            // repCheck
+            // 
+            this.repCheck.Name = "repCheck";
+            this.gcDM.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { this.repCheck, this.repPB });
             // 
             // gvwDM
             // 
@@ -105,6 +110,7 @@ namespace MIVAVEL.View
             this.colDM_Gioi_tinh.Caption = "Nam";
             this.colDM_Gioi_tinh.FieldName = "Gioi_tinh";
             this.colDM_Gioi_tinh.Name = "colDM_Gioi_tinh";
+            this.colDM_Gioi_tinh.ColumnEdit = this.repCheck;
             this.colDM_Gioi_tinh.Visible = true;
             this.colDM_Gioi_tinh.VisibleIndex = 4;
             this.colDM_Gioi_tinh.Width = 45;
@@ -163,6 +169,7 @@ namespace MIVAVEL.View
             this.colDM_BHXH.Caption = "Đóng BH";
             this.colDM_BHXH.FieldName = "BHXH";
             this.colDM_BHXH.Name = "colDM_BHXH";
+            this.colDM_BHXH.ColumnEdit = this.repCheck;
             this.colDM_BHXH.Visible = true;
             this.colDM_BHXH.VisibleIndex = 10;
             this.colDM_BHXH.Width = 60;
@@ -192,6 +199,7 @@ namespace MIVAVEL.View
             this.colDM_isCC.Caption = "Chấm công";
             this.colDM_isCC.FieldName = "isCC";
             this.colDM_isCC.Name = "colDM_isCC";
+            this.colDM_isCC.ColumnEdit = this.repCheck;
             this.colDM_isCC.Visible = true;
             this.colDM_isCC.VisibleIndex = 13;
             this.colDM_isCC.Width = 70;
@@ -225,12 +233,12 @@ namespace MIVAVEL.View
             // 
             // pnBottom
             // 
-            this.pnBottom.Controls.Add(this.sbtnThem);
-            this.pnBottom.Controls.Add(this.sbtnXoa);
-            this.pnBottom.Controls.Add(this.sbtnThoat);
             this.pnBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnBottom.Name = "pnBottom";
             this.pnBottom.Size = new System.Drawing.Size(980, 44);
+            this.pnBottom.Controls.Add(this.sbtnThem);
+            this.pnBottom.Controls.Add(this.sbtnXoa);
+            this.pnBottom.Controls.Add(this.sbtnThoat);
             // 
             // frmDMNhanvien
             // 
@@ -265,6 +273,7 @@ namespace MIVAVEL.View
         private DevExpress.XtraGrid.Columns.GridColumn colDM_LuongBH;
         private DevExpress.XtraGrid.Columns.GridColumn colDM_MaNVCC;
         private DevExpress.XtraGrid.Columns.GridColumn colDM_isCC;
+        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repCheck;
         private DevExpress.XtraEditors.PanelControl pnBottom;
         private DevExpress.XtraEditors.SimpleButton sbtnThoat;
         private DevExpress.XtraEditors.SimpleButton sbtnXoa;

@@ -119,11 +119,11 @@ namespace MIVAVEL.View
             // 
             // pnBottom
             // 
-            this.pnBottom.Controls.Add(this.sbtnChapNhan);
-            this.pnBottom.Controls.Add(this.sbtnThoat);
             this.pnBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnBottom.Name = "pnBottom";
             this.pnBottom.Size = new System.Drawing.Size(1060, 44);
+            this.pnBottom.Controls.Add(this.sbtnChapNhan);
+            this.pnBottom.Controls.Add(this.sbtnThoat);
             // 
             // frmKHO_doXKTD
             // 

@@ -307,10 +307,10 @@ namespace MIVAVEL.View
             // 
             // pnBottom
             // 
-            this.pnBottom.Controls.Add(this.sbtnThoat);
             this.pnBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnBottom.Name = "pnBottom";
             this.pnBottom.Size = new System.Drawing.Size(1200, 44);
+            this.pnBottom.Controls.Add(this.sbtnThoat);
             // 
             // frmNS_LapBangLuong
             // 

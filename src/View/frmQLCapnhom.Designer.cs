@@ -20,6 +20,7 @@ namespace MIVAVEL.View
             this.colDM_Ma_dt = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colDM_Ten_dt = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colDM_Doncap = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repCheck = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.pnBottom = new DevExpress.XtraEditors.PanelControl();
             this.sbtnThoat = new DevExpress.XtraEditors.SimpleButton();
             this.sbtnXoa = new DevExpress.XtraEditors.SimpleButton();
@@ -34,6 +35,11 @@ namespace MIVAVEL.View
             this.gcDM.MainView = this.gvwDM;
             this.gcDM.Name = "gcDM";
             this.gcDM.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gvwDM });
+            // 
+            // repCheck
+            // 
+            this.repCheck.Name = "repCheck";
+            this.gcDM.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { this.repCheck });
             // 
             // gvwDM
             // 
@@ -66,6 +72,7 @@ namespace MIVAVEL.View
             this.colDM_Doncap.Caption = "Đơn cấp";
             this.colDM_Doncap.FieldName = "Doncap";
             this.colDM_Doncap.Name = "colDM_Doncap";
+            this.colDM_Doncap.ColumnEdit = this.repCheck;
             this.colDM_Doncap.Visible = true;
             this.colDM_Doncap.VisibleIndex = 2;
             this.colDM_Doncap.Width = 80;
@@ -99,12 +106,12 @@ namespace MIVAVEL.View
             // 
             // pnBottom
             // 
-            this.pnBottom.Controls.Add(this.sbtnThem);
-            this.pnBottom.Controls.Add(this.sbtnXoa);
-            this.pnBottom.Controls.Add(this.sbtnThoat);
             this.pnBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnBottom.Name = "pnBottom";
             this.pnBottom.Size = new System.Drawing.Size(560, 44);
+            this.pnBottom.Controls.Add(this.sbtnThem);
+            this.pnBottom.Controls.Add(this.sbtnXoa);
+            this.pnBottom.Controls.Add(this.sbtnThoat);
             // 
             // frmQLCapnhom
             // 
@@ -127,6 +134,7 @@ namespace MIVAVEL.View
         private DevExpress.XtraGrid.Columns.GridColumn colDM_Ma_dt;
         private DevExpress.XtraGrid.Columns.GridColumn colDM_Ten_dt;
         private DevExpress.XtraGrid.Columns.GridColumn colDM_Doncap;
+        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repCheck;
         private DevExpress.XtraEditors.PanelControl pnBottom;
         private DevExpress.XtraEditors.SimpleButton sbtnThoat;
         private DevExpress.XtraEditors.SimpleButton sbtnXoa;

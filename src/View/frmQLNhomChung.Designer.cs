@@ -22,6 +22,7 @@ namespace MIVAVEL.View
             this.colDM_Ma_dt = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colDM_Ten_dt = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colDM_Ketthuc = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repCheck = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.pnBottom = new DevExpress.XtraEditors.PanelControl();
             this.sbtnThoat = new DevExpress.XtraEditors.SimpleButton();
             this.sbtnXoa = new DevExpress.XtraEditors.SimpleButton();
@@ -41,7 +42,11 @@ namespace MIVAVEL.View
             this.gcDM.MainView = this.gvwDM;
             this.gcDM.Name = "gcDM";
             this.gcDM.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gvwDM });
-            this.gcDM.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { this.repNhom });
+            // 
+            // repCheck
+            // 
+            this.repCheck.Name = "repCheck";
+            this.gcDM.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { this.repCheck, this.repNhom });
             // 
             // gvwDM
             // 
@@ -84,6 +89,7 @@ namespace MIVAVEL.View
             this.colDM_Ketthuc.Caption = "Kết thúc";
             this.colDM_Ketthuc.FieldName = "Ketthuc";
             this.colDM_Ketthuc.Name = "colDM_Ketthuc";
+            this.colDM_Ketthuc.ColumnEdit = this.repCheck;
             this.colDM_Ketthuc.Visible = true;
             this.colDM_Ketthuc.VisibleIndex = 3;
             this.colDM_Ketthuc.Width = 80;
@@ -117,12 +123,12 @@ namespace MIVAVEL.View
             // 
             // pnBottom
             // 
-            this.pnBottom.Controls.Add(this.sbtnThem);
-            this.pnBottom.Controls.Add(this.sbtnXoa);
-            this.pnBottom.Controls.Add(this.sbtnThoat);
             this.pnBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnBottom.Name = "pnBottom";
             this.pnBottom.Size = new System.Drawing.Size(660, 44);
+            this.pnBottom.Controls.Add(this.sbtnThem);
+            this.pnBottom.Controls.Add(this.sbtnXoa);
+            this.pnBottom.Controls.Add(this.sbtnThoat);
             // 
             // frmQLNhomChung
             // 
@@ -147,6 +153,7 @@ namespace MIVAVEL.View
         private DevExpress.XtraGrid.Columns.GridColumn colDM_Ma_dt;
         private DevExpress.XtraGrid.Columns.GridColumn colDM_Ten_dt;
         private DevExpress.XtraGrid.Columns.GridColumn colDM_Ketthuc;
+        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repCheck;
         private DevExpress.XtraEditors.PanelControl pnBottom;
         private DevExpress.XtraEditors.SimpleButton sbtnThoat;
         private DevExpress.XtraEditors.SimpleButton sbtnXoa;

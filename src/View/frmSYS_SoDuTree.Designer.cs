@@ -28,6 +28,7 @@ namespace MIVAVEL.View
             this.colDM_Du_co = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colDM_Mau = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colDM_isLuongtinh = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repCheck = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.pnBottom = new DevExpress.XtraEditors.PanelControl();
             this.sbtnThoat = new DevExpress.XtraEditors.SimpleButton();
             this.sbtnTinhlai = new DevExpress.XtraEditors.SimpleButton();
@@ -75,6 +76,11 @@ namespace MIVAVEL.View
             this.gcDM.MainView = this.gvwDM;
             this.gcDM.Name = "gcDM";
             this.gcDM.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gvwDM });
+            // 
+            // repCheck
+            // 
+            this.repCheck.Name = "repCheck";
+            this.gcDM.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { this.repCheck });
             // 
             // gvwDM
             // 
@@ -150,6 +156,7 @@ namespace MIVAVEL.View
             this.colDM_isLuongtinh.Caption = "Lưỡng tính";
             this.colDM_isLuongtinh.FieldName = "isLuongtinh";
             this.colDM_isLuongtinh.Name = "colDM_isLuongtinh";
+            this.colDM_isLuongtinh.ColumnEdit = this.repCheck;
             this.colDM_isLuongtinh.Visible = true;
             this.colDM_isLuongtinh.VisibleIndex = 6;
             this.colDM_isLuongtinh.Width = 70;
@@ -192,13 +199,13 @@ namespace MIVAVEL.View
             // 
             // pnBottom
             // 
+            this.pnBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
+            this.pnBottom.Name = "pnBottom";
+            this.pnBottom.Size = new System.Drawing.Size(980, 44);
             this.pnBottom.Controls.Add(this.sbtnThem);
             this.pnBottom.Controls.Add(this.sbtnXoa);
             this.pnBottom.Controls.Add(this.sbtnTinhlai);
             this.pnBottom.Controls.Add(this.sbtnThoat);
-            this.pnBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.pnBottom.Name = "pnBottom";
-            this.pnBottom.Size = new System.Drawing.Size(980, 44);
             // 
             // frmSYS_SoDuTree
             // 
@@ -231,6 +238,7 @@ namespace MIVAVEL.View
         private DevExpress.XtraGrid.Columns.GridColumn colDM_Du_co;
         private DevExpress.XtraGrid.Columns.GridColumn colDM_Mau;
         private DevExpress.XtraGrid.Columns.GridColumn colDM_isLuongtinh;
+        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repCheck;
         private DevExpress.XtraEditors.PanelControl pnBottom;
         private DevExpress.XtraEditors.SimpleButton sbtnThoat;
         private DevExpress.XtraEditors.SimpleButton sbtnTinhlai;

@@ -35,6 +35,7 @@ namespace MIVAVEL.View
         {
             DanhMucLuoi.ngonNgu(this, "frmMain_mnuHeThongTk", gvwDM, sbtnThem, sbtnXoa, sbtnTinhlai, sbtnThoat, sbtnChitiet);
             lblChitiet.Text = BienTc.rm.GetString("gcChiTiet");
+            sbtnThem.Text = BienTc.rm.GetString("frmSYS_SoDuTree_Them");
             cbChitiet.SelectedIndex = 0;
             loadData();
         }
@@ -86,6 +87,8 @@ namespace MIVAVEL.View
                     tk.Du_co = (decimal)CommonFunctions.Parse(cha["Du_co"].ToString(), 3);
                 }
                 bangtk_bll.insert2BangTK(tk, idCha, conn);
+                // Two-sided like its parent
+                bangtk_bll.updateSodu(sotk, tk.Du_no, tk.Du_co, cha["isLuongtinh"] != DBNull.Value && (bool)cha["isLuongtinh"], conn);
                 bangtk_bll.upDuDK(conn);
                 App_LogDAO.InsertApp_Log(this.Text, "Thêm tài khoản " + sotk, "", "", "", "DANH MỤC", "THEM", conn);
                 napLai(sotk);

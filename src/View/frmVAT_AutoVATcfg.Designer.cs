@@ -24,6 +24,7 @@ namespace MIVAVEL.View
             this.colDM_Thue_suat = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colDM_Loai_VAT = new DevExpress.XtraGrid.Columns.GridColumn();
             this.colDM_Tongdacothue = new DevExpress.XtraGrid.Columns.GridColumn();
+            this.repCheck = new DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit();
             this.pnBottom = new DevExpress.XtraEditors.PanelControl();
             this.sbtnThoat = new DevExpress.XtraEditors.SimpleButton();
             this.sbtnXoa = new DevExpress.XtraEditors.SimpleButton();
@@ -48,7 +49,11 @@ namespace MIVAVEL.View
             this.gcDM.MainView = this.gvwDM;
             this.gcDM.Name = "gcDM";
             this.gcDM.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] { this.gvwDM });
-            this.gcDM.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { this.repLoai, this.repTK });
+            // 
+            // repCheck
+            // 
+            this.repCheck.Name = "repCheck";
+            this.gcDM.RepositoryItems.AddRange(new DevExpress.XtraEditors.Repository.RepositoryItem[] { this.repCheck, this.repLoai, this.repTK });
             // 
             // gvwDM
             // 
@@ -104,6 +109,7 @@ namespace MIVAVEL.View
             this.colDM_Tongdacothue.Caption = "Tổng đã có thuế";
             this.colDM_Tongdacothue.FieldName = "Tongdacothue";
             this.colDM_Tongdacothue.Name = "colDM_Tongdacothue";
+            this.colDM_Tongdacothue.ColumnEdit = this.repCheck;
             this.colDM_Tongdacothue.Visible = true;
             this.colDM_Tongdacothue.VisibleIndex = 4;
             this.colDM_Tongdacothue.Width = 110;
@@ -137,12 +143,12 @@ namespace MIVAVEL.View
             // 
             // pnBottom
             // 
-            this.pnBottom.Controls.Add(this.sbtnThem);
-            this.pnBottom.Controls.Add(this.sbtnXoa);
-            this.pnBottom.Controls.Add(this.sbtnThoat);
             this.pnBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.pnBottom.Name = "pnBottom";
             this.pnBottom.Size = new System.Drawing.Size(760, 44);
+            this.pnBottom.Controls.Add(this.sbtnThem);
+            this.pnBottom.Controls.Add(this.sbtnXoa);
+            this.pnBottom.Controls.Add(this.sbtnThoat);
             // 
             // frmVAT_AutoVATcfg
             // 
@@ -169,6 +175,7 @@ namespace MIVAVEL.View
         private DevExpress.XtraGrid.Columns.GridColumn colDM_Thue_suat;
         private DevExpress.XtraGrid.Columns.GridColumn colDM_Loai_VAT;
         private DevExpress.XtraGrid.Columns.GridColumn colDM_Tongdacothue;
+        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repCheck;
         private DevExpress.XtraEditors.PanelControl pnBottom;
         private DevExpress.XtraEditors.SimpleButton sbtnThoat;
         private DevExpress.XtraEditors.SimpleButton sbtnXoa;
