@@ -53,5 +53,9 @@ namespace MIVAVEL.Bean
         {
             return dal.loadData_CNO(ds, ma_nhom, loai, conn);
         }
+        public dsReport loadLuong(dsReport ds, string sotk, DateTime tuNgay, DateTime denNgay, SqlConnection conn)
+        {
+            return dal.loadLuong(ds, sotk, tuNgay, denNgay, conn);
+        }
     }
 }

@@ -2,29 +2,22 @@ namespace MIVAVEL.View
 {
     partial class frmSOTheoDoiTTLuong_PRIRITIX
     {
-        private System.ComponentModel.IContainer components = null;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private void InitializeComponent()
         {
+            this.gcLoc.SuspendLayout();
             this.SuspendLayout();
+            // 
+            // gcLoc
+            // 
+            this.gcLoc.Size = new System.Drawing.Size(420, 36);
+            this.gcLoc.Visible = false;
             // 
             // frmSOTheoDoiTTLuong_PRIRITIX
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(640, 400);
+            this.ClientSize = new System.Drawing.Size(556, 100);
             this.Name = "frmSOTheoDoiTTLuong_PRIRITIX";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Sổ theo dõi thanh toán tiền lương";
+            this.gcLoc.ResumeLayout(false);
             this.ResumeLayout(false);
         }
 
