@@ -47,8 +47,8 @@ namespace MIVAVEL.View
             lblDich.Text = BienTc.rm.GetString("csd_dich");
             lblTu.Text = BienTc.rm.GetString("evlog_tu");
             lblDen.Text = BienTc.rm.GetString("evlog_den");
-            chkTK.Text = BienTc.rm.GetString("frmNextlblChuyenSDTK");
-            chkCT.Text = BienTc.rm.GetString("frmNextlblChuyenCacChiTietTK");
+            chkTK.Text = BienTc.rm.GetString("csd_tk");
+            chkCT.Text = BienTc.rm.GetString("csd_ct");
             chkCNO.Text = BienTc.rm.GetString("csd_cno");
             sbtnChapnhan.Text = BienTc.rm.GetString("sbtnChapNhan");
             sbtnThoat.Text = BienTc.rm.GetString("sbtnThoat");
@@ -75,6 +75,8 @@ namespace MIVAVEL.View
             {
                 DateTime tu = deTu.DateTime.Date, den = deDen.DateTime.Date;
                 CommonFunctions.openConn(conn_dich);
+                // the target gets the tables the program makes at login, as when it is opened
+                Update_database.taoBang_Thieu(conn_dich);
                 if (chkTK.Checked) chuyenTK(tu, den, conn_dich);
                 if (chkCT.Checked) chuyenChitiet(tu, den, dich, conn_dich);
                 Update_database.upDuDK(conn_dich);

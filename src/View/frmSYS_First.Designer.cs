@@ -42,7 +42,6 @@ namespace MIVAVEL.View
             this.txtTen.Name = "txtTen";
             this.txtTen.Size = new System.Drawing.Size(300, 20);
             this.txtTen.TabIndex = 1;
-            this.txtTen.Properties.ReadOnly = true;
             // 
             // lblMST
             // 
@@ -58,7 +57,6 @@ namespace MIVAVEL.View
             this.txtMST.Name = "txtMST";
             this.txtMST.Size = new System.Drawing.Size(300, 20);
             this.txtMST.TabIndex = 3;
-            this.txtMST.Properties.ReadOnly = true;
             // 
             // lblLic
             // 

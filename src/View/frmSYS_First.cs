@@ -7,9 +7,10 @@ using MIVAVEL.utilities;
 namespace MIVAVEL.View
 {
     /// <summary>
-    /// Dang ky ban quyen (mnHelp_Reg): shows the company and its licence state and sends the
-    /// registration (tax code, name, licence terms) to the licence service through
-    /// Config.licby_MST_ghi; when the service does not accept it the program stays the demo.
+    /// Dang ky ban quyen (mnHelp_Reg): shows the company (its name and tax code, which may be
+    /// typed when missing) and its licence state, and sends the registration (tax code, name,
+    /// licence terms) to the licence service through Config.licby_MST_ghi; when the service does
+    /// not accept it the program stays the demo.
     /// </summary>
     public partial class frmSYS_First : XtraForm
     {

@@ -1,11 +1,10 @@
 using System;
-using System.Reflection;
 using DevExpress.XtraEditors;
 
 namespace MIVAVEL.View
 {
     /// <summary>
-    /// Gioi thieu (mnHelp_License): the program's name and version, the company using it, its tax
+    /// Gioi thieu (mnHelp_License): the program's name, the company using it, its tax
     /// code and the licence state.
     /// </summary>
     public partial class frmSYS_Gioithieu : XtraForm
@@ -20,7 +19,6 @@ namespace MIVAVEL.View
         {
             this.Text = BienTc.rm.GetString("mnHelp_License");
             lblTen.Text = BienTc.rm.GetString("sys_main_lorreto88");
-            lblPhienban.Text = BienTc.rm.GetString("gt_phienban") + " " + Assembly.GetExecutingAssembly().GetName().Version;
             lblDonvi.Text = BienTc.rm.GetString("frmOptions_lblTenSD") + " " + BienTc.TEN_DV;
             lblMST.Text = BienTc.rm.GetString("lblMST") + " " + BienTc.MST_DV;
             lblLic.Text = BienTc.rm.GetString("reg_trangthai") + " " + (BienTc.lic == "DE" ? BienTc.rm.GetString("reg_demo") : BienTc.rm.GetString("reg_daDK") + " (" + BienTc.lic + ")");
