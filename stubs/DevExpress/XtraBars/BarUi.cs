@@ -114,6 +114,7 @@ namespace DevExpress.XtraBars
         bool hover, down;
         ToolTip tip;
         internal Action AfterClick;
+        internal int MaxWidth = int.MaxValue;   // the room a page-header item is left (0: hidden)
 
         public BarItemButton(BarItemLink link, IBarItemOwner owner, bool large)
         {
@@ -132,7 +133,7 @@ namespace DevExpress.XtraBars
         {
             if (IsDisposed) return;
             if (IsHandleCreated && InvokeRequired) { BeginInvoke((EventHandler)ItemChanged, sender, e); return; }
-            Visible = Item.IsShown;
+            Visible = Item.IsShown && MaxWidth > 0;
             Enabled = Item.Enabled;
             Text = Item.Caption;
             if (Item.ItemAppearance.Normal.Font != null) Font = Item.ItemAppearance.Normal.Font;
@@ -152,7 +153,7 @@ namespace DevExpress.XtraBars
             Size s = TextRenderer.MeasureText(Text, Font);
             int w = (Image != null ? 20 : 4) + s.Width + 6 + (HasDropDown ? 10 : 0);
             if (Item is BarStaticItem st && st.AutoSize == BarStaticItemSize.None && st.Width > 0) w = st.Width;
-            return new Size(w, 22);
+            return new Size(Math.Min(w, MaxWidth), 22);
         }
 
         protected override void OnMouseEnter(EventArgs e) { hover = true; Invalidate(); base.OnMouseEnter(e); }

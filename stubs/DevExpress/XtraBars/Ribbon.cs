@@ -141,7 +141,7 @@ namespace DevExpress.XtraBars.Ribbon
         const int HeaderHeight = 26, BodyHeight = 94;
         readonly Panel header = new Panel { Dock = DockStyle.Top, Height = HeaderHeight };
         readonly FlowLayoutPanel tabs = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, Padding = new Padding(2, 3, 0, 0) };
-        readonly FlowLayoutPanel headerItems = new FlowLayoutPanel { Dock = DockStyle.Right, WrapContents = false, AutoSize = true, Padding = new Padding(0, 2, 2, 0) };
+        readonly FlowLayoutPanel headerItems = new FlowLayoutPanel { Dock = DockStyle.Right, WrapContents = false, Padding = new Padding(0, 2, 2, 0) };
         readonly Button appButton = new Button { Dock = DockStyle.Left, Width = 34, FlatStyle = FlatStyle.Flat, TabStop = false, Text = "≡" };
         readonly FlowLayoutPanel body = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, AutoScroll = true, Padding = new Padding(2) };
         RibbonPage selected;
@@ -160,6 +160,7 @@ namespace DevExpress.XtraBars.Ribbon
             body.BackColor = Color.FromArgb(240, 244, 250);
             appButton.FlatAppearance.BorderSize = 0;
             PageHeaderItemLinks.Changed += (s, e) => RebuildLater();
+            header.Resize += (s, e) => FitHeader();
             ExpandCollapseItem.Name = "";
             Items.Add(ExpandCollapseItem);
             Height = HeaderHeight + BodyHeight;
@@ -252,12 +253,35 @@ namespace DevExpress.XtraBars.Ribbon
             }
             Clear(headerItems.Controls);
             foreach (BarItemLink l in PageHeaderItemLinks) headerItems.Controls.Add(new BarItemButton(l, this, false) { Margin = new Padding(1, 0, 1, 0) });
+            FitHeader();
             Clear(body.Controls);
             if (selected != null)
                 foreach (RibbonPageGroup g in selected.Groups)
                     if (g.Visible) body.Controls.Add(new GroupPanel(g, this));
             UpdateHeight();
             ResumeLayout(true);
+        }
+
+        /// <summary>The page-header items take the room the tabs leave, at the right: the widest gives up
+        /// what is missing (down to 40 px), then items hide from the left until the rest fit.</summary>
+        void FitHeader()
+        {
+            var shown = new List<BarItemButton>();
+            BarItemButton wide = null;
+            foreach (BarItemButton b in headerItems.Controls)
+            {
+                b.MaxWidth = int.MaxValue; b.Size = b.PreferredSize;
+                if (b.Item.IsShown) { shown.Add(b); if (wide == null || b.Width > wide.Width) wide = b; }
+            }
+            int room = Math.Max(0, header.Width - appButton.Width - tabs.GetPreferredSize(Size.Empty).Width), used = headerItems.Padding.Horizontal;
+            foreach (BarItemButton b in shown) used += b.Width + b.Margin.Horizontal;
+            if (used > room && wide != null) { int cut = Math.Min(used - room, Math.Max(0, wide.Width - 40)); wide.MaxWidth = wide.Width - cut; used -= cut; }
+            foreach (BarItemButton b in shown)
+            {
+                if (used > room) { used -= Math.Min(b.Width, b.MaxWidth) + b.Margin.Horizontal; b.MaxWidth = 0; }
+                b.Size = b.PreferredSize; b.Visible = b.MaxWidth > 0;
+            }
+            headerItems.Width = used;
         }
 
         static void Clear(Control.ControlCollection controls)
@@ -290,6 +314,7 @@ namespace DevExpress.XtraBars.Ribbon
             public PageTab(string text, bool selected)
             {
                 Text = text;
+                UseCompatibleTextRendering = true;   // measured as drawn, so that the selected tab's border leaves its text room
                 AutoSize = true;
                 Padding = new Padding(8, 3, 8, 3);
                 Margin = new Padding(0, 0, 2, 0);
