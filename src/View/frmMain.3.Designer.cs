@@ -488,6 +488,7 @@ namespace MIVAVEL.View
             this.mnSys_Backup.Id = 253;
             this.mnSys_Backup.LargeImageIndex = 25;
             this.mnSys_Backup.Name = "mnSys_Backup";
+            this.mnSys_Backup.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.mnSys_Backup_ItemClick);
             // 
             // barButtonItem99
             // 

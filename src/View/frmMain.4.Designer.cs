@@ -375,6 +375,7 @@ namespace MIVAVEL.View {
             resources.ApplyResources(this.mnuRoot_CSDL_Backup, "mnuRoot_CSDL_Backup");
             this.mnuRoot_CSDL_Backup.Id = 449;
             this.mnuRoot_CSDL_Backup.Name = "mnuRoot_CSDL_Backup";
+            this.mnuRoot_CSDL_Backup.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.mnSys_Backup_ItemClick);
             // 
             // mnuRoot_TaoDL
             // 

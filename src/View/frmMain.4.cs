@@ -426,6 +426,22 @@ namespace MIVAVEL.View
                 App_LogDAO.InsertApp_Log("Thiết lập hệ thống", "Nội dung: Người dùng, " + BienTc.fullname + " thực hiện thao tác chuẩn hóa, dọn dẹp dữ liệu", "0", "0", "", "HỆ THỐNG", "TD", conn);
             }
         }
+        /// <summary>Sao luu thu cong: the open database into a folder the user picks (CSDL_BLL.BackUp).</summary>
+        private void mnSys_Backup_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
+        {
+            FolderBrowserDialog dlg = new FolderBrowserDialog();
+            dlg.Description = BienTc.rm.GetString("frmBackUp_tab3");
+            if (dlg.ShowDialog() != DialogResult.OK) return;
+            try
+            {
+                new CSDL_BLL().BackUp(BienTc.dbName, dlg.SelectedPath, BienTc.dbName + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".bak", conn);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_ProgressBar_Done"), 1);
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.thongBao(ex.Message, 0);
+            }
+        }
         private void mnSys_Lviec_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {           
             reloadForm("frmEvLog");

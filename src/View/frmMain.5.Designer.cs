@@ -266,6 +266,7 @@ namespace MIVAVEL.View {
             this.rGCSDL.ItemLinks.Add(this.mnSys_CHDL);
             this.rGCSDL.ItemLinks.Add(this.mnSys_DLMoi);
             this.rGCSDL.ItemLinks.Add(this.mnSys_ChuyenSDCTT);
+            this.rGCSDL.ItemLinks.Add(this.mnSys_Backup);
             this.rGCSDL.Name = "rGCSDL";
             resources.ApplyResources(this.rGCSDL, "rGCSDL");
             this.rpHT_Congcu.ItemLinks.Add(this.mnSys_cfg);
