@@ -9,8 +9,9 @@ namespace MIVAVEL.View
 {
     /// <summary>
     /// Chi tiet hang hoa xuat cho khach hang (loai 0) hay nhap cua nha cung cap (loai 1)
-    /// (mnARept_NXCT_Khach / _NCC): moi dong hang (VATTU) cua cac but toan co doi tuong ben no
-    /// (khach hang) hay ben co (nha cung cap), theo doi tuong, voi dong cong.
+    /// (mnARept_NXCT_Khach / _NCC): moi dong hang (VATTU) cua cac but toan co doi tuong cua danh
+    /// sach khach hang, nha cung cap (DSKH) ben no (khach hang) hay ben co (nha cung cap), theo
+    /// doi tuong, voi dong cong.
     /// </summary>
     public partial class frmSOCTXHDT : frmSO_Ky
     {
@@ -37,8 +38,8 @@ namespace MIVAVEL.View
         }
 
         /// <summary>
-        /// Cac dong hang cua but toan tu tuNgay den het denNgay co doi tuong o ben no (loai 0,
-        /// khach hang) hay ben co (loai 1, nha cung cap), cua doi tuong madt ("" moi doi tuong):
+        /// Cac dong hang cua but toan tu tuNgay den het denNgay co doi tuong cua DSKH o ben no
+        /// (loai 0, khach hang) hay ben co (loai 1, nha cung cap), cua doi tuong madt ("" moi doi tuong):
         /// NGAYGS, SOCT, MA_DT, TEN_DT, Ma_VT, Ten_VT, DV_Tinh, So_Luong, Don_Gia, Thanh_Tien, DT (ma - ten).
         /// </summary>
         internal static DataTable bangChiTiet(int loai, string madt, DateTime tuNgay, DateTime denNgay, SqlConnection conn)
@@ -47,7 +48,7 @@ namespace MIVAVEL.View
             CommonFunctions.openConn(conn);
             SqlCommand comm = new SqlCommand("SELECT c.NGAYGS, c.SOCT, c.MA_CT" + ben + " AS MA_DT, c.TEN_CT" + ben + " AS TEN_DT, v.Ma_VT, v.Ten_VT, v.DV_Tinh,"
                 + " v.So_Luong, v.Don_Gia, v.Thanh_Tien FROM VATTU v INNER JOIN CTGHISO c ON c.LOAI = v.Loai"
-                + " WHERE v.isPublic = 1 AND c.isPublic = 1 AND ISNULL(c.MA_CT" + ben + ", '') <> '' AND (@madt = '' OR c.MA_CT" + ben + " = @madt)"
+                + " WHERE v.isPublic = 1 AND c.isPublic = 1 AND c.MA_CT" + ben + " IN (SELECT Ma_dt FROM DSKH WHERE isPublic = 1) AND (@madt = '' OR c.MA_CT" + ben + " = @madt)"
                 + " AND c.NGAYGS >= @tu AND c.NGAYGS < @den ORDER BY c.MA_CT" + ben + ", c.NGAYGS, c.SOCT, v.Ma_VT", conn);
             comm.Parameters.AddWithValue("@madt", madt ?? "");
             comm.Parameters.AddWithValue("@tu", tuNgay.Date);
