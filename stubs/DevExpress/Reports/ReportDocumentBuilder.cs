@@ -1,5 +1,5 @@
 // Part of the DevExpress stand-in (reports part): lays a report out on pages. Margin bands and
-// page header/footer on every page, report header once at the start, then for each data row its
+// page header/footer on every page, report header once at the start (above the first page header), then for each data row its
 // group headers, one detail band and its group footers, then the report footer. Bindings are
 // resolved against the report's DataSource/DataMember (a binding to another table of the same
 // DataSet reads that table's first row), labels with a summary compute it over their range, labels
@@ -70,7 +70,6 @@ namespace DevExpress.XtraPrintingLinks
                 SetRow(rows != null && rows.Count > 0 ? 0 : -1);
 
                 NewPage();
-                Place(BandOf<ReportHeaderBand>(), -1);
                 var detail = BandOf<DetailBand>();
                 if (rows == null)
                     Place(detail, -1);
@@ -127,6 +126,7 @@ namespace DevExpress.XtraPrintingLinks
             pageRows = new List<object>();
             PlaceAt(BandOf<TopMarginBand>(), -1, 0);
             y = rpt.Margins.Top;
+            if (doc.Pages.Count == 1) y += PlaceAt(BandOf<ReportHeaderBand>(), -1, y);
             y += PlaceAt(BandOf<PageHeaderBand>(), -1, y);
             var footer = BandOf<PageFooterBand>();
             limit = size.Height - rpt.Margins.Bottom - (footer != null ? footer.HeightF : 0);
