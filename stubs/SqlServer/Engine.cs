@@ -570,8 +570,119 @@ namespace SqlServerStandIn
                 for (int i = 0; i < row.Length; i++) row[i] = Fn.Clean(r.GetValue(i));
                 res.Rows.Add(row);
             }
+            // an expression's column (and a UNION's) takes the type SQL Server gives it, rows or none, where its values fit
+            bool union = Tsql.FindTop(t, 0, "UNION", "EXCEPT", "INTERSECT") > 0;
+            var ty = union || res.Decl.Contains(null) ? SelectTypes(t) : null;
+            for (int i = 0; ty != null && i < ty.Length && i < res.Decl.Length; i++)
+                if (ty[i] != null && (union || res.Decl[i] == null) && res.Rows.All(row => row[i] == null || (ty[i] == "NVARCHAR" ? row[i] is string
+                    : ty[i] == "TEXT_DATETIME" || (ty[i] == "BLOB_BIN" ? row[i] is byte[] : row[i] is long || row[i] is double))))
+                    res.Decl[i] = ty[i];
             S.RowCount = res.Rows.Count;
             Out.Add(res);
+        }
+
+        /// <summary>The declared types (as CREATE TABLE writes them) of a SELECT's columns, null where unknown; members of a UNION combine.</summary>
+        string[] SelectTypes(List<Tok> t)
+        {
+            string[] all = null;
+            foreach (var m in Tsql.Split(t, 0, t.Count, "UNION").SelectMany(x => Tsql.Split(x, 0, x.Count, "EXCEPT")).SelectMany(x => Tsql.Split(x, 0, x.Count, "INTERSECT")))
+            {
+                int i = m.Count > 0 && m[0].Is("ALL") ? 1 : 0;
+                if (i >= m.Count || !m[i].Is("SELECT")) return null;
+                for (i++; i < m.Count && (m[i].Is("DISTINCT") || m[i].Is("ALL") || m[i].Is("TOP")); i++)
+                    if (m[i].Is("TOP")) { i = m[i + 1].Is("(") ? Tsql.Match(m, i + 1) : i + 1; if (i + 1 < m.Count && m[i + 1].Is("PERCENT")) i++; }
+                int f = Tsql.FindTop(m, i, "FROM", "WHERE", "GROUP", "HAVING", "ORDER"), w = f < 0 || !m[f].Is("FROM") ? -1 : Tsql.FindTop(m, f, "WHERE", "GROUP", "HAVING", "ORDER");
+                var from = f < 0 || !m[f].Is("FROM") ? new List<Tok>() : m.GetRange(f, (w < 0 ? m.Count : w) - f);
+                var items = Tsql.Split(m, i, f < 0 ? m.Count : f);
+                if (items.Any(x => x.Count == 0 || x[x.Count - 1].Is("*"))) return null;
+                var ty = items.Select(x =>
+                {
+                    int n = x.Count;
+                    if (n > 2 && x[n - 2].Is("AS")) n -= 2;
+                    else if (n > 1 && x[n - 1].IsName && !x[n - 1].Is("END") && !x[n - 2].Is(".")) n--;
+                    try { return TypeOf(x.GetRange(0, n), from); } catch (Exception) { return null; }
+                }).ToArray();
+                all = all == null ? ty : all.Length != ty.Length ? null : all.Select((a, k) => Combine(new[] { a, ty[k] }, false)).ToArray();
+                if (all == null) return null;
+            }
+            return all?.Select(x => x == "NULL" ? null : x).ToArray();
+        }
+
+        static readonly string[] IntFns = { "count", "len", "charindex", "patindex", "datepart", "datediff", "year", "month", "day", "row_number", "rank", "dense_rank" };
+        static readonly string[] StrFns = { "left", "right", "substring", "upper", "lower", "ltrim", "rtrim", "replace", "str", "char", "nchar", "datename", "space", "replicate", "db_name" };
+
+        /// <summary>Type of a T-SQL expression (the FROM clause names its columns' tables): "NULL" for NULL, null when unknown.</summary>
+        string TypeOf(List<Tok> e, List<Tok> from)
+        {
+            if (e.Count == 0) return null;
+            if (e[0].Is("(") && Tsql.Match(e, 0) == e.Count - 1)
+                return e.Count > 1 && e[1].Is("SELECT") ? SelectTypes(e.GetRange(1, e.Count - 2))?.FirstOrDefault() : TypeOf(e.GetRange(1, e.Count - 2), from);
+            var ops = new List<int>();   // binary arithmetic at the top level
+            for (int j = 1, d = 0; j < e.Count; j++)
+            {
+                if (e[j - 1].Is("(") || e[j - 1].Is("CASE")) d++; else if (e[j - 1].Is(")") || e[j - 1].Is("END")) d--;
+                if (d == 0 && e[j].K == K.Op && "+-*/%".Contains(e[j].T) && (e[j - 1].K != K.Op || e[j - 1].Is(")")) && !(e[j - 1].K == K.Id && !e[j - 1].Is("END") && Tsql.IsWord(e[j - 1].T)))
+                    ops.Add(j);
+            }
+            if (ops.Count > 0)
+            {
+                var parts = new List<string>(); int s = 0;
+                foreach (int o in ops.Append(e.Count)) { parts.Add(TypeOf(e.GetRange(s, o - s), from)); s = o + 1; }
+                return Combine(parts, true, ops.All(o => e[o].Is("+")));
+            }
+            if (e[0].Is("-") || e[0].Is("+")) return TypeOf(e.GetRange(1, e.Count - 1), from);
+            if (e.Count == 1 && e[0].Is("NULL")) return "NULL";
+            if (e.Count == 1 && e[0].K == K.Num) return e[0].T.Contains('.') || e[0].T.Contains('e') || e[0].T.Contains('E') ? "DECIMAL" : long.Parse(e[0].T) > int.MaxValue ? "BIGINT" : "INT";
+            if (e.Count == 1 && e[0].K == K.Str) return "NVARCHAR";
+            if (e.Count == 1 && e[0].K == K.Var) return V.TryGetValue(e[0].T, out var v) && v.Type != null ? Tsql.TypeDecl(Tsql.Lex(v.Type)) : null;
+            if (e[0].Is("CASE"))
+            {
+                var res = new List<string>();
+                for (int j = 1, d = 0; j < e.Count - 1; j++)
+                {
+                    if (e[j].Is("CASE") || e[j].Is("(")) d++; else if (e[j].Is("END") || e[j].Is(")")) d--;
+                    if (d > 0 || !(e[j].Is("THEN") || e[j].Is("ELSE"))) continue;
+                    int k = j + 1;
+                    for (int d2 = 0; k < e.Count - 1 && !(d2 == 0 && (e[k].Is("WHEN") || e[k].Is("ELSE"))); k++) { if (e[k].Is("CASE") || e[k].Is("(")) d2++; else if (e[k].Is("END") || e[k].Is(")")) d2--; }
+                    res.Add(TypeOf(e.GetRange(j + 1, k - j - 1), from));
+                }
+                return Combine(res, false);
+            }
+            if (e.All(x => x.IsName || x.Is(".")))
+            {   // a column: its declared type, as SQLite reads it through the same FROM clause
+                var probe = new List<Tok> { new Tok(K.Id, "SELECT") }; probe.AddRange(e); probe.AddRange(from);
+                return Fn.DeclTypes(Conn, Tsql.Xlate(probe, this)).FirstOrDefault()?.ToUpperInvariant();
+            }
+            int close = e.Count > 2 && e[0].K == K.Id && e[1].Is("(") ? Tsql.Match(e, 1) : -1;
+            if (close < 0 || !(close == e.Count - 1 || e[close + 1].Is("OVER"))) return null;
+            string fn = e[0].T.ToLowerInvariant();
+            var args = Tsql.Split(e, 2, close);
+            if (args.Count > 0 && args[0].Count > 1 && (args[0][0].Is("DISTINCT") || args[0][0].Is("ALL"))) args[0].RemoveAt(0);
+            if (IntFns.Contains(fn)) return fn.EndsWith("rank") || fn == "row_number" ? "BIGINT" : "INT";
+            if (StrFns.Contains(fn)) return "NVARCHAR";
+            if (fn == "getdate" || fn == "dateadd") return "TEXT_DATETIME";
+            if (fn == "convert" && args.Count > 1) return Tsql.TypeDecl(args[0]);
+            if (fn == "cast" && args.Count == 1) { int a = Tsql.FindTop(args[0], 0, "AS"); return a > 0 ? Tsql.TypeDecl(args[0].GetRange(a + 1, args[0].Count - a - 1)) : null; }
+            if (fn == "isnull" || fn == "coalesce") return args.Select(x => TypeOf(x, from)).FirstOrDefault(x => x != "NULL");
+            if (args.Count == 0 || !new[] { "sum", "min", "max", "avg", "abs", "round", "floor", "ceiling", "nullif" }.Contains(fn)) return null;
+            string ty = TypeOf(args[0], from);
+            if (ty == null || !ty.StartsWith("REAL_DECIMAL_") || !(fn == "sum" || fn == "avg")) return ty;
+            int sc = int.Parse(ty.Split('_')[3]);   // SUM of decimal(p,s) is decimal(38,s), AVG decimal(38,max(s,6))
+            return "REAL_DECIMAL_38_" + (fn == "avg" ? Math.Max(sc, 6) : sc);
+        }
+
+        /// <summary>The type of values of these types together (CASE, UNION, arithmetic), by SQL Server's precedence.</summary>
+        static string Combine(IEnumerable<string> types, bool arith, bool plus = true)
+        {
+            var l = types.ToList();
+            if (l.Contains(null)) return null;
+            l = l.Where(x => x != "NULL").Distinct().ToList();
+            bool dec(string x) => x.StartsWith("REAL_") || x == "DECIMAL";
+            if (l.Count == 0) return "NULL";
+            if (l.All(x => x == "NVARCHAR")) return plus ? "NVARCHAR" : null;
+            if (l.Count == 1 && !(arith && dec(l[0]))) return l[0];
+            if (l.Any(x => x == "NVARCHAR" || x == "TEXT_DATETIME" || x == "BLOB_BIN")) return null;
+            return l.Contains("FLOAT") ? "FLOAT" : l.Any(dec) ? "DECIMAL" : l.Contains("BIGINT") ? "BIGINT" : "INT";
         }
 
         /// <summary>SELECT @a = x, @b = y FROM ...: the last row's values go into the variables.</summary>

@@ -51,9 +51,10 @@ namespace SqlServerStandIn
         /// <summary>The declared types of a query's result columns (null for an expression).</summary>
         public static string[] DeclTypes(SqliteConnection c, string sql)
         {
-            SQLitePCL.raw.sqlite3_prepare_v2(c.Handle, sql, out SQLitePCL.sqlite3_stmt st);
+            int rc = SQLitePCL.raw.sqlite3_prepare_v2(c.Handle, sql, out SQLitePCL.sqlite3_stmt st);
             using (st)
             {
+                if (rc != 0) return new string[0];
                 var r = new string[SQLitePCL.raw.sqlite3_column_count(st)];
                 for (int i = 0; i < r.Length; i++) r[i] = SQLitePCL.raw.sqlite3_column_decltype(st, i).utf8_to_string();
                 return r;

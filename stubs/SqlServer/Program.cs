@@ -440,12 +440,13 @@ namespace SqlServerStandIn
             if (dt == "NVARCHAR" || dt == "TEXT_DATETIME") return Str();
             if (dt == "BLOB_BIN") return new Ty { T = 0xA5, Len = vals.Any(v => v is byte[] b && b.Length > 8000) ? 0xFFFF : 8000 };
             // no declared type (an expression): from the values
-            if (vals.Count > 0 && vals.All(v => v is long)) return Int();
-            if (vals.Count > 0 && vals.All(v => v is long || v is double))
+            // (DECIMAL: an expression of decimals, its scale from the values)
+            if (dt != "DECIMAL" && vals.Count > 0 && vals.All(v => v is long)) return Int();
+            if ((dt == "DECIMAL" || vals.Count > 0) && vals.All(v => v is long || v is double))
             {
                 var ds = vals.Select(v => Decimal(v)).ToList();
                 if (ds.Any(x => x == null)) return new Ty { T = 0x6D, Len = 8 };
-                int scale = ds.Max(x => (decimal.GetBits(x.Value)[3] >> 16) & 0xFF);
+                int scale = ds.Select(x => (decimal.GetBits(x.Value)[3] >> 16) & 0xFF).DefaultIfEmpty(0).Max();
                 return new Ty { T = 0x6A, Len = 17, Prec = 38, Scale = (byte)scale };
             }
             if (vals.Count > 0 && vals.All(v => v is string s && IsoRe.IsMatch(s))) return new Ty { T = 0x6F, Len = 8 };

@@ -574,6 +574,11 @@ namespace SqlServerStandIn
             };
         }
 
+        /// <summary>SQLite column type of the T-SQL type these tokens name (decimal(18, 2), nvarchar(50) ...).</summary>
+        public static string TypeDecl(List<Tok> t) { int i = 0; var (ty, args) = ReadType(t, ref i); return ColType(ty, args); }
+
+        public static bool IsWord(string s) => Words.Contains(s);
+
         /// <summary>Reads "type[(a,b)]" at t[i].</summary>
         static (string, List<string>) ReadType(List<Tok> t, ref int i)
         {
