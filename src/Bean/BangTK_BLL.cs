@@ -111,5 +111,9 @@ namespace MIVAVEL.Bean
         {
             return dal.isKho_Binhquan(so_tk, conn);
         }
+        public DataTable loadTKSoQuy(SqlConnection conn)
+        {
+            return dal.loadTKSoQuy(conn);
+        }
     }
 }

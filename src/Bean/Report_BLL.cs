@@ -57,5 +57,21 @@ namespace MIVAVEL.Bean
         {
             return dal.loadLuong(ds, sotk, tuNgay, denNgay, conn);
         }
+        public dsReport reportSoCai(dsReport ds, string sotk, DateTime tungay, DateTime denngay, SqlConnection conn)
+        {
+            return dal.reportSoCai(ds, sotk, tungay, denngay, conn);
+        }
+        public dsReport reportBangkeVAT(dsReport ds, string tableName, bool vat133, DateTime tungay, DateTime denngay, SqlConnection conn)
+        {
+            return dal.reportBangkeVAT(ds, tableName, vat133, tungay, denngay, conn);
+        }
+        public dsReport reportSoNTE(dsReport ds, string sotk, string ngoaite, DateTime tungay, DateTime denngay, SqlConnection conn)
+        {
+            return dal.reportSoNTE(ds, sotk, ngoaite, tungay, denngay, conn);
+        }
+        public dsReport reportSOTHCT(dsReport ds, string tableName, string table, string manhom, int type, SqlConnection conn)
+        {
+            return dal.reportSOTHCT(ds, tableName, table, manhom, type, conn);
+        }
     }
 }

@@ -1,10 +1,15 @@
+using System;
+using System.Data;
 using System.Data.SqlClient;
+using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using MIVAVEL.Bean;
+using MIVAVEL.Reports;
 
 namespace MIVAVEL.View
 {
     /// <summary>
-    /// VAT return (mnFRept_ToKhai). What the form does comes with its own issue.
+    /// To khai thue GTGT (mnFRept_ToKhai): the return of a month or quarter of the working year (Report_DAL.lamToKhai in rptTokhai_PRIRITIX), first or supplementary, with the VAT paid elsewhere and the refund asked for.
     /// </summary>
     public partial class frmVAT_TOKHAI : XtraForm
     {
@@ -14,6 +19,85 @@ namespace MIVAVEL.View
         {
             InitializeComponent();
             this.conn = conn;
+        }
+
+        private void frmVAT_TOKHAI_Load(object sender, EventArgs e)
+        {
+            RefreshNgonNgu();
+            try
+            {
+                rgLoaiKy.SelectedIndex = 0;
+                napKy();
+                cboKy.SelectedIndex = (BienTc.mThang == 0 ? DateTime.Today.Month : BienTc.mThang) - 1;
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.thongBao(ex.Message, 0);
+            }
+        }
+
+        private void RefreshNgonNgu()
+        {
+            gcKy.Text = BienTc.rm.GetString("lblKyKK");
+            lblKy.Text = BienTc.rm.GetString("KyBaoCao");
+            rgLoaiKy.Properties.Items[0].Description = BienTc.rm.GetString("rgTheothang");
+            rgLoaiKy.Properties.Items[1].Description = BienTc.rm.GetString("rgTheoquy");
+            this.Text = BienTc.rm.GetString("frmVAT_TOKHAI");
+            lblLanKK.Text = BienTc.rm.GetString("lblLanKK");
+            lblThueVL.Text = BienTc.rm.GetString("lblThueVL");
+            lblHoan.Text = BienTc.rm.GetString("lblHoan");
+            sbtnChapnhan.Text = BienTc.rm.GetString("sbtnChapNhan");
+            sbtnBoqua.Text = BienTc.rm.GetString("sbtnBoqua");
+        }
+
+        private void sbtnChapnhan_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                Cursor = Cursors.WaitCursor;
+                int ky = cboKy.SelectedIndex + 1;
+                string kyBC = (rgLoaiKy.SelectedIndex == 1 ? BienTc.rm.GetString("rgTheoquy") : BienTc.rm.GetString("rgTheothang")) + " " + ky.ToString("00") + "/" + BienTc.namLamViec;
+                new frmBAOCAO(new rptTokhai_PRIRITIX((int)CommonFunctions.Parse(txtLanKK.Text, 0), tuNgay(), denNgay(),
+                    (decimal)CommonFunctions.Parse(txtHoan.Text, 3), (decimal)CommonFunctions.Parse(txtThueVL.Text, 3), rgLoaiKy.SelectedIndex, kyBC, conn)).ShowDialog();
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.thongBao(ex.Message, 0);
+            }
+            finally
+            {
+                Cursor = Cursors.Default;
+            }
+        }
+
+        private void sbtnBoqua_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void rgLoaiKy_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            napKy();
+        }
+
+        /// <summary>Cac ky cua nam lam viec: 12 thang hoac 4 quy.</summary>
+        private void napKy()
+        {
+            cboKy.Properties.Items.Clear();
+            for (int i = 1; i <= (rgLoaiKy.SelectedIndex == 1 ? 4 : 12); i++) cboKy.Properties.Items.Add(i.ToString());
+            cboKy.SelectedIndex = 0;
+        }
+
+        /// <summary>Ngay dau va ngay cuoi cua ky da chon trong nam lam viec.</summary>
+        private DateTime tuNgay()
+        {
+            int ky = cboKy.SelectedIndex + 1;
+            return new DateTime(BienTc.namLamViec, rgLoaiKy.SelectedIndex == 1 ? (ky - 1) * 3 + 1 : ky, 1);
+        }
+
+        private DateTime denNgay()
+        {
+            return tuNgay().AddMonths(rgLoaiKy.SelectedIndex == 1 ? 3 : 1).AddDays(-1);
         }
     }
 }

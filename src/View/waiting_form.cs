@@ -490,7 +490,9 @@ namespace MIVAVEL.View
                 webClient.DownloadFile(us_Goc, us_Dich);
                 isOK = true;
             }
-            this.Close();
+            // Closed through the form's own thread: a job that ends while the form is still loading
+            // would otherwise leave the dialog open under Mono.
+            this.BeginInvoke(new MethodInvoker(this.Close));
         }
 
         private void waitingDbs_Load(object sender, EventArgs e)
