@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.IO;
 using System.Data.SqlClient;
 using MIVAVEL.Bean;
 using MIVAVEL.utilities;
@@ -69,6 +70,30 @@ namespace MIVAVEL.Reports
                 themDongCuoi("Thuế GTGT còn được khấu trừ chuyển kỳ sau", Math.Max(0, -chenh));
             }
             kyDoanhNghiep();
+        }
+
+        /// <summary>
+        /// 01-4A/GTGT of the period, written into the HTKK folder thumuc (ModHTKK.Ghi_04A_GTGT_xml,
+        /// under DataFiles\tax code, period ky): the input VAT of the invoices by use (VAT133.Mau 1
+        /// taxable, 2 non-taxable, 3 both), the sales of the period (VAT331.Mau 1 not taxed, 2 to 4
+        /// taxed) and the share of the shared input VAT that the taxed sales allow to deduct.
+        /// </summary>
+        public static void ghi04A(DateTime tungay, DateTime denngay, string thumuc, string ky, SqlConnection conn)
+        {
+            Report_BLL bll = new Report_BLL();
+            dsReport ds = new dsReport();
+            decimal[] vao = new decimal[6], ra = new decimal[6];
+            foreach (DataRow r in bll.reportBangkeVAT(ds, "rptVAT133_1", true, tungay, denngay, conn).rptVAT133_1.Rows)
+                vao[Math.Min(5, (int)CommonFunctions.Parse(r["Mau"].ToString(), 0))] += (decimal)CommonFunctions.Parse(r["Thue_VAT"].ToString(), 3);
+            foreach (DataRow r in bll.reportBangkeVAT(ds, "rptBangVAT331", false, tungay, denngay, conn).rptBangVAT331.Rows)
+                ra[Math.Min(5, (int)CommonFunctions.Parse(r["Mau"].ToString(), 0))] += (decimal)CommonFunctions.Parse(r["GiaMua"].ToString(), 3);
+            for (int i = 0; i < 6; i++) { vao[i] = Math.Round(vao[i], 0); ra[i] = Math.Round(ra[i], 0); }
+            decimal tongDS = ra[1] + ra[2] + ra[3] + ra[4], dsThue = ra[2] + ra[3] + ra[4];
+            decimal tyle = tongDS == 0 ? 0 : Math.Round(dsThue * 100 / tongDS, 2);
+            decimal phanBo = Math.Round(vao[3] * tyle / 100, 0);
+            string mst = new DonVi_BLL().loadAll2(BienTc.namLamViec, conn).MST.Trim();
+            new ModHTKK().Ghi_04A_GTGT_xml(thumuc, Path.Combine(Path.Combine(thumuc, "DataFiles"), mst), ky,
+                vao[1] + vao[2] + vao[3], vao[2], vao[1], vao[3], tongDS, dsThue, tyle, phanBo, vao[1] + phanBo, "");
         }
     }
 }

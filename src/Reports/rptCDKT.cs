@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.SqlClient;
+using MIVAVEL.utilities;
 
 namespace MIVAVEL.Reports
 {
@@ -69,6 +71,15 @@ namespace MIVAVEL.Reports
                 new[] { 4.5, 0.8, 0.9, 1.7, 1.7 }, new[] { false, false, false, true, true });
             boDongTong();
             kyDoanhNghiep();
+        }
+
+        /// <summary>
+        /// Writes the balance sheet of the items (lamBang) for the tax declaration software into the
+        /// HTKK folder thumuc (ModHTKK_v4.Ghi_200v4_01_CDKT_xml).
+        /// </summary>
+        public static void ghiHTKK(DataTable chiTieu, DateTime tungay, DateTime denngay, string thumuc, SqlConnection conn)
+        {
+            new ModHTKK_v4().Ghi_200v4_01_CDKT_xml(1, tungay, denngay, denngay.Month, bangTinh(chiTieu, "SO_CUOI", "SO_DAU"), "", thumuc, 1, conn);
         }
 
         /// <summary>Cac chi tieu tu so du cac tai khoan cap 1 cua BangCDKT.</summary>

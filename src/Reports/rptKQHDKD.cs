@@ -51,6 +51,15 @@ namespace MIVAVEL.Reports
             kyDoanhNghiep();
         }
 
+        /// <summary>
+        /// Writes the income statement of the period for the tax declaration software into the HTKK
+        /// folder thumuc (ModHTKK_v4.Ghi_TT200_02_SXKD_xml).
+        /// </summary>
+        public static void ghiHTKK(DateTime tungay, DateTime denngay, string thumuc, SqlConnection conn)
+        {
+            new ModHTKK_v4().Ghi_TT200_02_SXKD_xml(1, tungay, denngay, denngay.Month, bangTinh(lamBang(tungay, denngay, conn), "KY_NAY", "KY_TRUOC"), "", thumuc, 1, conn);
+        }
+
         /// <summary>Cac chi tieu cua ky, tinh theo thu tu (mot chi tieu chi dung cac chi tieu truoc no).</summary>
         public static DataTable lamBang(DateTime tungay, DateTime denngay, SqlConnection conn)
         {

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using MIVAVEL.Bean;
 using MIVAVEL.Reports;
-using MIVAVEL.utilities;
-using Microsoft.Office.Interop.Excel;
 
 namespace MIVAVEL.View
 {
@@ -121,16 +119,7 @@ namespace MIVAVEL.View
                 DataTable bang = lapBang();
                 if (bang == null) return;
                 Cursor = Cursors.WaitCursor;
-                DataTable chiTieu = rptCDKT.lamBang(bang);
-                // the worksheet the writer reads: one row per item, the note and the two amounts
-                Worksheet ws = (Worksheet)new Microsoft.Office.Interop.Excel.Application().Workbooks.Add().Worksheets[1];
-                for (int i = 0; i < chiTieu.Rows.Count; i++)
-                {
-                    ws.Cells[i + 1, 1] = chiTieu.Rows[i]["TM"];
-                    ws.Cells[i + 1, 2] = chiTieu.Rows[i]["SO_CUOI"];
-                    ws.Cells[i + 1, 3] = chiTieu.Rows[i]["SO_DAU"];
-                }
-                new ModHTKK_v4().Ghi_200v4_01_CDKT_xml(1, deTungay.DateTime, deDenngay.DateTime, deDenngay.DateTime.Month, ws, "", txtThumuc.Text.Trim(), 1, conn);
+                rptCDKT.ghiHTKK(rptCDKT.lamBang(bang), deTungay.DateTime, deDenngay.DateTime, txtThumuc.Text.Trim(), conn);
                 CommonFunctions.thongBao(BienTc.rm.GetString("htkk_daghi") + " " + txtThumuc.Text.Trim(), 1);
             }
             catch (Exception ex)

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using MIVAVEL.Bean;
 using MIVAVEL.Reports;
-using MIVAVEL.utilities;
-using Microsoft.Office.Interop.Excel;
 
 namespace MIVAVEL.View
 {
@@ -93,16 +91,7 @@ namespace MIVAVEL.View
             try
             {
                 Cursor = Cursors.WaitCursor;
-                DataTable bang = rptKQHDKD.lamBang(deTungay.DateTime, deDenngay.DateTime, conn);
-                // the worksheet the writer reads: one row per item, the note and the two amounts
-                Worksheet ws = (Worksheet)new Microsoft.Office.Interop.Excel.Application().Workbooks.Add().Worksheets[1];
-                for (int i = 0; i < bang.Rows.Count; i++)
-                {
-                    ws.Cells[i + 1, 1] = bang.Rows[i]["TM"];
-                    ws.Cells[i + 1, 2] = bang.Rows[i]["KY_NAY"];
-                    ws.Cells[i + 1, 3] = bang.Rows[i]["KY_TRUOC"];
-                }
-                new ModHTKK_v4().Ghi_TT200_02_SXKD_xml(1, deTungay.DateTime, deDenngay.DateTime, deDenngay.DateTime.Month, ws, "", txtThumuc.Text.Trim(), 1, conn);
+                rptKQHDKD.ghiHTKK(deTungay.DateTime, deDenngay.DateTime, txtThumuc.Text.Trim(), conn);
                 CommonFunctions.thongBao(BienTc.rm.GetString("htkk_daghi") + " " + txtThumuc.Text.Trim(), 1);
             }
             catch (Exception ex)

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using MIVAVEL.Bean;
 using MIVAVEL.Reports;
-using System.IO;
 using MIVAVEL.utilities;
 
 namespace MIVAVEL.View
@@ -64,16 +63,15 @@ namespace MIVAVEL.View
                 Cursor = Cursors.WaitCursor;
                 bool quy = rgLoaiKy.SelectedIndex == 1;
                 int ky = cboKy.SelectedIndex + 1;
-                DONVI dv = new DonVi_BLL().loadAll2(BienTc.namLamViec, conn);
-                string thumuc = Path.Combine(Path.Combine(txtThumuc.Text.Trim(), "DataFiles"), dv.MST.Trim());
+                string kq = "";
                 if (rgMau.SelectedIndex == 1)
-                    ghi04A(thumuc, quy ? "Q0" + ky : ky.ToString());
+                    rptBangKeVAT.ghi04A(tuNgay(), denNgay(), txtThumuc.Text.Trim(), quy ? "Q0" + ky : ky.ToString(), conn);
                 else
                 {
-                    HTKK_133_bean kq = new ModHTKK().Ghi_02_GTGT2015_xml(conn, tuNgay(), denNgay(), quy ? 1 : 0, ky, "133", "", txtThumuc.Text.Trim(), "", ky, 0, 0, "");
-                    thumuc += Environment.NewLine + CommonFunctions.formatNumber(kq.DS_Mua, "###,##0") + " / " + CommonFunctions.formatNumber(kq.Thue_Mua, "###,##0");
+                    HTKK_133_bean mua = new ModHTKK().Ghi_02_GTGT2015_xml(conn, tuNgay(), denNgay(), quy ? 1 : 0, ky, "133", "", txtThumuc.Text.Trim(), "", ky, 0, 0, "");
+                    kq = Environment.NewLine + CommonFunctions.formatNumber(mua.DS_Mua, "###,##0") + " / " + CommonFunctions.formatNumber(mua.Thue_Mua, "###,##0");
                 }
-                CommonFunctions.thongBao(BienTc.rm.GetString("htkk_daghi") + " " + thumuc, 1);
+                CommonFunctions.thongBao(BienTc.rm.GetString("htkk_daghi") + " " + txtThumuc.Text.Trim() + kq, 1);
             }
             catch (Exception ex)
             {
@@ -122,26 +120,6 @@ namespace MIVAVEL.View
                 dlg.SelectedPath = txtThumuc.Text;
                 if (dlg.ShowDialog() == DialogResult.OK) txtThumuc.Text = dlg.SelectedPath;
             }
-        }
-
-        /// <summary>
-        /// 01-4A/GTGT: the input VAT of the period by use (VAT133.Mau 1 taxable, 2 non-taxable, 3
-        /// both), the sales of the period (VAT331.Mau 1 not taxed, 2 to 4 taxed), and the share of
-        /// the shared input VAT that the taxed sales allow to deduct.
-        /// </summary>
-        private void ghi04A(string thumuc, string ky)
-        {
-            Report_BLL bll = new Report_BLL();
-            dsReport ds = new dsReport();
-            decimal[] vao = new decimal[6], ra = new decimal[6];
-            foreach (DataRow r in bll.reportBangkeVAT(ds, "rptVAT133_1", true, tuNgay(), denNgay(), conn).rptVAT133_1.Rows)
-                vao[Math.Min(5, (int)CommonFunctions.Parse(r["Mau"].ToString(), 0))] += (decimal)CommonFunctions.Parse(r["Thue_VAT"].ToString(), 3);
-            foreach (DataRow r in bll.reportBangkeVAT(ds, "rptBangVAT331", false, tuNgay(), denNgay(), conn).rptBangVAT331.Rows)
-                ra[Math.Min(5, (int)CommonFunctions.Parse(r["Mau"].ToString(), 0))] += (decimal)CommonFunctions.Parse(r["GiaMua"].ToString(), 3);
-            decimal tongDS = ra[1] + ra[2] + ra[3] + ra[4], dsThue = ra[2] + ra[3] + ra[4];
-            decimal tyle = tongDS == 0 ? 0 : Math.Round(dsThue * 100 / tongDS, 2);
-            decimal phanBo = Math.Round(vao[3] * tyle / 100, 0);
-            new ModHTKK().Ghi_04A_GTGT_xml(txtThumuc.Text.Trim(), thumuc, ky, vao[1] + vao[2] + vao[3], vao[2], vao[1], vao[3], tongDS, dsThue, tyle, phanBo, vao[1] + phanBo, "");
         }
     }
 }

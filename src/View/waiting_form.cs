@@ -490,9 +490,9 @@ namespace MIVAVEL.View
                 webClient.DownloadFile(us_Goc, us_Dich);
                 isOK = true;
             }
-            // Closed through the form's own thread: a job that ends while the form is still loading
-            // would otherwise leave the dialog open under Mono.
-            this.BeginInvoke(new MethodInvoker(this.Close));
+            // Ended through the form's own thread, a dialog by its DialogResult: under Mono a Close
+            // from this thread, or even on the form's thread, can leave the dialog open.
+            this.BeginInvoke(new MethodInvoker(delegate { if (Modal) DialogResult = DialogResult.Cancel; else Close(); }));
         }
 
         private void waitingDbs_Load(object sender, EventArgs e)

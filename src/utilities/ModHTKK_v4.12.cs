@@ -29,14 +29,15 @@ namespace MIVAVEL.utilities
 
         /// <summary>
         /// The going-concern balance sheet from ct155 to ct440, continuing Get_STR_CDKT_200v04_rev1:
-        /// one sheet row per item from hang_chay on, cell numbers from 81 on, and per row the note
-        /// (column cot, P_), the year-end amount (cot + 1, R_) and the year-start amount (cot + 2, W_)
-        /// in the cell format of rev1. hang_chay moves past the rows read, so rev3 starts on the next
-        /// row; on any failure it keeps its value and the result is "".
+        /// one sheet row per item from the row after hang_chay (rev1 leaves it on its last row, that
+        /// of ct154), cell numbers from 81 on, and per row the note (column cot, P_), the year-end
+        /// amount (cot + 1, R_) and the year-start amount (cot + 2, W_) in the cell format of rev1.
+        /// hang_chay moves past the rows read, so rev3 starts on the next row; on any failure it
+        /// keeps its value and the result is "".
         /// </summary>
         public static string Get_STR_CDKT_200v04_rev2(Worksheet xlSheet, int cot)
         {
-            int a = hang_chay;
+            int a = hang_chay + 1;
             string CDKT = "";
             const string duong = "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongLienTuc/";
             try
