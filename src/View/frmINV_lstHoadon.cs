@@ -24,9 +24,29 @@ namespace MIVAVEL.View
 
         private void frmINV_lstHoadon_Load(object sender, EventArgs e)
         {
+            this.Text = BienTc.rm.GetString("mnInv_DSSD");
+            DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit tt = new DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit();
+            tt.DataSource = dsTrangthai();
+            tt.DisplayMember = "Ten";
+            tt.ValueMember = "ID";
+            gcHoadon.RepositoryItems.Add(tt);
+            colisTThaiHD.ColumnEdit = tt;
             napDS();
             sbtnMo.Text = BienTc.rm.GetString("sbtnChon");
             sbtnThoat.Text = BienTc.rm.GetString("sbtnThoat");
+        }
+
+        /// <summary>
+        /// The e-invoice states lstHoadon.isTThaiHD holds (the provider's status codes, eINV_Status)
+        /// with their names.
+        /// </summary>
+        internal static DataTable dsTrangthai()
+        {
+            DataTable dt = new DataTable();
+            dt.Columns.Add("ID", typeof(int));
+            dt.Columns.Add("Ten", typeof(string));
+            foreach (int i in new[] { 0, 1, 2, 3, 5, 6, 7, 8, 10, 11, 12, 16 }) dt.Rows.Add(i, BienTc.rm.GetString("hd_tt" + i));
+            return dt;
         }
 
         private void napDS()
