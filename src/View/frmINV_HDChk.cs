@@ -31,7 +31,7 @@ namespace MIVAVEL.View
             colMa_dt.Caption = BienTc.rm.GetString("chk_ma");
             colTen_dt.Caption = BienTc.rm.GetString("chk_ten");
             colWebsite.Caption = BienTc.rm.GetString("chk_web");
-            colGhi_chu.Caption = BienTc.rm.GetString("evlog_chitiet");
+            colGhi_chu.Caption = BienTc.rm.GetString("chk_ghichu");
             sbtnThem.Text = BienTc.rm.GetString("sbtnThem");
             sbtnXoa.Text = BienTc.rm.GetString("sbtnXoa");
             sbtnTracuu.Text = BienTc.rm.GetString("chk_tracuu");

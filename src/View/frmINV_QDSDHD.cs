@@ -118,7 +118,7 @@ namespace MIVAVEL.View
                     BienTc.rm.GetString("qd_giamdoc") + " " + txtGiamDoc.Text.Trim() + "          " + BienTc.rm.GetString("qd_dkkd") + " " + txtDKKD.Text.Trim(),
                     string.Format(BienTc.rm.GetString("qd_noidung"), txtTenCTy.Text.Trim(), deNgayAD.Text, txtBophan.Text.Trim()),
                     BienTc.rm.GetString("qd_ngayhl") + " " + deNgayHL.Text + "          " + BienTc.rm.GetString("frmOptions_lblCoQuanThueQL") + " " + txtCQThue.Text.Trim() };
-                new frmBAOCAO(frmINV_TBPHHD.inLoaiHoadon(BienTc.rm.GetString("qd_tieude"), dau, new[] { txtGiamDoc.Text.Trim() }, "", conn)).ShowDialog();
+                new frmBAOCAO(frmINV_TBPHHD.inLoaiHoadon(BienTc.rm.GetString("qd_tieude"), dau, new[] { txtGiamDoc.Text.Trim() }, deNgayAD.Text, conn)).ShowDialog();
             }
             catch (Exception ex)
             {

@@ -34,7 +34,7 @@ namespace MIVAVEL.View
             colNoi_dung.Caption = BienTc.rm.GetString("evlog_noidung");
             colNgayPH.Caption = BienTc.rm.GetString("tb_ngay");
             colNguoiky.Caption = BienTc.rm.GetString("tb_nguoiky");
-            colChucvu.Caption = BienTc.rm.GetString("frmOptions_lblChucDanh");
+            colChucvu.Caption = BienTc.rm.GetString("frmOptions_lblChucDanh").TrimEnd(':');
             colisPhathanh.Caption = BienTc.rm.GetString("tb_daPH");
             sbtnThem.Text = BienTc.rm.GetString("sbtnThem");
             sbtnXoa.Text = BienTc.rm.GetString("sbtnXoa");
