@@ -63,12 +63,22 @@ namespace MIVAVEL.utilities
 
         /// <summary>
         /// Fills a lookup with the groups of a group table that have no sub-groups (only the
-        /// lowest level can hold items), and selects the given code when there is one.
+        /// lowest level can hold items), and selects the given code when there is one. A lookup
+        /// set up on the "all" row (value "TC", as frmMau8C's, which takes row 0 for all groups)
+        /// gets that row first, each time; one without it (frmQLNhom_Chuyen's target) never does.
         /// </summary>
         public static void loadData2Cbb_OnlyChild(LookUpEdit lue, string bangNhom, string displayMember, string valueMember, string chon, SqlConnection conn)
         {
             string b = "[" + (bangNhom ?? "").Replace("]", "]]") + "]";
             DataTable dt = loadDataTable("SELECT * FROM " + b + " WHERE isPublic = 1 AND ID NOT IN (SELECT IdCha FROM " + b + " WHERE isPublic = 1 AND IdCha IS NOT NULL) ORDER BY " + valueMember, conn);
+            DataTable cu = lue.Properties.DataSource as DataTable;
+            if ("TC".Equals(lue.EditValue) || (cu != null && cu.Rows.Count > 0 && cu.Columns.Contains(valueMember) && "TC".Equals(cu.Rows[0][valueMember])))
+            {
+                DataRow tc = dt.NewRow();
+                tc[valueMember] = "TC";
+                tc[displayMember] = BienTc.rm.GetString("TC");
+                dt.Rows.InsertAt(tc, 0);
+            }
             lue.Properties.DataSource = dt;
             lue.Properties.DisplayMember = displayMember;
             lue.Properties.ValueMember = valueMember;
