@@ -712,7 +712,7 @@ namespace MIVAVEL.Dal
             try
             {
                 CommonFunctions.openConn(conn);
-                string sql = "CREATE TABLE [dbo].[DMDangKyCaLamViec](\r\n	                                [ID] [int] IDENTITY(1,1) NOT NULL,\r\n	                                [Ma_Ca] [nvarchar](50) COLLATE SQL_Latin1_General_CP1_CI_AS NULL,\r\n	                                [Ma_NV] [nvarchar](50) COLLATE SQL_Latin1_General_CP1_CI_AS NULL,\r\n	                                [Ten_NV] [nvarchar](100) COLLATE SQL_Latin1_General_CP1_CI_AS NULL,\r\n	                                [isPublic] [bit] NULL CONSTRAINT [DF_DMDangKyCaLamViec_isPublic]  DEFAULT ((1)))";
+                string sql = "CREATE TABLE [dbo].[DMDangKyCaLamViec](\r\n	                                [ID] [int] IDENTITY(1,1) NOT NULL,\r\n	                                [Ma_Ca] [nvarchar](50) COLLATE SQL_Latin1_General_CP1_CI_AS NULL,\r\n	                                [Ma_NV] [nvarchar](50) COLLATE SQL_Latin1_General_CP1_CI_AS NULL,\r\n	                                [Ten_NV] [nvarchar](100) COLLATE SQL_Latin1_General_CP1_CI_AS NULL,\r\n	                                [TG_Cham] [nvarchar](50) NULL,\r\n	                                [isPublic] [bit] NULL CONSTRAINT [DF_DMDangKyCaLamViec_isPublic]  DEFAULT ((1)))";
                 comm = new SqlCommand(sql, conn);
                 comm.ExecuteNonQuery();
             }

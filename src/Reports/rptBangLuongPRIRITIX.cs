@@ -13,7 +13,7 @@ namespace MIVAVEL.Reports
         public rptBangLuongPRIRITIX(DateTime tungay, DateTime denngay, string manv, string tennv, SqlConnection conn)
         {
             Landscape = true;
-            lamTieuDe("", "Bảng thanh toán tiền lương", "Tháng " + tungay.Month + " năm " + tungay.Year + (string.IsNullOrEmpty(tennv) ? "" : " - Nhân viên: " + tennv));
+            lamTieuDe("", "Bảng thanh toán tiền lương", "Tháng " + tungay.Month + " năm " + tungay.Year + (string.IsNullOrEmpty(manv) ? "" : " - Nhân viên: " + tennv));
             dsReport ds = new Report_BLL().loadBangluong(new dsReport(), tungay, denngay, manv, conn);
             lamCot(ds.rptBangluong_PRIRITIX,
                 new[] { "Mã NV", "Họ và tên", "Ngày công", "Lương cơ bản", "Phụ cấp", "Ăn ca", "Lương sản phẩm", "Ngoài giờ", "Thưởng", "Phạt", "Tổng lĩnh", "Các khoản trừ", "Tạm ứng", "Còn lĩnh" },
