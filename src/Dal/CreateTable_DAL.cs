@@ -247,7 +247,7 @@ namespace MIVAVEL.Dal
                 CommonFunctions.openConn(conn);
                 // This assigns the shared field, unlike the earlier methods, which declare a local
                 // comm that hides it.
-                comm = new SqlCommand("CREATE TABLE [dbo].[Payments_log](\r\n                                        [ID] INT PRIMARY KEY NOT NULL IDENTITY(1,1),\r\n	                                    [Loai] [int] NULL,\r\n                                        [Ngay] [Datetime] NULL,\r\n	                                    [Tour_code] [nvarchar](500) NULL,\r\n	                                    [muser] [nvarchar](50) NULL,\r\n	                                    [Loai_goc] [int] NULL,\r\n	                                    [isPublic] [bit] NULL CONSTRAINT [DF_Payments_log_isPublic]  DEFAULT ((1)))", conn);
+                comm = new SqlCommand("CREATE TABLE [dbo].[Payments_log](\r\n                                        [ID] INT PRIMARY KEY NOT NULL IDENTITY(1,1),\r\n	                                    [Loai] [int] NULL,\r\n                                        [Ngay] [Datetime] NULL,\r\n	                                    [Tour_code] [nvarchar](500) NULL,\r\n	                                    [muser] [nvarchar](50) NULL,\r\n	                                    [Loai_goc] [int] NULL,\r\n	 [TTNOW] [decimal](28, 8) NULL,\r\n	                                    [isPublic] [bit] NULL CONSTRAINT [DF_Payments_log_isPublic]  DEFAULT ((1)))", conn);
                 comm.ExecuteNonQuery();
             }
             catch (Exception ex)
