@@ -45,6 +45,8 @@ settings() {
   else
     printf '[SERVER]\nSrvname=%s\nUser=sa\nPass=sa\n' "$MIVAVEL_SQL_SERVER" >> "$f"
   fi
+  # Help > Ebook downloads from section WEB, EBOOK: a file on this machine unless set otherwise.
+  grep -q '^EBOOK=' "$f" || printf '[WEB]\nEBOOK=file://%s/EBOOK-THUE.chm\n' "${MIVAVEL_DOWNLOAD:-$HOME/.local/share/MIVAVEL/download}" >> "$f"
 }
 xrun() {
   if [ -z "$DISPLAY" ]; then xvfb-run -a -s "-screen 0 1280x1024x24" "$@"; else "$@"; fi

@@ -43,9 +43,9 @@ namespace MIVAVEL.View
         private void RefreshNgonNgu()
         {
             this.Text = BienTc.rm.GetString("frmDMNamTC");
-            colNam.Caption = BienTc.rm.GetString("frmTaoCSDL_namtc");
-            colTen.Caption = BienTc.rm.GetString("frmOptions_lblTen");
-            colMST.Caption = BienTc.rm.GetString("lblMST");
+            colNam.Caption = BienTc.rm.GetString("frmDMNamTC_Nam");
+            colTen.Caption = BienTc.rm.GetString("frmDMNamTC_Ten");
+            colMST.Caption = BienTc.rm.GetString("frmDMNamTC_MST");
             colNgayBD.Caption = BienTc.rm.GetString("frmDMNamTC_NgayBD");
             sbtnThem.Text = BienTc.rm.GetString("sbtnThem");
             sbtnXoa.Text = BienTc.rm.GetString("sbtnXoa");

@@ -740,7 +740,8 @@ namespace MIVAVEL.View
         {
             try
             {
-                String url="http://www.vendor.example/uploads/files/EBOOK-THUE.chm";
+                // The ebook is fetched from the address the system settings give ([WEB] EBOOK).
+                String url = new LordaBex.Inf().Getini_Str("WEB", "EBOOK", BienTc.Fini);
                 string fn = BienTc.ACent_dir + "\\EBOOK-THUE.chm";
                 // check file
                 if (!File.Exists(fn))

@@ -90,6 +90,8 @@ namespace MIVAVEL.View
             // 
             this.cbbThang.Location = new System.Drawing.Point(60, 11);
             this.cbbThang.Name = "cbbThang";
+            this.cbbThang.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.cbbThang.Properties.Items.AddRange(new object[] {
             "1", "2", "3", "4", "5", "6", "7", "8", "9", "10", "11", "12"});
             this.cbbThang.Size = new System.Drawing.Size(50, 20);
@@ -114,6 +116,8 @@ namespace MIVAVEL.View
             // 
             this.lueBoPhan.Location = new System.Drawing.Point(240, 11);
             this.lueBoPhan.Name = "lueBoPhan";
+            this.lueBoPhan.Properties.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] {
+            new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo)});
             this.lueBoPhan.Properties.Columns.AddRange(new DevExpress.XtraEditors.Controls.LookUpColumnInfo[] {
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Ma_dt", "Mã"),
             new DevExpress.XtraEditors.Controls.LookUpColumnInfo("Ten_dt", "Tên")});
