@@ -51,7 +51,7 @@ namespace MIVAVEL.View
 
         private void sbtnThem_Click(object sender, EventArgs e)
         {
-            DanhMucLuoi.them(this, gvwDM, "DBKhoCfg", new[] { "TK_GOC", "TK_Dich", "isPublic" }, new object[] { "", "", true }, colDM_TK_GOC, loadData, conn);
+            DanhMucLuoi.them(this, gvwDM, "DBKhoCfg", new[] { "TK_GOC", "TK_Dich", "isPublic" }, new object[] { "", "", true }, null, loadData, conn);
         }
 
         private void sbtnXoa_Click(object sender, EventArgs e)

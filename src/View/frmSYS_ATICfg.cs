@@ -52,7 +52,7 @@ namespace MIVAVEL.View
 
         private void sbtnThem_Click(object sender, EventArgs e)
         {
-            DanhMucLuoi.them(this, gvwDM, "AutoTK", new[] { "SO_TK", "Ctiet", "Mau", "LoaiDT", "isPublic" }, new object[] { "", "KH", "", 0, true }, colDM_SO_TK, loadData, conn);
+            DanhMucLuoi.them(this, gvwDM, "AutoTK", new[] { "SO_TK", "Ctiet", "Mau", "LoaiDT", "isPublic" }, new object[] { "", "KH", "", 0, true }, colDM_Ctiet, loadData, conn);
         }
 
         private void sbtnXoa_Click(object sender, EventArgs e)

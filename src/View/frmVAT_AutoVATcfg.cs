@@ -63,7 +63,7 @@ namespace MIVAVEL.View
         private void sbtnThem_Click(object sender, EventArgs e)
         {
             DanhMucLuoi.them(this, gvwDM, "AutoVAT_Cfg", new[] { "SO_TK", "TEN_TK", "Thue_suat", "Loai_VAT", "Tongdacothue", "isPublic" },
-                new object[] { "1331", bangtk_bll.getTenTK("1331", conn), 10m, 0, true, true }, colDM_SO_TK, loadData, conn);
+                new object[] { "1331", bangtk_bll.getTenTK("1331", conn), 10m, 0, true, true }, colDM_Thue_suat, loadData, conn);
         }
 
         private void sbtnXoa_Click(object sender, EventArgs e)

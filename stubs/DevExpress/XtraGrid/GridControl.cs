@@ -416,6 +416,17 @@ namespace DevExpress.XtraGrid
 
         // ---- edits ----
 
+        /// <summary>
+        /// Mono's combo cell commits a look-up's display text: the value that text stands for in
+        /// column col, or null when the text is not a display text of the look-up.
+        /// </summary>
+        object LookUpValue(int col, object text)
+        {
+            var lu = (table.Columns[col].Tag as GridColumn)?.ColumnEdit as RepositoryItemLookUpEdit;
+            int i = lu == null || !(text is string t) || lu.IndexOfValue(t) >= 0 ? -1 : lu.GetDataSourceRowIndex(lu.DisplayMember, t);
+            return i < 0 ? null : RepositoryItemLookUpEdit.Field(lu.Rows[i], lu.ValueMember);
+        }
+
         void TableCellValueChanged(object sender, DataGridViewCellEventArgs e)
         {
             if (syncing > 0 || View == null || e.RowIndex < 0 || e.ColumnIndex < 0) return;
@@ -423,6 +434,12 @@ namespace DevExpress.XtraGrid
             if (c == null) return;
             object item = View.GetRow(e.RowIndex);
             object value = table.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+            object lv = LookUpValue(e.ColumnIndex, value);
+            if (lv != null)
+            {
+                syncing++;
+                try { table.Rows[e.RowIndex].Cells[e.ColumnIndex].Value = value = lv; } finally { syncing--; }
+            }
             if (c.IsUnbound)
             {
                 Dictionary<object, object> d;
@@ -454,6 +471,13 @@ namespace DevExpress.XtraGrid
         void TableDataError(object sender, DataGridViewDataErrorEventArgs e)
         {
             e.ThrowException = false;
+            object lv = LookUpValue(e.ColumnIndex, table.EditingControl?.Text);
+            if (lv != null)
+            {
+                int r = e.RowIndex, c = e.ColumnIndex;
+                BeginInvoke((Action)(() => { table.CancelEdit(); table.EndEdit(); table.Rows[r].Cells[c].Value = lv; }));
+                return;
+            }
             if ((e.Context & DataGridViewDataErrorContexts.Commit) == 0 && (e.Context & DataGridViewDataErrorContexts.Parsing) == 0) return;
             string text = View?.RaiseInvalidValue(e.Exception?.Message ?? "Invalid value", table.EditingControl?.Text) ?? e.Exception?.Message;
             e.Cancel = true;
