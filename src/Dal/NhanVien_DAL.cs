@@ -16,6 +16,7 @@ namespace MIVAVEL.Dal
     {
         private static readonly string[] MA = { "BHXH", "BHYT", "BHTN", "PHICD", "NGAYCONG" };
         private static readonly decimal[] MAC_DINH = { 8m, 1.5m, 1m, 0m, 26m };
+        private static readonly string[] MUC = { "Bảo hiểm xã hội", "Bảo hiểm y tế", "Bảo hiểm thất nghiệp", "Kinh phí công đoàn", "Ngày công chuẩn của tháng" };
 
         private static DataTable fill(SqlCommand comm)
         {
@@ -44,7 +45,7 @@ namespace MIVAVEL.Dal
                 for (int i = 0; i < MA.Length; i++)
                 {
                     if (CommonFunctions.GetExistRow("LuongCFG", "MA", MA[i], conn).Rows.Count == 0)
-                        CommonFunctions.insertRow("LuongCFG", new[] { "Muc", "Tien", "MA", "isPublic" }, new object[] { MA[i], MAC_DINH[i], MA[i], true }, conn);
+                        CommonFunctions.insertRow("LuongCFG", new[] { "Muc", "Tien", "MA", "isPublic" }, new object[] { MUC[i], MAC_DINH[i], MA[i], true }, conn);
                 }
                 if (!CommonFunctions.checkExistRow("SCfg_TNCN", "WHERE isPublic = 1", conn))
                     CommonFunctions.insertRow("SCfg_TNCN", new[] { "Ngay", "DM", "M1", "M2", "M3", "M4", "M5", "M6", "M7", "isPublic" },

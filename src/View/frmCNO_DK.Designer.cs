@@ -67,6 +67,7 @@ namespace MIVAVEL.View
             this.gvwDM.Name = "gvwDM";
             this.gvwDM.OptionsView.ShowGroupPanel = false;
             this.gvwDM.OptionsView.ShowFooter = true;
+            this.gvwDM.OptionsView.ColumnAutoWidth = false;
             this.gvwDM.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gvwDM_CellValueChanged);
             // 
             // colDM_SOCT

@@ -103,11 +103,11 @@ namespace MIVAVEL.View
             try
             {
                 object gtri = e.Value == null || e.Value.ToString().Trim() == "" ? (object)0 : e.Value;
+                // A customer's first limit: the others start at 0 (the lists compare their sums)
                 if (r["ID"] == DBNull.Value)
-                    r["ID"] = CommonFunctions.insertRow("DMCongno", new[] { "ID_KH", e.Column.FieldName, "Xuly", "Loaidt", "Ngay", "isPublic" },
-                        new object[] { r["ID_KH"], gtri, false, 0, DateTime.Today, true }, conn);
-                else
-                    CommonFunctions.updateRowValue("DMCongno", e.Column.FieldName, "WHERE ID = " + (int)CommonFunctions.Parse(r["ID"].ToString(), 0), gtri, conn);
+                    r["ID"] = CommonFunctions.insertRow("DMCongno", new[] { "ID_KH", "DMTien", "CPTien", "DMTuoi", "CPTuoi", "HanTT", "NowTien", "NowTuoi", "Xuly", "Loaidt", "Ngay", "isPublic" },
+                        new object[] { r["ID_KH"], 0m, 0m, 0, 0, 0, 0m, 0, false, 0, DateTime.Today, true }, conn);
+                CommonFunctions.updateRowValue("DMCongno", e.Column.FieldName, "WHERE ID = " + (int)CommonFunctions.Parse(r["ID"].ToString(), 0), gtri, conn);
             }
             catch (Exception ex)
             {

@@ -56,6 +56,7 @@ namespace MIVAVEL.View
             this.gvwDM.GridControl = this.gcDM;
             this.gvwDM.Name = "gvwDM";
             this.gvwDM.OptionsView.ShowGroupPanel = false;
+            this.gvwDM.OptionsView.ColumnAutoWidth = false;
             this.gvwDM.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gvwDM_CellValueChanged);
             this.gvwDM.ShownEditor += new System.EventHandler(this.gvwDM_ShownEditor);
             // 

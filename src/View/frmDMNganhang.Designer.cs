@@ -50,6 +50,7 @@ namespace MIVAVEL.View
             this.gvwDM.GridControl = this.gcDM;
             this.gvwDM.Name = "gvwDM";
             this.gvwDM.OptionsView.ShowGroupPanel = false;
+            this.gvwDM.OptionsView.ColumnAutoWidth = false;
             this.gvwDM.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gvwDM_CellValueChanged);
             // 
             // colDM_SO_TK

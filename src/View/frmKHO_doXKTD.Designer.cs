@@ -48,39 +48,39 @@ namespace MIVAVEL.View
             // 
             this.lblTK.Location = new System.Drawing.Point(166, 14);
             this.lblTK.Name = "lblTK";
-            this.lblTK.Size = new System.Drawing.Size(42, 13);
-            this.lblTK.Text = "TK kho";
+            this.lblTK.Size = new System.Drawing.Size(91, 13);
+            this.lblTK.Text = "Tài khoản kho";
             // 
             // lueTK
             // 
-            this.lueTK.Location = new System.Drawing.Point(214, 10);
+            this.lueTK.Location = new System.Drawing.Point(263, 10);
             this.lueTK.Name = "lueTK";
             this.lueTK.Size = new System.Drawing.Size(200, 20);
             this.lueTK.Properties.NullText = "";
             // 
             // lblDich
             // 
-            this.lblDich.Location = new System.Drawing.Point(424, 14);
+            this.lblDich.Location = new System.Drawing.Point(473, 14);
             this.lblDich.Name = "lblDich";
             this.lblDich.Size = new System.Drawing.Size(84, 13);
             this.lblDich.Text = "TK liên quan";
             // 
             // lueDich
             // 
-            this.lueDich.Location = new System.Drawing.Point(514, 10);
+            this.lueDich.Location = new System.Drawing.Point(563, 10);
             this.lueDich.Name = "lueDich";
             this.lueDich.Size = new System.Drawing.Size(200, 20);
             this.lueDich.Properties.NullText = "";
             // 
             // cbLoaiGS
             // 
-            this.cbLoaiGS.Location = new System.Drawing.Point(724, 10);
+            this.cbLoaiGS.Location = new System.Drawing.Point(773, 10);
             this.cbLoaiGS.Name = "cbLoaiGS";
             this.cbLoaiGS.Size = new System.Drawing.Size(110, 20);
             // 
             // chkTheoTK
             // 
-            this.chkTheoTK.Location = new System.Drawing.Point(844, 10);
+            this.chkTheoTK.Location = new System.Drawing.Point(893, 10);
             this.chkTheoTK.Name = "chkTheoTK";
             this.chkTheoTK.Size = new System.Drawing.Size(110, 20);
             this.chkTheoTK.Properties.Caption = "Nhiều dòng";

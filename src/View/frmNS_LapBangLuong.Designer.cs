@@ -100,6 +100,7 @@ namespace MIVAVEL.View
             this.gvwBL.Name = "gvwBL";
             this.gvwBL.OptionsView.ShowGroupPanel = false;
             this.gvwBL.OptionsView.ShowFooter = true;
+            this.gvwBL.OptionsView.ColumnAutoWidth = false;
             this.gvwBL.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gvwBL_CellValueChanged);
             // 
             // colBL_Ma_dt

@@ -12,8 +12,9 @@ namespace MIVAVEL.View
 {
     /// <summary>
     /// He thong tai khoan (MDI child, Name = class name for frmMain.reloadForm): the chart of
-    /// accounts in account order with their opening balances. A sub-account is added under the
-    /// focused account (the first one takes over its parent's balance); names and the balances of
+    /// accounts in account order with their opening balances. An account is added under the
+    /// longest account number it starts with, if any (the first sub-account takes over its
+    /// parent's balance); names and the balances of
     /// accounts without sub-accounts are edited in the grid, and every parent then gets the sum of
     /// its sub-accounts (BangTK_DAL.upDuDK). An account with no detail table can be given one of
     /// the detail layouts (CreateTable_BLL.createTable); Tinh so du also takes the balances of
@@ -61,34 +62,39 @@ namespace MIVAVEL.View
 
         private void sbtnThem_Click(object sender, EventArgs e)
         {
-            DataRow cha = gvwDM.GetFocusedDataRow();
-            if (cha == null) return;
-            string tkCha = cha["SO_TK"].ToString().Trim();
-            string sotk = CommonFunctions.NhapSL(this.Text, BienTc.rm.GetString("frmSYS_SoDuTree_TKCon") + " " + tkCha, BienTc.rm.GetString("sbtnChapNhan"), tkCha, false, conn).Trim();
+            DataRow r = gvwDM.GetFocusedDataRow();
+            string sotk = CommonFunctions.NhapSL(this.Text, BienTc.rm.GetString("frmSYS_SoDuTree_TKMoi"), BienTc.rm.GetString("sbtnChapNhan"), r == null ? "" : r["SO_TK"].ToString().Trim(), false, conn).Trim();
             if (sotk == "") return;
             try
             {
-                if (sotk.Length <= tkCha.Length || !sotk.StartsWith(tkCha) || bangtk_bll.existedSOTK(sotk, conn))
+                if (bangtk_bll.existedSOTK(sotk, conn))
                 {
                     CommonFunctions.thongBao(BienTc.rm.GetString("sys_invalid"), 0);
                     return;
                 }
-                int idCha = (int)CommonFunctions.Parse(cha["ID"].ToString(), 0);
+                // Its parent: the longest account number it starts with (none for a new first-level account)
+                DataRow cha = null;
+                foreach (DataRow dr in ((DataTable)gcDM.DataSource).Rows)
+                {
+                    string so = dr["SO_TK"].ToString().Trim();
+                    if (so.Length < sotk.Length && sotk.StartsWith(so) && (cha == null || so.Length > cha["SO_TK"].ToString().Trim().Length)) cha = dr;
+                }
+                int idCha = cha == null ? 0 : (int)CommonFunctions.Parse(cha["ID"].ToString(), 0);
                 BangTK tk = new BangTK();
                 tk.So_tk = sotk;
-                tk.Tentk_tv = cha["TenTK_TV"].ToString();
-                tk.Tentk_ta = cha["TenTK_TA"].ToString();
+                tk.Tentk_tv = cha == null ? "" : cha["TenTK_TV"].ToString();
+                tk.Tentk_ta = cha == null ? "" : cha["TenTK_TA"].ToString();
                 tk.Ct = "";
                 tk.Mau = "1";
                 // The first sub-account carries on its parent's balance
-                if (!bangtk_bll.haveChildren(idCha, conn))
+                if (cha != null && !bangtk_bll.haveChildren(idCha, conn))
                 {
                     tk.Du_no = (decimal)CommonFunctions.Parse(cha["Du_no"].ToString(), 3);
                     tk.Du_co = (decimal)CommonFunctions.Parse(cha["Du_co"].ToString(), 3);
                 }
                 bangtk_bll.insert2BangTK(tk, idCha, conn);
                 // Two-sided like its parent
-                bangtk_bll.updateSodu(sotk, tk.Du_no, tk.Du_co, cha["isLuongtinh"] != DBNull.Value && (bool)cha["isLuongtinh"], conn);
+                bangtk_bll.updateSodu(sotk, tk.Du_no, tk.Du_co, cha != null && cha["isLuongtinh"] != DBNull.Value && (bool)cha["isLuongtinh"], conn);
                 bangtk_bll.upDuDK(conn);
                 App_LogDAO.InsertApp_Log(this.Text, "Thêm tài khoản " + sotk, "", "", "", "DANH MỤC", "THEM", conn);
                 napLai(sotk);

@@ -37,19 +37,19 @@ namespace MIVAVEL.View
             // 
             this.lblTK.Location = new System.Drawing.Point(10, 14);
             this.lblTK.Name = "lblTK";
-            this.lblTK.Size = new System.Drawing.Size(63, 13);
-            this.lblTK.Text = "Tài khoản";
+            this.lblTK.Size = new System.Drawing.Size(98, 13);
+            this.lblTK.Text = "Chọn tài khoản";
             // 
             // lueTK
             // 
-            this.lueTK.Location = new System.Drawing.Point(79, 10);
+            this.lueTK.Location = new System.Drawing.Point(114, 10);
             this.lueTK.Name = "lueTK";
             this.lueTK.Size = new System.Drawing.Size(260, 20);
             this.lueTK.Properties.NullText = "";
             // 
             // sbtnDongbo
             // 
-            this.sbtnDongbo.Location = new System.Drawing.Point(349, 8);
+            this.sbtnDongbo.Location = new System.Drawing.Point(384, 8);
             this.sbtnDongbo.Name = "sbtnDongbo";
             this.sbtnDongbo.Size = new System.Drawing.Size(100, 26);
             this.sbtnDongbo.Text = "Đồng bộ";
