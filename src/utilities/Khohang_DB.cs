@@ -1090,9 +1090,9 @@ namespace MIVAVEL.utilities
                     {
                         string TK_temp = dr["SO_TK"].ToString();
                         mau_temp = dr["Mau"].ToString();
-                        // Each account's template (Mau) is passed as the account argument with
-                        // loai_mau 2, so only the partner columns of CTGHISO change.
-                        update_vattu_fs("CTGHISO",col_name,col_kt,gt_cu,gt_moi,mau_temp,9, 2, conn);
+                        // Each account is passed with loai_mau 2, so only the partner columns
+                        // of CTGHISO change.
+                        update_vattu_fs("CTGHISO",col_name,col_kt,gt_cu,gt_moi,TK_temp,9, 2, conn);
                     }
                 }
             }
