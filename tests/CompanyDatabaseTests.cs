@@ -37,11 +37,8 @@ namespace MIVAVEL.Tests
         {
             // The program finds the template beside itself; under the test runner that is the runner's folder.
             string mau = Path.Combine(Path.Combine(Application.StartupPath, "DATABASE"), Waiting3.FILE_MAU);
-            if (!File.Exists(mau))
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(mau));
-                File.Copy(Path.Combine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DATABASE"), Waiting3.FILE_MAU), mau);
-            }
+            Directory.CreateDirectory(Path.GetDirectoryName(mau));
+            File.Copy(Path.Combine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DATABASE"), Waiting3.FILE_MAU), mau, true);
             using (Waiting3 w = new Waiting3("", "", 1, sql.ConnectionString(null), ten, mota, ten, dir, nam, "", "", false))
                 return w.XuLy();
         }

@@ -71,14 +71,7 @@ namespace MIVAVEL.Tests
         [Fact]
         public void YearCarryOverMakesNextYearsDatabaseWithTheClosingBalancesAndNoVouchers()
         {
-            string mau = Path.Combine(Path.Combine(Application.StartupPath, "DATABASE"), Waiting3.FILE_MAU);
-            if (!File.Exists(mau))
-            {
-                Directory.CreateDirectory(Path.GetDirectoryName(mau));
-                File.Copy(Path.Combine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DATABASE"), Waiting3.FILE_MAU), mau);
-            }
-            using (Waiting3 w = new Waiting3("", "", 1, sql.ConnectionString(null), "CSD2024", "Năm 2024", "CSD2024", dir, "2024", "", "", false))
-                Assert.True(w.XuLy());
+            Assert.True(CompanyDatabaseTests.taoCSDL(sql, "CSD2024", "Năm 2024", "2024", dir));
             string[] cu = { BienTc.Srvname, BienTc.dbName, BienTc.us, BienTc.ps, BienTc.LorreTo_dir, BienTc.dbs_xml_file };
             int namCu = BienTc.namLamViec;
             try

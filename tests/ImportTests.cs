@@ -27,10 +27,6 @@ namespace MIVAVEL.Tests
         {
             this.sql = sql;
             Directory.CreateDirectory(dir);
-            // The program finds the template beside itself; under the test runner that is the runner's folder.
-            string mau = Path.Combine(Path.Combine(Application.StartupPath, "DATABASE"), Waiting3.FILE_MAU);
-            Directory.CreateDirectory(Path.GetDirectoryName(mau));
-            File.Copy(Path.Combine(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DATABASE"), Waiting3.FILE_MAU), mau, true);
         }
 
         public void Dispose()
@@ -52,8 +48,7 @@ namespace MIVAVEL.Tests
         [Fact]
         public void SalesInvoiceLinesFromASheetArePostedAsAVoucherWithItsGoods()
         {
-            using (Waiting3 w = new Waiting3("", "", 1, sql.ConnectionString(null), "CTYIMP", "Nhập", "CTYIMP", dir, "2025", "", "", false))
-                Assert.True(w.XuLy());
+            Assert.True(CompanyDatabaseTests.taoCSDL(sql, "CTYIMP", "Nhập", "2025", dir));
             // Two lines of one invoice, in the columns of the invoice grid (STT .. GHI_CHU), under a header row
             string file = Path.Combine(dir, "hoadon.xlsx");
             using (var wb = new XLWorkbook())
