@@ -268,7 +268,7 @@ namespace MIVAVEL.View
             this.ResumeLayout(false);
         }
 
-        private DevExpress.XtraEditors.GroupControl gcDM;
+        protected DevExpress.XtraEditors.GroupControl gcDM;
         private DevExpress.XtraGrid.GridControl gcVAT;
         private DevExpress.XtraGrid.Views.Grid.GridView gvwVAT;
         private DevExpress.XtraGrid.Columns.GridColumn gcMau;

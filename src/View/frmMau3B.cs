@@ -10,8 +10,9 @@ using MIVAVEL.utilities;
 namespace MIVAVEL.View
 {
     /// <summary>
-    /// Input VAT invoices (table VAT133) of a journal line whose account has template 3: one row
-    /// per invoice and tax rate, with the seller from the account's partner table (bangtk.Mau).
+    /// Input VAT invoices (table VAT133) of a journal line whose account has template 3, or with
+    /// loai_vat false output VAT invoices (table VAT331, template 4: frmMau4B): one row per
+    /// invoice and tax rate, with the partner from the account's partner table (bangtk.Mau).
     /// The tax follows the amount and the rate; "Chọn" writes the invoice number and the total
     /// tax to the journal line (VAT_BLL.Update_CTGHISO_VAT).
     /// </summary>
@@ -40,6 +41,10 @@ namespace MIVAVEL.View
             this.conn = conn;
         }
 
+        // Bang hoa don va ten trong nhat ky theo loai_vat (dau vao / dau ra)
+        private string bangVAT { get { return loai_vat ? "VAT133" : "VAT331"; } }
+        private string tenLog { get { return (loai_vat ? "Hóa đơn đầu vào " : "Hóa đơn đầu ra ") + bangtk.So_tk; } }
+
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             if (keyData == Keys.F2 && sbtnThem.Enabled)
@@ -54,7 +59,7 @@ namespace MIVAVEL.View
         private void frmMau3B_Load(object sender, EventArgs e)
         {
             CommonFunctions.openConn(conn);
-            quyenlv = Config.getUR_Quyen(BienTc.username, "3CT", conn);
+            quyenlv = Config.getUR_Quyen(BienTc.username, loai_vat ? "3CT" : "4CT", conn);
             chkKhoiphuc.Visible = BienTc.chkKPhuc;
             chkKhoiphuc.Checked = _chkKPhuc;
             _isLoad = false;
@@ -73,7 +78,7 @@ namespace MIVAVEL.View
 
         private void RefreshNgonNgu()
         {
-            this.Text = BienTc.rm.GetString("frmMau3B") + BienTc.rm.GetString("sys_Keys_F246");
+            this.Text = BienTc.rm.GetString(this.Name) + BienTc.rm.GetString("sys_Keys_F246");
             gcMaDT.Caption = BienTc.rm.GetString("gcMaDT");
             gcTenDT.Caption = BienTc.rm.GetString("gcTenDT");
             gcGhichu.Caption = BienTc.rm.GetString("gcGhichu");
@@ -111,9 +116,9 @@ namespace MIVAVEL.View
                 if (chkKhoiphuc.Checked)
                 {
                     DataRow r = gvwVAT.GetFocusedDataRow();
-                    if (r != null && CommonFunctions.deleteRestoreRow("VAT133", "ID", r["ID"].ToString(), true, false, conn) > 0)
+                    if (r != null && CommonFunctions.deleteRestoreRow(bangVAT, "ID", r["ID"].ToString(), true, false, conn) > 0)
                     {
-                        App_LogDAO.InsertApp_Log("Hóa đơn đầu vào " + bangtk.So_tk, "Khôi phục hóa đơn số " + r["So_HD"], "", "0", loai.ToString(), "CẬP NHẬP CHỨNG TỪ PHÁT SINH", "KP", conn);
+                        App_LogDAO.InsertApp_Log(tenLog, "Khôi phục hóa đơn số " + r["So_HD"], "", "0", loai.ToString(), "CẬP NHẬP CHỨNG TỪ PHÁT SINH", "KP", conn);
                         loadData2Gridview();
                     }
                 }
@@ -131,7 +136,7 @@ namespace MIVAVEL.View
                     vat_bll.insertRow(loai_vat, loai, ngay, 1, "", 0, ma_dt, ten_dt, mst, "", "", conn);
                     loadData2Gridview();
                     gvwVAT.MoveLast();
-                    App_LogDAO.InsertApp_Log("Hóa đơn đầu vào " + bangtk.So_tk, "Thêm mới hóa đơn của chứng từ ngày: " + ngay.ToString("dd/MM/yyyy"), "", "0", loai.ToString(), "CẬP NHẬP CHỨNG TỪ PHÁT SINH", "THEM", conn);
+                    App_LogDAO.InsertApp_Log(tenLog, "Thêm mới hóa đơn của chứng từ ngày: " + ngay.ToString("dd/MM/yyyy"), "", "0", loai.ToString(), "CẬP NHẬP CHỨNG TỪ PHÁT SINH", "THEM", conn);
                 }
             }
             catch (Exception ex)
@@ -145,9 +150,9 @@ namespace MIVAVEL.View
             try
             {
                 DataRow r = gvwVAT.GetFocusedDataRow();
-                if (r != null && CommonFunctions.deleteRestoreRow("VAT133", "ID", r["ID"].ToString(), false, chkKhoiphuc.Checked, conn) > 0)
+                if (r != null && CommonFunctions.deleteRestoreRow(bangVAT, "ID", r["ID"].ToString(), false, chkKhoiphuc.Checked, conn) > 0)
                 {
-                    App_LogDAO.InsertApp_Log("Hóa đơn đầu vào " + bangtk.So_tk, "Xóa hóa đơn số " + r["So_HD"], "", "0", loai.ToString(), "CẬP NHẬP CHỨNG TỪ PHÁT SINH", "XOA", conn);
+                    App_LogDAO.InsertApp_Log(tenLog, "Xóa hóa đơn số " + r["So_HD"], "", "0", loai.ToString(), "CẬP NHẬP CHỨNG TỪ PHÁT SINH", "XOA", conn);
                     loadData2Gridview();
                 }
             }
@@ -231,7 +236,7 @@ namespace MIVAVEL.View
                     r["Ma_DT"].ToString(), r["Ten_DT"].ToString(), r["MST"].ToString(), r["Mat_hang"].ToString(), giamua, thue, r["Ghichu"].ToString(), thue_suat, r["Mau_so"].ToString(), r["Mau_so_hd"].ToString(), conn);
                 if (!gtri.Equals(gtricu))
                 {
-                    App_LogDAO.InsertApp_Log("Hóa đơn đầu vào " + bangtk.So_tk, "Thay đổi " + e.Column.Caption + " hóa đơn số " + r["So_HD"], gtricu, gtri, loai.ToString(), "CẬP NHẬP CHỨNG TỪ PHÁT SINH", "SUA", conn);
+                    App_LogDAO.InsertApp_Log(tenLog, "Thay đổi " + e.Column.Caption + " hóa đơn số " + r["So_HD"], gtricu, gtri, loai.ToString(), "CẬP NHẬP CHỨNG TỪ PHÁT SINH", "SUA", conn);
                 }
                 loadData2Gridview();
             }
