@@ -13,7 +13,8 @@ namespace MIVAVEL.View
     /// Fixed-asset lines (table TSCD) of a journal line whose debit account has template 7 (not
     /// 214): assets brought in. The asset comes from the account's asset table (bangtk.Mau) with
     /// its price; the line is kept on the asset's own account (the table's TK, else the account).
-    /// "Chọn" writes the total to the journal line.
+    /// "Chọn" writes the total to the journal line. frmMau7G and frmMau7XB take the amount of the
+    /// chosen asset instead of its price (giaTS).
     /// </summary>
     public partial class frmMau7B : DevExpress.XtraEditors.XtraForm
     {
@@ -23,10 +24,12 @@ namespace MIVAVEL.View
         public string columnName = "";
         public int loai;
         public bool _sua = true;
-        private BangCTGS bangCT;
-        private SqlConnection conn;
+        protected BangCTGS bangCT;
+        protected SqlConnection conn;
         private CTGS_BLL ctgs_bll = new CTGS_BLL();
-        private SOTHTSCD_DAL tscd_dal = new SOTHTSCD_DAL();
+        protected SOTHTSCD_DAL tscd_dal = new SOTHTSCD_DAL();
+        // true: tai san chon cho thanh tien cua dong (giaTS), don gia tinh lai tu do
+        protected bool theoGiaTri;
         private DataTable dtTS = new DataTable();
         private DataTable dt = new DataTable();
         private decimal Tongtien;
@@ -78,7 +81,7 @@ namespace MIVAVEL.View
 
         private void RefreshNgonNgu()
         {
-            this.Text = BienTc.rm.GetString("frmMau7B") + BienTc.rm.GetString("sys_Keys_F246");
+            this.Text = BienTc.rm.GetString(this.Name) + BienTc.rm.GetString("sys_Keys_F246");
             gcSL.Caption = BienTc.rm.GetString("gcSL");
             gcDonGia.Caption = BienTc.rm.GetString("gcDG");
             gcThanhTien.Caption = BienTc.rm.GetString("gcTT");
@@ -197,8 +200,16 @@ namespace MIVAVEL.View
         }
 
         /// <summary>
-        /// A chosen asset brings its name, account and price for one unit; a changed quantity or
-        /// price gives the amount, a changed amount gives the price back.
+        /// What a chosen asset brings to the line: here its price for one unit.
+        /// </summary>
+        protected virtual decimal giaTS(DataRow ts, string ma_ts, string so_tk, int id)
+        {
+            return (decimal)CommonFunctions.Parse(ts["Don_Gia"].ToString(), 3);
+        }
+
+        /// <summary>
+        /// A chosen asset brings its name, account and price for one unit (or amount); a changed
+        /// quantity or price gives the amount, a changed amount gives the price back.
         /// </summary>
         private void gvwTS_CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
@@ -217,10 +228,11 @@ namespace MIVAVEL.View
                         Ten_VT = ts["Ten_VT"].ToString();
                         if (ts["TaiKhoan"].ToString() != "") SO_TK = ts["TaiKhoan"].ToString();
                         if (So_luong == 0) So_luong = 1;
-                        Don_gia = (decimal)CommonFunctions.Parse(ts["Don_Gia"].ToString(), 3);
+                        decimal gia = giaTS(ts, gtri, SO_TK, (int)CommonFunctions.Parse(r["ID"].ToString(), 0));
+                        if (theoGiaTri) Thanh_tien = gia; else Don_gia = gia;
                     }
                 }
-                if (e.Column.FieldName == "Thanh_Tien")
+                if (e.Column.FieldName == "Thanh_Tien" || e.Column.FieldName == "Ma_VT" && theoGiaTri)
                     Don_gia = So_luong != 0 ? Thanh_tien / So_luong : Thanh_tien;
                 else
                     Thanh_tien = So_luong * Don_gia;

@@ -1,251 +1,28 @@
-using System;
 using System.Data;
 using System.Data.SqlClient;
-using System.Windows.Forms;
-using DevExpress.XtraGrid.Views.Base;
 using MIVAVEL.Bean;
-using MIVAVEL.Dal;
 using MIVAVEL.utilities;
 
 namespace MIVAVEL.View
 {
     /// <summary>
     /// Fixed-asset lines (table TSCD) of a journal line whose credit account has template 7:
-    /// assets that leave at their original cost, or, on a 214 account, the month's depreciation
-    /// of each asset (KHThang of the asset table). The asset comes from the account's asset
-    /// table (bangtk.Mau); the line is kept on the asset's own account (the table's TK, else the
-    /// account). "Chọn" writes the total to the journal line.
+    /// frmMau7B where the chosen asset gives the line the amount that leaves: its original cost,
+    /// or, on a 214 account, its month's depreciation (KHThang of the asset table).
     /// </summary>
-    public partial class frmMau7XB : DevExpress.XtraEditors.XtraForm
+    public class frmMau7XB : frmMau7B
     {
-        public BangTK bangtk = new BangTK();
-        public bool mLock;
-        public bool _chkKPhuc;
-        public int loai;
-        public bool _sua = true;
-        private BangCTGS bangCT;
-        private SqlConnection conn;
-        private CTGS_BLL ctgs_bll = new CTGS_BLL();
-        private SOTHTSCD_DAL tscd_dal = new SOTHTSCD_DAL();
-        private DataTable dtTS = new DataTable();
-        private DataTable dt = new DataTable();
-        private decimal Tongtien;
-        private int quyenlv = 5;
-        private bool _isLoad = true;
-        private string gtricu = "";
-
-        public frmMau7XB(BangCTGS bangCT, SqlConnection conn)
+        public frmMau7XB(BangCTGS bangCT, SqlConnection conn) : base(bangCT, conn)
         {
-            InitializeComponent();
-            this.bangCT = bangCT;
-            this.conn = conn;
+            theoGiaTri = true;
+            this.Name = "frmMau7XB";
+            this.Text = "Giảm tài sản cố định";
         }
 
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override decimal giaTS(DataRow ts, string ma_ts, string so_tk, int id)
         {
-            if (keyData == Keys.F2 && sbtnThem.Enabled)
-                sbtnThem_Click(null, null);
-            else if (keyData == Keys.F4 && sbtnXoa.Enabled)
-                sbtnXoa_Click(null, null);
-            else if (keyData == Keys.F6 && sbtnChon.Enabled)
-                sbtnChon_Click(null, null);
-            return base.ProcessCmdKey(ref msg, keyData);
-        }
-
-        private void frmMau7XB_Load(object sender, EventArgs e)
-        {
-            CommonFunctions.openConn(conn);
-            quyenlv = Config.getUR_Quyen(BienTc.username, "7CT", conn);
-            dtTS = tscd_dal.loadMau(bangtk.Mau, "TC", 0, true, bangtk.So_tk, bangCT.NGAYGS, bangCT.NGAYGS, conn);
-            lueMaTS.DataSource = dtTS;
-            lueMaTS.DisplayMember = "Ma_VT";
-            lueMaTS.ValueMember = "Ma_VT";
-            chkKhoiphuc.Visible = BienTc.chkKPhuc;
-            chkKhoiphuc.Checked = _chkKPhuc;
-            _isLoad = false;
-            loadData2Gridview();
-
-            bool sua = _sua && !mLock;
-            sbtnThem.Enabled = sua && quyenlv <= 2;
-            sbtnXoa.Enabled = sua && quyenlv <= 1;
-            sbtnChon.Enabled = !mLock;
-            foreach (DevExpress.XtraGrid.Columns.GridColumn c in gvwTS.Columns)
-            {
-                c.OptionsColumn.AllowEdit = sbtnThem.Enabled;
-            }
-            RefreshNgonNgu();
-        }
-
-        private void RefreshNgonNgu()
-        {
-            this.Text = BienTc.rm.GetString("frmMau7XB") + BienTc.rm.GetString("sys_Keys_F246");
-            gcSL.Caption = BienTc.rm.GetString("gcSL");
-            gcDonGia.Caption = BienTc.rm.GetString("gcDG");
-            gcThanhTien.Caption = BienTc.rm.GetString("gcTT");
-            sbtnChon.Text = BienTc.rm.GetString("sbtnChon");
-            sbtnThem.Text = BienTc.rm.GetString(chkKhoiphuc.Checked ? "sbtnKhoiphuc" : "sbtnThem");
-            sbtnXoa.Text = BienTc.rm.GetString("sbtnXoa");
-            chkKhoiphuc.Text = BienTc.rm.GetString("chkKhoiphuc");
-        }
-
-        public void loadData2Gridview()
-        {
-            try
-            {
-                if (_isLoad) return;
-                int k = gvwTS.FocusedRowHandle;
-                CommonFunctions.openConn(conn);
-                SqlCommand comm = new SqlCommand("SELECT * FROM TSCD WHERE Loai = @Loai AND isPublic = @isPublic ORDER BY ID", conn);
-                comm.Parameters.AddWithValue("@Loai", loai);
-                comm.Parameters.AddWithValue("@isPublic", !chkKhoiphuc.Checked);
-                dt = new DataTable();
-                new SqlDataAdapter(comm).Fill(dt);
-                gcTS.DataSource = dt;
-                gvwTS.MoveBy(CommonFunctions.Layindexhang(k, gvwTS.RowCount));
-                Tongtien = 0;
-                foreach (DataRow r in dt.Rows)
-                {
-                    Tongtien += (decimal)CommonFunctions.Parse(r["Thanh_Tien"].ToString(), 3);
-                }
-                lblTongtien.Text = Tongtien.ToString("#,##0");
-            }
-            catch (Exception er)
-            {
-                CommonFunctions.thongBao(er.Message, 0);
-            }
-        }
-
-        private void sbtnThem_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                if (chkKhoiphuc.Checked)
-                {
-                    DataRow r = gvwTS.GetFocusedDataRow();
-                    if (r != null && CommonFunctions.deleteRestoreRow("TSCD", "ID", r["ID"].ToString(), true, false, conn) > 0)
-                    {
-                        App_LogDAO.InsertApp_Log("TSCĐ " + bangtk.So_tk, "Khôi phục dòng TSCĐ " + r["Ten_VT"] + " của chứng từ: " + bangCT.SOCT + ", ngày: " + bangCT.NGAYGS.ToString("dd/MM/yyyy"), "", "0", "", "CẬP NHẬP CHỨNG TỪ PHÁT SINH", "KP", conn);
-                        loadData2Gridview();
-                    }
-                }
-                else
-                {
-                    CommonFunctions.openConn(conn);
-                    SqlCommand comm = new SqlCommand("INSERT INTO TSCD(Loai, Ma_VT, Ten_VT, SO_TK, So_luong, Don_gia, Thanh_tien, isPublic) VALUES(@Loai, '', '', @SO_TK, 0, 0, 0, 1)", conn);
-                    comm.Parameters.AddWithValue("@Loai", loai);
-                    comm.Parameters.AddWithValue("@SO_TK", bangtk.So_tk);
-                    comm.ExecuteNonQuery();
-                    loadData2Gridview();
-                    gvwTS.MoveLast();
-                    gvwTS.FocusedColumn = gvwTS.VisibleColumns[0];
-                    gvwTS.ShowEditor();
-                    App_LogDAO.InsertApp_Log("TSCĐ " + bangtk.So_tk, "Thêm mới dòng TSCĐ của chứng từ: " + bangCT.SOCT + ", ngày: " + bangCT.NGAYGS.ToString("dd/MM/yyyy"), "", "0", "", "CẬP NHẬP CHỨNG TỪ PHÁT SINH", "THEM", conn);
-                }
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
-        }
-
-        private void sbtnXoa_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                DataRow r = gvwTS.GetFocusedDataRow();
-                if (r != null && CommonFunctions.deleteRestoreRow("TSCD", "ID", r["ID"].ToString(), false, chkKhoiphuc.Checked, conn) > 0)
-                {
-                    App_LogDAO.InsertApp_Log("TSCĐ " + bangtk.So_tk, "Xóa dòng TSCĐ " + r["Ten_VT"] + " của chứng từ: " + bangCT.SOCT + ", ngày: " + bangCT.NGAYGS.ToString("dd/MM/yyyy"), "", "0", "", "CẬP NHẬP CHỨNG TỪ PHÁT SINH", "XOA", conn);
-                    loadData2Gridview();
-                }
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
-        }
-
-        private void sbtnChon_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                if (ctgs_bll.updateTongtien(loai, Tongtien, conn) > 0)
-                    this.Close();
-            }
-            catch (Exception er)
-            {
-                CommonFunctions.thongBao(er.Message, 0);
-            }
-        }
-
-        private void chkKhoiphuc_CheckedChanged(object sender, EventArgs e)
-        {
-            sbtnThem.Text = BienTc.rm.GetString(chkKhoiphuc.Checked ? "sbtnKhoiphuc" : "sbtnThem");
-            loadData2Gridview();
-        }
-
-        private void gvwTS_ShownEditor(object sender, EventArgs e)
-        {
-            try
-            {
-                gtricu = gvwTS.GetFocusedDataRow()[gvwTS.FocusedColumn.FieldName].ToString();
-            }
-            catch
-            {
-                gtricu = "";
-            }
-        }
-
-        /// <summary>
-        /// A chosen asset brings its name, account and the amount that leaves; a changed quantity
-        /// or price gives the amount, a changed amount gives the price back.
-        /// </summary>
-        private void gvwTS_CellValueChanged(object sender, CellValueChangedEventArgs e)
-        {
-            try
-            {
-                DataRow r = gvwTS.GetDataRow(e.RowHandle);
-                string gtri = e.Value == null ? "" : e.Value.ToString();
-                string Ten_VT = r["Ten_VT"].ToString(), SO_TK = r["SO_TK"].ToString();
-                decimal So_luong = (decimal)CommonFunctions.Parse(r["So_Luong"].ToString(), 3);
-                decimal Don_gia = (decimal)CommonFunctions.Parse(r["Don_Gia"].ToString(), 3);
-                decimal Thanh_tien = (decimal)CommonFunctions.Parse(r["Thanh_Tien"].ToString(), 3);
-                if (e.Column.FieldName == "Ma_VT")
-                {
-                    foreach (DataRow ts in dtTS.Select("Ma_VT = '" + gtri.Replace("'", "''") + "'"))
-                    {
-                        Ten_VT = ts["Ten_VT"].ToString();
-                        if (ts["TaiKhoan"].ToString() != "") SO_TK = ts["TaiKhoan"].ToString();
-                        if (So_luong == 0) So_luong = 1;
-                        Thanh_tien = bangtk.So_tk.StartsWith("214") ? (decimal)CommonFunctions.Parse(ts["KHThang"].ToString(), 3)
-                            : tscd_dal.getMAX_NGGIA(gtri, SO_TK, bangCT.NGAYGS, (int)CommonFunctions.Parse(r["ID"].ToString(), 0), conn);
-                    }
-                    Don_gia = So_luong != 0 ? Thanh_tien / So_luong : Thanh_tien;
-                }
-                else if (e.Column.FieldName == "Thanh_Tien")
-                    Don_gia = So_luong != 0 ? Thanh_tien / So_luong : Thanh_tien;
-                else
-                    Thanh_tien = So_luong * Don_gia;
-                CommonFunctions.openConn(conn);
-                SqlCommand comm = new SqlCommand("UPDATE TSCD SET Ma_VT = @Ma_VT, Ten_VT = @Ten_VT, SO_TK = @SO_TK, So_luong = @So_luong, Don_gia = @Don_gia, Thanh_tien = @Thanh_tien WHERE ID = @ID", conn);
-                comm.Parameters.AddWithValue("@Ma_VT", r["Ma_VT"].ToString());
-                comm.Parameters.AddWithValue("@Ten_VT", Ten_VT);
-                comm.Parameters.AddWithValue("@SO_TK", SO_TK);
-                comm.Parameters.AddWithValue("@So_luong", So_luong);
-                comm.Parameters.AddWithValue("@Don_gia", Don_gia);
-                comm.Parameters.AddWithValue("@Thanh_tien", Thanh_tien);
-                comm.Parameters.AddWithValue("@ID", r["ID"]);
-                comm.ExecuteNonQuery();
-                if (!gtri.Equals(gtricu))
-                {
-                    App_LogDAO.InsertApp_Log("TSCĐ " + bangtk.So_tk, "Thay đổi " + e.Column.Caption + " dòng TSCĐ của chứng từ: " + bangCT.SOCT + ", ngày: " + bangCT.NGAYGS.ToString("dd/MM/yyyy"), gtricu, gtri, loai.ToString(), "CẬP NHẬP CHỨNG TỪ PHÁT SINH", "SUA", conn);
-                }
-                loadData2Gridview();
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
+            return bangtk.So_tk.StartsWith("214") ? (decimal)CommonFunctions.Parse(ts["KHThang"].ToString(), 3)
+                : tscd_dal.getMAX_NGGIA(ma_ts, so_tk, bangCT.NGAYGS, id, conn);
         }
     }
 }
