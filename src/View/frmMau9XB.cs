@@ -1,258 +1,28 @@
-using System;
-using System.Data;
 using System.Data.SqlClient;
-using System.Windows.Forms;
-using DevExpress.XtraGrid.Views.Base;
 using MIVAVEL.Bean;
-using MIVAVEL.Dal;
-using MIVAVEL.utilities;
 
 namespace MIVAVEL.View
 {
     /// <summary>
     /// Goods and service lines (table VATTU) of a journal line on an account with template 9
-    /// (goods sold, with their price list in the account's item table). The item comes from that
-    /// table (typed code or frmMau5C) at its listed price; "Chọn" writes the total to the
-    /// journal line. Both sides (NO_CO) enter the lines the same way.
+    /// (goods sold, with their price list in the account's item table): frmMau5XB where the item
+    /// comes at its listed price. Both sides (NO_CO) enter the lines the same way.
     /// </summary>
-    public partial class frmMau9XB : DevExpress.XtraEditors.XtraForm
+    public class frmMau9XB : frmMau5XB
     {
-        public BangTK bangtk = new BangTK();
-        public bool mLock;
-        public bool _chkKPhuc;
-        public bool _sua = true;
-        public int loai;
-        private BangCTGS bangCT;
-        private SqlConnection conn;
-        private CTGS_BLL ctgs_bll = new CTGS_BLL();
-        private VatTu_BLL vattu_bll = new VatTu_BLL();
-        private Price_BLL price_bll = new Price_BLL();
-        private ConfigMa FF = new ConfigMa();
-        private DataTable dt = new DataTable();
-        private decimal Tongtien;
-        private int quyenlv = 5;
-        private int kPrice;
-        private bool _isLoad = true;
-        private string gtricu = "";
-
-        public frmMau9XB(BangCTGS bangCT, string NO_CO, SqlConnection conn)
+        public frmMau9XB(BangCTGS bangCT, string NO_CO, SqlConnection conn) : base(bangCT, conn)
         {
-            InitializeComponent();
-            this.bangCT = bangCT;
-            this.conn = conn;
+            ngayGS = bangCT.NGAYGS;
+            maQuyen = "9CT";
+            tenLog = "Hàng hóa, dịch vụ ";
+            kieuChon = 2;
+            this.Name = "frmMau9XB";
+            this.Text = "Chi tiết hàng hóa, dịch vụ";
         }
 
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override void ghiVT(int ID, VATTU vattu)
         {
-            if (keyData == Keys.F2 && sbtnThem.Enabled)
-                sbtnThem_Click(null, null);
-            else if (keyData == Keys.F4 && sbtnXoa.Enabled)
-                sbtnXoa_Click(null, null);
-            else if (keyData == Keys.F6 && sbtnChon.Enabled)
-                sbtnChon_Click(null, null);
-            return base.ProcessCmdKey(ref msg, keyData);
-        }
-
-        private void frmMau9XB_Load(object sender, EventArgs e)
-        {
-            CommonFunctions.openConn(conn);
-            quyenlv = Config.getUR_Quyen(BienTc.username, "9CT", conn);
-            kPrice = price_bll.getKPrice(bangtk.So_tk, conn);
-            FF = CommonFunctions.GetDinhdang(bangtk.So_tk, conn);
-            chkKhoiphuc.Visible = BienTc.chkKPhuc;
-            chkKhoiphuc.Checked = _chkKPhuc;
-            _isLoad = false;
-            loadData2Gridview();
-
-            bool sua = _sua && !mLock;
-            sbtnThem.Enabled = sua && quyenlv <= 2;
-            sbtnXoa.Enabled = sua && quyenlv <= 1;
-            sbtnChon.Enabled = !mLock;
-            gcMaVT.OptionsColumn.AllowEdit = gcSL.OptionsColumn.AllowEdit = gcDonGia.OptionsColumn.AllowEdit = gcThanhTien.OptionsColumn.AllowEdit = sbtnThem.Enabled;
-            gcSL.DisplayFormat.FormatString = FF.Soluong_dd;
-            gcDonGia.DisplayFormat.FormatString = FF.Dongia_dd;
-            gcThanhTien.DisplayFormat.FormatString = FF.Thanhtien_dd;
-            RefreshNgonNgu();
-        }
-
-        private void RefreshNgonNgu()
-        {
-            this.Text = BienTc.rm.GetString("frmMau9XB") + BienTc.rm.GetString("sys_Keys_F246");
-            gcDM.Text = BienTc.rm.GetString("gcDSVatTu");
-            gcMaVT.Caption = BienTc.rm.GetString("gcMaVT");
-            gcTenVT.Caption = BienTc.rm.GetString("gcTenVT");
-            gcDVT.Caption = BienTc.rm.GetString("gcDVT");
-            gcSL.Caption = BienTc.rm.GetString("gcSL");
-            gcDonGia.Caption = BienTc.rm.GetString("gcDG");
-            gcThanhTien.Caption = BienTc.rm.GetString("gcTT");
-            sbtnChon.Text = BienTc.rm.GetString("sbtnChon");
-            sbtnThem.Text = BienTc.rm.GetString(chkKhoiphuc.Checked ? "sbtnKhoiphuc" : "sbtnThem");
-            sbtnXoa.Text = BienTc.rm.GetString("sbtnXoa");
-            chkKhoiphuc.Text = BienTc.rm.GetString("chkKhoiphuc");
-        }
-
-        public void loadData2Gridview()
-        {
-            try
-            {
-                if (_isLoad) return;
-                int k = gvwVT.FocusedRowHandle;
-                dt = vattu_bll.loadAllVatTu(loai, !chkKhoiphuc.Checked, conn);
-                gcVT.DataSource = dt;
-                gvwVT.MoveBy(CommonFunctions.Layindexhang(k, gvwVT.RowCount));
-                Tongtien = 0;
-                foreach (DataRow r in dt.Rows)
-                {
-                    Tongtien += (decimal)CommonFunctions.Parse(r["Thanh_Tien"].ToString(), 3);
-                }
-                lblTongtien.Text = Tongtien.ToString("#,##0");
-            }
-            catch (Exception er)
-            {
-                CommonFunctions.thongBao(er.Message, 0);
-            }
-        }
-
-        private void sbtnThem_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                if (chkKhoiphuc.Checked)
-                {
-                    DataRow r = gvwVT.GetFocusedDataRow();
-                    if (r != null && CommonFunctions.deleteRestoreRow("VATTU", "ID", r["ID"].ToString(), true, false, conn) > 0)
-                    {
-                        App_LogDAO.InsertApp_Log("Hàng hóa, dịch vụ " + bangtk.So_tk, "Khôi phục dòng vật tư " + r["Ten_VT"] + " của chứng từ: " + bangCT.SOCT + ", ngày: " + bangCT.NGAYGS.ToString("dd/MM/yyyy"), "", "0", "", "CẬP NHẬP CHỨNG TỪ PHÁT SINH", "KP", conn);
-                        loadData2Gridview();
-                    }
-                }
-                else
-                {
-                    vattu_bll.insertRow("", "", loai, "", 0, 0, 0, 0, conn);
-                    loadData2Gridview();
-                    gvwVT.MoveLast();
-                    gvwVT.FocusedColumn = gvwVT.VisibleColumns[0];
-                    gvwVT.ShowEditor();
-                    App_LogDAO.InsertApp_Log("Hàng hóa, dịch vụ " + bangtk.So_tk, "Thêm mới dòng hàng hóa, dịch vụ của chứng từ: " + bangCT.SOCT + ", ngày: " + bangCT.NGAYGS.ToString("dd/MM/yyyy"), "", "0", "", "CẬP NHẬP CHỨNG TỪ PHÁT SINH", "THEM", conn);
-                }
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
-        }
-
-        private void sbtnXoa_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                DataRow r = gvwVT.GetFocusedDataRow();
-                if (r != null && CommonFunctions.deleteRestoreRow("VATTU", "ID", r["ID"].ToString(), false, chkKhoiphuc.Checked, conn) > 0)
-                {
-                    App_LogDAO.InsertApp_Log("Hàng hóa, dịch vụ " + bangtk.So_tk, "Xóa dòng vật tư " + r["Ten_VT"] + " của chứng từ: " + bangCT.SOCT + ", ngày: " + bangCT.NGAYGS.ToString("dd/MM/yyyy"), "", "0", "", "CẬP NHẬP CHỨNG TỪ PHÁT SINH", "XOA", conn);
-                    loadData2Gridview();
-                }
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
-        }
-
-        private void sbtnChon_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                if (ctgs_bll.updateTongtien(loai, Tongtien, conn) > 0)
-                    this.Close();
-            }
-            catch (Exception er)
-            {
-                CommonFunctions.thongBao(er.Message, 0);
-            }
-        }
-
-        private void chkKhoiphuc_CheckedChanged(object sender, EventArgs e)
-        {
-            sbtnThem.Text = BienTc.rm.GetString(chkKhoiphuc.Checked ? "sbtnKhoiphuc" : "sbtnThem");
-            loadData2Gridview();
-        }
-
-        private void gvwVT_ShownEditor(object sender, EventArgs e)
-        {
-            try
-            {
-                gtricu = gvwVT.GetFocusedDataRow()[gvwVT.FocusedColumn.FieldName].ToString();
-            }
-            catch
-            {
-                gtricu = "";
-            }
-        }
-
-        /// <summary>
-        /// A typed item code takes the item at its listed price ("?" opens the picker); a changed
-        /// quantity or price gives the amount, a changed amount gives the price back.
-        /// </summary>
-        private void gvwVT_CellValueChanged(object sender, CellValueChangedEventArgs e)
-        {
-            try
-            {
-                DataRow r = gvwVT.GetDataRow(e.RowHandle);
-                int ID = (int)CommonFunctions.Parse(r["ID"].ToString(), 0);
-                string gtri = e.Value == null ? "" : e.Value.ToString();
-                if (e.Column.FieldName == "Ma_VT")
-                {
-                    if (gtri.Equals("?"))
-                    {
-                        cbbMaVT_ButtonClick(sender, null);
-                        return;
-                    }
-                    VATTU vattu = vattu_bll.loadVatTu_byMa_VT(gtri, "Don_Gia", bangtk.Mau, "Gia" + bangtk.So_tk, kPrice, conn);
-                    vattu_bll.updateAllRow(ID, loai, vattu.Ma_VT, vattu.Ten_VT, vattu.DV_Tinh, vattu.Don_gia, vattu.Phithue, vattu.Don_gia * (1 + (vattu.Phithue / 100)), 0, 0, 0, 0, vattu.Tyle_HH, vattu.Tien_HH, 0, 0, 0, 0, conn);
-                }
-                else
-                {
-                    decimal So_Luong = (decimal)CommonFunctions.Parse(r["So_Luong"].ToString(), 3);
-                    decimal Don_Gia = (decimal)CommonFunctions.Parse(r["Don_Gia"].ToString(), 3);
-                    decimal Thanh_Tien = (decimal)CommonFunctions.Parse(r["Thanh_Tien"].ToString(), 3);
-                    if (e.Column.FieldName == "Thanh_Tien")
-                        Don_Gia = So_Luong != 0 ? Thanh_Tien / So_Luong : Thanh_Tien;
-                    else
-                        Thanh_Tien = So_Luong * Don_Gia;
-                    vattu_bll.updateRow(r["Ma_VT"].ToString(), r["Ten_VT"].ToString(), Don_Gia, Don_Gia, Thanh_Tien, So_Luong, 0, 0, ID, 0, 0, "", 0, 0, 0, 0, 0, 0, conn);
-                }
-                if (!gtri.Equals(gtricu))
-                {
-                    App_LogDAO.InsertApp_Log("Hàng hóa, dịch vụ " + bangtk.So_tk, "Thay đổi " + e.Column.Caption + " dòng vật tư của chứng từ: " + bangCT.SOCT + ", ngày: " + bangCT.NGAYGS.ToString("dd/MM/yyyy"), gtricu, gtri, loai.ToString(), "CẬP NHẬP CHỨNG TỪ PHÁT SINH", "SUA", conn);
-                }
-                loadData2Gridview();
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
-        }
-
-        private void cbbMaVT_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
-        {
-            try
-            {
-                DataRow r = gvwVT.GetFocusedDataRow();
-                if (r == null) return;
-                frmMau5C f = new frmMau5C(2, conn);
-                f.bangtk = bangtk;
-                f.ngayGS = bangCT.NGAYGS;
-                f.kPrice = kPrice;
-                f.loai = loai;
-                f.ID = (int)CommonFunctions.Parse(r["ID"].ToString(), 0);
-                f.ShowDialog();
-                loadData2Gridview();
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
+            vattu_bll.updateAllRow(ID, loai, vattu.Ma_VT, vattu.Ten_VT, vattu.DV_Tinh, vattu.Don_gia, vattu.Phithue, vattu.Don_gia * (1 + (vattu.Phithue / 100)), 0, 0, 0, 0, vattu.Tyle_HH, vattu.Tien_HH, 0, 0, 0, 0, conn);
         }
     }
 }
