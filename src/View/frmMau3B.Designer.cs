@@ -2,22 +2,8 @@ namespace MIVAVEL.View
 {
     partial class frmMau3B
     {
-        private System.ComponentModel.IContainer components = null;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         private void InitializeComponent()
         {
-            this.gcDM = new DevExpress.XtraEditors.GroupControl();
-            this.gcVAT = new DevExpress.XtraGrid.GridControl();
-            this.gvwVAT = new DevExpress.XtraGrid.Views.Grid.GridView();
             this.gcMau = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gcMauSoHD = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gcKyhieu = new DevExpress.XtraGrid.Columns.GridColumn();
@@ -31,34 +17,10 @@ namespace MIVAVEL.View
             this.gcThueSuat = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gcThueVAT = new DevExpress.XtraGrid.Columns.GridColumn();
             this.gcGhichu = new DevExpress.XtraGrid.Columns.GridColumn();
-            this.pnlNut = new DevExpress.XtraEditors.PanelControl();
-            this.sbtnThem = new DevExpress.XtraEditors.SimpleButton();
-            this.sbtnXoa = new DevExpress.XtraEditors.SimpleButton();
-            this.sbtnChon = new DevExpress.XtraEditors.SimpleButton();
-            this.chkKhoiphuc = new DevExpress.XtraEditors.CheckEdit();
-            this.lblTongtien = new DevExpress.XtraEditors.LabelControl();
-            this.gcDM.SuspendLayout();
-            this.pnlNut.SuspendLayout();
-            this.SuspendLayout();
             // 
-            // gcDM
+            // gvwCT
             // 
-            this.gcDM.Controls.Add(this.gcVAT);
-            this.gcDM.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.gcDM.Name = "gcDM";
-            this.gcDM.Text = "Hóa đơn GTGT mua vào";
-            // 
-            // gcVAT
-            // 
-            this.gcVAT.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.gcVAT.MainView = this.gvwVAT;
-            this.gcVAT.Name = "gcVAT";
-            this.gcVAT.ViewCollection.AddRange(new DevExpress.XtraGrid.Views.Base.BaseView[] {
-            this.gvwVAT});
-            // 
-            // gvwVAT
-            // 
-            this.gvwVAT.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
+            this.gvwCT.Columns.AddRange(new DevExpress.XtraGrid.Columns.GridColumn[] {
             this.gcMau,
             this.gcMauSoHD,
             this.gcKyhieu,
@@ -72,11 +34,7 @@ namespace MIVAVEL.View
             this.gcThueSuat,
             this.gcThueVAT,
             this.gcGhichu});
-            this.gvwVAT.GridControl = this.gcVAT;
-            this.gvwVAT.Name = "gvwVAT";
-            this.gvwVAT.OptionsView.ShowGroupPanel = false;
-            this.gvwVAT.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gvwVAT_CellValueChanged);
-            this.gvwVAT.ShownEditor += new System.EventHandler(this.gvwVAT_ShownEditor);
+            this.gvwCT.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gvwCT_CellValueChanged);
             // 
             // gcMau
             // 
@@ -203,74 +161,14 @@ namespace MIVAVEL.View
             this.gcGhichu.VisibleIndex = 12;
             this.gcGhichu.Width = 120;
             // 
-            // pnlNut
-            // 
-            this.pnlNut.Controls.Add(this.sbtnThem);
-            this.pnlNut.Controls.Add(this.sbtnXoa);
-            this.pnlNut.Controls.Add(this.sbtnChon);
-            this.pnlNut.Controls.Add(this.chkKhoiphuc);
-            this.pnlNut.Controls.Add(this.lblTongtien);
-            this.pnlNut.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.pnlNut.Name = "pnlNut";
-            this.pnlNut.Size = new System.Drawing.Size(1100, 52);
-            // 
-            // sbtnThem
-            // 
-            this.sbtnThem.Location = new System.Drawing.Point(10, 8);
-            this.sbtnThem.Name = "sbtnThem";
-            this.sbtnThem.Size = new System.Drawing.Size(100, 34);
-            this.sbtnThem.Text = "Thêm";
-            this.sbtnThem.Click += new System.EventHandler(this.sbtnThem_Click);
-            // 
-            // sbtnXoa
-            // 
-            this.sbtnXoa.Location = new System.Drawing.Point(120, 8);
-            this.sbtnXoa.Name = "sbtnXoa";
-            this.sbtnXoa.Size = new System.Drawing.Size(100, 34);
-            this.sbtnXoa.Text = "Xóa";
-            this.sbtnXoa.Click += new System.EventHandler(this.sbtnXoa_Click);
-            // 
-            // sbtnChon
-            // 
-            this.sbtnChon.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right)));
-            this.sbtnChon.Location = new System.Drawing.Point(990, 8);
-            this.sbtnChon.Name = "sbtnChon";
-            this.sbtnChon.Size = new System.Drawing.Size(100, 34);
-            this.sbtnChon.Text = "Chọn";
-            this.sbtnChon.Click += new System.EventHandler(this.sbtnChon_Click);
-            // 
-            // chkKhoiphuc
-            // 
-            this.chkKhoiphuc.Location = new System.Drawing.Point(230, 14);
-            this.chkKhoiphuc.Name = "chkKhoiphuc";
-            this.chkKhoiphuc.Size = new System.Drawing.Size(140, 22);
-            this.chkKhoiphuc.Text = "Khôi phục";
-            this.chkKhoiphuc.CheckedChanged += new System.EventHandler(this.chkKhoiphuc_CheckedChanged);
-            // 
-            // lblTongtien
-            // 
-            this.lblTongtien.Location = new System.Drawing.Point(400, 18);
-            this.lblTongtien.Name = "lblTongtien";
-            this.lblTongtien.Size = new System.Drawing.Size(200, 16);
-            this.lblTongtien.Text = "0";
-            // 
             // frmMau3B
             // 
+            this.gcDM.Text = "Hóa đơn GTGT mua vào";
             this.ClientSize = new System.Drawing.Size(1100, 460);
-            this.Controls.Add(this.gcDM);
-            this.Controls.Add(this.pnlNut);
             this.Name = "frmMau3B";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Hóa đơn GTGT đầu vào";
-            this.Load += new System.EventHandler(this.frmMau3B_Load);
-            this.gcDM.ResumeLayout(false);
-            this.pnlNut.ResumeLayout(false);
-            this.ResumeLayout(false);
         }
 
-        protected DevExpress.XtraEditors.GroupControl gcDM;
-        private DevExpress.XtraGrid.GridControl gcVAT;
-        private DevExpress.XtraGrid.Views.Grid.GridView gvwVAT;
         private DevExpress.XtraGrid.Columns.GridColumn gcMau;
         private DevExpress.XtraGrid.Columns.GridColumn gcMauSoHD;
         private DevExpress.XtraGrid.Columns.GridColumn gcKyhieu;
@@ -284,11 +182,5 @@ namespace MIVAVEL.View
         private DevExpress.XtraGrid.Columns.GridColumn gcThueSuat;
         private DevExpress.XtraGrid.Columns.GridColumn gcThueVAT;
         private DevExpress.XtraGrid.Columns.GridColumn gcGhichu;
-        private DevExpress.XtraEditors.PanelControl pnlNut;
-        private DevExpress.XtraEditors.SimpleButton sbtnThem;
-        private DevExpress.XtraEditors.SimpleButton sbtnXoa;
-        private DevExpress.XtraEditors.SimpleButton sbtnChon;
-        private DevExpress.XtraEditors.CheckEdit chkKhoiphuc;
-        private DevExpress.XtraEditors.LabelControl lblTongtien;
     }
 }

@@ -15,6 +15,7 @@ namespace MIVAVEL.View
             ngayGS = bangCT.NGAYGS;
             maQuyen = "9CT";
             tenLog = "Hàng hóa, dịch vụ ";
+            tenThem = "hàng hóa, dịch vụ";
             kieuChon = 2;
             this.Name = "frmMau9XB";
             this.Text = "Chi tiết hàng hóa, dịch vụ";
