@@ -61,6 +61,7 @@ namespace MIVAVEL.View
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "MIVAVEL";
             this.Shown += new System.EventHandler(this.frmWaiting_Shown);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmWaiting_FormClosing);
             ((System.ComponentModel.ISupportInitialize)(this.marqueeProgressBarControl1.Properties)).EndInit();
             this.ResumeLayout(false);
         }

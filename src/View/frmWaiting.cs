@@ -82,5 +82,20 @@ namespace MIVAVEL.View
             // Without a login no main window is open, and the program ends.
             if (!login.isOK) Application.Exit();
         }
+
+        /// <summary>
+        /// Mono's Application.Exit (also its answer to an unhandled error) closes the forms one by
+        /// one, this hidden one first, although the main window may still refuse (its quit
+        /// question); the drop-down menus need this form while the program runs. So the main
+        /// window is asked instead, once the current message is done: its own exit then ends the
+        /// program.
+        /// </summary>
+        private void frmWaiting_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            Form main = Application.OpenForms["frmMain"];
+            if (e.CloseReason != CloseReason.ApplicationExitCall || main == null) return;
+            e.Cancel = true;
+            BeginInvoke((Action)main.Close);
+        }
     }
 }
