@@ -57,14 +57,22 @@ namespace LordaBex
                 }
                 else
                 {
-                    int j = dauMuc + 1;
-                    for (; j < cuoiMuc; j++)
+                    // The key's first line in the section (or a repeat of it) takes the value, and any
+                    // other line of the key goes: left by two programs writing the file at once, it
+                    // stayed beside the new value.
+                    int thay = -1;
+                    bool trongMuc = true;
+                    for (int j = dauMuc + 1; j < dongs.Count; j++)
                     {
                         string d = dongs[j].Trim();
                         int k = d.IndexOf('=');
-                        if (k > 0 && d.Substring(0, k).Trim().Equals(key, StringComparison.OrdinalIgnoreCase)) { dongs[j] = moi; break; }
+                        if (d.StartsWith("[") && d.EndsWith("]")) trongMuc = d.Substring(1, d.Length - 2).Trim().Equals(section, StringComparison.OrdinalIgnoreCase);
+                        else if (trongMuc && k > 0 && d.Substring(0, k).Trim().Equals(key, StringComparison.OrdinalIgnoreCase))
+                        {
+                            if (thay >= 0) dongs.RemoveAt(j--); else dongs[thay = j] = moi;
+                        }
                     }
-                    if (j == cuoiMuc)
+                    if (thay < 0)
                     {
                         // After the section's last non-empty line.
                         int c = cuoiMuc;
@@ -72,7 +80,11 @@ namespace LordaBex
                         dongs.Insert(c, moi);
                     }
                 }
-                File.WriteAllLines(file, dongs.ToArray(), new UTF8Encoding(false));
+                // Written beside it and put in its place at once, so that another program reading or
+                // writing the file meanwhile never meets it half written.
+                string tam = file + "." + Guid.NewGuid().ToString("N");
+                File.WriteAllLines(tam, dongs.ToArray(), new UTF8Encoding(false));
+                if (File.Exists(file)) File.Replace(tam, file, null); else File.Move(tam, file);
             }
         }
     }
