@@ -10,7 +10,7 @@ namespace MIVAVEL.View
     /// <summary>
     /// Theo doi cong cu dung cu: the record card of each tool (TD_CCDC_TSCD rows of Loai
     /// myLoai = 8: account, tool, department, card number and date, origin, years made and put to
-    /// use, reason); added, edited in the grid, removed. frmTheodoiTSCD keeps the same for fixed assets.
+    /// use, reason); added, edited in the grid, removed. frmTheodoiTSCD is the same for fixed assets.
     /// </summary>
     public partial class frmTheodoiCCDC : XtraForm
     {
@@ -26,7 +26,7 @@ namespace MIVAVEL.View
 
         private void frmTheodoiCCDC_Load(object sender, EventArgs e)
         {
-            DanhMucLuoi.ngonNgu(this, "frmTheodoiCCDC", gvwDM, sbtnThem, sbtnXoa, sbtnThoat);
+            DanhMucLuoi.ngonNgu(this, this.Name, gvwDM, sbtnThem, sbtnXoa, sbtnThoat);
             try
             {
                 if (!CommonFunctions.TableExisted("TD_CCDC_TSCD", conn)) new CreateTable_BLL().createTableTD_CCDC_TSCD(conn);

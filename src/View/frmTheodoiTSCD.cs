@@ -1,82 +1,16 @@
-using System;
-using System.Data;
 using System.Data.SqlClient;
-using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Views.Base;
-using MIVAVEL.Bean;
 
 namespace MIVAVEL.View
 {
     /// <summary>
-    /// Theo doi tai san co dinh: the record card of each fixed asset (TD_CCDC_TSCD rows of Loai
-    /// myLoai = 7: account, asset, department, card number and date, origin, years made and put to
-    /// use, reason); added, edited in the grid, removed. frmTheodoiCCDC keeps the same for tools.
+    /// Theo doi tai san co dinh: frmTheodoiCCDC for the record cards of the fixed assets
+    /// (TD_CCDC_TSCD rows of Loai myLoai = 7).
     /// </summary>
-    public partial class frmTheodoiTSCD : XtraForm
+    public class frmTheodoiTSCD : frmTheodoiCCDC
     {
-        private SqlConnection conn;
-        private int myLoai;
-
-        public frmTheodoiTSCD(int myLoai, SqlConnection conn)
+        public frmTheodoiTSCD(int myLoai, SqlConnection conn) : base(myLoai, conn)
         {
-            InitializeComponent();
-            this.myLoai = myLoai;
-            this.conn = conn;
-        }
-
-        private void frmTheodoiTSCD_Load(object sender, EventArgs e)
-        {
-            DanhMucLuoi.ngonNgu(this, "frmTheodoiTSCD", gvwDM, sbtnThem, sbtnXoa, sbtnThoat);
-            try
-            {
-                if (!CommonFunctions.TableExisted("TD_CCDC_TSCD", conn)) new CreateTable_BLL().createTableTD_CCDC_TSCD(conn);
-                if (!CommonFunctions.TableExisted("DMPhongban", conn)) new CreateTable_BLL().createtbl_DMPhongban(conn);
-                repTK.DataSource = new BangTK_BLL().loadTK2cbb(10, "", conn);
-                repTK.ValueMember = "SO_TK";
-                repTK.DisplayMember = "TEN";
-                repPB.DataSource = new DungChung_BLL2().loadData("DMPhongban", true, conn);
-                repPB.ValueMember = "Ma_dt";
-                repPB.DisplayMember = "Ten_dt";
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
-            loadData();
-        }
-
-        private void loadData()
-        {
-            try
-            {
-                gcDM.DataSource = CommonFunctions.GetExistRow("TD_CCDC_TSCD", "Loai", myLoai, conn);
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
-        }
-
-        private void sbtnThem_Click(object sender, EventArgs e)
-        {
-            DataRow r = gvwDM.GetFocusedDataRow();
-            DanhMucLuoi.them(this, gvwDM, "TD_CCDC_TSCD", new[] { "SO_TK", "Ma_VT", "Ten_VT", "Ngay", "Ngay_lap", "Loai", "isPublic" },
-                new object[] { r == null ? "" : r["SO_TK"].ToString(), "", "", DateTime.Today, DateTime.Today, myLoai, true }, colDM_Ma_VT, loadData, conn);
-        }
-
-        private void sbtnXoa_Click(object sender, EventArgs e)
-        {
-            DanhMucLuoi.xoa(this, gvwDM, "TD_CCDC_TSCD", loadData, conn);
-        }
-
-        private void sbtnThoat_Click(object sender, EventArgs e)
-        {
-            this.Close();
-        }
-
-        private void gvwDM_CellValueChanged(object sender, CellValueChangedEventArgs e)
-        {
-            DanhMucLuoi.sua(gvwDM, e, "TD_CCDC_TSCD", loadData, conn);
+            this.Name = "frmTheodoiTSCD";
         }
     }
 }
