@@ -1,6 +1,4 @@
-using System;
 using System.Data.SqlClient;
-using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using MIVAVEL.Bean;
 
@@ -9,65 +7,38 @@ namespace MIVAVEL.View
     /// <summary>
     /// Thiet lap but toan ket chuyen: the closing-entry templates (BTKC) that frmKetChuyen runs
     /// in Muc order (BTKC_DAL.KetChuyen): the balance of SODUTK on side NOCO is posted debit KCNO /
-    /// credit KCCO with COMMENT as content.
+    /// credit KCCO with COMMENT as content. The grid of frmBTXK with these columns.
     /// </summary>
-    public partial class frmBTKC : XtraForm
+    public class frmBTKC : frmBTXK
     {
-        private SqlConnection conn;
         private BangTK_BLL bangtk_bll = new BangTK_BLL();
 
-        public frmBTKC(SqlConnection conn)
+        public frmBTKC(SqlConnection conn) : base("BTKC", conn)
         {
-            InitializeComponent();
-            this.conn = conn;
+            colDM_Level.FieldName = "Muc";
+            colDM_Comment.FieldName = "COMMENT";
+            colDM_TKDC.FieldName = "SODUTK";
+            colDM_Loai.FieldName = "NOCO";
+            colDM_Loai.Width = colDM_Loai.Width * 70 / 60; // 70 for 60: the grid may have fitted the widths to its size already
+            repLoai.Items.Clear();
+            repLoai.Items.AddRange(new object[] { "NO", "CO" });
+            tieuDe = "frmMain_mnuDulieu_TLBTKC";
+            thuTu = "Muc, ID";
+            this.Name = "frmBTKC";
         }
 
-        private void frmBTKC_Load(object sender, EventArgs e)
+        protected override void taoBang()
         {
-            DanhMucLuoi.ngonNgu(this, "frmMain_mnuDulieu_TLBTKC", gvwDM, sbtnThem, sbtnXoa, sbtnThoat);
-            try
-            {
-                if (!CommonFunctions.TableExisted("BTKC", conn)) new CreateTable_BLL().createtbl_BTKC("BTKC", conn);
-                repTK.DataSource = bangtk_bll.loadTK2cbb(10, "", conn);
-                repTK.ValueMember = "SO_TK";
-                repTK.DisplayMember = "TEN";
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
-            loadData();
+            new CreateTable_BLL().createtbl_BTKC("BTKC", conn);
         }
 
-        private void loadData()
-        {
-            try
-            {
-                gcDM.DataSource = CommonFunctions.loadDataTable("SELECT * FROM BTKC WHERE isPublic = 1 ORDER BY Muc, ID", conn);
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
-        }
-
-        private void sbtnThem_Click(object sender, EventArgs e)
+        protected override void them()
         {
             DanhMucLuoi.them(this, gvwDM, "BTKC", new[] { "Muc", "NOCO", "SODUTK", "COMMENT", "KCNO", "KCCO", "isPublic" },
-                new object[] { gvwDM.RowCount + 1, "NO", "", "", "911", "", true }, colDM_COMMENT, loadData, conn);
+                new object[] { gvwDM.RowCount + 1, "NO", "", "", "911", "", true }, colDM_Comment, loadData, conn);
         }
 
-        private void sbtnXoa_Click(object sender, EventArgs e)
-        {
-            DanhMucLuoi.xoa(this, gvwDM, "BTKC", loadData, conn);
-        }
-
-        private void sbtnThoat_Click(object sender, EventArgs e)
-        {
-            this.Close();
-        }
-
-        private void gvwDM_CellValueChanged(object sender, CellValueChangedEventArgs e)
+        protected override bool hopLe(CellValueChangedEventArgs e)
         {
             string gtri = e.Value == null ? "" : e.Value.ToString().Trim();
             // An account that is not in the chart is refused
@@ -75,9 +46,9 @@ namespace MIVAVEL.View
             {
                 CommonFunctions.thongBao(BienTc.rm.GetString("sys_ac_nofound"), 0);
                 loadData();
-                return;
+                return false;
             }
-            DanhMucLuoi.sua(gvwDM, e, "BTKC", loadData, conn);
+            return true;
         }
     }
 }

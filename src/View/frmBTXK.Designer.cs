@@ -170,13 +170,13 @@ namespace MIVAVEL.View
         }
 
         private DevExpress.XtraEditors.Repository.RepositoryItemLookUpEdit repTK;
-        private DevExpress.XtraEditors.Repository.RepositoryItemComboBox repLoai;
+        protected DevExpress.XtraEditors.Repository.RepositoryItemComboBox repLoai;
         private DevExpress.XtraGrid.GridControl gcDM;
-        private DevExpress.XtraGrid.Views.Grid.GridView gvwDM;
-        private DevExpress.XtraGrid.Columns.GridColumn colDM_Level;
-        private DevExpress.XtraGrid.Columns.GridColumn colDM_Comment;
-        private DevExpress.XtraGrid.Columns.GridColumn colDM_TKDC;
-        private DevExpress.XtraGrid.Columns.GridColumn colDM_Loai;
+        protected DevExpress.XtraGrid.Views.Grid.GridView gvwDM;
+        protected DevExpress.XtraGrid.Columns.GridColumn colDM_Level;
+        protected DevExpress.XtraGrid.Columns.GridColumn colDM_Comment;
+        protected DevExpress.XtraGrid.Columns.GridColumn colDM_TKDC;
+        protected DevExpress.XtraGrid.Columns.GridColumn colDM_Loai;
         private DevExpress.XtraGrid.Columns.GridColumn colDM_KCNO;
         private DevExpress.XtraGrid.Columns.GridColumn colDM_KCCO;
         private DevExpress.XtraEditors.PanelControl pnBottom;

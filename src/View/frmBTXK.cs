@@ -9,30 +9,37 @@ namespace MIVAVEL.View
     /// <summary>
     /// Automatic-posting templates of table ten_bang: BTXK (automatic stock issues, run by
     /// Khohang_DB.Stock_transfer: rows of stock account TKDC and side Loai, in Level order, post
-    /// debit KCNO / credit KCCO), BTKH and BTGT (same layout, CreateTable_BLL.createtbl_BTNH).
+    /// debit KCNO / credit KCCO), BTKH and BTGT (same layout, CreateTable_BLL.createtbl_BTNH);
+    /// frmBTKC keeps the closing-entry templates in the same grid.
     /// </summary>
     public partial class frmBTXK : XtraForm
     {
-        private SqlConnection conn;
-        private string ten_bang;
+        protected SqlConnection conn;
+        protected string ten_bang;
+        // Khoa tieu de va thu tu cac dong
+        protected string tieuDe;
+        protected string thuTu = "TKDC, [Level], ID";
 
         public frmBTXK(string ten_bang, SqlConnection conn)
         {
             InitializeComponent();
             this.ten_bang = ten_bang;
             this.conn = conn;
+            tieuDe = ten_bang == "BTXK" ? "mnuDulieu_KHO_TLXKHO" : "frmBTXK_" + ten_bang;
+        }
+
+        protected virtual void taoBang()
+        {
+            if (ten_bang == "BTXK") new CreateTable_BLL().createtbl_BTXK(conn);
+            else new CreateTable_BLL().createtbl_BTNH(ten_bang, conn);
         }
 
         private void frmBTXK_Load(object sender, EventArgs e)
         {
-            DanhMucLuoi.ngonNgu(this, ten_bang == "BTXK" ? "mnuDulieu_KHO_TLXKHO" : "frmBTXK_" + ten_bang, gvwDM, sbtnThem, sbtnXoa, sbtnThoat);
+            DanhMucLuoi.ngonNgu(this, tieuDe, gvwDM, sbtnThem, sbtnXoa, sbtnThoat);
             try
             {
-                if (!CommonFunctions.TableExisted(ten_bang, conn))
-                {
-                    if (ten_bang == "BTXK") new CreateTable_BLL().createtbl_BTXK(conn);
-                    else new CreateTable_BLL().createtbl_BTNH(ten_bang, conn);
-                }
+                if (!CommonFunctions.TableExisted(ten_bang, conn)) taoBang();
                 repTK.DataSource = new BangTK_BLL().loadTK2cbb(10, "", conn);
                 repTK.ValueMember = "SO_TK";
                 repTK.DisplayMember = "TEN";
@@ -44,11 +51,11 @@ namespace MIVAVEL.View
             loadData();
         }
 
-        private void loadData()
+        protected void loadData()
         {
             try
             {
-                gcDM.DataSource = CommonFunctions.loadDataTable("SELECT * FROM [" + ten_bang.Replace("]", "]]") + "] WHERE isPublic = 1 ORDER BY TKDC, [Level], ID", conn);
+                gcDM.DataSource = CommonFunctions.loadDataTable("SELECT * FROM [" + ten_bang.Replace("]", "]]") + "] WHERE isPublic = 1 ORDER BY " + thuTu, conn);
             }
             catch (Exception ex)
             {
@@ -57,6 +64,11 @@ namespace MIVAVEL.View
         }
 
         private void sbtnThem_Click(object sender, EventArgs e)
+        {
+            them();
+        }
+
+        protected virtual void them()
         {
             // A new line goes under the stock account of the focused one
             System.Data.DataRow r = gvwDM.GetFocusedDataRow();
@@ -76,7 +88,13 @@ namespace MIVAVEL.View
 
         private void gvwDM_CellValueChanged(object sender, CellValueChangedEventArgs e)
         {
-            DanhMucLuoi.sua(gvwDM, e, ten_bang, loadData, conn);
+            if (hopLe(e)) DanhMucLuoi.sua(gvwDM, e, ten_bang, loadData, conn);
+        }
+
+        /// <summary>Gia tri moi cua o co duoc ghi khong.</summary>
+        protected virtual bool hopLe(CellValueChangedEventArgs e)
+        {
+            return true;
         }
     }
 }
