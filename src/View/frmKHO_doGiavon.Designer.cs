@@ -123,13 +123,13 @@ namespace MIVAVEL.View
             this.ResumeLayout(false);
         }
 
-        private DevExpress.XtraEditors.PanelControl pnTop;
+        protected DevExpress.XtraEditors.PanelControl pnTop;
         private DevExpress.XtraEditors.LabelControl lblTK;
         private DevExpress.XtraEditors.LookUpEdit lueTK;
         private DevExpress.XtraEditors.LabelControl lblTu;
-        private DevExpress.XtraEditors.DateEdit dtTu;
+        protected DevExpress.XtraEditors.DateEdit dtTu;
         private DevExpress.XtraEditors.LabelControl lblDen;
-        private DevExpress.XtraEditors.DateEdit dtDen;
+        protected DevExpress.XtraEditors.DateEdit dtDen;
         private DevExpress.XtraEditors.PanelControl pnBottom;
         private DevExpress.XtraEditors.SimpleButton sbtnThoat;
         private DevExpress.XtraEditors.SimpleButton sbtnChapNhan;

@@ -10,11 +10,12 @@ namespace MIVAVEL.View
     /// <summary>
     /// Tinh gia von: recomputes the prices of the goods issued from a stock account over a
     /// period by the account's costing method (Bang5CT_BLL.tinhGiaXuat), with the voucher
-    /// amounts that follow from them.
+    /// amounts that follow from them. frmKHO_doGianhap is the same dialog for the receipts.
     /// </summary>
     public partial class frmKHO_doGiavon : XtraForm
     {
-        private SqlConnection conn;
+        protected SqlConnection conn;
+        protected string tieuDe = "mnuDulieu_KHO_GVon";
 
         public frmKHO_doGiavon(SqlConnection conn)
         {
@@ -24,7 +25,7 @@ namespace MIVAVEL.View
 
         private void frmKHO_doGiavon_Load(object sender, EventArgs e)
         {
-            KhoDialog.ngonNgu(this, "mnuDulieu_KHO_GVon", lblTK, lblTu, lblDen, sbtnChapNhan, sbtnThoat);
+            KhoDialog.ngonNgu(this, tieuDe, lblTK, lblTu, lblDen, sbtnChapNhan, sbtnThoat);
             KhoDialog.napTK(lueTK, dtTu, dtDen, conn);
         }
 
@@ -39,8 +40,7 @@ namespace MIVAVEL.View
             try
             {
                 Cursor = Cursors.WaitCursor;
-                int n = new Bang5CT_BLL().tinhGiaXuat(sotk, dtTu.DateTime, dtDen.DateTime, conn);
-                App_LogDAO.InsertApp_Log(this.Text, "Tính giá vốn " + n + " dòng xuất của TK " + sotk + " từ " + dtTu.DateTime.ToString("dd/MM/yyyy") + " đến " + dtDen.DateTime.ToString("dd/MM/yyyy"), "", "", "", "KHO HÀNG", "TD", conn);
+                App_LogDAO.InsertApp_Log(this.Text, tinh(sotk) + " của TK " + sotk + " từ " + dtTu.DateTime.ToString("dd/MM/yyyy") + " đến " + dtDen.DateTime.ToString("dd/MM/yyyy"), "", "", "", "KHO HÀNG", "TD", conn);
                 Cursor = Cursors.Default;
                 CommonFunctions.thongBao(BienTc.rm.GetString("sys_ProgressBar_Done"), 1);
             }
@@ -49,6 +49,12 @@ namespace MIVAVEL.View
                 Cursor = Cursors.Default;
                 CommonFunctions.thongBao(ex.Message, 0);
             }
+        }
+
+        /// <summary>Lam viec cua hop thoai tren tai khoan sotk; tra ve dong ghi nhat ky.</summary>
+        protected virtual string tinh(string sotk)
+        {
+            return "Tính giá vốn " + new Bang5CT_BLL().tinhGiaXuat(sotk, dtTu.DateTime, dtDen.DateTime, conn) + " dòng xuất";
         }
 
         private void sbtnThoat_Click(object sender, EventArgs e)
