@@ -112,12 +112,12 @@ namespace MIVAVEL.View
             this.ResumeLayout(false);
         }
 
-        private DevExpress.XtraGrid.GridControl gcDM;
-        private DevExpress.XtraGrid.Views.Grid.GridView gvwDM;
-        private DevExpress.XtraGrid.Columns.GridColumn colDM_Ma_dt;
-        private DevExpress.XtraGrid.Columns.GridColumn colDM_Ten_dt;
+        protected DevExpress.XtraGrid.GridControl gcDM;
+        protected DevExpress.XtraGrid.Views.Grid.GridView gvwDM;
+        protected DevExpress.XtraGrid.Columns.GridColumn colDM_Ma_dt;
+        protected DevExpress.XtraGrid.Columns.GridColumn colDM_Ten_dt;
         private DevExpress.XtraEditors.PanelControl pnBottom;
-        private DevExpress.XtraEditors.SimpleButton sbtnThoat;
+        protected DevExpress.XtraEditors.SimpleButton sbtnThoat;
         private DevExpress.XtraEditors.SimpleButton sbtnXoa;
         private DevExpress.XtraEditors.SimpleButton sbtnThem;
     }

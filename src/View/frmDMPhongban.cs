@@ -11,12 +11,17 @@ namespace MIVAVEL.View
 {
     /// <summary>
     /// Danh muc phong ban: the departments (DMPhongban, in the code/name layout that DungChung_BLL2
-    /// reads and writes); added, edited in the grid, removed.
+    /// reads and writes); added, edited in the grid, removed. frmQLNhomChung keeps the shared
+    /// objects (DMCHUNG) in the same way.
     /// </summary>
     public partial class frmDMPhongban : XtraForm
     {
-        private SqlConnection conn;
-        private DungChung_BLL2 dungchung = new DungChung_BLL2();
+        protected SqlConnection conn;
+        protected DungChung_BLL2 dungchung = new DungChung_BLL2();
+        // Bang danh muc, khoa tieu de va ten doi tuong trong nhat ky
+        protected string bang = "DMPhongban";
+        protected string tieuDe = "mnuDulieu_NS_PBAN";
+        protected string tenLog = "phòng ban";
 
         public frmDMPhongban(SqlConnection conn)
         {
@@ -26,10 +31,10 @@ namespace MIVAVEL.View
 
         private void frmDMPhongban_Load(object sender, EventArgs e)
         {
-            DanhMucLuoi.ngonNgu(this, "mnuDulieu_NS_PBAN", gvwDM, sbtnThem, sbtnXoa, sbtnThoat);
+            DanhMucLuoi.ngonNgu(this, tieuDe, gvwDM, sbtnThem, sbtnXoa, sbtnThoat);
             try
             {
-                if (!CommonFunctions.TableExisted("DMPhongban", conn)) new CreateTable_BLL().createtbl_DMPhongban(conn);
+                taoBang();
             }
             catch (Exception ex)
             {
@@ -38,11 +43,17 @@ namespace MIVAVEL.View
             loadData();
         }
 
-        private void loadData()
+        /// <summary>Tao bang danh muc khi chua co (va nap cac o chon cua luoi).</summary>
+        protected virtual void taoBang()
+        {
+            if (!CommonFunctions.TableExisted("DMPhongban", conn)) new CreateTable_BLL().createtbl_DMPhongban(conn);
+        }
+
+        protected void loadData()
         {
             try
             {
-                gcDM.DataSource = dungchung.loadData("DMPhongban", true, conn);
+                gcDM.DataSource = dungchung.loadData(bang, true, conn);
             }
             catch (Exception ex)
             {
@@ -50,7 +61,7 @@ namespace MIVAVEL.View
             }
         }
 
-        private DungChung_BLL2_bean layBean(DataRow dr)
+        protected DungChung_BLL2_bean layBean(DataRow dr)
         {
             DungChung_BLL2_bean bean = new DungChung_BLL2_bean();
             bean.ID = (int)CommonFunctions.Parse(dr["ID"].ToString(), 0);
@@ -66,11 +77,11 @@ namespace MIVAVEL.View
             try
             {
                 DungChung_BLL2_bean bean = new DungChung_BLL2_bean();
-                bean.ma_dt = CommonFunctions.laymadt("DMPhongban", "Ma_dt", 3, conn);
+                bean.ma_dt = CommonFunctions.laymadt(bang, "Ma_dt", 3, conn);
                 bean.ten_dt = "";
                 bean.isPublic = true;
-                dungchung.insertRows("DMPhongban", bean, conn);
-                App_LogDAO.InsertApp_Log(this.Text, "Thêm phòng ban " + bean.ma_dt, "", "", "", "DANH MỤC", "THEM", conn);
+                dungchung.insertRows(bang, bean, conn);
+                App_LogDAO.InsertApp_Log(this.Text, "Thêm " + tenLog + " " + bean.ma_dt, "", "", "", "DANH MỤC", "THEM", conn);
                 loadData();
                 gvwDM.FocusedRowHandle = gvwDM.LocateByValue("Ma_dt", bean.ma_dt);
                 gvwDM.FocusedColumn = colDM_Ten_dt;
@@ -88,8 +99,8 @@ namespace MIVAVEL.View
             if (r == null || CommonFunctions.thongBao(BienTc.rm.GetString("sys_delete"), 2) != DialogResult.Yes) return;
             try
             {
-                if (dungchung.deleteRows("DMPhongban", layBean(r), conn) > 0)
-                    App_LogDAO.InsertApp_Log(this.Text, "Xóa phòng ban " + r["Ma_dt"], "", "", "", "DANH MỤC", "XOA", conn);
+                if (dungchung.deleteRows(bang, layBean(r), conn) > 0)
+                    App_LogDAO.InsertApp_Log(this.Text, "Xóa " + tenLog + " " + r["Ma_dt"], "", "", "", "DANH MỤC", "XOA", conn);
                 loadData();
             }
             catch (Exception ex)
@@ -109,13 +120,19 @@ namespace MIVAVEL.View
             if (r == null) return;
             try
             {
-                dungchung.updateRows("DMPhongban", layBean(r), conn);
+                ghi(r, e);
             }
             catch (Exception ex)
             {
                 CommonFunctions.thongBao(ex.Message, 0);
                 loadData();
             }
+        }
+
+        /// <summary>Ghi dong r sau khi o e doi.</summary>
+        protected virtual void ghi(DataRow r, CellValueChangedEventArgs e)
+        {
+            dungchung.updateRows(bang, layBean(r), conn);
         }
     }
 }

@@ -1,129 +1,55 @@
-using System;
 using System.Data;
 using System.Data.SqlClient;
-using System.Windows.Forms;
-using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using MIVAVEL.Bean;
-using MIVAVEL.Dal;
 
 namespace MIVAVEL.View
 {
     /// <summary>
     /// Doi tuong chung: shared objects such as projects (DMCHUNG, in the code/name layout that
     /// DungChung_BLL2 reads and writes, with their group from NHOM_CHUNG and the Ketthuc mark);
-    /// added, edited in the grid, removed.
+    /// added, edited in the grid, removed, as frmDMPhongban does.
     /// </summary>
-    public partial class frmQLNhomChung : XtraForm
+    public class frmQLNhomChung : frmDMPhongban
     {
-        private SqlConnection conn;
-        private DungChung_BLL2 dungchung = new DungChung_BLL2();
+        private RepositoryItemLookUpEdit repNhom = new RepositoryItemLookUpEdit { Name = "repNhom", NullText = "" };
 
-        public frmQLNhomChung(SqlConnection conn)
+        public frmQLNhomChung(SqlConnection conn) : base(conn)
         {
-            InitializeComponent();
-            this.conn = conn;
+            RepositoryItemCheckEdit repCheck = new RepositoryItemCheckEdit { Name = "repCheck" };
+            gcDM.RepositoryItems.AddRange(new RepositoryItem[] { repCheck, repNhom });
+            // widths 110, 100, 280, 80 in the proportions of Ma_dt's 100: the grid may have fitted the Designer's to its size already
+            float k = colDM_Ma_dt.Width / 100f;
+            gvwDM.Columns.Insert(0, new GridColumn { Caption = "Nhóm", FieldName = "Ma_Nhom", Name = "colDM_Ma_Nhom", ColumnEdit = repNhom, Visible = true, VisibleIndex = 0, Width = (int)(110 * k) });
+            gvwDM.Columns.Add(new GridColumn { Caption = "Kết thúc", FieldName = "Ketthuc", Name = "colDM_Ketthuc", ColumnEdit = repCheck, Visible = true, VisibleIndex = 3, Width = (int)(80 * k) });
+            colDM_Ma_dt.VisibleIndex = 1;
+            colDM_Ten_dt.VisibleIndex = 2;
+            colDM_Ten_dt.Width = (int)(280 * k);
+            // 100 wider, 20 higher, scaled as the Designer's sizes may already be to the font (sbtnThoat is 100 x 28)
+            this.Size += new System.Drawing.Size(sbtnThoat.Width, (int)(20 * sbtnThoat.Height / 28f));
+            this.Name = "frmQLNhomChung";
+            bang = "DMCHUNG";
+            tieuDe = "frmMain_mniDoiTuongChung";
+            tenLog = "đối tượng chung";
         }
 
-        private void frmQLNhomChung_Load(object sender, EventArgs e)
+        protected override void taoBang()
         {
-            DanhMucLuoi.ngonNgu(this, "frmMain_mniDoiTuongChung", gvwDM, sbtnThem, sbtnXoa, sbtnThoat);
-            try
-            {
-                if (!CommonFunctions.TableExisted("DMCHUNG", conn)) new CreateTable_BLL().createtbl_DMChung(conn);
-                if (!CommonFunctions.TableExisted("NHOM_CHUNG", conn)) new CreateTable_BLL().createTableNhom("NHOM_CHUNG", conn);
-                repNhom.DataSource = CommonFunctions.loadDataTable("SELECT Ma_Nhom, Ten_Nhom FROM NHOM_CHUNG WHERE isPublic = 1 ORDER BY Ma_Nhom", conn);
-                repNhom.ValueMember = "Ma_Nhom";
-                repNhom.DisplayMember = "Ten_Nhom";
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
-            loadData();
+            if (!CommonFunctions.TableExisted("DMCHUNG", conn)) new CreateTable_BLL().createtbl_DMChung(conn);
+            if (!CommonFunctions.TableExisted("NHOM_CHUNG", conn)) new CreateTable_BLL().createTableNhom("NHOM_CHUNG", conn);
+            repNhom.DataSource = CommonFunctions.loadDataTable("SELECT Ma_Nhom, Ten_Nhom FROM NHOM_CHUNG WHERE isPublic = 1 ORDER BY Ma_Nhom", conn);
+            repNhom.ValueMember = "Ma_Nhom";
+            repNhom.DisplayMember = "Ten_Nhom";
         }
 
-        private void loadData()
+        protected override void ghi(DataRow r, CellValueChangedEventArgs e)
         {
-            try
-            {
-                gcDM.DataSource = dungchung.loadData("DMCHUNG", true, conn);
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
-        }
-
-        private DungChung_BLL2_bean layBean(DataRow dr)
-        {
-            DungChung_BLL2_bean bean = new DungChung_BLL2_bean();
-            bean.ID = (int)CommonFunctions.Parse(dr["ID"].ToString(), 0);
-            bean.Ma_Nhom = dr["Ma_Nhom"].ToString();
-            bean.ma_dt = dr["Ma_dt"].ToString();
-            bean.ten_dt = dr["Ten_dt"].ToString();
-            bean.isPublic = true;
-            return bean;
-        }
-
-        private void sbtnThem_Click(object sender, EventArgs e)
-        {
-            try
-            {
-                DungChung_BLL2_bean bean = new DungChung_BLL2_bean();
-                bean.ma_dt = CommonFunctions.laymadt("DMCHUNG", "Ma_dt", 3, conn);
-                bean.ten_dt = "";
-                bean.isPublic = true;
-                dungchung.insertRows("DMCHUNG", bean, conn);
-                App_LogDAO.InsertApp_Log(this.Text, "Thêm đối tượng chung " + bean.ma_dt, "", "", "", "DANH MỤC", "THEM", conn);
-                loadData();
-                gvwDM.FocusedRowHandle = gvwDM.LocateByValue("Ma_dt", bean.ma_dt);
-                gvwDM.FocusedColumn = colDM_Ten_dt;
-                gvwDM.ShowEditor();
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
-        }
-
-        private void sbtnXoa_Click(object sender, EventArgs e)
-        {
-            DataRow r = gvwDM.GetFocusedDataRow();
-            if (r == null || CommonFunctions.thongBao(BienTc.rm.GetString("sys_delete"), 2) != DialogResult.Yes) return;
-            try
-            {
-                if (dungchung.deleteRows("DMCHUNG", layBean(r), conn) > 0)
-                    App_LogDAO.InsertApp_Log(this.Text, "Xóa đối tượng chung " + r["Ma_dt"], "", "", "", "DANH MỤC", "XOA", conn);
-                loadData();
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
-        }
-
-        private void sbtnThoat_Click(object sender, EventArgs e)
-        {
-            this.Close();
-        }
-
-        private void gvwDM_CellValueChanged(object sender, CellValueChangedEventArgs e)
-        {
-            DataRow r = gvwDM.GetDataRow(e.RowHandle);
-            if (r == null) return;
-            try
-            {
-                if (e.Column.FieldName == "Ketthuc")
-                    CommonFunctions.updateRowValue("DMCHUNG", "Ketthuc", "WHERE ID = " + (int)CommonFunctions.Parse(r["ID"].ToString(), 0), e.Value, conn);
-                else
-                    dungchung.updateRows("DMCHUNG", layBean(r), conn);
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-                loadData();
-            }
+            if (e.Column.FieldName == "Ketthuc")
+                CommonFunctions.updateRowValue("DMCHUNG", "Ketthuc", "WHERE ID = " + (int)CommonFunctions.Parse(r["ID"].ToString(), 0), e.Value, conn);
+            else
+                base.ghi(r, e);
         }
     }
 }
