@@ -1,93 +1,58 @@
-using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using MIVAVEL.Bean;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraReports.UI;
 using MIVAVEL.Reports;
 
 namespace MIVAVEL.View
 {
     /// <summary>
     /// Bang can doi ke toan (mnFRept_CandoiKT): table BangCDKT rebuilt from the chart (waiting_form job 9, or 11 under circular 133) and filled with the balances of the period (job 8, or job 12 keeping both sides of the partner and tax accounts); the account balances in the grid, the balance sheet from them (rptCDKT), shown or written for the tax declaration software (ModHTKK_v4.Ghi_200v4_01_CDKT_xml from a worksheet of its items).
+    /// The dialog of frmBaoCaoKQHDSX with the circular, the two-sided balances and the grid.
     /// </summary>
-    public partial class frmBaoCaoCDKT : XtraForm
+    public class frmBaoCaoCDKT : frmBaoCaoKQHDSX
     {
-        private SqlConnection conn;
+        private RadioGroup rgCheDo = new RadioGroup { Name = "rgCheDo", Location = new System.Drawing.Point(12, 26), Size = new System.Drawing.Size(393, 26) };
+        private CheckEdit chkLuongtinh = new CheckEdit { Name = "chkLuongtinh", Location = new System.Drawing.Point(12, 58), Size = new System.Drawing.Size(393, 19) };
+        private GridControl gcCDKT = new GridControl { Name = "gcCDKT", Location = new System.Drawing.Point(6, 194), Size = new System.Drawing.Size(542, 250) };
 
-        public frmBaoCaoCDKT(SqlConnection conn)
+        public frmBaoCaoCDKT(SqlConnection conn) : base(conn)
         {
-            InitializeComponent();
-            this.conn = conn;
+            tieuDe = "mnFRept_CandoiKT";
+            foreach (Control c in gcLoc.Controls) c.Top += 56;
+            gcLoc.Height += 56;
+            rgCheDo.Properties.Items.AddRange(new[] { new RadioGroupItem(0, "Thông tư 200"), new RadioGroupItem(1, "Thông tư 133") });
+            rgCheDo.SelectedIndexChanged += (s, e) => sbtnHTKK.Enabled = rgCheDo.SelectedIndex == 0; // the balance sheet written for HTKK is the circular 200 one
+            gcLoc.Controls.AddRange(new Control[] { rgCheDo, chkLuongtinh });
+            GridView gvwCDKT = new GridView { Name = "gvwCDKT", GridControl = gcCDKT };
+            gvwCDKT.OptionsView.ShowGroupPanel = false;
+            gcCDKT.MainView = gvwCDKT;
+            gcCDKT.ViewCollection.Add(gvwCDKT);
+            Controls.Add(gcCDKT);
+            ClientSize = new System.Drawing.Size(ClientSize.Width, 452);
         }
 
-        private void frmBaoCaoCDKT_Load(object sender, EventArgs e)
+        protected override void napLoc()
         {
-            RefreshNgonNgu();
-            try
-            {
-                deDenngay.DateTime = CommonFunctions.maxNgay(BienTc.namLamViec, BienTc.mThang == 0 ? 12 : BienTc.mThang);
-                deTungay.DateTime = new DateTime(BienTc.namLamViec, BienTc.mThang == 0 ? 1 : BienTc.mThang, 1);
-                deTungay.DateTime = new DateTime(BienTc.namLamViec, 1, 1);
-                rgCheDo.SelectedIndex = BienTc.loaiQD == "133" ? 1 : 0;
-                // the folder of the tax declaration software of this computer (as frmSYS_Options keeps it)
-                Repcfg htkk = new Repcfg_BLL().LoadRepcfgByRp_name_ByPCname(BienTc.pcName + "_HTKK", conn);
-                txtThumuc.Text = !htkk.Path.Equals("") ? htkk.Path : "C:\\Program Files\\HTKK300";
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
+            base.napLoc();
+            deTungay.DateTime = new System.DateTime(BienTc.namLamViec, 1, 1);
+            rgCheDo.SelectedIndex = BienTc.loaiQD == "133" ? 1 : 0;
         }
 
-        private void RefreshNgonNgu()
+        protected override void RefreshNgonNgu()
         {
-            gcKy.Text = BienTc.rm.GetString("KyBaoCao");
-            lblTuNgay.Text = BienTc.rm.GetString("TuNgay");
-            lblDenNgay.Text = BienTc.rm.GetString("DenNgay");
-            this.Text = BienTc.rm.GetString("mnFRept_CandoiKT");
-            lblThumuc.Text = BienTc.rm.GetString("lblThumucHTKK");
-            sbtnHTKK.Text = BienTc.rm.GetString("sbtnHTKK");
+            base.RefreshNgonNgu();
             chkLuongtinh.Text = BienTc.rm.GetString("chkLuongtinh");
-            sbtnChapnhan.Text = BienTc.rm.GetString("sbtnChapNhan");
-            sbtnBoqua.Text = BienTc.rm.GetString("sbtnBoqua");
         }
 
-        private void sbtnChapnhan_Click(object sender, EventArgs e)
+        protected override XtraReport lamBaoCao()
         {
-            if (deTungay.DateTime.Date > deDenngay.DateTime.Date)
-            {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_month_invalid"), 0);
-                return;
-            }
-            try
-            {
-                Cursor = Cursors.WaitCursor;
-                DataTable bang = lapBang();
-                if (bang != null) new frmBAOCAO(new rptCDKT(bang, deTungay.DateTime, deDenngay.DateTime)).ShowDialog();
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
-        }
-
-        private void sbtnBoqua_Click(object sender, EventArgs e)
-        {
-            this.Close();
-        }
-
-        private void sbtnThumuc_Click(object sender, EventArgs e)
-        {
-            using (FolderBrowserDialog dlg = new FolderBrowserDialog())
-            {
-                dlg.SelectedPath = txtThumuc.Text;
-                if (dlg.ShowDialog() == DialogResult.OK) txtThumuc.Text = dlg.SelectedPath;
-            }
+            DataTable bang = lapBang();
+            return bang == null ? null : new rptCDKT(bang, tuNgay, denNgay);
         }
 
         /// <summary>
@@ -97,9 +62,9 @@ namespace MIVAVEL.View
         private DataTable lapBang()
         {
             string tieude = BienTc.rm.GetString("mnFRept_CandoiKT") + " ...";
-            waiting_form lamMoi = new waiting_form(tieude, deTungay.DateTime, deDenngay.DateTime, rgCheDo.SelectedIndex == 1 ? 11 : 9, conn);
+            waiting_form lamMoi = new waiting_form(tieude, tuNgay, denNgay, rgCheDo.SelectedIndex == 1 ? 11 : 9, conn);
             lamMoi.ShowDialog();
-            waiting_form tinh = new waiting_form(tieude, deTungay.DateTime, deDenngay.DateTime, chkLuongtinh.Checked ? 12 : 8, conn);
+            waiting_form tinh = new waiting_form(tieude, tuNgay, denNgay, chkLuongtinh.Checked ? 12 : 8, conn);
             tinh.isLuongtinh = chkLuongtinh.Checked;
             tinh.ShowDialog();
             if (!lamMoi.isOK || !tinh.isOK)
@@ -112,30 +77,12 @@ namespace MIVAVEL.View
             return bang;
         }
 
-        private void sbtnHTKK_Click(object sender, EventArgs e)
+        protected override bool ghiHTKK()
         {
-            try
-            {
-                DataTable bang = lapBang();
-                if (bang == null) return;
-                Cursor = Cursors.WaitCursor;
-                rptCDKT.ghiHTKK(rptCDKT.lamBang(bang), deTungay.DateTime, deDenngay.DateTime, txtThumuc.Text.Trim(), conn);
-                CommonFunctions.thongBao(BienTc.rm.GetString("htkk_daghi") + " " + txtThumuc.Text.Trim(), 1);
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
-        }
-
-        private void rgCheDo_SelectedIndexChanged(object sender, EventArgs e)
-        {
-            // the balance sheet written for HTKK is the circular 200 one
-            sbtnHTKK.Enabled = rgCheDo.SelectedIndex == 0;
+            DataTable bang = lapBang();
+            if (bang == null) return false;
+            rptCDKT.ghiHTKK(rptCDKT.lamBang(bang), tuNgay, denNgay, txtThumuc.Text.Trim(), conn);
+            return true;
         }
     }
 }

@@ -1,8 +1,8 @@
 using System;
-using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraReports.UI;
 using MIVAVEL.Bean;
 using MIVAVEL.Reports;
 
@@ -10,71 +10,44 @@ namespace MIVAVEL.View
 {
     /// <summary>
     /// Bao cao ket qua hoat dong kinh doanh (mnFRept_KQSXKD): the income statement of a period (rptKQHDKD), shown or written for the tax declaration software (ModHTKK_v4.Ghi_TT200_02_SXKD_xml from a worksheet of its items).
+    /// The period dialog with the folder of the tax declaration software, which frmBaoCaoCDKT derives from.
     /// </summary>
-    public partial class frmBaoCaoKQHDSX : XtraForm
+    public class frmBaoCaoKQHDSX : frmSO_Ky
     {
-        private SqlConnection conn;
+        protected LabelControl lblThumuc = new LabelControl { Name = "lblThumuc", Location = new System.Drawing.Point(12, 32), Size = new System.Drawing.Size(95, 13) };
+        protected TextEdit txtThumuc = new TextEdit { Name = "txtThumuc", Location = new System.Drawing.Point(110, 29), Size = new System.Drawing.Size(260, 20) };
+        protected SimpleButton sbtnThumuc = new SimpleButton { Name = "sbtnThumuc", Text = "...", Location = new System.Drawing.Point(376, 28), Size = new System.Drawing.Size(30, 22) };
+        protected SimpleButton sbtnHTKK = new SimpleButton { Name = "sbtnHTKK", Location = new System.Drawing.Point(438, 96), Size = new System.Drawing.Size(110, 36) };
+        protected string tieuDe = "mnFRept_KQSXKD";
 
         public frmBaoCaoKQHDSX(SqlConnection conn)
         {
-            InitializeComponent();
             this.conn = conn;
+            this.Name = GetType().Name;
+            gcLoc.Controls.AddRange(new Control[] { lblThumuc, txtThumuc, sbtnThumuc });
+            Controls.Add(sbtnHTKK);
+            sbtnThumuc.Click += sbtnThumuc_Click;
+            sbtnHTKK.Click += sbtnHTKK_Click;
         }
 
-        private void frmBaoCaoKQHDSX_Load(object sender, EventArgs e)
+        protected override void napLoc()
         {
-            RefreshNgonNgu();
-            try
-            {
-                deDenngay.DateTime = CommonFunctions.maxNgay(BienTc.namLamViec, BienTc.mThang == 0 ? 12 : BienTc.mThang);
-                deTungay.DateTime = new DateTime(BienTc.namLamViec, BienTc.mThang == 0 ? 1 : BienTc.mThang, 1);
-                // the folder of the tax declaration software of this computer (as frmSYS_Options keeps it)
-                Repcfg htkk = new Repcfg_BLL().LoadRepcfgByRp_name_ByPCname(BienTc.pcName + "_HTKK", conn);
-                txtThumuc.Text = !htkk.Path.Equals("") ? htkk.Path : "C:\\Program Files\\HTKK300";
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
+            // the folder of the tax declaration software of this computer (as frmSYS_Options keeps it)
+            Repcfg htkk = new Repcfg_BLL().LoadRepcfgByRp_name_ByPCname(BienTc.pcName + "_HTKK", conn);
+            txtThumuc.Text = !htkk.Path.Equals("") ? htkk.Path : "C:\\Program Files\\HTKK300";
         }
 
-        private void RefreshNgonNgu()
+        protected override void RefreshNgonNgu()
         {
-            gcKy.Text = BienTc.rm.GetString("KyBaoCao");
-            lblTuNgay.Text = BienTc.rm.GetString("TuNgay");
-            lblDenNgay.Text = BienTc.rm.GetString("DenNgay");
-            this.Text = BienTc.rm.GetString("mnFRept_KQSXKD");
+            base.RefreshNgonNgu();
+            this.Text = BienTc.rm.GetString(tieuDe);
             lblThumuc.Text = BienTc.rm.GetString("lblThumucHTKK");
             sbtnHTKK.Text = BienTc.rm.GetString("sbtnHTKK");
-            sbtnChapnhan.Text = BienTc.rm.GetString("sbtnChapNhan");
-            sbtnBoqua.Text = BienTc.rm.GetString("sbtnBoqua");
         }
 
-        private void sbtnChapnhan_Click(object sender, EventArgs e)
+        protected override XtraReport lamBaoCao()
         {
-            if (deTungay.DateTime.Date > deDenngay.DateTime.Date)
-            {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_month_invalid"), 0);
-                return;
-            }
-            try
-            {
-                Cursor = Cursors.WaitCursor;
-                new frmBAOCAO(new rptKQHDKD(deTungay.DateTime, deDenngay.DateTime, conn)).ShowDialog();
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
-        }
-
-        private void sbtnBoqua_Click(object sender, EventArgs e)
-        {
-            this.Close();
+            return new rptKQHDKD(tuNgay, denNgay, conn);
         }
 
         private void sbtnThumuc_Click(object sender, EventArgs e)
@@ -86,13 +59,19 @@ namespace MIVAVEL.View
             }
         }
 
+        /// <summary>Ghi bao cao cua ky vao thu muc HTKK; false khi chua ghi (da bao cho nguoi dung).</summary>
+        protected virtual bool ghiHTKK()
+        {
+            rptKQHDKD.ghiHTKK(tuNgay, denNgay, txtThumuc.Text.Trim(), conn);
+            return true;
+        }
+
         private void sbtnHTKK_Click(object sender, EventArgs e)
         {
             try
             {
                 Cursor = Cursors.WaitCursor;
-                rptKQHDKD.ghiHTKK(deTungay.DateTime, deDenngay.DateTime, txtThumuc.Text.Trim(), conn);
-                CommonFunctions.thongBao(BienTc.rm.GetString("htkk_daghi") + " " + txtThumuc.Text.Trim(), 1);
+                if (ghiHTKK()) CommonFunctions.thongBao(BienTc.rm.GetString("htkk_daghi") + " " + txtThumuc.Text.Trim(), 1);
             }
             catch (Exception ex)
             {

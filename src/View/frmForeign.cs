@@ -1,9 +1,6 @@
-using System;
-using System.Data;
 using System.Data.SqlClient;
-using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using MIVAVEL.Bean;
+using DevExpress.XtraReports.UI;
 using MIVAVEL.Reports;
 
 namespace MIVAVEL.View
@@ -11,87 +8,42 @@ namespace MIVAVEL.View
     /// <summary>
     /// So chi tiet ngoai te (mnFRept_SONTE): the lines of an account in one currency over a period, in the currency and in dong, with the opening and closing amounts (rptSoNTE).
     /// </summary>
-    public partial class frmForeign : XtraForm
+    public class frmForeign : frmSOCAITK
     {
-        private SqlConnection conn;
-        private BangTK_BLL bangtk_bll = new BangTK_BLL();
+        private LabelControl lblNgoaite = new LabelControl { Name = "lblNgoaite", Location = new System.Drawing.Point(18, 142), Size = new System.Drawing.Size(60, 13) };
+        private LookUpEdit lueNT = new LookUpEdit { Name = "lueNT", Location = new System.Drawing.Point(88, 139), Size = new System.Drawing.Size(120, 20) };
 
-        public frmForeign(SqlConnection conn)
+        public frmForeign(SqlConnection conn) : base(conn)
         {
-            InitializeComponent();
-            this.conn = conn;
+            tieuDe = "frmForeign";
+            Controls.Add(lblNgoaite);
+            Controls.Add(lueNT);
+            ClientSize = new System.Drawing.Size(ClientSize.Width, 172);
         }
 
-        private void frmForeign_Load(object sender, EventArgs e)
+        protected override void RefreshNgonNgu()
         {
-            RefreshNgonNgu();
-            try
-            {
-                deDenngay.DateTime = CommonFunctions.maxNgay(BienTc.namLamViec, BienTc.mThang == 0 ? 12 : BienTc.mThang);
-                deTungay.DateTime = new DateTime(BienTc.namLamViec, BienTc.mThang == 0 ? 1 : BienTc.mThang, 1);
-                lueTK.Properties.DataSource = bangtk_bll.loadAll(true, conn);
-                lueTK.Properties.DisplayMember = "SO_TK";
-                lueTK.Properties.ValueMember = "SO_TK";
-                lueTK.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo("SO_TK", BienTc.rm.GetString("lueTK_SOTK"), 30));
-                lueTK.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo("TenTK_TV", BienTc.rm.GetString("lueTK_TENTK"), 70));
-                // the currencies the books hold
-                lueNT.Properties.DataSource = CommonFunctions.loadDataTable("SELECT DISTINCT Ngoai_te FROM CTNT WHERE isPublic = 1 ORDER BY Ngoai_te", conn);
-                lueNT.Properties.DisplayMember = "Ngoai_te";
-                lueNT.Properties.ValueMember = "Ngoai_te";
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
-        }
-
-        private void RefreshNgonNgu()
-        {
-            gcKy.Text = BienTc.rm.GetString("KyBaoCao");
-            lblTuNgay.Text = BienTc.rm.GetString("TuNgay");
-            lblDenNgay.Text = BienTc.rm.GetString("DenNgay");
-            this.Text = BienTc.rm.GetString("frmForeign");
-            gcTK.Text = BienTc.rm.GetString("lblChonTK");
+            base.RefreshNgonNgu();
             lblNgoaite.Text = BienTc.rm.GetString("lblNgoaite");
-            sbtnChapnhan.Text = BienTc.rm.GetString("sbtnChapNhan");
-            sbtnBoqua.Text = BienTc.rm.GetString("sbtnBoqua");
         }
 
-        private void sbtnChapnhan_Click(object sender, EventArgs e)
+        protected override void napLoc()
         {
-            if (deTungay.DateTime.Date > deDenngay.DateTime.Date)
-            {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_month_invalid"), 0);
-                return;
-            }
-            if (lueTK.EditValue == null || lueTK.EditValue.ToString() == "")
-            {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chonTK"), 0);
-                return;
-            }
+            base.napLoc();
+            // the currencies the books hold
+            lueNT.Properties.DataSource = CommonFunctions.loadDataTable("SELECT DISTINCT Ngoai_te FROM CTNT WHERE isPublic = 1 ORDER BY Ngoai_te", conn);
+            lueNT.Properties.DisplayMember = "Ngoai_te";
+            lueNT.Properties.ValueMember = "Ngoai_te";
+        }
+
+        protected override XtraReport baoCao(string tk)
+        {
             if (lueNT.EditValue == null || lueNT.EditValue.ToString() == "")
             {
                 CommonFunctions.thongBao(BienTc.rm.GetString("lblNgoaite"), 0);
-                return;
+                return null;
             }
-            try
-            {
-                Cursor = Cursors.WaitCursor;
-                new frmBAOCAO(new rptSoNTE(lueTK.EditValue.ToString(), lueNT.EditValue.ToString(), deTungay.DateTime, deDenngay.DateTime, conn)).ShowDialog();
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
-        }
-
-        private void sbtnBoqua_Click(object sender, EventArgs e)
-        {
-            this.Close();
+            return new rptSoNTE(tk, lueNT.EditValue.ToString(), tuNgay, denNgay, conn);
         }
     }
 }

@@ -1,87 +1,69 @@
-using System;
 using System.Data;
 using System.Data.SqlClient;
-using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraReports.UI;
 using MIVAVEL.Bean;
 using MIVAVEL.Reports;
 
 namespace MIVAVEL.View
 {
     /// <summary>
-    /// So cai (mnFRept_SOCAI): the ledger of the chosen account over a period, with its opening, running and closing balance (rptSoCaiTK).
+    /// So cai (mnFRept_SOCAI): the ledger of the chosen account over a period, with its opening,
+    /// running and closing balance (rptSoCaiTK). The period dialog with one account to choose
+    /// (lueTK in gcLoc), which the other account books derive from: they list other accounts
+    /// (dsTK), show another name column (cotTen), title (tieuDe) and report (baoCao).
     /// </summary>
-    public partial class frmSOCAITK : XtraForm
+    public class frmSOCAITK : frmSO_Ky
     {
-        private SqlConnection conn;
-        private BangTK_BLL bangtk_bll = new BangTK_BLL();
+        protected BangTK_BLL bangtk_bll = new BangTK_BLL();
+        protected LookUpEdit lueTK = new LookUpEdit { Name = "lueTK", Location = new System.Drawing.Point(12, 29), Size = new System.Drawing.Size(393, 20) };
+        protected string tieuDe = "mnFRept_SOCAI";
+        protected string cotTen = "TenTK_TV";
 
         public frmSOCAITK(SqlConnection conn)
         {
-            InitializeComponent();
             this.conn = conn;
+            gcLoc.Controls.Add(lueTK);
+            this.Name = GetType().Name;
         }
 
-        private void frmSOCAITK_Load(object sender, EventArgs e)
+        protected override void RefreshNgonNgu()
         {
-            RefreshNgonNgu();
-            try
-            {
-                deDenngay.DateTime = CommonFunctions.maxNgay(BienTc.namLamViec, BienTc.mThang == 0 ? 12 : BienTc.mThang);
-                deTungay.DateTime = new DateTime(BienTc.namLamViec, BienTc.mThang == 0 ? 1 : BienTc.mThang, 1);
-                lueTK.Properties.DataSource = bangtk_bll.loadAll(true, conn);
-                lueTK.Properties.DisplayMember = "SO_TK";
-                lueTK.Properties.ValueMember = "SO_TK";
-                lueTK.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo("SO_TK", BienTc.rm.GetString("lueTK_SOTK"), 30));
-                lueTK.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo("TenTK_TV", BienTc.rm.GetString("lueTK_TENTK"), 70));
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
+            base.RefreshNgonNgu();
+            this.Text = BienTc.rm.GetString(tieuDe);
+            gcLoc.Text = BienTc.rm.GetString("lblChonTK");
         }
 
-        private void RefreshNgonNgu()
+        /// <summary>Cac tai khoan de chon.</summary>
+        protected virtual DataTable dsTK()
         {
-            gcKy.Text = BienTc.rm.GetString("KyBaoCao");
-            lblTuNgay.Text = BienTc.rm.GetString("TuNgay");
-            lblDenNgay.Text = BienTc.rm.GetString("DenNgay");
-            this.Text = BienTc.rm.GetString("mnFRept_SOCAI");
-            gcTK.Text = BienTc.rm.GetString("lblChonTK");
-            sbtnChapnhan.Text = BienTc.rm.GetString("sbtnChapNhan");
-            sbtnBoqua.Text = BienTc.rm.GetString("sbtnBoqua");
+            return bangtk_bll.loadAll(true, conn);
         }
 
-        private void sbtnChapnhan_Click(object sender, EventArgs e)
+        protected override void napLoc()
         {
-            if (deTungay.DateTime.Date > deDenngay.DateTime.Date)
-            {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_month_invalid"), 0);
-                return;
-            }
+            lueTK.Properties.DataSource = dsTK();
+            lueTK.Properties.DisplayMember = "SO_TK";
+            lueTK.Properties.ValueMember = "SO_TK";
+            lueTK.Properties.Columns.Add(new LookUpColumnInfo("SO_TK", BienTc.rm.GetString("lueTK_SOTK"), 30));
+            lueTK.Properties.Columns.Add(new LookUpColumnInfo(cotTen, BienTc.rm.GetString("lueTK_TENTK"), 70));
+        }
+
+        protected override XtraReport lamBaoCao()
+        {
             if (lueTK.EditValue == null || lueTK.EditValue.ToString() == "")
             {
                 CommonFunctions.thongBao(BienTc.rm.GetString("sys_chonTK"), 0);
-                return;
+                return null;
             }
-            try
-            {
-                Cursor = Cursors.WaitCursor;
-                new frmBAOCAO(new rptSoCaiTK(0, lueTK.EditValue.ToString(), deTungay.DateTime, deDenngay.DateTime, conn)).ShowDialog();
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
+            return baoCao(lueTK.EditValue.ToString());
         }
 
-        private void sbtnBoqua_Click(object sender, EventArgs e)
+        /// <summary>Bao cao cua tai khoan tk trong ky; null khi chua the lap.</summary>
+        protected virtual XtraReport baoCao(string tk)
         {
-            this.Close();
+            return new rptSoCaiTK(0, tk, tuNgay, denNgay, conn);
         }
     }
 }

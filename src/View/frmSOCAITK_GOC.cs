@@ -1,9 +1,6 @@
-using System;
 using System.Data;
 using System.Data.SqlClient;
-using System.Windows.Forms;
-using DevExpress.XtraEditors;
-using MIVAVEL.Bean;
+using DevExpress.XtraReports.UI;
 using MIVAVEL.Reports;
 
 namespace MIVAVEL.View
@@ -11,80 +8,24 @@ namespace MIVAVEL.View
     /// <summary>
     /// So tong hop chi tiet (mnFRept_SOTHCTCL): for an account kept by partner or item, each one with its opening, turnover and closing balance (rptSOTHCT).
     /// </summary>
-    public partial class frmSOCAITK_GOC : XtraForm
+    public class frmSOCAITK_GOC : frmSOCAITK
     {
-        private SqlConnection conn;
-        private BangTK_BLL bangtk_bll = new BangTK_BLL();
-
-        public frmSOCAITK_GOC(SqlConnection conn)
+        public frmSOCAITK_GOC(SqlConnection conn) : base(conn)
         {
-            InitializeComponent();
-            this.conn = conn;
+            tieuDe = "frmSOCAITK_GOC";
         }
 
-        private void frmSOCAITK_GOC_Load(object sender, EventArgs e)
+        protected override DataTable dsTK()
         {
-            RefreshNgonNgu();
-            try
-            {
-                deDenngay.DateTime = CommonFunctions.maxNgay(BienTc.namLamViec, BienTc.mThang == 0 ? 12 : BienTc.mThang);
-                deTungay.DateTime = new DateTime(BienTc.namLamViec, BienTc.mThang == 0 ? 1 : BienTc.mThang, 1);
-                DataView chiTiet = bangtk_bll.loadAll(true, conn).DefaultView;
-                // only the accounts that have a detail table (BangTK.Mau other than '1')
-                chiTiet.RowFilter = "Mau <> '1' AND Mau <> ''";
-                lueTK.Properties.DataSource = chiTiet.ToTable();
-                lueTK.Properties.DisplayMember = "SO_TK";
-                lueTK.Properties.ValueMember = "SO_TK";
-                lueTK.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo("SO_TK", BienTc.rm.GetString("lueTK_SOTK"), 30));
-                lueTK.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo("TenTK_TV", BienTc.rm.GetString("lueTK_TENTK"), 70));
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
+            DataView chiTiet = bangtk_bll.loadAll(true, conn).DefaultView;
+            // only the accounts that have a detail table (BangTK.Mau other than '1')
+            chiTiet.RowFilter = "Mau <> '1' AND Mau <> ''";
+            return chiTiet.ToTable();
         }
 
-        private void RefreshNgonNgu()
+        protected override XtraReport baoCao(string tk)
         {
-            gcKy.Text = BienTc.rm.GetString("KyBaoCao");
-            lblTuNgay.Text = BienTc.rm.GetString("TuNgay");
-            lblDenNgay.Text = BienTc.rm.GetString("DenNgay");
-            this.Text = BienTc.rm.GetString("frmSOCAITK_GOC");
-            gcTK.Text = BienTc.rm.GetString("lblChonTK");
-            sbtnChapnhan.Text = BienTc.rm.GetString("sbtnChapNhan");
-            sbtnBoqua.Text = BienTc.rm.GetString("sbtnBoqua");
-        }
-
-        private void sbtnChapnhan_Click(object sender, EventArgs e)
-        {
-            if (deTungay.DateTime.Date > deDenngay.DateTime.Date)
-            {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_month_invalid"), 0);
-                return;
-            }
-            if (lueTK.EditValue == null || lueTK.EditValue.ToString() == "")
-            {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chonTK"), 0);
-                return;
-            }
-            try
-            {
-                Cursor = Cursors.WaitCursor;
-                new frmBAOCAO(new rptSOTHCT(lueTK.EditValue.ToString(), "", deTungay.DateTime, deDenngay.DateTime, conn)).ShowDialog();
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
-        }
-
-        private void sbtnBoqua_Click(object sender, EventArgs e)
-        {
-            this.Close();
+            return new rptSOTHCT(tk, "", tuNgay, denNgay, conn);
         }
     }
 }

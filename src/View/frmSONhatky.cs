@@ -1,9 +1,6 @@
-using System;
 using System.Data;
 using System.Data.SqlClient;
-using System.Windows.Forms;
-using DevExpress.XtraEditors;
-using MIVAVEL.Bean;
+using DevExpress.XtraReports.UI;
 using MIVAVEL.Reports;
 
 namespace MIVAVEL.View
@@ -11,81 +8,25 @@ namespace MIVAVEL.View
     /// <summary>
     /// So nhat ky thu tien (loai 0) or chi tien (loai 1) of a cash or bank account over a period: the lines that debit (credit) it with the other account (rptSoCaiTK); ten_bc is the title key.
     /// </summary>
-    public partial class frmSONhatky : XtraForm
+    public class frmSONhatky : frmSOCAITK
     {
-        private SqlConnection conn;
         private int loai;
-        private string ten_bc;
-        private BangTK_BLL bangtk_bll = new BangTK_BLL();
 
-        public frmSONhatky(int loai, string ten_bc, SqlConnection conn)
+        public frmSONhatky(int loai, string ten_bc, SqlConnection conn) : base(conn)
         {
-            InitializeComponent();
             this.loai = loai;
-            this.ten_bc = ten_bc;
-            this.conn = conn;
+            tieuDe = ten_bc;
+            cotTen = "TEN";
         }
 
-        private void frmSONhatky_Load(object sender, EventArgs e)
+        protected override DataTable dsTK()
         {
-            RefreshNgonNgu();
-            try
-            {
-                deDenngay.DateTime = CommonFunctions.maxNgay(BienTc.namLamViec, BienTc.mThang == 0 ? 12 : BienTc.mThang);
-                deTungay.DateTime = new DateTime(BienTc.namLamViec, BienTc.mThang == 0 ? 1 : BienTc.mThang, 1);
-                lueTK.Properties.DataSource = bangtk_bll.loadTKSoQuy(conn);
-                lueTK.Properties.DisplayMember = "SO_TK";
-                lueTK.Properties.ValueMember = "SO_TK";
-                lueTK.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo("SO_TK", BienTc.rm.GetString("lueTK_SOTK"), 30));
-                lueTK.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo("TEN", BienTc.rm.GetString("lueTK_TENTK"), 70));
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
+            return bangtk_bll.loadTKSoQuy(conn);
         }
 
-        private void RefreshNgonNgu()
+        protected override XtraReport baoCao(string tk)
         {
-            gcKy.Text = BienTc.rm.GetString("KyBaoCao");
-            lblTuNgay.Text = BienTc.rm.GetString("TuNgay");
-            lblDenNgay.Text = BienTc.rm.GetString("DenNgay");
-            this.Text = BienTc.rm.GetString(ten_bc);
-            gcTK.Text = BienTc.rm.GetString("lblChonTK");
-            sbtnChapnhan.Text = BienTc.rm.GetString("sbtnChapNhan");
-            sbtnBoqua.Text = BienTc.rm.GetString("sbtnBoqua");
-        }
-
-        private void sbtnChapnhan_Click(object sender, EventArgs e)
-        {
-            if (deTungay.DateTime.Date > deDenngay.DateTime.Date)
-            {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_month_invalid"), 0);
-                return;
-            }
-            if (lueTK.EditValue == null || lueTK.EditValue.ToString() == "")
-            {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chonTK"), 0);
-                return;
-            }
-            try
-            {
-                Cursor = Cursors.WaitCursor;
-                new frmBAOCAO(new rptSoCaiTK(loai == 0 ? 4 : 5, lueTK.EditValue.ToString(), deTungay.DateTime, deDenngay.DateTime, conn)).ShowDialog();
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
-        }
-
-        private void sbtnBoqua_Click(object sender, EventArgs e)
-        {
-            this.Close();
+            return new rptSoCaiTK(loai == 0 ? 4 : 5, tk, tuNgay, denNgay, conn);
         }
     }
 }

@@ -1,9 +1,6 @@
-using System;
 using System.Data;
 using System.Data.SqlClient;
-using System.Windows.Forms;
-using DevExpress.XtraEditors;
-using MIVAVEL.Bean;
+using DevExpress.XtraReports.UI;
 using MIVAVEL.Reports;
 
 namespace MIVAVEL.View
@@ -11,78 +8,22 @@ namespace MIVAVEL.View
     /// <summary>
     /// So quy (mnFRept_SOQUY): the cash book of a cash account (111, S07-DN) or the bank book of a bank account (112, S08-DN) over a period (rptSoCaiTK).
     /// </summary>
-    public partial class frmSOQUY : XtraForm
+    public class frmSOQUY : frmSOCAITK
     {
-        private SqlConnection conn;
-        private BangTK_BLL bangtk_bll = new BangTK_BLL();
-
-        public frmSOQUY(SqlConnection conn)
+        public frmSOQUY(SqlConnection conn) : base(conn)
         {
-            InitializeComponent();
-            this.conn = conn;
+            tieuDe = "mnFRept_SOQUY";
+            cotTen = "TEN";
         }
 
-        private void frmSOQUY_Load(object sender, EventArgs e)
+        protected override DataTable dsTK()
         {
-            RefreshNgonNgu();
-            try
-            {
-                deDenngay.DateTime = CommonFunctions.maxNgay(BienTc.namLamViec, BienTc.mThang == 0 ? 12 : BienTc.mThang);
-                deTungay.DateTime = new DateTime(BienTc.namLamViec, BienTc.mThang == 0 ? 1 : BienTc.mThang, 1);
-                lueTK.Properties.DataSource = bangtk_bll.loadTKSoQuy(conn);
-                lueTK.Properties.DisplayMember = "SO_TK";
-                lueTK.Properties.ValueMember = "SO_TK";
-                lueTK.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo("SO_TK", BienTc.rm.GetString("lueTK_SOTK"), 30));
-                lueTK.Properties.Columns.Add(new DevExpress.XtraEditors.Controls.LookUpColumnInfo("TEN", BienTc.rm.GetString("lueTK_TENTK"), 70));
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
+            return bangtk_bll.loadTKSoQuy(conn);
         }
 
-        private void RefreshNgonNgu()
+        protected override XtraReport baoCao(string tk)
         {
-            gcKy.Text = BienTc.rm.GetString("KyBaoCao");
-            lblTuNgay.Text = BienTc.rm.GetString("TuNgay");
-            lblDenNgay.Text = BienTc.rm.GetString("DenNgay");
-            this.Text = BienTc.rm.GetString("mnFRept_SOQUY");
-            gcTK.Text = BienTc.rm.GetString("lblChonTK");
-            sbtnChapnhan.Text = BienTc.rm.GetString("sbtnChapNhan");
-            sbtnBoqua.Text = BienTc.rm.GetString("sbtnBoqua");
-        }
-
-        private void sbtnChapnhan_Click(object sender, EventArgs e)
-        {
-            if (deTungay.DateTime.Date > deDenngay.DateTime.Date)
-            {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_month_invalid"), 0);
-                return;
-            }
-            if (lueTK.EditValue == null || lueTK.EditValue.ToString() == "")
-            {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chonTK"), 0);
-                return;
-            }
-            try
-            {
-                Cursor = Cursors.WaitCursor;
-                string sotk = lueTK.EditValue.ToString();
-                new frmBAOCAO(new rptSoCaiTK(sotk.StartsWith("112") ? 3 : 1, sotk, deTungay.DateTime, deDenngay.DateTime, conn)).ShowDialog();
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
-        }
-
-        private void sbtnBoqua_Click(object sender, EventArgs e)
-        {
-            this.Close();
+            return new rptSoCaiTK(tk.StartsWith("112") ? 3 : 1, tk, tuNgay, denNgay, conn);
         }
     }
 }

@@ -95,6 +95,7 @@ namespace MIVAVEL.View
             // frmSO_Ky
             // 
             this.AcceptButton = this.sbtnChapnhan;
+            this.CancelButton = this.sbtnBoqua;
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.ClientSize = new System.Drawing.Size(556, 138);
             this.Controls.Add(this.gcKy);
@@ -113,7 +114,7 @@ namespace MIVAVEL.View
 
         private DevExpress.XtraEditors.GroupControl gcKy;
         private DevExpress.XtraEditors.LabelControl lblTuNgay;
-        private DevExpress.XtraEditors.DateEdit deTungay;
+        protected DevExpress.XtraEditors.DateEdit deTungay;
         private DevExpress.XtraEditors.LabelControl lblDenNgay;
         private DevExpress.XtraEditors.DateEdit deDenngay;
         protected DevExpress.XtraEditors.GroupControl gcLoc;

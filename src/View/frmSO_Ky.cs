@@ -37,6 +37,13 @@ namespace MIVAVEL.View
         {
         }
 
+        /// <summary>Hop thoai chi co ky bao cao: khong co nhom dieu kien.</summary>
+        protected void khongLoc()
+        {
+            gcLoc.Visible = false;
+            ClientSize = new System.Drawing.Size(ClientSize.Width, 96);
+        }
+
         /// <summary>Chu hien thi theo ngon ngu; lop con goi base roi dat tieu de va nhan cua minh.</summary>
         protected virtual void RefreshNgonNgu()
         {

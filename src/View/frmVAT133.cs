@@ -1,75 +1,33 @@
-using System;
-using System.Data;
 using System.Data.SqlClient;
-using System.Windows.Forms;
-using DevExpress.XtraEditors;
-using MIVAVEL.Bean;
+using DevExpress.XtraReports.UI;
 using MIVAVEL.Reports;
 
 namespace MIVAVEL.View
 {
     /// <summary>
-    /// Bang ke hoa don mua vao (mnFRept_BKeMuavao): the purchase invoices (VAT133) of the lines posted in a period, by invoice group (rptBangKeVAT).
+    /// Bang ke hoa don mua vao (mnFRept_BKeMuavao): the purchase invoices (VAT133) of the lines posted in a period, by invoice group (rptBangKeVAT loai 0).
+    /// The period dialog of frmVAT3331 (loai 1) and frmSOTheodoiVAT (loai 2) too; the title key is the form's name.
     /// </summary>
-    public partial class frmVAT133 : XtraForm
+    public class frmVAT133 : frmSO_Ky
     {
-        private SqlConnection conn;
+        protected int loai = 0;
 
         public frmVAT133(SqlConnection conn)
         {
-            InitializeComponent();
             this.conn = conn;
+            this.Name = GetType().Name;
+            khongLoc();
         }
 
-        private void frmVAT133_Load(object sender, EventArgs e)
+        protected override void RefreshNgonNgu()
         {
-            RefreshNgonNgu();
-            try
-            {
-                deDenngay.DateTime = CommonFunctions.maxNgay(BienTc.namLamViec, BienTc.mThang == 0 ? 12 : BienTc.mThang);
-                deTungay.DateTime = new DateTime(BienTc.namLamViec, BienTc.mThang == 0 ? 1 : BienTc.mThang, 1);
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
+            base.RefreshNgonNgu();
+            this.Text = BienTc.rm.GetString(this.Name);
         }
 
-        private void RefreshNgonNgu()
+        protected override XtraReport lamBaoCao()
         {
-            gcKy.Text = BienTc.rm.GetString("KyBaoCao");
-            lblTuNgay.Text = BienTc.rm.GetString("TuNgay");
-            lblDenNgay.Text = BienTc.rm.GetString("DenNgay");
-            this.Text = BienTc.rm.GetString("frmVAT133");
-            sbtnChapnhan.Text = BienTc.rm.GetString("sbtnChapNhan");
-            sbtnBoqua.Text = BienTc.rm.GetString("sbtnBoqua");
-        }
-
-        private void sbtnChapnhan_Click(object sender, EventArgs e)
-        {
-            if (deTungay.DateTime.Date > deDenngay.DateTime.Date)
-            {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_month_invalid"), 0);
-                return;
-            }
-            try
-            {
-                Cursor = Cursors.WaitCursor;
-                new frmBAOCAO(new rptBangKeVAT(0, deTungay.DateTime, deDenngay.DateTime, conn)).ShowDialog();
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
-            finally
-            {
-                Cursor = Cursors.Default;
-            }
-        }
-
-        private void sbtnBoqua_Click(object sender, EventArgs e)
-        {
-            this.Close();
+            return new rptBangKeVAT(loai, tuNgay, denNgay, conn);
         }
     }
 }
