@@ -34,7 +34,7 @@ namespace MIVAVEL.View
             string sotk = lueTK.EditValue == null ? "" : lueTK.EditValue.ToString();
             if (sotk == "" || dtTu.DateTime > dtDen.DateTime)
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString(sotk == "" ? "frmUpdate_select_TK" : "sys_month_invalid"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString(sotk == "" ? "sys_chonTK" : "sys_month_invalid"), 0);
                 return;
             }
             try

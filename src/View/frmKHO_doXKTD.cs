@@ -47,7 +47,7 @@ namespace MIVAVEL.View
             string sotk = lueTK.EditValue == null ? "" : lueTK.EditValue.ToString();
             if (sotk == "")
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_select_TK"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chonTK"), 0);
                 return;
             }
             using (waiting_form f = new waiting_form(this.Text, dtNgay.DateTime, 7, sotk, lueDich.EditValue == null ? "" : lueDich.EditValue.ToString(),
