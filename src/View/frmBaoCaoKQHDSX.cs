@@ -32,9 +32,14 @@ namespace MIVAVEL.View
 
         protected override void napLoc()
         {
-            // the folder of the tax declaration software of this computer (as frmSYS_Options keeps it)
+            txtThumuc.Text = thumucHTKK(conn);
+        }
+
+        /// <summary>The folder of the tax declaration software of this computer (as frmSYS_Options keeps it); frmVAT_HTKK writes there too.</summary>
+        internal static string thumucHTKK(SqlConnection conn)
+        {
             Repcfg htkk = new Repcfg_BLL().LoadRepcfgByRp_name_ByPCname(BienTc.pcName + "_HTKK", conn);
-            txtThumuc.Text = !htkk.Path.Equals("") ? htkk.Path : "C:\\Program Files\\HTKK300";
+            return !htkk.Path.Equals("") ? htkk.Path : "C:\\Program Files\\HTKK300";
         }
 
         protected override void RefreshNgonNgu()
@@ -52,10 +57,16 @@ namespace MIVAVEL.View
 
         private void sbtnThumuc_Click(object sender, EventArgs e)
         {
+            chonThumuc(txtThumuc);
+        }
+
+        /// <summary>Lets the user pick another folder for box txt.</summary>
+        internal static void chonThumuc(TextEdit txt)
+        {
             using (FolderBrowserDialog dlg = new FolderBrowserDialog())
             {
-                dlg.SelectedPath = txtThumuc.Text;
-                if (dlg.ShowDialog() == DialogResult.OK) txtThumuc.Text = dlg.SelectedPath;
+                dlg.SelectedPath = txt.Text;
+                if (dlg.ShowDialog() == DialogResult.OK) txt.Text = dlg.SelectedPath;
             }
         }
 

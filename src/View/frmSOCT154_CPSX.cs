@@ -14,7 +14,6 @@ namespace MIVAVEL.View
     public partial class frmSOCT154_CPSX : frmSO_Ky
     {
         private BangTK_BLL bangtk_bll = new BangTK_BLL();
-        private VAT_BLL vat_bll = new VAT_BLL();
         private bool dangNap;
 
         public frmSOCT154_CPSX(SqlConnection conn)
@@ -36,25 +35,12 @@ namespace MIVAVEL.View
             dangNap = true;
             napLue(lueTK, bangtk_bll.loadTK2cbb(12, "", conn), "SO_TK", "TEN");
             dangNap = false;
-            napSanPham();
+            napChiTiet(lueSP, giaTri(lueTK));
         }
 
         private void lueTK_EditValueChanged(object sender, EventArgs e)
         {
-            if (!dangNap) napSanPham();
-        }
-
-        private void napSanPham()
-        {
-            string mau = CommonFunctions.getTableName(giaTri(lueTK), conn);
-            DataTable dt = mau != "" && CommonFunctions.TableExisted(mau, conn) ? vat_bll.loadAllData(mau, "", true, conn) : null;
-            if (dt == null)
-            {
-                dt = new DataTable();
-                dt.Columns.Add("Ma_dt");
-                dt.Columns.Add("Ten_dt");
-            }
-            napLue(lueSP, dt, "Ma_dt", "Ten_dt");
+            if (!dangNap) napChiTiet(lueSP, giaTri(lueTK));
         }
 
         protected override XtraReport lamBaoCao()

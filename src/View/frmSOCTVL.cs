@@ -16,7 +16,6 @@ namespace MIVAVEL.View
     public partial class frmSOCTVL : frmSO_Ky
     {
         private BangTK_BLL bangtk_bll = new BangTK_BLL();
-        private VAT_BLL vat_bll = new VAT_BLL();
         private bool dangNap;
 
         public frmSOCTVL(SqlConnection conn)
@@ -40,26 +39,13 @@ namespace MIVAVEL.View
             napLue(lueTK, bangtk_bll.loadTK2cbb(5, "", conn), "SO_TK", "TEN");
             napLue(lueTKCP, bangtk_bll.loadTK2cbb(14, "", conn), "SO_TK", "TEN");
             dangNap = false;
-            napDoiTuong();
+            napChiTiet(lueDT, giaTri(lueTKCP));
         }
 
         private void lueTKCP_EditValueChanged(object sender, EventArgs e)
         {
-            if (!dangNap) napDoiTuong();
-        }
-
-        // Cac doi tuong chi phi trong bang chi tiet cua tai khoan chi phi
-        private void napDoiTuong()
-        {
-            string mau = CommonFunctions.getTableName(giaTri(lueTKCP), conn);
-            DataTable dt = mau != "" && CommonFunctions.TableExisted(mau, conn) ? vat_bll.loadAllData(mau, "", true, conn) : null;
-            if (dt == null)
-            {
-                dt = new DataTable();
-                dt.Columns.Add("Ma_dt");
-                dt.Columns.Add("Ten_dt");
-            }
-            napLue(lueDT, dt, "Ma_dt", "Ten_dt");
+            // Cac doi tuong chi phi trong bang chi tiet cua tai khoan chi phi
+            if (!dangNap) napChiTiet(lueDT, giaTri(lueTKCP));
         }
 
         protected override XtraReport lamBaoCao()

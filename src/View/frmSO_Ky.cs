@@ -109,6 +109,20 @@ namespace MIVAVEL.View
             lue.ItemIndex = dt.Rows.Count > 0 ? 0 : -1;
         }
 
+        /// <summary>Cac doi tuong (Ma_dt, Ten_dt) trong bang chi tiet cua tai khoan so_tk; trong khi tai khoan khong co bang.</summary>
+        protected void napChiTiet(LookUpEdit lue, string so_tk)
+        {
+            string mau = CommonFunctions.getTableName(so_tk, conn);
+            DataTable dt = mau != "" && CommonFunctions.TableExisted(mau, conn) ? new Bean.VAT_BLL().loadAllData(mau, "", true, conn) : null;
+            if (dt == null)
+            {
+                dt = new DataTable();
+                dt.Columns.Add("Ma_dt");
+                dt.Columns.Add("Ten_dt");
+            }
+            napLue(lue, dt, "Ma_dt", "Ten_dt");
+        }
+
         /// <summary>Gia tri da chon cua o chon, "" khi chua chon.</summary>
         protected static string giaTri(LookUpEdit lue)
         {

@@ -28,12 +28,10 @@ namespace MIVAVEL.View
             try
             {
                 rgLoaiKy.SelectedIndex = 0;
-                napKy();
+                frmVAT_TOKHAI.napKy(rgLoaiKy, cboKy);
                 cboKy.SelectedIndex = (BienTc.mThang == 0 ? DateTime.Today.Month : BienTc.mThang) - 1;
                 rgMau.SelectedIndex = 0;
-                // the folder of the tax declaration software of this computer (as frmSYS_Options keeps it)
-                Repcfg htkk = new Repcfg_BLL().LoadRepcfgByRp_name_ByPCname(BienTc.pcName + "_HTKK", conn);
-                txtThumuc.Text = !htkk.Path.Equals("") ? htkk.Path : "C:\\Program Files\\HTKK300";
+                txtThumuc.Text = frmBaoCaoKQHDSX.thumucHTKK(conn);
             }
             catch (Exception ex)
             {
@@ -64,11 +62,12 @@ namespace MIVAVEL.View
                 bool quy = rgLoaiKy.SelectedIndex == 1;
                 int ky = cboKy.SelectedIndex + 1;
                 string kq = "";
+                DateTime tu = frmVAT_TOKHAI.tuNgay(rgLoaiKy, cboKy), den = frmVAT_TOKHAI.denNgay(rgLoaiKy, cboKy);
                 if (rgMau.SelectedIndex == 1)
-                    rptBangKeVAT.ghi04A(tuNgay(), denNgay(), txtThumuc.Text.Trim(), quy ? "Q0" + ky : ky.ToString(), conn);
+                    rptBangKeVAT.ghi04A(tu, den, txtThumuc.Text.Trim(), quy ? "Q0" + ky : ky.ToString(), conn);
                 else
                 {
-                    HTKK_133_bean mua = new ModHTKK().Ghi_02_GTGT2015_xml(conn, tuNgay(), denNgay(), quy ? 1 : 0, ky, "133", "", txtThumuc.Text.Trim(), "", ky, 0, 0, "");
+                    HTKK_133_bean mua = new ModHTKK().Ghi_02_GTGT2015_xml(conn, tu, den, quy ? 1 : 0, ky, "133", "", txtThumuc.Text.Trim(), "", ky, 0, 0, "");
                     kq = Environment.NewLine + CommonFunctions.formatNumber(mua.DS_Mua, "###,##0") + " / " + CommonFunctions.formatNumber(mua.Thue_Mua, "###,##0");
                 }
                 CommonFunctions.thongBao(BienTc.rm.GetString("htkk_daghi") + " " + txtThumuc.Text.Trim() + kq, 1);
@@ -90,36 +89,12 @@ namespace MIVAVEL.View
 
         private void rgLoaiKy_SelectedIndexChanged(object sender, EventArgs e)
         {
-            napKy();
-        }
-
-        /// <summary>Cac ky cua nam lam viec: 12 thang hoac 4 quy.</summary>
-        private void napKy()
-        {
-            cboKy.Properties.Items.Clear();
-            for (int i = 1; i <= (rgLoaiKy.SelectedIndex == 1 ? 4 : 12); i++) cboKy.Properties.Items.Add(i.ToString());
-            cboKy.SelectedIndex = 0;
-        }
-
-        /// <summary>Ngay dau va ngay cuoi cua ky da chon trong nam lam viec.</summary>
-        private DateTime tuNgay()
-        {
-            int ky = cboKy.SelectedIndex + 1;
-            return new DateTime(BienTc.namLamViec, rgLoaiKy.SelectedIndex == 1 ? (ky - 1) * 3 + 1 : ky, 1);
-        }
-
-        private DateTime denNgay()
-        {
-            return tuNgay().AddMonths(rgLoaiKy.SelectedIndex == 1 ? 3 : 1).AddDays(-1);
+            frmVAT_TOKHAI.napKy(rgLoaiKy, cboKy);
         }
 
         private void sbtnThumuc_Click(object sender, EventArgs e)
         {
-            using (FolderBrowserDialog dlg = new FolderBrowserDialog())
-            {
-                dlg.SelectedPath = txtThumuc.Text;
-                if (dlg.ShowDialog() == DialogResult.OK) txtThumuc.Text = dlg.SelectedPath;
-            }
+            frmBaoCaoKQHDSX.chonThumuc(txtThumuc);
         }
     }
 }

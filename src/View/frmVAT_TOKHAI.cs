@@ -27,7 +27,7 @@ namespace MIVAVEL.View
             try
             {
                 rgLoaiKy.SelectedIndex = 0;
-                napKy();
+                napKy(rgLoaiKy, cboKy);
                 cboKy.SelectedIndex = (BienTc.mThang == 0 ? DateTime.Today.Month : BienTc.mThang) - 1;
             }
             catch (Exception ex)
@@ -57,7 +57,7 @@ namespace MIVAVEL.View
                 Cursor = Cursors.WaitCursor;
                 int ky = cboKy.SelectedIndex + 1;
                 string kyBC = (rgLoaiKy.SelectedIndex == 1 ? BienTc.rm.GetString("rgTheoquy") : BienTc.rm.GetString("rgTheothang")) + " " + ky.ToString("00") + "/" + BienTc.namLamViec;
-                new frmBAOCAO(new rptTokhai_PRIRITIX((int)CommonFunctions.Parse(txtLanKK.Text, 0), tuNgay(), denNgay(),
+                new frmBAOCAO(new rptTokhai_PRIRITIX((int)CommonFunctions.Parse(txtLanKK.Text, 0), tuNgay(rgLoaiKy, cboKy), denNgay(rgLoaiKy, cboKy),
                     (decimal)CommonFunctions.Parse(txtHoan.Text, 3), (decimal)CommonFunctions.Parse(txtThueVL.Text, 3), rgLoaiKy.SelectedIndex, kyBC, conn)).ShowDialog();
             }
             catch (Exception ex)
@@ -77,27 +77,27 @@ namespace MIVAVEL.View
 
         private void rgLoaiKy_SelectedIndexChanged(object sender, EventArgs e)
         {
-            napKy();
+            napKy(rgLoaiKy, cboKy);
         }
 
-        /// <summary>Cac ky cua nam lam viec: 12 thang hoac 4 quy.</summary>
-        private void napKy()
+        /// <summary>Cac ky cua nam lam viec: 12 thang hoac 4 quy (loaiKy 1); frmVAT_HTKK chooses its period alike.</summary>
+        internal static void napKy(RadioGroup loaiKy, ComboBoxEdit cbo)
         {
-            cboKy.Properties.Items.Clear();
-            for (int i = 1; i <= (rgLoaiKy.SelectedIndex == 1 ? 4 : 12); i++) cboKy.Properties.Items.Add(i.ToString());
-            cboKy.SelectedIndex = 0;
+            cbo.Properties.Items.Clear();
+            for (int i = 1; i <= (loaiKy.SelectedIndex == 1 ? 4 : 12); i++) cbo.Properties.Items.Add(i.ToString());
+            cbo.SelectedIndex = 0;
         }
 
         /// <summary>Ngay dau va ngay cuoi cua ky da chon trong nam lam viec.</summary>
-        private DateTime tuNgay()
+        internal static DateTime tuNgay(RadioGroup loaiKy, ComboBoxEdit cbo)
         {
-            int ky = cboKy.SelectedIndex + 1;
-            return new DateTime(BienTc.namLamViec, rgLoaiKy.SelectedIndex == 1 ? (ky - 1) * 3 + 1 : ky, 1);
+            int ky = cbo.SelectedIndex + 1;
+            return new DateTime(BienTc.namLamViec, loaiKy.SelectedIndex == 1 ? (ky - 1) * 3 + 1 : ky, 1);
         }
 
-        private DateTime denNgay()
+        internal static DateTime denNgay(RadioGroup loaiKy, ComboBoxEdit cbo)
         {
-            return tuNgay().AddMonths(rgLoaiKy.SelectedIndex == 1 ? 3 : 1).AddDays(-1);
+            return tuNgay(loaiKy, cbo).AddMonths(loaiKy.SelectedIndex == 1 ? 3 : 1).AddDays(-1);
         }
     }
 }
