@@ -1,5 +1,5 @@
 #!/bin/bash
-# ./run.sh test   builds everything and runs the tests (under Xvfb when there is no display)
+# ./run.sh test   builds everything and runs the tests (always under their own Xvfb)
 # ./run.sh start  builds the program and starts it (under Xvfb when there is no display), with the
 #                 SQL Server stand-in on a free port (MIVAVEL_SQL_PORT fixes one) and its databases in
 #                 MIVAVEL_SQL_DATA (default ~/.local/share/MIVAVEL/sql); MIVAVEL_SQL_SERVER tells the
@@ -48,15 +48,17 @@ settings() {
   # Help > Ebook downloads from section WEB, EBOOK: a file on this machine unless set otherwise.
   grep -q '^EBOOK=' "$f" || printf '[WEB]\nEBOOK=file://%s/EBOOK-THUE.chm\n' "${MIVAVEL_DOWNLOAD:-$HOME/.local/share/MIVAVEL/download}" >> "$f"
 }
+xvfb() { xvfb-run -a -s "-screen 0 1280x1024x24" "$@"; }
 xrun() {
-  if [ -z "$DISPLAY" ]; then xvfb-run -a -s "-screen 0 1280x1024x24" "$@"; else "$@"; fi
+  if [ -z "$DISPLAY" ]; then xvfb "$@"; else "$@"; fi
 }
 case "$1" in
   test)
     build
     out=tests/bin/Debug/net48
+    rm -f tests/results.xml
     set +e
-    xrun mono "$out/runner/xunit.console.exe" "$out/MIVAVEL.Tests.dll" -noshadow -xml tests/results.xml
+    xvfb mono "$out/runner/xunit.console.exe" "$out/MIVAVEL.Tests.dll" -noshadow -xml tests/results.xml
     rc=$?
     set -e
     python3 - <<'PY'
