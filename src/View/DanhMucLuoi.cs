@@ -3,16 +3,19 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
+using MIVAVEL.Bean;
 using MIVAVEL.Dal;
 
 namespace MIVAVEL.View
 {
     /// <summary>
     /// What the catalogue forms (a grid over one table, edited in place) do alike: their texts,
-    /// adding a row, removing the focused row (isPublic = 0) and writing an edited cell, each by
+    /// loading the grid and the account lookup, adding a row, removing the focused row (isPublic = 0) and writing an edited cell, each by
     /// the table's key column (ID unless given) and logged in App_Log.
     /// </summary>
     internal static class DanhMucLuoi
@@ -27,6 +30,27 @@ namespace MIVAVEL.View
             foreach (GridColumn c in gv.Columns)
                 c.Caption = BienTc.rm.GetString(f.Name + "_" + c.FieldName) ?? BienTc.rm.GetString("dm_" + c.FieldName.ToUpperInvariant());
             foreach (SimpleButton b in nut) b.Text = BienTc.rm.GetString(b.Name);
+        }
+
+        /// <summary>Shows the rows of sql in the grid; an error is told to the user.</summary>
+        internal static void nap(GridControl gc, string sql, SqlConnection conn)
+        {
+            try
+            {
+                gc.DataSource = CommonFunctions.loadDataTable(sql, conn);
+            }
+            catch (Exception ex)
+            {
+                CommonFunctions.thongBao(ex.Message, 0);
+            }
+        }
+
+        /// <summary>An account lookup: the accounts of kind kieu (BangTK_BLL.loadTK2cbb), chosen by SO_TK, shown by TEN.</summary>
+        internal static void napTK(RepositoryItemLookUpEdit lookup, int kieu, SqlConnection conn)
+        {
+            lookup.DataSource = new BangTK_BLL().loadTK2cbb(kieu, "", conn);
+            lookup.ValueMember = "SO_TK";
+            lookup.DisplayMember = "TEN";
         }
 
         /// <summary>Adds a row, reloads and opens column cotSua of the new row for editing; returns its ID.</summary>

@@ -23,9 +23,7 @@ namespace MIVAVEL.View
             dtDen.DateTime = CommonFunctions.maxNgay(BienTc.namLamViec, thang);
             try
             {
-                lueTK.Properties.DataSource = new BangTK_BLL().loadTK2cbb(11, "", conn);
-                lueTK.Properties.ValueMember = "SO_TK";
-                lueTK.Properties.DisplayMember = "TEN";
+                DanhMucLuoi.napTK(lueTK.Properties, 11, conn);
                 lueTK.ItemIndex = 0;
             }
             catch (Exception ex)

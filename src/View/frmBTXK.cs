@@ -40,9 +40,7 @@ namespace MIVAVEL.View
             try
             {
                 if (!CommonFunctions.TableExisted(ten_bang, conn)) taoBang();
-                repTK.DataSource = new BangTK_BLL().loadTK2cbb(10, "", conn);
-                repTK.ValueMember = "SO_TK";
-                repTK.DisplayMember = "TEN";
+                DanhMucLuoi.napTK(repTK, 10, conn);
             }
             catch (Exception ex)
             {
@@ -53,14 +51,7 @@ namespace MIVAVEL.View
 
         protected void loadData()
         {
-            try
-            {
-                gcDM.DataSource = CommonFunctions.loadDataTable("SELECT * FROM [" + ten_bang.Replace("]", "]]") + "] WHERE isPublic = 1 ORDER BY " + thuTu, conn);
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
+            DanhMucLuoi.nap(gcDM, "SELECT * FROM [" + ten_bang.Replace("]", "]]") + "] WHERE isPublic = 1 ORDER BY " + thuTu, conn);
         }
 
         private void sbtnThem_Click(object sender, EventArgs e)

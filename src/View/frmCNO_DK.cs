@@ -28,9 +28,7 @@ namespace MIVAVEL.View
             try
             {
                 if (!CommonFunctions.TableExisted("DMCNO_DK", conn)) new CreateTable_BLL().createDMCNo_DK(conn);
-                repTK.DataSource = new BangTK_BLL().loadTK2cbb(10, "", conn);
-                repTK.ValueMember = "SO_TK";
-                repTK.DisplayMember = "TEN";
+                DanhMucLuoi.napTK(repTK, 10, conn);
                 repDT.DataSource = CommonFunctions.loadDataTable("SELECT Ma_dt, Ten_dt FROM DSKH WHERE isPublic = 1 ORDER BY Ma_dt", conn);
                 repDT.ValueMember = "Ma_dt";
                 repDT.DisplayMember = "Ma_dt";
@@ -44,14 +42,7 @@ namespace MIVAVEL.View
 
         private void loadData()
         {
-            try
-            {
-                gcDM.DataSource = CommonFunctions.loadDataTable("SELECT * FROM DMCNO_DK WHERE isPublic = 1 ORDER BY NGAYCT, SOCT", conn);
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
+            DanhMucLuoi.nap(gcDM, "SELECT * FROM DMCNO_DK WHERE isPublic = 1 ORDER BY NGAYCT, SOCT", conn);
         }
 
         private void sbtnThem_Click(object sender, EventArgs e)

@@ -68,15 +68,8 @@ namespace MIVAVEL.View
         /// <summary>Thiet lap: every customer with its limits (the DMCongno row, when it has one).</summary>
         private void loadData()
         {
-            try
-            {
-                gcDM.DataSource = CommonFunctions.loadDataTable("SELECT k.ID AS ID_KH, k.Ma_dt, k.Ten_dt, c.ID, c.DMTien, c.CPTien, c.DMTuoi, c.CPTuoi, c.HanTT"
-                    + " FROM DSKH k LEFT JOIN DMCongno c ON c.ID_KH = k.ID AND c.isPublic = 1 WHERE k.isPublic = 1 AND k.LoaiNhom = 0 ORDER BY k.Ma_dt", conn);
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
+            DanhMucLuoi.nap(gcDM, "SELECT k.ID AS ID_KH, k.Ma_dt, k.Ten_dt, c.ID, c.DMTien, c.CPTien, c.DMTuoi, c.CPTuoi, c.HanTT"
+                + " FROM DSKH k LEFT JOIN DMCongno c ON c.ID_KH = k.ID AND c.isPublic = 1 WHERE k.isPublic = 1 AND k.LoaiNhom = 0 ORDER BY k.Ma_dt", conn);
         }
 
         private void sbtnLuuTK_Click(object sender, EventArgs e)

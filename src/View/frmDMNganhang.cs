@@ -30,9 +30,7 @@ namespace MIVAVEL.View
             try
             {
                 if (!CommonFunctions.TableExisted("DMNganhang", conn)) nh_bll.createTableDMNganhang(conn);
-                repTK.DataSource = new BangTK_BLL().loadTK2cbb(10, "", conn);
-                repTK.ValueMember = "SO_TK";
-                repTK.DisplayMember = "TEN";
+                DanhMucLuoi.napTK(repTK, 10, conn);
             }
             catch (Exception ex)
             {

@@ -27,9 +27,7 @@ namespace MIVAVEL.View
             try
             {
                 if (!CommonFunctions.TableExisted("DMChitiet", conn)) new CreateTable_BLL().createtbl_DMChitiet("DMChitiet", conn);
-                repTK.DataSource = new BangTK_BLL().loadTK2cbb(11, "", conn);
-                repTK.ValueMember = "SO_TK";
-                repTK.DisplayMember = "TEN";
+                DanhMucLuoi.napTK(repTK, 11, conn);
             }
             catch (Exception ex)
             {
@@ -40,14 +38,7 @@ namespace MIVAVEL.View
 
         private void loadData()
         {
-            try
-            {
-                gcDM.DataSource = CommonFunctions.loadDataTable("SELECT * FROM DMChitiet WHERE isPublic = 1 ORDER BY TKGoc, Ma_goc, ID", conn);
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
+            DanhMucLuoi.nap(gcDM, "SELECT * FROM DMChitiet WHERE isPublic = 1 ORDER BY TKGoc, Ma_goc, ID", conn);
         }
 
         private void sbtnThem_Click(object sender, EventArgs e)

@@ -26,9 +26,7 @@ namespace MIVAVEL.View
             try
             {
                 // Stock accounts (templates 5 and 9)
-                repTK.DataSource = new BangTK_BLL().loadTK2cbb(11, "", conn);
-                repTK.ValueMember = "SO_TK";
-                repTK.DisplayMember = "TEN";
+                DanhMucLuoi.napTK(repTK, 11, conn);
             }
             catch (Exception ex)
             {
@@ -39,14 +37,7 @@ namespace MIVAVEL.View
 
         private void loadData()
         {
-            try
-            {
-                gcDM.DataSource = CommonFunctions.loadDataTable("SELECT * FROM DBKhoCfg WHERE isPublic = 1 ORDER BY TK_GOC, TK_Dich", conn);
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
+            DanhMucLuoi.nap(gcDM, "SELECT * FROM DBKhoCfg WHERE isPublic = 1 ORDER BY TK_GOC, TK_Dich", conn);
         }
 
         private void sbtnThem_Click(object sender, EventArgs e)

@@ -32,9 +32,7 @@ namespace MIVAVEL.View
             KhoDialog.napTK(lueTK, null, dtNgay, conn);
             try
             {
-                lueDich.Properties.DataSource = new BangTK_BLL().loadTK2cbb(10, "", conn);
-                lueDich.Properties.ValueMember = "SO_TK";
-                lueDich.Properties.DisplayMember = "TEN";
+                DanhMucLuoi.napTK(lueDich.Properties, 10, conn);
             }
             catch (Exception ex)
             {

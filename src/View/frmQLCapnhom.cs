@@ -36,14 +36,7 @@ namespace MIVAVEL.View
 
         private void loadData()
         {
-            try
-            {
-                gcDM.DataSource = CommonFunctions.loadDataTable("SELECT * FROM QLCapnhom WHERE isPublic = 1 ORDER BY Ma_dt", conn);
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
+            DanhMucLuoi.nap(gcDM, "SELECT * FROM QLCapnhom WHERE isPublic = 1 ORDER BY Ma_dt", conn);
         }
 
         private void sbtnThem_Click(object sender, EventArgs e)

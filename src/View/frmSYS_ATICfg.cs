@@ -27,9 +27,7 @@ namespace MIVAVEL.View
             DanhMucLuoi.ngonNgu(this, "frmSYS_ATICfg", gvwDM, sbtnThem, sbtnXoa, sbtnThoat);
             try
             {
-                repTK.DataSource = new BangTK_BLL().loadTK2cbb(10, "", conn);
-                repTK.ValueMember = "SO_TK";
-                repTK.DisplayMember = "TEN";
+                DanhMucLuoi.napTK(repTK, 10, conn);
             }
             catch (Exception ex)
             {
@@ -40,14 +38,7 @@ namespace MIVAVEL.View
 
         private void loadData()
         {
-            try
-            {
-                gcDM.DataSource = CommonFunctions.loadDataTable("SELECT * FROM AutoTK WHERE isPublic = 1 ORDER BY Ctiet, SO_TK", conn);
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
+            DanhMucLuoi.nap(gcDM, "SELECT * FROM AutoTK WHERE isPublic = 1 ORDER BY Ctiet, SO_TK", conn);
         }
 
         private void sbtnThem_Click(object sender, EventArgs e)

@@ -36,9 +36,7 @@ namespace MIVAVEL.View
             try
             {
                 if (!CommonFunctions.TableExisted(ten_bang, conn)) new CreateTable_BLL().createtbl_AUTO(ten_bang, conn);
-                repTK.DataSource = new BangTK_BLL().loadTK2cbb(10, "", conn);
-                repTK.ValueMember = "SO_TK";
-                repTK.DisplayMember = "TEN";
+                DanhMucLuoi.napTK(repTK, 10, conn);
             }
             catch (Exception ex)
             {
@@ -49,14 +47,7 @@ namespace MIVAVEL.View
 
         private void loadData()
         {
-            try
-            {
-                gcDM.DataSource = CommonFunctions.loadDataTable("SELECT * FROM [" + ten_bang.Replace("]", "]]") + "] WHERE isPublic = 1 ORDER BY Muc, ID", conn);
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
+            DanhMucLuoi.nap(gcDM, "SELECT * FROM [" + ten_bang.Replace("]", "]]") + "] WHERE isPublic = 1 ORDER BY Muc, ID", conn);
         }
 
         private void sbtnThem_Click(object sender, EventArgs e)

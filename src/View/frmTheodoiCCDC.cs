@@ -31,9 +31,7 @@ namespace MIVAVEL.View
             {
                 if (!CommonFunctions.TableExisted("TD_CCDC_TSCD", conn)) new CreateTable_BLL().createTableTD_CCDC_TSCD(conn);
                 if (!CommonFunctions.TableExisted("DMPhongban", conn)) new CreateTable_BLL().createtbl_DMPhongban(conn);
-                repTK.DataSource = new BangTK_BLL().loadTK2cbb(10, "", conn);
-                repTK.ValueMember = "SO_TK";
-                repTK.DisplayMember = "TEN";
+                DanhMucLuoi.napTK(repTK, 10, conn);
                 repPB.DataSource = new DungChung_BLL2().loadData("DMPhongban", true, conn);
                 repPB.ValueMember = "Ma_dt";
                 repPB.DisplayMember = "Ten_dt";

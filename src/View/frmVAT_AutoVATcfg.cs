@@ -50,14 +50,7 @@ namespace MIVAVEL.View
 
         private void loadData()
         {
-            try
-            {
-                gcDM.DataSource = CommonFunctions.loadDataTable("SELECT * FROM AutoVAT_Cfg WHERE isPublic = 1 ORDER BY Loai_VAT, ID", conn);
-            }
-            catch (Exception ex)
-            {
-                CommonFunctions.thongBao(ex.Message, 0);
-            }
+            DanhMucLuoi.nap(gcDM, "SELECT * FROM AutoVAT_Cfg WHERE isPublic = 1 ORDER BY Loai_VAT, ID", conn);
         }
 
         private void sbtnThem_Click(object sender, EventArgs e)
