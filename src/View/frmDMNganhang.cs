@@ -73,7 +73,7 @@ namespace MIVAVEL.View
                 nh_bll.DMNganhang_Xuly(nh, conn);
                 App_LogDAO.InsertApp_Log(this.Text, "Thêm tài khoản ngân hàng", "", "", "", "DANH MỤC", "THEM", conn);
                 loadData();
-                gvwDM.FocusedRowHandle = gvwDM.RowCount - 1;
+                gvwDM.FocusedRowHandle = gvwDM.LocateByValue("ID", ((DataTable)gcDM.DataSource).Compute("MAX(ID)", ""));
                 gvwDM.FocusedColumn = colDM_TK;
                 gvwDM.ShowEditor();
             }
