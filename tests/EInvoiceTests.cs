@@ -108,6 +108,29 @@ namespace MIVAVEL.Tests
         }
 
         [Fact]
+        public void InvoiceFormShowsTheIssuedNumberAndCancellingKeepsItInTheList()
+        {
+            using (var einv = new EInvoiceFixture())
+            using (var conn = congTy("HDDT_FORM", einv))
+            using (var hop = new TraLoi())
+            {
+                CommonFunctions.ExecuteQuery("CREATE TABLE Vconfig(ID int, Loai int, TK nvarchar(50), TK_DT nvarchar(50), TuIN bit, DK int, isPublic bit)", conn);
+                using (var f = new View.frmHoadonVAT(new BangCTGS { LOAI = 1, TK_CO = "5111", TIEN = 3000000 }, false, "5111", true, "9CT5111", conn))
+                {
+                    f.Show();
+                    Func<string, object> c = n => f.GetType().GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                    MethodInfo bam = typeof(DevExpress.XtraBars.BarItem).GetMethod("PerformClick", BindingFlags.NonPublic | BindingFlags.Instance);
+                    ((DevExpress.XtraEditors.CheckEdit)c("ckAutoSoHD")).Checked = true;
+                    bam.Invoke(c("btnTaoHD"), new object[] { null });
+                    Assert.Equal("00000001", ((DevExpress.XtraEditors.TextEdit)c("txtSo")).Text);
+                    bam.Invoke(c("btnHuyHD"), new object[] { null });
+                }
+                Assert.Equal("00000001", o("select SoHDon from lstHoadon where Loai = 1", conn));
+                Assert.Equal(3, Convert.ToInt32(o("select isTThaiHD from lstHoadon where Loai = 1", conn)));
+            }
+        }
+
+        [Fact]
         public void CancellingAnIssuedInvoiceMarksItCancelledAtTheProviderAndTheStartUpCheckCarriesItIntoTheList()
         {
             using (var einv = new EInvoiceFixture())

@@ -277,6 +277,8 @@ namespace MIVAVEL.View
             Waiting_eInvoice f = new Waiting_eInvoice("Đang tạo hóa đơn điện tử...", bangCT.NGAYGS, bangCT.NGAYCT, 1, TaxRateID, tbl_Mau, hoadondt, bangCT, chitiet_HD, txtThue_Suat.Text, NhaCungCapDV ,tien_gtgt, tien_ckhau, tien_hang,  tienTT,tien_hang,ckAutoSoHD.Checked, conn);
             
             f.ShowDialog();
+            chitiet_HD = LstHoaDon_DAL.loadLstHoaDon(bangCT.LOAI, true, conn);
+            txtSo.Text = chitiet_HD.SoHDon;
             string invoiceGUID = f.sGUID;
             string msg = f.msg;
 
@@ -318,6 +320,8 @@ namespace MIVAVEL.View
             Waiting_eInvoice f = new Waiting_eInvoice("Đang điều chỉnh hóa đơn điện tử...", bangCT.NGAYGS, bangCT.NGAYCT, 6, TaxRateID, tbl_Mau, hoadondt, bangCT, chitiet_HD, txtThue_Suat.Text, NhaCungCapDV , ThanhTienThue, tien_ckhau, tien_hang, tienTT, tien_hang, false, conn);
            
             f.ShowDialog();
+            chitiet_HD = LstHoaDon_DAL.loadLstHoaDon(bangCT.LOAI, true, conn);
+            txtSo.Text = chitiet_HD.SoHDon;
             string invoiceGUID = f.sGUID;
             string msg = f.msg;
            
@@ -389,6 +393,8 @@ namespace MIVAVEL.View
 
             Waiting_eInvoice f = new Waiting_eInvoice("Đang Update hóa đơn điện tử...", bangCT.NGAYGS, bangCT.NGAYCT, 2, TaxRateID, tbl_Mau, hoadondt, bangCT, chitiet_HD, txtThue_Suat.Text, NhaCungCapDV,tien_gtgt, tien_ckhau, tien_hang, tienTT, tien_hang, false, conn);
           f.ShowDialog();
+            chitiet_HD = LstHoaDon_DAL.loadLstHoaDon(bangCT.LOAI, true, conn);
+            txtSo.Text = chitiet_HD.SoHDon;
             string invoiceGUID = f.sGUID;
             string msg = f.msg;
         }
@@ -509,6 +515,8 @@ namespace MIVAVEL.View
             chitiet_HD = Dal.LstHoaDon_DAL.loadLstHoaDon(bangCT.LOAI, true, conn);
             Waiting_eInvoice f = new Waiting_eInvoice("Đang thay thế hóa đơn điện tử...", bangCT.NGAYGS, bangCT.NGAYCT, 5, TaxRateID, tbl_Mau, hoadondt, bangCT, chitiet_HD, txtThue_Suat.Text, NhaCungCapDV, ThanhTienThue, tien_ckhau, tien_hang, 0, 0, false, conn);
             f.ShowDialog();
+            chitiet_HD = LstHoaDon_DAL.loadLstHoaDon(bangCT.LOAI, true, conn);
+            txtSo.Text = chitiet_HD.SoHDon;
             string invoiceGUID = f.sGUID;
             string msg = f.msg;
         }
