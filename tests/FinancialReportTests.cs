@@ -158,6 +158,24 @@ namespace MIVAVEL.Tests
         }
 
         [Fact]
+        public void BalanceSheetShowsThisYearsProfitOn421bAfterTheClosingEntriesAsBefore()
+        {
+            using (SqlConnection conn = soSach("CDKT421"))
+            {
+                new CreateTable_BLL().createTableBangCDKT(conn);
+                foreach (string kc in new[] { "1", "0" }) // after the closing entries (KC01, profit 20m into 4212), then before them
+                {
+                    CommonFunctions.ExecuteQuery("UPDATE CTGHISO SET isPublic = " + kc + " WHERE SOCT = 'KC01'", conn);
+                    new waiting_form("", dau, cuoi, 9, conn).ShowDialog();
+                    waiting_form w = new waiting_form("", dau, cuoi, 8, conn);
+                    w.ShowDialog();
+                    DataTable chiTieu = rptCDKT.lamBang(w.dt);
+                    Assert.Equal(new object[] { 0m, 20000000m }, new[] { "421a", "421b" }.Select(ma => chiTieu.Select("MA = '" + ma + "'")[0]["SO_CUOI"]).ToArray());
+                }
+            }
+        }
+
+        [Fact]
         public void VatReturnAndItsAllocationFileCarryThePeriodsInvoices()
         {
             using (SqlConnection conn = soSach("TOKHAI"))

@@ -8,11 +8,11 @@ namespace MIVAVEL.Reports
 {
     /// <summary>
     /// Bang can doi ke toan (B01-DN, Thong tu 200, doanh nghiep hoat dong lien tuc) from the account
-    /// balances of table BangCDKT (the first-level accounts, filled by waiting_form jobs 8 or 12):
-    /// each account's closing (CKNO/CKCO) and opening (DKNO/DKCO) balance goes to the item of its
-    /// side; the income and expense accounts (classes 5 to 9) still open go to the profit of the
-    /// period (421b); the totals add up their items, so that total assets (270) equal total
-    /// sources (440) whenever the accounts balance. The items are in the order of the HTKK layout
+    /// balances of table BangCDKT (the first-level accounts, 421 as 4211 and 4212, filled by waiting_form
+    /// jobs 8 or 12): each account's closing (CKNO/CKCO) and opening (DKNO/DKCO) balance goes to the
+    /// item of its side; 4211 (prior years) to 421a, 4212 (this year) and the income and expense
+    /// accounts (classes 5 to 9) still open to the profit of the period (421b); the totals add up
+    /// their items, so that total assets (270) equal total sources (440) whenever the accounts balance. The items are in the order of the HTKK layout
     /// (ModHTKK_v4.Get_STR_CDKT_200v04_rev1/rev2).
     /// </summary>
     public class rptCDKT : rptSo_PRIRITIX
@@ -53,14 +53,14 @@ namespace MIVAVEL.Reports
             "421b|- LNST chưa phân phối kỳ này|", "422|12. Nguồn vốn đầu tư XDCB|", "430|II. Nguồn kinh phí và quỹ khác|431+432", "431|1. Nguồn kinh phí|",
             "432|2. Nguồn kinh phí đã hình thành TSCĐ|", "440|TỔNG CỘNG NGUỒN VỐN|300+400" };
 
-        // tai khoan cap 1|chi tieu khi du No|chi tieu khi du Co
+        // tai khoan cap 1 (421: 4211, 4212)|chi tieu khi du No|chi tieu khi du Co
         private static readonly string[] taiKhoan = {
             "111|111|111", "112|111|111", "113|111|111", "121|121|121", "128|123|123", "131|131|312", "331|132|311", "136|133|316", "337|134|317",
             "138|136|319", "141|136|319", "244|136|319", "334|136|314", "338|136|319", "344|136|319", "229|149|149", "151|141|141", "152|141|141",
             "153|141|141", "154|141|141", "155|141|141", "156|141|141", "157|141|141", "158|141|141", "242|151|151", "133|152|313", "333|153|313",
             "171|154|154", "211|222|222", "214|223|223", "212|225|225", "213|228|228", "217|231|231", "241|242|242", "221|251|251", "222|252|252",
             "228|253|253", "243|262|262", "335|155|315", "341|136|320", "343|339|339", "347|341|341", "352|321|321", "353|322|322", "356|343|343",
-            "357|323|323", "411|411a|411a", "412|416|416", "413|417|417", "414|418|418", "417|419|419", "418|420|420", "419|415|415", "421|421a|421a",
+            "357|323|323", "411|411a|411a", "412|416|416", "413|417|417", "414|418|418", "417|419|419", "418|420|420", "419|415|415", "4211|421a|421a", "4212|421b|421b",
             "441|422|422", "461|431|431", "466|432|432" };
 
         public rptCDKT(DataTable bangCDKT, DateTime tungay, DateTime denngay)
@@ -82,7 +82,7 @@ namespace MIVAVEL.Reports
             new ModHTKK_v4().Ghi_200v4_01_CDKT_xml(1, tungay, denngay, denngay.Month, bangTinh(chiTieu, "SO_CUOI", "SO_DAU"), "", thumuc, 1, conn);
         }
 
-        /// <summary>Cac chi tieu tu so du cac tai khoan cap 1 cua BangCDKT.</summary>
+        /// <summary>Cac chi tieu tu so du cac tai khoan cap 1 (421: 4211, 4212) cua BangCDKT.</summary>
         public static DataTable lamBang(DataTable bangCDKT)
         {
             Dictionary<string, decimal[]> gt = new Dictionary<string, decimal[]>();
@@ -90,7 +90,7 @@ namespace MIVAVEL.Reports
             foreach (DataRow r in bangCDKT.Rows)
             {
                 string tk = r["SO_TK"].ToString().Trim();
-                if (tk.Length != 3 || tk[0] == '0') continue;
+                if (tk.Length != (tk.StartsWith("421") ? 4 : 3) || tk[0] == '0') continue;
                 string no, co;
                 string map = Array.Find(taiKhoan, s => s.StartsWith(tk + "|"));
                 if (map != null) { no = map.Split('|')[1]; co = map.Split('|')[2]; }
