@@ -35,7 +35,7 @@ namespace MIVAVEL.Tests
             try { Directory.Delete(dir, true); } catch (IOException) { }
         }
 
-        private static T ctl<T>(Form f, string name)
+        internal static T ctl<T>(Form f, string name)
         {
             return (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
         }
@@ -65,6 +65,26 @@ namespace MIVAVEL.Tests
                 }
                 DataTable dt = CommonFunctions.loadDataTable("SELECT Ma_dt, Ma_Nhom FROM DSKH ORDER BY Ma_dt", conn);
                 Assert.Equal(new[] { "A KH2", "B KH2", "C KH2" }, dt.Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+            }
+        }
+
+        [Fact]
+        public void EachNewBankAccountTakesWhatIsTypedOnItsOwnRow()
+        {
+            using (var conn = JournalTests.moCSDL(sql, "NGANHANG"))
+            {
+                using (var f = new frmDMNganhang(conn))
+                {
+                    f.Show();
+                    var gv = ctl<DevExpress.XtraGrid.Views.Grid.GridView>(f, "gvwDM");
+                    foreach (string tk in new[] { "0011001234567", "1902345678" })
+                    {
+                        ctl<DevExpress.XtraEditors.SimpleButton>(f, "sbtnThem").PerformClick();
+                        gv.SetRowCellValue(gv.FocusedRowHandle, "TK", tk);
+                    }
+                }
+                DataTable dt = CommonFunctions.loadDataTable("SELECT TK FROM DMNganhang WHERE isPublic = 1 ORDER BY TK", conn);
+                Assert.Equal(new[] { "0011001234567", "1902345678" }, dt.Rows.Cast<DataRow>().Select(r => r[0].ToString()));
             }
         }
 
@@ -117,8 +137,8 @@ namespace MIVAVEL.Tests
     }
 
     /// <summary>
-    /// Answers every message box (XtraMessageBox) that opens while it lives with one answer, and
-    /// keeps their texts.
+    /// Answers every message box (XtraMessageBox, or the system one) that opens while it lives
+    /// with one answer, and keeps their texts.
     /// </summary>
     public sealed class MessageBoxes : IDisposable
     {
@@ -138,9 +158,9 @@ namespace MIVAVEL.Tests
                     try { open = Application.OpenForms.Cast<Form>().ToArray(); } catch (InvalidOperationException) { continue; }
                     foreach (Form f in open)
                     {
-                        if (f.GetType().Name != "MessageForm" || !f.IsHandleCreated || seen.Contains(f)) continue;
+                        if (f.GetType().Name != "MessageForm" && f.GetType().Name != "MessageBoxForm" || !f.IsHandleCreated || seen.Contains(f)) continue;
                         seen.Add(f);
-                        lock (Texts) Texts.Add(f.Controls.OfType<Label>().First().Text);
+                        lock (Texts) Texts.Add(f.Controls.OfType<Label>().FirstOrDefault()?.Text ?? f.Text);
                         f.BeginInvoke((Action)(() => f.DialogResult = answer));
                     }
                 }

@@ -76,12 +76,19 @@ namespace DevExpress.XtraGrid
             table.CellValueChanged += TableCellValueChanged;
             table.CurrentCellDirtyStateChanged += (s, e) =>
             {
-                if (table.IsCurrentCellDirty && (table.CurrentCell is DataGridViewCheckBoxCell || table.CurrentCell is DataGridViewComboBoxCell))
+                if (table.IsCurrentCellDirty && !searching && (table.CurrentCell is DataGridViewCheckBoxCell || table.CurrentCell is DataGridViewComboBoxCell))
                     table.CommitEdit(DataGridViewDataErrorContexts.Commit);
             };
             table.CellFormatting += TableCellFormatting;
             table.CellBeginEdit += (s, e) => InTableEvent(() => { if (View != null && !View.RaiseShowingEditor()) e.Cancel = true; });
-            table.EditingControlShowing += (s, e) => BeginInvoke((Action)(() => View?.RaiseShownEditor()));
+            table.EditingControlShowing += (s, e) =>
+            {
+                BeginInvoke((Action)(() => View?.RaiseShownEditor()));
+                typed = "";
+                if (!(e.Control is ComboBox cb)) return;
+                cb.KeyPress -= LookUpKeyPress;
+                if (LookUpOf(table.CurrentCell.ColumnIndex) != null) cb.KeyPress += LookUpKeyPress;
+            };
             table.DataError += TableDataError;
             table.ColumnWidthChanged += (s, e) =>
             {
@@ -234,7 +241,7 @@ namespace DevExpress.XtraGrid
             else if (edit is RepositoryItemButtonEdit be && !(edit is RepositoryItemDateEdit) && be.Buttons.Count > 0)
                 col = new ButtonEditColumn(be);
             else
-                col = new DataGridViewTextBoxColumn();
+                col = new DataGridViewTextBoxColumn { CellTemplate = new TextCell() };
             col.Tag = c;
             col.Name = c.Name.Length > 0 ? c.Name : c.FieldName;
             if (!c.IsUnbound) col.DataPropertyName = c.FieldName;
@@ -422,9 +429,43 @@ namespace DevExpress.XtraGrid
         /// </summary>
         object LookUpValue(int col, object text)
         {
-            var lu = (table.Columns[col].Tag as GridColumn)?.ColumnEdit as RepositoryItemLookUpEdit;
+            var lu = LookUpOf(col);
             int i = lu == null || !(text is string t) || lu.IndexOfValue(t) >= 0 ? -1 : lu.GetDataSourceRowIndex(lu.DisplayMember, t);
             return i < 0 ? null : RepositoryItemLookUpEdit.Field(lu.Rows[i], lu.ValueMember);
+        }
+
+        RepositoryItemLookUpEdit LookUpOf(int col) { return (table.Columns[col].Tag as GridColumn)?.ColumnEdit as RepositoryItemLookUpEdit; }
+
+        /// <summary>What has been typed into the open look-up cell.</summary>
+        string typed = "";
+        /// <summary>True while a typed key picks its entry (committed only when the cell is left).</summary>
+        bool searching;
+
+        /// <summary>
+        /// Keys typed into a look-up cell search it as the look-up editor does: the entry whose value
+        /// or display text is the typed text, else the first that begins with it (the list's own
+        /// first-letter jump is not used). The pick is committed when the cell is left.
+        /// </summary>
+        void LookUpKeyPress(object sender, KeyPressEventArgs e)
+        {
+            var lu = table.CurrentCell == null ? null : LookUpOf(table.CurrentCell.ColumnIndex);
+            if (lu == null || (char.IsControl(e.KeyChar) && e.KeyChar != '\b')) return;
+            e.Handled = true;
+            typed = e.KeyChar == '\b' ? typed.Substring(0, Math.Max(0, typed.Length - 1)) : typed + e.KeyChar;
+            IList<object> rows = lu.Rows;
+            string dm = lu.DisplayMember.Length > 0 ? lu.DisplayMember : lu.ValueMember;
+            for (int pass = 0; pass < 2 && typed.Length > 0; pass++)
+                for (int i = 0; i < rows.Count; i++)
+                    foreach (string f in new[] { lu.ValueMember, dm })
+                    {
+                        string t = Convert.ToString(RepositoryItemLookUpEdit.Field(rows[i], f), CultureInfo.CurrentCulture);
+                        if (pass == 0 ? string.Equals(t, typed, StringComparison.CurrentCultureIgnoreCase) : t.StartsWith(typed, StringComparison.CurrentCultureIgnoreCase))
+                        {
+                            searching = true;
+                            try { ((ComboBox)sender).SelectedIndex = i; } finally { searching = false; }
+                            return;
+                        }
+                    }
         }
 
         void TableCellValueChanged(object sender, DataGridViewCellEventArgs e)
@@ -480,7 +521,9 @@ namespace DevExpress.XtraGrid
             }
             if ((e.Context & DataGridViewDataErrorContexts.Commit) == 0 && (e.Context & DataGridViewDataErrorContexts.Parsing) == 0) return;
             string text = View?.RaiseInvalidValue(e.Exception?.Message ?? "Invalid value", table.EditingControl?.Text) ?? e.Exception?.Message;
-            e.Cancel = true;
+            // the value is refused once: the edit is cancelled and the grid keeps the keyboard
+            table.CancelEdit();
+            table.Focus();
             BeginInvoke((Action)(() => MessageBox.Show(FindForm(), text, Text, MessageBoxButtons.OK, MessageBoxIcon.Error)));
         }
 
@@ -670,6 +713,13 @@ namespace DevExpress.XtraGrid
                 MoveNextColumn();
                 return true;
             }
+            if (e.KeyCode == Keys.Escape && IsCurrentCellInEditMode)
+            {
+                // Mono's cancel takes the editor away with the keyboard focus: the grid keeps it
+                base.ProcessDataGridViewKey(e);
+                Focus();
+                return true;
+            }
             if (e.KeyCode == Keys.F4 && CurrentCell?.OwningColumn is ButtonEditColumn bc && !e.Alt)
             {
                 Owner.PressButton(bc, CurrentCell.RowIndex);
@@ -701,7 +751,27 @@ namespace DevExpress.XtraGrid
         public override object Clone() { var c = (ButtonEditColumn)base.Clone(); c.Item = Item; return c; }
     }
 
-    internal sealed class ButtonEditCell : DataGridViewTextBoxCell
+    /// <summary>
+    /// A text cell whose number is taken as typed or shown in the current culture, group separators
+    /// included (the standard parser refuses them).
+    /// </summary>
+    internal class TextCell : DataGridViewTextBoxCell
+    {
+        public override object ParseFormattedValue(object formattedValue, DataGridViewCellStyle cellStyle, TypeConverter formattedValueTypeConverter, TypeConverter valueTypeConverter)
+        {
+            // the type of the bound field (the cell's own ValueType stays object)
+            object item = RowIndex >= 0 ? DataGridView?.Rows[RowIndex].DataBoundItem : null;
+            Type t = item == null ? ValueType : TypeDescriptor.GetProperties(item).Find(OwningColumn.DataPropertyName, true)?.PropertyType;
+            t = t == null ? null : Nullable.GetUnderlyingType(t) ?? t;
+            TypeCode c = Type.GetTypeCode(t);
+            decimal d;
+            if (c >= TypeCode.SByte && c <= TypeCode.Decimal && formattedValue is string s && decimal.TryParse(s, NumberStyles.Number, CultureInfo.CurrentCulture, out d))
+                return Convert.ChangeType(d, t);
+            return base.ParseFormattedValue(formattedValue, cellStyle, formattedValueTypeConverter, valueTypeConverter);
+        }
+    }
+
+    internal sealed class ButtonEditCell : TextCell
     {
         internal static int ButtonWidth(int height) { return Math.Min(18, Math.Max(12, height - 2)); }
 
