@@ -47,7 +47,7 @@ namespace MIVAVEL.Dal
             try
             {
                 CommonFunctions.openConn(conn);
-                SqlCommand comm = new SqlCommand("insert into BTNH(Loai) values ('')", conn);
+                SqlCommand comm = new SqlCommand("insert into BTNH(Loai) values (''); SELECT CAST(SCOPE_IDENTITY() AS int)", conn);
                 return (int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), 0);
 
             }
