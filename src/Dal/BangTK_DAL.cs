@@ -289,7 +289,7 @@ namespace MIVAVEL.Dal
                 comm = new SqlCommand("select SO_TK from BANGTK where TenTK_TV like '%'+ @find +'%' or TenTK_TA like '%'+ @find +'%'", conn);
                 comm.Parameters.AddWithValue("@find", find);
 
-                SqlDataReader dtrds = comm.ExecuteReader();
+                using (SqlDataReader dtrds = comm.ExecuteReader())
                 while (dtrds.Read())
                 {
                     return dtrds[0].ToString();
@@ -512,7 +512,7 @@ namespace MIVAVEL.Dal
 
                         comm.Parameters.AddWithValue("@idCha", id);
 
-                        SqlDataReader dr = comm.ExecuteReader();
+                        using (SqlDataReader dr = comm.ExecuteReader())
                         while (dr.Read())
                         {
                             try
@@ -582,7 +582,7 @@ namespace MIVAVEL.Dal
                     comm.Parameters.AddWithValue("@so_tk", so_tk);
                 }
 
-                SqlDataReader dr = comm.ExecuteReader();
+                using (SqlDataReader dr = comm.ExecuteReader())
                 while (dr.Read())
                 {
                     try
@@ -619,7 +619,7 @@ namespace MIVAVEL.Dal
                 CommonFunctions.openConn(conn);
                 comm = new SqlCommand("select TenTK_TV from BANGTK where SO_TK =@find AND isPublic =1 ", conn);
                 comm.Parameters.AddWithValue("@find", so_tk);
-                SqlDataReader dtrds = comm.ExecuteReader();
+                using (SqlDataReader dtrds = comm.ExecuteReader())
                 while (dtrds.Read())
                 {
                     return dtrds[0].ToString();
@@ -1053,7 +1053,7 @@ namespace MIVAVEL.Dal
                 dt = new DataTable();
                 adapter.Fill(dt);
 
-                if (dt.Rows.Count > 1)
+                if (dt.Rows.Count > 0)
                 {
                     return true;
                 }
@@ -1193,14 +1193,14 @@ namespace MIVAVEL.Dal
 
                 if (dt.Rows.Count > 1)
                 {
-                    comm = new SqlCommand("select * from bangtk where left(so_tk,len(@sotk) +1 )=@sotk and len(so_tk) > len(@sotk) and isPublic = 1", conn);
+                    comm = new SqlCommand("select * from bangtk where left(so_tk,len(@sotk))=@sotk and len(so_tk) > len(@sotk) and isPublic = 1", conn);
                     comm.Parameters.AddWithValue("@sotk", bangtk.So_tk);
 
                     adapter = new SqlDataAdapter(comm);
                     dt = new DataTable();
                     adapter.Fill(dt);
 
-                    if (dt.Rows.Count > 1)
+                    if (dt.Rows.Count > 0)
                     {
                         return true;
                     }
@@ -1840,6 +1840,13 @@ namespace MIVAVEL.Dal
                                 "Where Left(Mau,1) = '9'  AND isPublic = 1  " +
                                 "AND SO_TK in (select TKGoc from DMChitiet  where isPublic = 1) " +
                                 "Order by So_TK", conn);
+                            break;
+                        case 21:
+                            comm = new SqlCommand("Select *,(SO_TK + ' - ' + TenTK_TA) as TEN " +
+                                "From BangTK " +
+                                "Where Left(Mau,1) = '5' AND SO_TK IN (select KCCO from BTXK Where TKDC =@DKloc AND isPublic = 1) AND isPublic = 1 " +
+                                "Order by So_TK", conn);
+                            comm.Parameters.AddWithValue("@DKloc", (object)DKloc ?? string.Empty);
                             break;
                         case 22:
                             comm = new SqlCommand("Select AutoTK.LoaiDT, BangTK.*,(BangTK.SO_TK + ' - ' + BangTK.TenTK_TA) as TEN " +
@@ -2579,19 +2586,19 @@ namespace MIVAVEL.Dal
                         sqlstr = "SELECT count(Loai) as id from CTGHISO where  (TK_NO =@SO_TK AND MA_CTNO  in (select Ma_dt from [" + mau + "] Where Ma_nhom" +
                             " in (Select Ma_nhom From [" + tb_nhom + "] Where ID" +
                             " in (select IdCha from [" + tb_nhom + "] where isPublic = 1 AND Ma_nhom =@Ma_kt) OR Ma_nhom =@Ma_kt)))" +
-                            " OR (TK_CO =@SO_TK AND MA_CTNO  in (select Ma_dt from [" + mau + "] Where Ma_nhom" +
+                            " OR (TK_CO =@SO_TK AND MA_CTCO  in (select Ma_dt from [" + mau + "] Where Ma_nhom" +
                             " in (Select Ma_nhom From [" + tb_nhom + "] Where ID" +
                             " in (select IdCha from [" + tb_nhom + "] where isPublic = 1 AND Ma_nhom =@Ma_kt) OR Ma_nhom =@Ma_kt)))";
                         break;
                     case 3:  //VAT133
                         sqlstr = " SELECT count(VAT133.ID) AS id FROM CTGHISO INNER JOIN VAT133 ON CTGHISO.LOAI = VAT133.Loai WHERE (CTGHISO.TK_NO = @SO_TK OR  CTGHISO.TK_CO = @SO_TK) " +
-                            "  AND VAT133.Ma_DT in (select Ma_DT from [" + mau + "] Where Ma_nhom" +
+                            "  AND ( VAT133.Ma_DT in (select Ma_DT from [" + mau + "] Where Ma_nhom" +
                             " in (Select Ma_nhom From [" + tb_nhom + "] Where ID" +
                             " in (select IdCha from [" + tb_nhom + "] where isPublic = 1 AND Ma_nhom =@Ma_kt) OR Ma_nhom =@Ma_kt)))";
                         break;
                     case 4: //VAT311
                         sqlstr = " SELECT count(VAT311.ID) AS id FROM CTGHISO INNER JOIN VAT311 ON CTGHISO.LOAI = VAT311.Loai WHERE (CTGHISO.TK_NO = @SO_TK OR  CTGHISO.TK_CO = @SO_TK) " +
-                            " AND VAT311.Ma_DT in (select Ma_DT from [" + mau + "] Where Ma_nhom" +
+                            " AND ( VAT311.Ma_DT in (select Ma_DT from [" + mau + "] Where Ma_nhom" +
                             " in (Select Ma_nhom From [" + tb_nhom + "] Where ID" +
                             " in (select IdCha from [" + tb_nhom + "] where isPublic = 1 AND Ma_nhom =@Ma_kt) OR Ma_nhom =@Ma_kt)))";
                         break;
@@ -2619,7 +2626,7 @@ namespace MIVAVEL.Dal
                         sqlstr = "SELECT count(Loai) as id from CTGHISO where  (TK_NO =@SO_TK AND MA_CTNO  in (select Ma_dt from [" + mau + "] Where Ma_nhom" +
                             " in (Select Ma_nhom From [" + tb_nhom + "] Where ID" +
                             " in (select IdCha from [" + tb_nhom + "] where isPublic = 1 AND Ma_nhom =@Ma_kt) OR Ma_nhom =@Ma_kt)))" +
-                            " OR (TK_CO =@SO_TK AND MA_CTNO  in (select Ma_dt from [" + mau + "] Where Ma_nhom" +
+                            " OR (TK_CO =@SO_TK AND MA_CTCO  in (select Ma_dt from [" + mau + "] Where Ma_nhom" +
                             " in (Select Ma_nhom From [" + tb_nhom + "] Where ID" +
                             " in (select IdCha from [" + tb_nhom + "] where isPublic = 1 AND Ma_nhom =@Ma_kt) OR Ma_nhom =@Ma_kt)))";
                         break;
@@ -2886,7 +2893,7 @@ namespace MIVAVEL.Dal
                 //Mở kết nối
                 CommonFunctions.openConn(conn);
 
-                SqlCommand comm = new SqlCommand("select ID,SO_TK from BANGTK", conn);
+                SqlCommand comm = new SqlCommand("select ID,SO_TK from BANGTK order by SO_TK", conn);
                 SqlDataAdapter adapter = new SqlDataAdapter(comm);
                 DataTable dt = new DataTable();
                 adapter.Fill(dt);
