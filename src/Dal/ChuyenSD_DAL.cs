@@ -216,8 +216,8 @@ namespace MIVAVEL.Dal
                     int idCha = bangtk_bll.GetidCha(SO_TK_DICH, conn_dich);
                     bangtk_bll.tinhtong(SO_TK_DICH, idCha,conn_dich);
 
-                    decimal du_no_dt = CommonFunctions.tinhTong(MAU_DICH, "Du_no", " Where isPublic =1", conn_goc);
-                    decimal du_co_dt = CommonFunctions.tinhTong(MAU_DICH, "Du_co", " Where isPublic =1", conn_goc);
+                    decimal du_no_dt = CommonFunctions.tinhTong(MAU_DICH, "Du_no", " Where isPublic =1", conn_dich);
+                    decimal du_co_dt = CommonFunctions.tinhTong(MAU_DICH, "Du_co", " Where isPublic =1", conn_dich);
                     // The fourth argument, false, is passed unchanged to updateSodu, together with
                     // the summed debit and credit balances of the public partner rows.
                     bangtk_bll.updateSodu(SO_TK_DICH, du_no_dt, du_co_dt, false, conn_dich);
@@ -599,6 +599,9 @@ namespace MIVAVEL.Dal
                     {
                         rDtmau["TK"] = rGoc["TK"].ToString();
                     }
+                    rDtmau["Giam"] = rGoc["Giam"];
+                    rDtmau["Lidogiam"] = rGoc["Lidogiam"];
+                    rDtmau["CPKhac"] = rGoc["CPKhac"];
 
                     // Depreciation, quantity, cost, year-to-date depreciation and remaining value
                     // are all taken as of denNgay. The 0 passed to each call is handed on
