@@ -68,7 +68,7 @@ namespace MIVAVEL.Dal
                         {
                             sql = " SELECT distinct (Vattu.MA_VT) as MA_VT, Vattu.TEN_VT, Vattu.DV_TINH, Vattu.GIA_MUA, Vattu.DON_GIA, Sum(So_luong) AS So_luong, Sum(So_Luong * Don_Gia) AS THANH_TIEN "
                                 + "From Vattu inner join ctghiso on ctghiso.loai = vattu.loai "
-                                + " Where  CTGHISO.TK_NO = @sotk And convert(datetime,CTGHISO.Ngaygs,103) < convert(datetime,@tungay,103) AND VATTU.isPublic =1 "
+                                + " Where  CTGHISO.TK_NO = @sotk And convert(datetime,CTGHISO.Ngaygs,103) < convert(datetime,@tungay,103) AND  CTGHISO.isPublic=1 AND VATTU.isPublic =1 "
                                  + " AND VATTU.MA_VT in (Select Ma_VT From [" + bangMau + "] Where ([" + bangMau + "].Ma_Nhom =@Manhom OR [" + bangMau + "].Ma_Nhom in (Select Ma_Nhom from [NhomVT" + bangNhom + "] where idCha in (Select ID from [NhomVT" + bangNhom + "] Where isPublic = 1 AND Ma_Nhom =@Manhom))) AND isPublic =1) "
                                 + " GROUP BY Vattu.MA_VT, Vattu.TEN_VT, Vattu.DV_TINH, Vattu.GIA_MUA, Vattu.DON_GIA ";
                             cmd = new SqlCommand(sql, conn);
@@ -133,7 +133,7 @@ namespace MIVAVEL.Dal
                         {
                             sql = " SELECT distinct (Vattu.MA_VT) as MA_VT, Vattu.TEN_VT, Vattu.DV_TINH, Vattu.GIA_MUA, Vattu.DON_GIA, Sum(So_luong) AS So_luong, Sum(So_Luong * Don_Gia) AS THANH_TIEN "
                                 + "From Vattu inner join ctghiso on ctghiso.loai = vattu.loai "
-                                + " Where  CTGHISO.TK_NO = @sotk And convert(datetime,CTGHISO.Ngaygs,103) < convert(datetime,@tungay,103) AND VATTU.isPublic =1 "
+                                + " Where  CTGHISO.TK_NO = @sotk And convert(datetime,CTGHISO.Ngaygs,103) < convert(datetime,@tungay,103) AND  CTGHISO.isPublic=1 AND VATTU.isPublic =1 "
                                 + " AND VATTU.MA_VT in (Select Ma_VT From [" + bangMau + "] Where ([" + bangMau + "].Ma_Nhom =@Manhom OR [" + bangMau + "].Ma_Nhom in (Select Ma_Nhom from [NhomVT" + bangNhom + "] where idCha in (Select ID from [NhomVT" + bangNhom + "] Where isPublic = 1 AND Ma_Nhom =@Manhom))) AND isPublic =1) "
                                 + " AND VATTU.Ma_VT IN (Select MA_VT From VATTU Where isPublic=1 AND Loai IN (Select Loai FROM CTGHISO Where isPublic=1 and (TK_NO =@sotk OR TK_CO =@sotk) AND convert(datetime,Ngayct,103) >= convert(datetime,@tungay,103)  AND convert(datetime,Ngayct,103) < convert(datetime,@denngay,103)))"
  
