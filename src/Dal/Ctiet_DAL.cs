@@ -59,9 +59,13 @@ namespace MIVAVEL.Dal
             SqlCommand com = null;
             com = new SqlCommand(@"select STT,NGAYCT,NGAYGS,NOI_DUNG,SOCT as SOCT,TIEN,TK_CO as SO_TK,'CO' as 'NOCO' from CTGHISO where TK_CO =@tk 
                                             and isPublic = 1 
+                                            And Convert(datetime,NgayGS,103) >= Convert(datetime,@tungay,103) 
+                                            And Convert(datetime,NgayGS,103) < Convert(Datetime,@denngay,103)
                                             UNION
                                             select STT,NGAYCT,NGAYGS,NOI_DUNG,SOCT as SOCT,TIEN,TK_NO as SO_TK,'NO' as 'NOCO' from CTGHISO where TK_NO =@tk
                                             and isPublic = 1 
+                                            And Convert(datetime,NgayGS,103) >= Convert(datetime,@tungay,103) 
+                                            And Convert(datetime,NgayGS,103) < Convert(Datetime,@denngay,103)
                                             Order by NgayGS", conn);
             com.Parameters.AddWithValue("@tk", tk);
             com.Parameters.AddWithValue("@tungay", tuNgay);
@@ -89,7 +93,13 @@ namespace MIVAVEL.Dal
             CommonFunctions.openConn(conn);
             SqlCommand com = null;
             if (BienTc.loaiGS == 0)
-                com = new SqlCommand(@"select * from CTGHISO where TK_CO =@tk and isPublic = 1 ", conn);
+                com = new SqlCommand(@"select * from CTGHISO where TK_CO =@tk and isPublic = 1 
+                                            And Convert(datetime,NgayGS,103) >= Convert(datetime,@tungay,103) 
+                                            And Convert(datetime,NgayGS,103) < Convert(Datetime,@denngay,103)", conn);
+            else
+                com = new SqlCommand(@"select * from CTGHISO where TK_CO =@tk and isPublic = 1 
+                                            And Convert(datetime,NgayGS,103) >= Convert(datetime,@tungay,103) 
+                                            And Convert(datetime,NgayGS,103) < Convert(Datetime,@denngay,103)", conn);
             com.Parameters.AddWithValue("@tk", tk);
             com.Parameters.AddWithValue("@tungay", tuNgay);
             com.Parameters.AddWithValue("@denngay", denNgay.AddDays(1));
@@ -134,6 +144,25 @@ namespace MIVAVEL.Dal
                                                     ORDER BY 
                                                         SOCT, NgayGS
                                                     ", conn);
+            else
+                com = new SqlCommand(@"SELECT 
+	                                                    LOAI,
+                                                        SOCT,
+                                                        NgayGS,
+                                                        Noi_dung,
+                                                        ID_CPSX,
+                                                        TK_NO,
+                                                        TK_CO,
+                                                        CASE WHEN TK_CO = '334' THEN TIEN ELSE 0 END AS PhaiTra,
+                                                        CASE WHEN TK_NO = '334' THEN TIEN ELSE 0 END AS DaTra
+                                                    FROM 
+                                                        CTGHISO
+                                                    WHERE 
+                                                        ID_CPSX IN ('LUONG', 'BHYT', 'BHXH', 'BHTN')
+                                                        AND ('334' IN (TK_NO, TK_CO)) AND CONVERT(datetime, CTGHISO.NgayGS, 103) >= Convert(datetime,@tungay,103) AND CONVERT(datetime, CTGHISO.NgayGS, 103) < Convert(Datetime,@denngay,103)
+                                                    ORDER BY 
+                                                        SOCT, NgayGS
+                                                    ", conn);
             com.Parameters.AddWithValue("@tk", tk);
             com.Parameters.AddWithValue("@tungay", tuNgay);
             com.Parameters.AddWithValue("@denngay", denNgay.AddDays(1));
@@ -160,7 +189,13 @@ namespace MIVAVEL.Dal
             CommonFunctions.openConn(conn);
             SqlCommand com = null;
             if (BienTc.loaiGS == 0)
-                com = new SqlCommand(@"select SUM (TIEN) as TIEN from CTGHISO where TK_CO =@tk and isPublic = 1 ", conn);
+                com = new SqlCommand(@"select SUM (TIEN) as TIEN from CTGHISO where TK_CO =@tk and isPublic = 1 
+                                            And Convert(datetime,NgayGS,103) >= Convert(datetime,@tungay,103) 
+                                            And Convert(datetime,NgayGS,103) < Convert(Datetime,@denngay,103)", conn);
+            else
+                com = new SqlCommand(@"select SUM (TIEN) as TIEN from CTGHISO where TK_CO =@tk and isPublic = 1 
+                                            And Convert(datetime,NgayGS,103) >= Convert(datetime,@tungay,103) 
+                                            And Convert(datetime,NgayGS,103) < Convert(Datetime,@denngay,103)", conn);
             com.Parameters.AddWithValue("@tk", tk);
             com.Parameters.AddWithValue("@tungay", tuNgay);
             com.Parameters.AddWithValue("@denngay", denNgay.AddDays(1));
