@@ -302,7 +302,7 @@ namespace MIVAVEL.Dal
                     // When the stored preparer name is empty, the current user's full name is
                     // printed instead. The value is written only into the report table, never back
                     // to the database.
-                    if (ds.Tables["rptDonVi"].Rows[0]["Nguoi_Lap"] == DBNull.Value)
+                    if (ds.Tables["rptDonVi"].Rows.Count > 0 && ds.Tables["rptDonVi"].Rows[0]["Nguoi_Lap"] == DBNull.Value)
                     {
                         try
                         {
