@@ -300,13 +300,13 @@ namespace MIVAVEL.Dal
                     }
                     else
                     {
-                        // In this group branch, the SQL still selects and groups by the staff
-                        // columns, so rows are split per staff member like the loaiBC 2 output.
+                        // In this group branch, the SQL selects and groups by the goods group
+                        // columns but not the staff columns, so rows are not split per staff member.
                         if (ingia)
                         {
                             sQL = " SELECT @ten_kho as KHO,["
                                     + tableName + "].Ma_VT, [" + tableName + "].Ten_VT, [" + tableName + "].DV_Tinh as DV_Goc,Vattu.Don_Gia as GiaGoc, SUM(VATTU.So_Luong) as LgGoc,  sum(VATTU.Thanh_Tien) as TienGoc, ([" + TenNhom
-                                    + "].Ma_Nhom + ' - ' + [" + TenNhom + "].Ten_Nhom) as DV_Dich,CTGHISO.Ten_NV + ' (' + CTGHISO.Ma_NV + ')'  as Ten_NV FROM  [" + tableName
+                                    + "].Ma_Nhom + ' - ' + [" + TenNhom + "].Ten_Nhom) as DV_Dich FROM  [" + tableName
                                     + "] INNER JOIN  VATTU ON [" + tableName + "].Ma_VT = VATTU.Ma_VT" +
                                     " INNER JOIN  [" + TenNhom + "] ON [" + tableName + "].Ma_nhom = [" + TenNhom + "].Ma_nhom " +
                                     " INNER JOIN  CTGHISO ON [CTGHISO].Loai = VATTU.Loai " +
@@ -314,7 +314,7 @@ namespace MIVAVEL.Dal
                                     " and VATTU.LOAI in (select LOAI from CTGHISO where isPublic = 1 " +
                                     " and convert(datetime,NGAYGS,103) >= convert(datetime,@tuNgay,103) " +
                                     " and convert(datetime,NGAYGS,103) < convert(datetime,@denNgay,103) and TK_CO = @SO_TK) GROUP BY\t[" + TenNhom + "].Ma_nhom,[" + TenNhom + "].Ten_nhom,[" + tableName
-                                    + "].Ma_VT, [" + tableName + "].Ten_VT, [" + tableName + "].DV_Tinh,Vattu.Don_Gia,CTGHISO.Ma_NV,CTGHISO.Ten_NV ORDER BY\t[" + tableName
+                                    + "].Ma_VT, [" + tableName + "].Ten_VT, [" + tableName + "].DV_Tinh,Vattu.Don_Gia ORDER BY\t[" + tableName
                                     + "].Ten_VT, [" + tableName + "].Ma_VT, [" + tableName + "].DV_Tinh";
 
                         }
@@ -322,7 +322,7 @@ namespace MIVAVEL.Dal
                         {
                             sQL = " SELECT @ten_kho as KHO,["
                                     + tableName + "].Ma_VT, [" + tableName + "].Ten_VT, [" + tableName + "].DV_Tinh as DV_Goc, SUM(VATTU.So_Luong) as LgGoc,  sum(VATTU.Thanh_Tien) as TienGoc, ([" + TenNhom
-                                    + "].Ma_Nhom + ' - ' + [" + TenNhom + "].Ten_Nhom) as DV_Dich,CTGHISO.Ten_NV + ' (' + CTGHISO.Ma_NV + ')'  as Ten_NV FROM  [" + tableName
+                                    + "].Ma_Nhom + ' - ' + [" + TenNhom + "].Ten_Nhom) as DV_Dich FROM  [" + tableName
                                     + "] INNER JOIN  VATTU ON [" + tableName + "].Ma_VT = VATTU.Ma_VT" +
                                     " INNER JOIN  [" + TenNhom + "] ON [" + tableName + "].Ma_nhom = [" + TenNhom + "].Ma_nhom " +
                                     " INNER JOIN  CTGHISO ON [CTGHISO].Loai = VATTU.Loai " +
@@ -330,7 +330,7 @@ namespace MIVAVEL.Dal
                                     " and VATTU.LOAI in (select LOAI from CTGHISO where isPublic = 1 " +
                                     " and convert(datetime,NGAYGS,103) >= convert(datetime,@tuNgay,103) " +
                                     " and convert(datetime,NGAYGS,103) < convert(datetime,@denNgay,103) and TK_CO = @SO_TK) GROUP BY\t[" + TenNhom + "].Ma_nhom,[" + TenNhom + "].Ten_nhom,[" + tableName
-                                    + "].Ma_VT, [" + tableName + "].Ten_VT, [" + tableName + "].DV_Tinh,CTGHISO.Ma_NV,CTGHISO.Ten_NV ORDER BY\t[" + tableName
+                                    + "].Ma_VT, [" + tableName + "].Ten_VT, [" + tableName + "].DV_Tinh ORDER BY\t[" + tableName
                                     + "].Ten_VT, [" + tableName + "].Ma_VT, [" + tableName + "].DV_Tinh";
                         }
 
