@@ -598,6 +598,7 @@ namespace MIVAVEL.Dal
                   foreach (DataRow dr in dt.Rows)
                   {
                       decimal dd = 0;
+                      string tkDK = ";";
                       foreach (DataRow dr2 in data.Rows)
                       {
                           decimal fs_no = 0, fs_co = 0;
@@ -654,6 +655,13 @@ namespace MIVAVEL.Dal
 
                           dt.AcceptChanges();
                           adapter.Update(dt);
+                          // The opening balance is added once for each account that has a debit
+                          // or a credit column, though the account repeats for each cost item.
+                          if ((IsSoTKNo || IsSoTKCo) && !tkDK.Contains(";" + ma_tk + ";") && bangtkbll.existedSOTK(ma_tk, conn))
+                          {
+                              tkDK += ma_tk + ";";
+                              dd = dd + MIMETO_FNC.DUDK_DT(ma_tk, tuNgay, ma_dt, conn);
+                          }
                           // "IsSoTKNo != false" is the same test as IsSoTKNo.
                           if (IsSoTKCo && IsSoTKNo != false)
                           {
@@ -674,13 +682,6 @@ namespace MIVAVEL.Dal
                           }
                           else if (IsSoTKNo)
                           {
-                              // The opening balance is added only in the debit-only branch. For an
-                              // account that has both columns, or only a credit column, it is left
-                              // out of DUDK.
-                              if (bangtkbll.existedSOTK(ma_tk, conn))
-                              {
-                                  dd = dd + MIMETO_FNC.DUDK_DT(ma_tk, tuNgay, ma_dt, conn);
-                              }
                               SQL = "UPDATE [" + tabPub + "] SET " + nameCOT + "=@val1  WHERE ID=" + dr["ID"].ToString();
                               comm = new SqlCommand(SQL, conn);
                               comm.Parameters.AddWithValue("@val1", dr[nameCOT]);
@@ -957,7 +958,7 @@ namespace MIVAVEL.Dal
 
                   // Only the debit half is limited to cost items whose AutoTK LoaiDT is above 0.
                   // The credit half takes any ID_CPSX.
-                  SQL = @"SELECT STT,LOAI,SOCT as SO,NGAYGS,NGAYCT,NOI_DUNG,TK_NO as TK,TK_CO as TK_DU,TIEN, ID_CPSX FROM CTGHISO WHERE 
+                  SQL = @"SELECT STT,LOAI,SOCT as SO,NGAYGS,NGAYCT,NOI_DUNG,TK_NO as TK,TK_CO as TK_DU,TIEN, ID_CPSX, 'NO' as NOCO FROM CTGHISO WHERE 
                         TK_NO IN (Select SO_TK from AutoTK Where CTiet='DMC' and isPublic =1)
                         AND ID_CPSX IN (Select Mau from AutoTK Where CTiet='DMC' and isPublic =1 AND LoaiDT > 0)
                         AND Ma_ctNo = @CDT
@@ -965,7 +966,7 @@ namespace MIVAVEL.Dal
                         AND CONVERT(Datetime,NGAYGS,103) >= CONVERT(Datetime,@TuNgay,103) 
                         AND CONVERT(Datetime,NGAYGS,103) < CONVERT(Datetime,@DenNgay,103)                               
                         UNION
-                        SELECT STT,LOAI, SOCT2 as SO,NGAYGS,NGAYCT,NOI_DUNG,TK_CO as TK,TK_NO as TK_DU,TIEN, ID_CPSX FROM CTGHISO WHERE 
+                        SELECT STT,LOAI, SOCT2 as SO,NGAYGS,NGAYCT,NOI_DUNG,TK_CO as TK,TK_NO as TK_DU,TIEN, ID_CPSX, 'CO' as NOCO FROM CTGHISO WHERE 
                         TK_CO IN (Select SO_TK from AutoTK Where CTiet='DMC' and isPublic =1)
                         AND Ma_ctco = @CDT
                         AND isPublic =1 
@@ -995,19 +996,18 @@ namespace MIVAVEL.Dal
                       TK = dr["TK"].ToString();
                       NAMECOT = "FSNO_" + TKCP;
                       NAMECOTCO = "FSCO_" + TK;
-                      // The column lookup is skipped while consecutive rows share the same TK. The
-                      // debit column name still depends on ID_CPSX, so a change of cost item under
-                      // the same account reuses the previous result.
-                      if (MATK != TK)
+                      // The column lookup is skipped while consecutive rows share the same TK and
+                      // ID_CPSX, since the debit column name depends on ID_CPSX.
+                      if (MATK != TK + "|" + TKCP)
                       {
                           IsSoTKNo = isCot(NAMECOT, tabPub, conn);
                           IsSoTKCo = isCot(NAMECOTCO, tabPub, conn);
-                          MATK = TK;
+                          MATK = TK + "|" + TKCP;
                       }
 
-                      // Unlike loadCTDMCHung, the entry's side is not checked. A row goes to the
-                      // debit column when one exists, and only otherwise to the credit column.
-                      if (IsSoTKNo)
+                      // As in loadCTDMCHung, a row goes to the column of its own side when that
+                      // column exists.
+                      if (IsSoTKNo && dr["NOCO"].ToString() == "NO")
                       {
                           DUNO = DUNO + (decimal)CommonFunctions.Parse(dr["TIEN"].ToString(), 3);
                           SQLNO = "INSERT INTO [" + BienTc.pcName + @"Public] (LOAI,SOCT,NGAYCT,NOI_DUNG,TK_DU," + NAMECOT + ") VALUES (@LOAI,@SOCT,@NGAYCT,@NOI_DUNG,@TK_DU,@val)";
@@ -1021,7 +1021,7 @@ namespace MIVAVEL.Dal
                           comm.ExecuteNonQuery();
 
                       }
-                      else if (IsSoTKCo)
+                      else if (IsSoTKCo && dr["NOCO"].ToString() == "CO")
                       {
                           DUCO = DUCO + (decimal)CommonFunctions.Parse(dr["TIEN"].ToString(), 3);
                           SQLNO = "INSERT INTO [" + BienTc.pcName + @"Public] (LOAI,SOCT,NGAYCT,NOI_DUNG,TK_DU," + NAMECOTCO + ") VALUES (@LOAI,@SOCT,@NGAYCT,@NOI_DUNG,@TK_DU,@val)";
@@ -1149,9 +1149,12 @@ namespace MIVAVEL.Dal
                   }
                   #endregion
                   #region FILL
-                  // This re-runs the entry query without its parameters. The four BienTc totals
+                  // This re-runs the entry query with its parameters. The four BienTc totals
                   // are set to zero here.
                   dt = new SqlDataAdapter(SQL, conn);
+                  dt.SelectCommand.Parameters.AddWithValue("@CDT", Ma_DT);
+                  dt.SelectCommand.Parameters.AddWithValue("@TuNgay", tuNgay);
+                  dt.SelectCommand.Parameters.AddWithValue("@DenNgay", denNgay.AddDays(1));
                   dt.Fill(ds.Tables["rptDMCHUNG"]);
                   BienTc.DUNO = DUNO;
                   BienTc.DUCO = DUCO;
