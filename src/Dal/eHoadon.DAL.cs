@@ -95,8 +95,9 @@ namespace MIVAVEL.Dal
         #region thay the hoá đơn BKAV
         /// <summary>
         /// Sends one replacement for the invoice whose number the user picks, then stores the
-        /// returned GUID and control code on chitiet_HD's row. It returns "" on success or when the
-        /// prompt is declined, and the service or parse error text otherwise. Exceptions are
+        /// returned GUID and control code on chitiet_HD's row. It returns "" on success, when the
+        /// prompt is declined or when no invoice is picked, and the service or parse error text
+        /// otherwise. Exceptions are
         /// rethrown to the caller.
         /// </summary>
         public string ThaytheInvoice_BKAV(string LoaiVAT, string tbl_Mau, BangCTGS bangCT , lstHoaDon_Bean chitiet_HD, SqlConnection conn)
@@ -113,6 +114,11 @@ namespace MIVAVEL.Dal
                     frmLocHD.ShowDialog();
                     // soHD is read after the modal dialog closes, whatever way it was closed.
                     string soHD = frmLocHD.SoHD;
+                    if (string.IsNullOrEmpty(soHD))
+                    {
+                        CommonFunctions.thongBao("Thay thế hóa đơn không thành công ", 2);
+                        return mess;
+                    }
                     #region Truoc khi phat HD can luu tam ID va GUID truoc khi nhan ket qua tra ve
                     string guid = null;
                     string mtc = "";
@@ -364,6 +370,11 @@ namespace MIVAVEL.Dal
                     frmLocHD frmLocHD = new frmLocHD(conn);
                     frmLocHD.ShowDialog();
                     string soHD = frmLocHD.SoHD;
+                    if (string.IsNullOrEmpty(soHD))
+                    {
+                        CommonFunctions.thongBao("Thay thế hóa đơn không thành công ", 2);
+                        return mess;
+                    }
                     #region Truoc khi phat HD can luu tam ID va GUID truoc khi nhan ket qua tra ve
                     string guid = null;
                     string mtc = "";
@@ -605,6 +616,11 @@ namespace MIVAVEL.Dal
                     frmLocHD frmLocHD = new frmLocHD(conn);
                     frmLocHD.ShowDialog();
                     string soHD = frmLocHD.SoHD;
+                    if (string.IsNullOrEmpty(soHD))
+                    {
+                        CommonFunctions.thongBao("Thay thế hóa đơn không thành công ", 2);
+                        return mess;
+                    }
                     #region Truoc khi phat HD can luu tam ID va GUID truoc khi nhan ket qua tra ve
                     string guid = null;
                     string mtc = "";
