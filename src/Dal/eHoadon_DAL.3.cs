@@ -109,29 +109,31 @@ namespace MIVAVEL.Dal
                 _InvoiceDataData.inv_currencyCode = "VND";
 
                 DataTable dthh = vattu_bll.loadAllVatTu(bangCT.LOAI, true, conn);
+                decimal tongTienHang = 0;
                 foreach (DataRow dr in dthh.Rows)
                 {
                     InvoiceDetailAPI _vat = new InvoiceDetailAPI();
                     TongtienCkhau = (decimal)CommonFunctions.Parse(dr["Tien_CKhau"].ToString(), 3);
                     sumtien += TongtienCkhau;
-                    _InvoiceDataData.inv_TotalAmountWithoutVat = sumtien;
                     TongThue = (decimal)CommonFunctions.Parse(dr["Thue_VAT"].ToString(), 3);
                     TongPtThue += TongThue;
                     ThanhTien = (decimal)CommonFunctions.Parse(dr["Thanh_Tien"].ToString(), 3);
+                    tongTienHang += ThanhTien;
+                    _InvoiceDataData.inv_TotalAmountWithoutVat = tongTienHang;
                     // Tax per row is rate times the amount after discount. For example, rate 10,
                     // amount 1,000,000 and discount 100,000 give 10 * 900,000 / 100 = 90,000.
                     ThanhTienThue = TongThue * (ThanhTien - TongtienCkhau) / 100;
                     TongThanhTien += ThanhTienThue;
                     _InvoiceDataData.inv_vatAmount = TongThanhTien;
                 }
-                _InvoiceDataData.inv_discountAmount = TongtienCkhau;
+                _InvoiceDataData.inv_discountAmount = sumtien;
 
                 if (bTT)
                 {
                     // Math.Round(x, 0) rounds halves to even by default. So 2.5 becomes 2 and 3.5
                     // becomes 4.
-                    _InvoiceDataData.inv_TotalAmountWithoutVat = Math.Round(ThanhTien,0);
-                    _InvoiceDataData.inv_vatAmount = Math.Round(ThanhTienThue,0);
+                    _InvoiceDataData.inv_TotalAmountWithoutVat = Math.Round(tongTienHang,0);
+                    _InvoiceDataData.inv_vatAmount = Math.Round(TongThanhTien,0);
                 }
                 _InvoiceDataData.details = new List<InvoiceDetailAPI_Minvoice>();
 
@@ -150,6 +152,7 @@ namespace MIVAVEL.Dal
                     {
                         _vatss.tab_id = "TAB00188";
                         _vatss.data = new List<DataInvoiceDetail_Minvoice>();
+                        _vat1 = new DataInvoiceDetail_Minvoice();
                         try
                         {
                             _vat1.stt_rec0 = dthh.Rows[i]["STT"].ToString();
@@ -188,17 +191,18 @@ namespace MIVAVEL.Dal
 
                             _vat1.inv_discountAmount += tiencK;
                             _vat1.inv_vatAmount = 0;
-                            _vat1.ma_thue = TongThue;
-                            _vat1.inv_vatAmount = ThanhTienThue;
+                            _vat1.ma_thue = ptram;
+                            decimal thueDong = ptram * ((decimal)CommonFunctions.Parse(dthh.Rows[i]["Thanh_Tien"].ToString(), 3) - (decimal)CommonFunctions.Parse(dthh.Rows[i]["Tien_CKhau"].ToString(), 3)) / 100;
+                            _vat1.inv_vatAmount = thueDong;
                             _vat1.inv_TotalAmountWithoutVat = Math.Round(dtt,0);
-                            _vat1.inv_TotalAmount = dtt + ThanhTienThue + tiencK;
+                            _vat1.inv_TotalAmount = dtt + thueDong + tiencK;
                         }
                         catch (Exception ex)
                         {
                             throw ex;
                         }
+                        _vat1s.Add(_vat1);
                     }
-                    _vat1s.Add(_vat1);
                     _vatss.data = _vat1s;
                     _vats.Add(_vatss);
                     _InvoiceDataData.details = _vats;
@@ -332,7 +336,7 @@ namespace MIVAVEL.Dal
                 _InvoiceData.paymentMethod = thtoan;
 
                 DateTime gsdtm = bangCT.NGAYGS;
-                string gsdate = dtm.ToString("yyyy-MM-dd");
+                string gsdate = gsdtm.ToString("yyyy-MM-dd");
                 _InvoiceData.paymentDate = gsdate;
 
                 // When the amount format keeps decimals, these two totals are not assigned here
