@@ -14,7 +14,7 @@ namespace MIVAVEL.Dal
     partial class eHoadon_DAL
     {
         /// <summary>
-        /// Logs in to the VNIS provider, then prepares a DELETE for the invoice ID. The message
+        /// Logs in to the VNIS provider, then sends a DELETE for the invoice ID. The message
         /// shown and the value returned both come from result, which only the login call writes in
         /// this method.
         /// </summary>
@@ -38,6 +38,12 @@ namespace MIVAVEL.Dal
             httpWebRequest.Accept = "application/json";
             httpWebRequest.ContentType = "application/json";
             httpWebRequest.Method = "DELETE";
+            if (result == "")
+            {
+                using (var response = httpWebRequest.GetResponse())
+                {
+                }
+            }
 
             if (result == "")
             {
@@ -51,8 +57,8 @@ namespace MIVAVEL.Dal
         }
 
         /// <summary>
-        /// Logs in to M-Invoice, posts a removal request and treats the first line of the reply as
-        /// the error text.
+        /// Logs in to M-Invoice, posts a removal request for the id M-Invoice gave the invoice
+        /// (lstHoadon.Id_HoaDonMinvoice) and treats the first line of the reply as the error text.
         /// </summary>
         public string XoaInvoice_MInvoice(int ID, string sGUID, HoaDonDT hoadonDT, lstHoaDon_Bean chitiet_HD, SqlConnection conn)
         {
@@ -85,7 +91,7 @@ namespace MIVAVEL.Dal
             Xoa_Minvoice tong_hd = new Xoa_Minvoice();
 
             //gán giá trị
-            tong_hd.inv_InvoiceAuth_id = "ffb6d91c-be30-4fba-afa1-41477172d572";
+            tong_hd.inv_InvoiceAuth_id = Convert.ToString(CommonFunctions.getCellValue("lstHoadon", "Id_HoaDonMinvoice", "Where ID = @Value", ID, conn));
             tong_hd.sovb = "";
             tong_hd.ghi_chu = "Lý do";
             tong_hd.ngayvb = DateTime.Now;
