@@ -114,8 +114,8 @@ namespace MIVAVEL.Dal
                         mst_dt = item.Invoice.BuyerTaxCode;
                         string ma_dt = "";
                         // Customers are matched by tax code only. A buyer without a tax code is
-                        // looked up as "", so it matches any customer stored with an empty MST.
-                        SqlCommand cmdMST = new SqlCommand("Select top 1 ma_dt,ten_dt from DSKH Where MST = @MST and isPublic = 1", conn);
+                        // looked up as "", which matches no stored customer.
+                        SqlCommand cmdMST = new SqlCommand("Select top 1 ma_dt,ten_dt from DSKH Where MST = @MST and MST <> '' and isPublic = 1", conn);
                         cmdMST.Parameters.AddWithValue("@MST", mst_dt ?? "");
                         new SqlDataAdapter(cmdMST).Fill(dtKH);
                         if (dtKH.Rows.Count == 0)
