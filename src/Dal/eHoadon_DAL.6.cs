@@ -84,8 +84,8 @@ namespace MIVAVEL.Dal
 
                         // Zero means no ledger row yet exists for this ID_AUTO and date. Only then
                         // are the customer, goods, revenue row and item lines created. The stock,
-                        // customer-balance, VAT and discount steps below run for every header row,
-                        // including invoices posted earlier.
+                        // customer-balance, VAT and discount steps below run only for those rows.
+                        // Invoices posted earlier are skipped.
                         kiemtra = ctgs_bll.checkExistRowbyIDAuto_NgayCT(bangCT.ID_AUTO, bangCT.NGAYCT, conn);
                         if (kiemtra == 0)
                         {
@@ -256,23 +256,24 @@ namespace MIVAVEL.Dal
                                 vt.DV_tinh = dv_tinh;
                                 vt.So_Luong = SO_LUONG;
                                 vt.Tien_VAT = thue_vat;
-                                // vat_suat is still 0 here because the rate is set only after all
-                                // item lines are written. Every item line is therefore stored with
-                                // rate 0.
+                                // The rate is read from the THUE_SUAT cell of the item line.
+                                vat_suat = (decimal)CommonFunctions.Parse(row["THUE_SUAT"].ToString(), 3);
                                 vt.Thue_VAT = vat_suat;
                                 vt.Tien_CKhau = tien_ck;
                                 vt.Gia_Mua = DON_GIA;
-                                decimal lai_ck = (tien_ck / SO_LUONG / DON_GIA) * 100;
+                                decimal lai_ck = DON_GIA == 0 || SO_LUONG == 0 ? 0 : (tien_ck / SO_LUONG / DON_GIA) * 100;
                                 // This is the net unit price after discount, with VAT added back.
                                 // For example, DON_GIA 100, SO_LUONG 2, tien_ck 20 and thue_vat 18
-                                // give 100 - 20/2 + 18/2 = 99. A zero SO_LUONG throws
-                                // DivideByZeroException on decimal division, and the catch below
-                                // rethrows it.
-                                vt.Don_Gia = DON_GIA - (tien_ck / SO_LUONG) + (thue_vat / SO_LUONG);
+                                // give 100 - 20/2 + 18/2 = 99. A zero SO_LUONG keeps DON_GIA.
+                                vt.Don_Gia = SO_LUONG == 0 ? DON_GIA : DON_GIA - (tien_ck / SO_LUONG) + (thue_vat / SO_LUONG);
 
-                                vattu.insertAllRow(tk_CO, bangCT.LOAI, maVT, tenVT, dv_tinh, vt.Gia_Mua, vt.Thue_VAT, vt.Tien_CKhau, vt.Thue_VAT,vt.Tien_VAT,vt.Don_Gia, vt.So_Luong, vt.Thanh_Tien, "", conn);
+                                vattu.insertAllRow(tk_CO, bangCT.LOAI, maVT, tenVT, dv_tinh, vt.Gia_Mua, lai_ck, vt.Tien_CKhau, vt.Thue_VAT,vt.Tien_VAT,vt.Don_Gia, vt.So_Luong, vt.Thanh_Tien, "", conn);
                             }
 
+                        }
+                        else
+                        {
+                            continue;
                         }
                         // The stock and customer-balance transfers run once per invoice header,
                         // after all its item lines are written.
@@ -306,15 +307,15 @@ namespace MIVAVEL.Dal
                             CommonFunctions.updateRowValue("CTGHISO", "TK_CO", "Where LOAI = " + kt, tk_VAT, conn);
 
                             VAT_BLL vatBLL = new VAT_BLL();
-                            // Any positive VAT amount is treated as the 10 percent rate. A zero or
-                            // negative amount keeps rate 0.
-                            if (VAT > 0)
+                            // The rate comes from the item lines. If they give none, a positive VAT
+                            // amount is treated as the 10 percent rate.
+                            if (VAT > 0 && vat_suat == 0)
                             {
                                 vat_suat = 10;
                             }
                             string mau = "";
-                            // The rate maps to the VAT form code: 0 gives "2", 5 gives "3" and 10
-                            // gives "4". The code is parsed to int for xuLyVAT and also written to
+                            // The rate maps to the VAT form code: 0 gives "2", 5 gives "3" and
+                            // above 5 gives "4". The code is parsed to int for xuLyVAT and also written to
                             // VAT331.Mau.
                             if (vat_suat == 0)
                             {
@@ -324,13 +325,13 @@ namespace MIVAVEL.Dal
                             {
                                 mau = "3";
                             }
-                            else if (vat_suat == 10)
+                            else if (vat_suat > 5)
                             {
                                 mau = "4";
                             }
 
 
-                            vatBLL.xuLyVAT(false, kt, chitiet_HD.KyHieu, soCT, bangCT.NGAYGS, maDT, tenDT, chitiet_HD.MST, bangCT.NOI_DUNG, bangCT.TIEN, vat_suat, VAT, (int)CommonFunctions.Parse(mau, 0), "", conn);
+                            vatBLL.xuLyVAT(false, kt, chitiet_HD.KyHieu, soCT, bangCT.NGAYGS, maDT, tenDT, hangHD["MST"].ToString(), bangCT.NOI_DUNG, bangCT.TIEN, vat_suat, VAT, (int)CommonFunctions.Parse(mau, 0), "", conn);
                             CommonFunctions.updateRowValue("VAT331", "Mau", " Where LOAI =" + kt.ToString(), mau, conn);
                             CommonFunctions.updateRowValue("CTGHISO", "TIEN", "Where LOAI = " + kt, VAT, conn);
                             CommonFunctions.updateRowValue("CTGHISO", "SOCT2", "Where LOAI = " + kt, soCT, conn);
