@@ -148,8 +148,7 @@ namespace MIVAVEL.Dal
                         bangCT.TEN_CTNO = ten_dt_HD;
                         bangCT.TEN_CTCO = ten_dt_HD;
                         loai = ctgs_bll.add_rowHD(bangCT, conn);
-                        // LOAI is reassigned to the key returned by the insert. The paired VAT
-                        // entry below is built from bangCT.LOAI, so this must happen before it.
+                        // LOAI is reassigned to the key returned by the insert.
                         bangCT.LOAI = loai;
                         //Luu thong tin hang hoa cua hoa don
                         DataTable dtHangHoaHoaDon = new DataTable();
@@ -237,7 +236,7 @@ namespace MIVAVEL.Dal
                             // The unit cost stored on the line nets the discount out and folds the
                             // VAT in, both spread per unit. Example: price 100, quantity 4,
                             // discount 20, VAT 40 gives 100 - 5 + 10 = 105.
-                            vattu_bean.Don_Gia = DongiaConvert - tienChietKhau/SoLuongConvert + VatConvert / SoLuongConvert;
+                            vattu_bean.Don_Gia = SoLuongConvert == 0 ? DongiaConvert : DongiaConvert - tienChietKhau/SoLuongConvert + VatConvert / SoLuongConvert;
                             vattu.insertAllRow(tk_CO, loai, ma_vthd, ten_vt, dv_tinh_vt, vattu_bean.Gia_Mua, vattu_bean.Thue_VAT, vattu_bean.Tien_CKhau,
                                 vattu_bean.Thue_VAT, vattu_bean.Tien_VAT, vattu_bean.Don_Gia,
                                 vattu_bean.So_Luong, vattu_bean.Thanh_Tien, "", conn);
@@ -255,7 +254,7 @@ namespace MIVAVEL.Dal
                     {
                         // The paired entry is created only when none exists. Its LOAI becomes
                         // check_co, the key for all the updates that follow.
-                        check_co = ctgs_bll.butToanKep(bangCT.LOAI, false, conn);
+                        check_co = ctgs_bll.butToanKep(loai, false, conn);
                     }
                     else
                     {
