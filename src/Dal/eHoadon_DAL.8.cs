@@ -388,12 +388,13 @@ namespace MIVAVEL.Dal
                                     vt.Tien_CKhau = _T_CK;
                                     vt.CKhau = _pt_ck;
                                     vt.Gia_Mua = _DON_GIA;
-                                    // The discount amount is taken off the unit price, and the
-                                    // line amount is rebuilt from quantity. For example, a price
-                                    // of 100 less 10, times a quantity of 3, gives 270.
+                                    // The discount amount is spread over the quantity and taken
+                                    // off the unit price, and the line amount is rebuilt from
+                                    // quantity. For example, a price of 100 less 30 over a
+                                    // quantity of 3, times 3, gives 270.
                                     if (_SO_LUONG != 0)
                                     {
-                                        vt.Don_Gia = _DON_GIA - _T_CK;
+                                        vt.Don_Gia = _DON_GIA - _T_CK / _SO_LUONG;
                                         vt.Thanh_Tien = vt.Don_Gia * _SO_LUONG;
                                     }
                                     else
@@ -831,10 +832,11 @@ namespace MIVAVEL.Dal
                                         }
                                     }
 
-                                    // Two fields are passed here as vt.Thue_VAT, and this branch
-                                    // never assigns Thue_VAT or Tien_VAT. Both therefore keep
-                                    // whatever VATTU_bean starts with.
-                                    vattu.insertAllRow(bangCT.TK_NO, _loai, _VT_MA, _VT_TEN, _VT_DVT, vt.Gia_Mua, vt.Thue_VAT, vt.Tien_CKhau, vt.Thue_VAT, vt.Tien_VAT, vt.Don_Gia, vt.So_Luong, vt.Thanh_Tien, "", conn);
+                                    // The line's tax rate and tax amount are set here, just before
+                                    // the row is written.
+                                    vt.Thue_VAT = _T_Thue_suat;
+                                    vt.Tien_VAT = _T_THUE;
+                                    vattu.insertAllRow(bangCT.TK_NO, _loai, _VT_MA, _VT_TEN, _VT_DVT, vt.Gia_Mua, vt.CKhau, vt.Tien_CKhau, vt.Thue_VAT, vt.Tien_VAT, vt.Don_Gia, vt.So_Luong, vt.Thanh_Tien, "", conn);
 
                                 }
                             }
