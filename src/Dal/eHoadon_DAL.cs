@@ -146,7 +146,7 @@ namespace MIVAVEL.Dal
         /// <summary>
         /// Issues one invoice under command type 100, built from the sales record and buyer
         /// details. On success it saves the returned GUID on lstHoadon. It returns that GUID, or
-        /// the conversion error text.
+        /// the transfer or conversion error text.
         /// </summary>
         public string TaoInvoice_BKAV(int TaxRateID, string tbl_Mau, BangCTGS bangCT, lstHoaDon_Bean chitiet_HD, string thue_suat, decimal tienHang, decimal tienThue, SqlConnection  conn)
         {
@@ -337,6 +337,10 @@ namespace MIVAVEL.Dal
             ListInvoiceDataWS.Add(_invoiceData);
             Result result = null;
             TranferDataAndProcessResult = commandData.TranferDataAndProcessResult(false, out result);
+            if (TranferDataAndProcessResult.Length > 0 || result == null)
+            {
+                return TranferDataAndProcessResult;
+            }
             List<InvoiceResult> invoceresults = null;
             TranferDataAndProcessResult = CommandData.ConvertStringToObject<List<InvoiceResult>>(false, Convert.ToString(result.Object), out invoceresults);
             // A non-empty string from converting the response is returned to the caller as-is. No
@@ -614,6 +618,10 @@ public string TaoInvoice_BKAV_Auto_HD(int TaxRateID, string tbl_Mau, BangCTGS ba
     ListInvoiceDataWS.Add(_invoiceData);
     Result result = null;
     TranferDataAndProcessResult = commandData.TranferDataAndProcessResult(false, out result);
+    if (TranferDataAndProcessResult.Length > 0 || result == null)
+    {
+        return TranferDataAndProcessResult;
+    }
     List<InvoiceResult> invoceresults = null;
     TranferDataAndProcessResult = CommandData.ConvertStringToObject<List<InvoiceResult>>(false, Convert.ToString(result.Object), out invoceresults);
     // A conversion error text is returned directly, before any result is processed or any table is
