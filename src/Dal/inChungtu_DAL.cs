@@ -179,8 +179,8 @@ namespace MIVAVEL.Dal
                 Vconfig_BLL vc_bll = new Vconfig_BLL();
                 Vconfig vc = new Vconfig();
                 bool isIn = false;
-                // A year of 1 is DateTime.MinValue's year; the date is reset to default before
-                // being sent.
+                // A year of 1 is DateTime.MinValue's year; such a date is reset to default and
+                // sent as NULL.
                 if (bangct.NgayTT.Year == 1) bangct.NgayTT = default(DateTime);
                 CommonFunctions.openConn(conn);
                 // The stored procedure writes the main fields first; the updates after it set the
@@ -210,7 +210,7 @@ namespace MIVAVEL.Dal
                 comm.Parameters.AddWithValue("@MA_CT", bangct.MA_CT);
                 comm.Parameters.AddWithValue("@isChuaTT", bangct.isChuaTT);
                 comm.Parameters.AddWithValue("@TienTT", bangct.TienTT);
-                comm.Parameters.AddWithValue("@NgayTT", bangct.NgayTT); 
+                comm.Parameters.AddWithValue("@NgayTT", bangct.NgayTT.Year == 1 ? (object)DBNull.Value : bangct.NgayTT); 
                 comm.Parameters.AddWithValue("@Tien", bangct.TIEN);  
                 
                 
