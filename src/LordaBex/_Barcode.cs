@@ -5,9 +5,10 @@ namespace LordaBex
 
     /// <summary>
     /// Embedded COM interface, matched to the component by this GUID. The GUID and the DispIds must
-    /// stay as they are.
+    /// stay as they are. Calls go through IDispatch by DispId, since the members between them are
+    /// not declared.
     /// </summary>
-    [ComImport, Guid("32B3DF54-CB47-4288-A7F7-12FBD203E807"), TypeIdentifier]
+    [ComImport, Guid("32B3DF54-CB47-4288-A7F7-12FBD203E807"), TypeIdentifier, InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface _Barcode
     {
         /// <summary>
