@@ -138,9 +138,9 @@ namespace Microsoft.Office.Interop.Excel
     }
 
     /// <summary>
-    /// No InterfaceType is given here, unlike the range and style interfaces above.
+    /// Like the range and style interfaces above, calls go through IDispatch by DispId.
     /// </summary>
-    [ComImport, Guid("000208D7-0000-0000-C000-000000000046"), TypeIdentifier]
+    [ComImport, Guid("000208D7-0000-0000-C000-000000000046"), TypeIdentifier, InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface Sheets : IEnumerable
     {
         object this[[In, MarshalAs(UnmanagedType.Struct)] object Index]
