@@ -333,7 +333,7 @@ namespace MIVAVEL.Reports
                     _row["TIEN_NO"] = Tien;
                     // Finds the column position of the debit account. For example, with ArrTK =
                     // {"111","131","511"} and tkNo "511", j = 2, so the amount goes to "Tien3".
-                    int j = 0;
+                    int j = -1;
                     for (int i = 0; i < ArrTK.Length; i++)
                     {
                         if (ArrTK[i] == tkNo)
@@ -342,13 +342,13 @@ namespace MIVAVEL.Reports
                             break;
                         }
                     }
-                    // j is 0 both for the first account and for a code not found in ArrTK, so an
-                    // unmatched account's amount lands in Tien1.
+                    // j stays -1 for a code not found in ArrTK, so an unmatched account's amount
+                    // goes to no account column.
                     if (j == 0)
                     {
                         _row["Tien1"] = Tien;
                     }
-                    else
+                    else if (j > 0)
                     {
                         j = j + 1;
                         // rptSONKC_Mau3 needs a TienN column for every position in ArrTK, or this
@@ -366,7 +366,7 @@ namespace MIVAVEL.Reports
                     _row2["NGAYCT"] = r["NGAYCT"];
                     _row2["NOI_DUNG"] = r["NOI_DUNG"];
                     _row2["TK_CO"] = tkCo;
-                    j = 0;
+                    j = -1;
                     for (int i = 0; i < ArrTK.Length; i++)
                     {
                         if (ArrTK[i] == tkCo)
@@ -379,7 +379,7 @@ namespace MIVAVEL.Reports
                     {
                         _row2["Tien1"] = Tien;
                     }
-                    else
+                    else if (j > 0)
                     {
                         j = j + 1;
                         _row2["Tien" + j] = Tien;
