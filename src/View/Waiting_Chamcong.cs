@@ -283,6 +283,7 @@ namespace MIVAVEL.View
                     {
                         maycc_dal.disconnectMachine();
                     }
+                    isOK = true;
                 }
             }
             catch
