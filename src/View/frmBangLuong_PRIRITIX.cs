@@ -32,6 +32,7 @@ namespace MIVAVEL.View {
         private MIVAVEL.Bean.BangTK_BLL bangtk_bll = new MIVAVEL.Bean.BangTK_BLL();
         public string chuoiloc = "";
         private int dem = 1;
+        private int dangIn = 0;
         string tableName = "";
         private string ma_nv = "";
         private string Ten_nv = "";
@@ -60,11 +61,14 @@ namespace MIVAVEL.View {
                     ma_nv = lueNV.GetColumnValue("Ma_dt").ToString();
                 }
                 frmBAOCAO f = new frmBAOCAO(new MIVAVEL.Reports.rptBangLuongPRIRITIX(tuNgay,denngay,ma_nv,Ten_nv,conn));
+                // The report has read its data, so another one may be built while this one shows.
+                Interlocked.Exchange(ref dangIn, 0);
                 f.ShowDialog();
             }
             // Runs whether or not validation passed, so the marquee always stops once the report
             // dialog closes or the range is rejected.
             marqueeProgressBarControl1.Properties.Stopped = true;
+            Interlocked.Exchange(ref dangIn, 0);
         }
 
         private void frmSOCTBH_Load(object sender, EventArgs e) {
@@ -120,6 +124,9 @@ namespace MIVAVEL.View {
 
         }
         private void sbtnChapnhan_Click(object sender, EventArgs e) {
+            if (Interlocked.CompareExchange(ref dangIn, 1, 0) != 0) {
+                return;
+            }
 
             marqueeProgressBarControl1.Properties.Stopped = false;
 
