@@ -411,8 +411,10 @@ namespace MIVAVEL.View
                 // FilterIndex is 1-based, so in restore mode 2 preselects the .elrorex filter.
                 this.openFileDialog1.FilterIndex = 2;
                 this.openFileDialog1.FileName = "";
-                if ((this.openFileDialog1.ShowDialog() == DialogResult.OK) && !(this.openFileDialog1.OpenFile() == null))
+                Stream pickedStream = null;
+                if ((this.openFileDialog1.ShowDialog() == DialogResult.OK) && !((pickedStream = this.openFileDialog1.OpenFile()) == null))
                 {
+                    pickedStream.Close();
                     // The database name is taken from the picked file's name, which replaces
                     // anything the user typed.
                     this.txtDatabaseName.Text = System.IO.Path.GetFileNameWithoutExtension(this.openFileDialog1.FileName);
