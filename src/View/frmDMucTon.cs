@@ -181,8 +181,9 @@ namespace MIVAVEL.View
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                CommonFunctions.thongBao(ex.Message, 0);
             }
         }
         public void loadConfigMA()
