@@ -205,11 +205,14 @@ namespace MIVAVEL.View
 
             }
             // This point is reached only when the send and the parse both succeed. isTThaiHD is
-            // set to 1 whatever Status the results carried. It needs conn to be open already.
-            SqlCommand cmdU = new SqlCommand("Update lstHoadon set isTThaiHD=@isTThaiHD Where ID = @ID", conn);
-            cmdU.Parameters.AddWithValue("@isTThaiHD", 1);
-            cmdU.Parameters.AddWithValue("@ID", chitiet_HD.ID.ToString());
-            cmdU.ExecuteNonQuery();
+            // set to 1 only when some result carried Status 0. It needs conn to be open already.
+            if (sGUID != null)
+            {
+                SqlCommand cmdU = new SqlCommand("Update lstHoadon set isTThaiHD=@isTThaiHD Where ID = @ID", conn);
+                cmdU.Parameters.AddWithValue("@isTThaiHD", 1);
+                cmdU.Parameters.AddWithValue("@ID", chitiet_HD.ID.ToString());
+                cmdU.ExecuteNonQuery();
+            }
             return sloi;           
         }
         /// <summary>
