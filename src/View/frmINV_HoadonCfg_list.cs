@@ -95,8 +95,8 @@ namespace MIVAVEL.View
                     }
                 }
                 // With nothing ticked, the focused row is saved instead. With no focused row,
-                // drNVien is null and the index below throws.
-                if (!blDK)
+                // nothing is saved.
+                if (!blDK && drNVien != null)
                 {
                     int Loai = (int)CommonFunctions.Parse(drNVien["Loai"].ToString(), 0);
                     string LoaiHD = (drNVien["LoaiHD"].ToString());
