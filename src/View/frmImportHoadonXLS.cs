@@ -263,10 +263,14 @@ namespace MIVAVEL.View
 
                 if (txtBrow.Text != "")
                 {
-                    // int.Parse throws on empty or non-numeric row text. This happens before Excel
-                    // is started, so no cleanup is needed for it.
-                    int row_from = int.Parse(txtTu.Text);
-                    int row_to = int.Parse(txtDen.Text);
+                    // Empty or non-numeric row text stops the load with a message. This happens
+                    // before Excel is started, so no cleanup is needed for it.
+                    int row_from, row_to;
+                    if (!int.TryParse(txtTu.Text, out row_from) || !int.TryParse(txtDen.Text, out row_to))
+                    {
+                        CommonFunctions.thongBao("Dòng bắt đầu hoặc dòng kết thúc không hợp lệ", 0);
+                        return;
+                    }
                     string f = txtBrow.Text.Trim();
                     if (System.IO.File.Exists(f))
                     {
@@ -276,7 +280,13 @@ namespace MIVAVEL.View
 
                             // This requires a sheet list from an earlier browse. The sheet is then
                             // looked up by its name rather than by its index.
-                            selectedSheet = lueSW.GetColumnValue("Name").ToString();
+                            object sheetName = lueSW.GetColumnValue("Name");
+                            if (sheetName == null)
+                            {
+                                CommonFunctions.thongBao("Chưa chọn sheet dữ liệu", 0);
+                                return;
+                            }
+                            selectedSheet = sheetName.ToString();
                             xlApp = new Excel.Application();
                             xlWorkBook = xlApp.Workbooks.Open(f, misValue, misValue, misValue, misValue, misValue, misValue, misValue, misValue, misValue, misValue, misValue, misValue, misValue, misValue);
                             app_name = xlApp.Name;
@@ -363,15 +373,15 @@ namespace MIVAVEL.View
 
                                 }
                             }
-                            catch (Exception)
+                            catch (Exception ex)
                             {
                                 xlWorkBook.Close(misValue, misValue, misValue);
                                 xlApp.Quit();
+                                if (System.Runtime.InteropServices.Marshal.IsComObject(xlApp)) System.Runtime.InteropServices.Marshal.ReleaseComObject(xlApp);
                                 xlWorkSheet = null;
                                 xlWorkBook = null;
                                 xlApp = null;
-                                CommonFunctions.cls_excell("EXCEL.EXE");
-                                throw;
+                                CommonFunctions.thongBao(ex.Message, 0);
 
                             }
                         }
