@@ -68,8 +68,9 @@ namespace MIVAVEL.View
 
         private void sbtnChapnhan_Click(object sender, EventArgs e)
         {
-            // The Skip button stays disabled while the worker runs. RunWorkerCompleted enables it
-            // again and stops the marquee.
+            // The Accept and Skip buttons stay disabled while the worker runs. RunWorkerCompleted
+            // enables them again and stops the marquee.
+            this.sbtnChapnhan.Enabled = false;
             backgroundWorker1.RunWorkerAsync();
             marqueeProgressBarControl1.Properties.Stopped = false;
 
@@ -207,27 +208,27 @@ namespace MIVAVEL.View
                     cbFrom.SelectedIndex = 9;
                     cbTo.SelectedIndex = 11;
                 }
-                else if (thangfrom < 3)
+                else if (thangfrom <= 3)
                 {
                     cbFrom.SelectedIndex = 0;
                     cbTo.SelectedIndex = 2;
                 }
-                else if (thangfrom > 3 && thangfrom < 6)
+                else if (thangfrom > 3 && thangfrom <= 6)
                 {
-                    cbFrom.SelectedIndex = 2;
-                    cbTo.SelectedIndex = 4;
+                    cbFrom.SelectedIndex = 3;
+                    cbTo.SelectedIndex = 5;
                 }
                 else
                 {
-                    cbFrom.SelectedIndex = 4;
-                    cbTo.SelectedIndex = 6;
+                    cbFrom.SelectedIndex = 6;
+                    cbTo.SelectedIndex = 8;
                 }
             }
             if (selectindex == 2)
             {
                 if (thangfrom > 6)
                 {
-                    cbFrom.SelectedIndex = 5;
+                    cbFrom.SelectedIndex = 6;
                     cbTo.SelectedIndex = 11;
                 }
                 else
@@ -339,6 +340,11 @@ namespace MIVAVEL.View
             marqueeProgressBarControl1.Properties.Stopped = true;
             backgroundWorker1.Dispose();
             this.sbtnBoqua.Enabled = true;
+            this.sbtnChapnhan.Enabled = true;
+            if (e.Error != null)
+            {
+                CommonFunctions.thongBao(e.Error.Message, 0);
+            }
         }
 
         private void lblDenThang_Click(object sender, EventArgs e)
