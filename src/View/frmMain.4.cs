@@ -779,6 +779,7 @@ namespace MIVAVEL.View
                     }
                     Process.Start(namefile);
                     isExit = false;
+                    Dispose();
                     Application.Exit();
                 }
             }
