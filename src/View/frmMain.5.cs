@@ -285,7 +285,7 @@ namespace MIVAVEL.View
                 f = (frmSYS_SoDuTree)Application.OpenForms["frmSYS_SoDuTree"];
             else
                 f = new frmSYS_SoDuTree(conn);
-            f.TopLevel = false;
+            f.MdiParent = this;
             f.Dock = DockStyle.Fill;
             f.Show();
         }
