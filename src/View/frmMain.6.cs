@@ -78,8 +78,10 @@ namespace MIVAVEL.View
                                 dtbt = CommonFunctions.load_DataTable("select * from BTXK where isPublic = 1 and TKDC ='" + tkgh.Replace("'", "''") +"' order by ID desc", conn);
                                 // Rows come newest first, so the row left in kccu and kcm is the
                                 // one with the smallest ID. These two are declared outside the
-                                // invoice loop, so if no row matches they keep the previous
-                                // invoice's values.
+                                // invoice loop and are cleared here, so if no row matches they
+                                // stay empty.
+                                kccu = "";
+                                kcm = "";
                                 foreach (DataRow drbt in dtbt.Rows)
                                 {
 
@@ -87,8 +89,10 @@ namespace MIVAVEL.View
                                     kcm = drbt["TKDC"].ToString();
                                 }
                                 // Stock and customer transfers run only when the matched entry's
-                                // TKDC equals the account from CTGHISO.
-                                if (tkgh == kcm)
+                                // TKDC equals a non-empty account from CTGHISO. Without a match no
+                                // VAT settings are used, so none is left from an earlier invoice.
+                                sVAT = new Vconfig();
+                                if (tkgh != "" && tkgh == kcm)
                                 {
                                     sVAT = loadVAT.getVconfig(2, tkgh, conn);
                                     LstHoaDon_DAL.huy_HD(sVAT.TK, iSC, 0, "", conn);
