@@ -302,16 +302,15 @@ namespace MIVAVEL.View
                         else
                             if (e.Column.FieldName == "Gia_Mua")
                         {
-                            // Here Don_Gia is built from the stored taxes before they are
-                            // recomputed for the new price, so it still carries the old tax
-                            // amounts until the next edit recomputes it.
+                            // The taxes are recomputed for the new price first, so Don_Gia
+                            // carries the new tax amounts.
+                            ThueNK = Gia_Mua * So_Luong * TyleNK / 100;
+                            ThueTTDB = (Gia_Mua * So_Luong + ThueNK) * TyleTTDB / 100;
+
                             if (So_Luong != 0)
                                 Don_Gia = Gia_Mua * (1 - CKhau / 100) + (ThueNK + ThueTTDB) / So_Luong;
                             else
                                 Don_Gia = Gia_Mua * (1 - CKhau / 100) + ThueNK + ThueTTDB;
-
-                            ThueNK = Gia_Mua * So_Luong * TyleNK / 100;
-                            ThueTTDB = (Gia_Mua * So_Luong + ThueNK) * TyleTTDB / 100;
 
                             if (So_Luong != 0)
                             {
@@ -465,11 +464,13 @@ namespace MIVAVEL.View
                             if (e.Column.FieldName == "Don_Gia")
                         {
                             // A zero unit price leaves Gia_Mua unchanged. Otherwise Gia_Mua is
-                            // derived as Don_Gia*(1+CKhau/100), which ignores taxes and does not
-                            // exactly reverse the discount. Example: 95 at 5% gives 99.75, not
-                            // 100.
+                            // derived by dividing out the discount and this line's tax rates,
+                            // and the taxes are recomputed. Example: 95 at 5% gives 100.
                             if (Don_Gia != 0)
-                                Gia_Mua = Don_Gia * (1 + CKhau / 100);
+                                Gia_Mua = Don_Gia / (1 - CKhau / 100 + (So_Luong != 0 ? TyleNK / 100 + (1 + TyleNK / 100) * TyleTTDB / 100 : 0));
+
+                            ThueNK = Gia_Mua * So_Luong * TyleNK / 100;
+                            ThueTTDB = (Gia_Mua * So_Luong + ThueNK) * TyleTTDB / 100;
 
                             Thanh_Tien = Gia_Mua * (1 - CKhau / 100) * So_Luong;
                             Tien_CKhau = Gia_Mua * CKhau / 100 * So_Luong;
@@ -524,10 +525,10 @@ namespace MIVAVEL.View
                         {
                             // If the foreign amount and the rate are both set, the local amount
                             // follows the rate. Otherwise the rate is derived from the local
-                            // amount, and a zero tien_usd there throws DivideByZeroException.
+                            // amount when tien_usd is nonzero.
                             if (tien_usd != 0 && tygia != 0)
                                 Thanh_Tien = tien_usd * tygia;
-                            else
+                            else if (tien_usd != 0)
                                 tygia = Thanh_Tien / tien_usd;
 
                             if (So_Luong == 0)
