@@ -104,7 +104,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                throw ex;
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
 
         }
