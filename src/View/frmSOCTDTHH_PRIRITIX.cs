@@ -47,32 +47,44 @@ namespace MIVAVEL.View
         /// </summary>
         private void in_baocao()
         {
-            bool kt = validate();
+            bool kt = false;
+            decimal c = 0;
+            DateTime tungay = DateTime.MinValue, denngay = DateTime.MinValue;
+            int loaiso = -1;
+            // The editors are read on the UI thread that owns them.
+            this.Invoke((MethodInvoker)delegate
+            {
+                kt = validate();
+                if (kt == true)
+                {
+                    // Only the S2c ledger uses the rate. The combo items use a decimal comma, e.g.
+                    // "0,5", and the 3 is passed to the parser together with the text.
+                    c = (decimal)CommonFunctions.Parse(cboThueSuat.Text, 3);
+                    tungay = this.deTungay.DateTime;
+                    denngay = this.deDenngay.DateTime;
+                    loaiso = this.rdLoaiso.SelectedIndex;
+                }
+            });
             if (kt == true)
             {
-                // Only the S2c ledger uses the rate. The combo items use a decimal comma, e.g.
-                // "0,5", and the 3 is passed to the parser together with the text.
-                decimal c = (decimal)CommonFunctions.Parse(cboThueSuat.Text, 3);
-                DateTime tungay = this.deTungay.DateTime;
-                DateTime denngay = this.deDenngay.DateTime;
                 // The branch follows the order of the radio items: S1a, S2a, S2b, S2c. Any other
                 // index, including -1 when nothing is selected, falls through to the detail
                 // ledger.
-                if (this.rdLoaiso.SelectedIndex == 0)
+                if (loaiso == 0)
                 {
                     MIVAVEL.Reports.rptSoS1a_PRIRITIX rpt = new MIVAVEL.Reports.rptSoS1a_PRIRITIX(tungay, denngay, conn);
 
                     frmBAOCAO view1 = new frmBAOCAO(rpt);
                     view1.ShowDialog();
                 }
-                else if (this.rdLoaiso.SelectedIndex == 1)
+                else if (loaiso == 1)
                 {
                     MIVAVEL.Reports.rptSoS2a_PRIRITIX rpt = new MIVAVEL.Reports.rptSoS2a_PRIRITIX(tungay, denngay, conn);
 
                     frmBAOCAO view1 = new frmBAOCAO(rpt);
                     view1.ShowDialog();
                 }
-                else if (this.rdLoaiso.SelectedIndex == 2)
+                else if (loaiso == 2)
                 {
                     MIVAVEL.Reports.rptSoS2b_PRIRITIX rpt = new MIVAVEL.Reports.rptSoS2b_PRIRITIX(tungay, denngay, conn);
 
@@ -80,7 +92,7 @@ namespace MIVAVEL.View
                     view1.ShowDialog();
 
                 }
-                else if (this.rdLoaiso.SelectedIndex == 3)
+                else if (loaiso == 3)
                 {
                     MIVAVEL.Reports.rptSoS2c_PRIRITIX rpt = new MIVAVEL.Reports.rptSoS2c_PRIRITIX(tungay, denngay, c, conn);
 
@@ -99,15 +111,13 @@ namespace MIVAVEL.View
             }
             // Runs on both paths, so the bar stops whether validation passed or failed. It stops
             // only once the report viewer has been closed, because ShowDialog blocks until then.
-            marqueeProgressBarControl1.Properties.Stopped = true;
+            if (this.IsHandleCreated && !this.IsDisposed)
+                this.BeginInvoke((MethodInvoker)delegate { marqueeProgressBarControl1.Properties.Stopped = true; });
         }
 
         private void frmSOCTBH_Load(object sender, EventArgs e)
         {
             CommonFunctions.openConn(conn);
-            // Turned off for the whole process, not just this form, so that the worker thread
-            // started by the accept button can read the editors and stop the progress bar.
-            System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
             marqueeProgressBarControl1.Properties.Stopped = true;
             // A month of 0 means the whole working year. The period then runs from 1 January to
             // the last day of December; otherwise it covers that single month, e.g. month 2 runs
@@ -155,8 +165,8 @@ namespace MIVAVEL.View
         {
             marqueeProgressBarControl1.Properties.Stopped = false;
             // Builds the report on a separate thread so the marquee bar keeps animating while the
-            // UI thread stays free. Control access from that thread works only because the Load
-            // handler turned off cross-thread call checks.
+            // UI thread stays free. Control access from that thread is marshalled back to the UI
+            // thread.
             System.Threading.Thread thread2 = new System.Threading.Thread(new System.Threading.ThreadStart(in_baocao));
             // Set to STA because the report preview is a modal Windows Forms dialog, and such a
             // dialog cannot be shown from an MTA thread.
