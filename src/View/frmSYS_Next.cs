@@ -228,7 +228,7 @@ namespace MIVAVEL.View
                     command.ExecuteNonQuery();
 
                     //Xoa bo DOnvi bo di bo di
-                    sqlCm = new SqlCommand("Delete From DONVI Where Nam_tc =@Nam_tc AND ID <> (Select Top 1 ID From DONVI Where Nam_tc =@Nam_tc)", conn);
+                    sqlCm = new SqlCommand("Delete From DONVI Where Nam_tc =@Nam_tc AND ID <> (Select Top 1 ID From DONVI Where Nam_tc =@Nam_tc)", conn_dich);
                     sqlCm.Parameters.AddWithValue("@Nam_tc", BienTc.namLamViec);
                     sqlCm.ExecuteNonQuery();
                 }
@@ -236,7 +236,7 @@ namespace MIVAVEL.View
                 try
                 {
                     // Unchecked: every DONVI row in the new database moves to next year. Checked
-                    // (closing-balance copy): only the first DONVI row of next year is kept.
+                    // (closing-balance copy): only the first DONVI row of the working year is kept.
                     if (!chkGiuanam.Checked)
                     {
                         int namlv = BienTc.namLamViec + 1;
@@ -250,8 +250,8 @@ namespace MIVAVEL.View
                     }
                     else
                     {
-                        // The year is still namLamViec + 1 in the checked branch.
-                        int namlv = BienTc.namLamViec + 1;
+                        // The year stays namLamViec in the checked branch.
+                        int namlv = BienTc.namLamViec;
                         {
                             command = new SqlCommand("Select Top 1 ID From DONVI Where Nam_tc =@nam", conn_dich);
                             command.Parameters.AddWithValue("@nam", namlv);
@@ -360,16 +360,24 @@ namespace MIVAVEL.View
                             }
                             else
                             {
-                                if (Tien_No - Tien_Co > 0)
+                                if (sotk.Equals("4212"))
+                                {
+                                    // Account 4212 is carried into 4211 in the new database, and
+                                    // 4212 keeps the zero set at the start. The loop runs in So_tk
+                                    // order, so 4212 comes after 4211 and its net balance is added
+                                    // to what 4211 just received, the total netted onto one side.
+                                    // For example, if 4211 nets to Du_co 300 and 4212 nets to Du_co
+                                    // 500, the new 4211 ends with Du_co 800.
+                                    command = new SqlCommand("UPDATE BangTK SET Du_no =CASE WHEN Du_no - Du_co + @Giatri > 0 THEN Du_no - Du_co + @Giatri ELSE 0 END,Du_co =CASE WHEN Du_no - Du_co + @Giatri > 0 THEN 0 ELSE Du_co - Du_no - @Giatri END Where SO_TK =@so_tk", conn_dich);
+                                    command.Parameters.AddWithValue("@Giatri", (Tien_No - Tien_Co));
+                                    command.Parameters.AddWithValue("@so_tk", "4211");
+                                    CommonFunctions.openConn(conn_dich);
+                                    command.ExecuteNonQuery();
+                                }
+                                else if (Tien_No - Tien_Co > 0)
                                 {
                                     command = new SqlCommand("UPDATE BangTK SET Du_no =@Giatri,Du_co =0 Where SO_TK =@so_tk", conn_dich);
                                     command.Parameters.AddWithValue("@Giatri", (Tien_No - Tien_Co));
-                                    // Account 4212 is carried into 4211 in the new database, and
-                                    // 4212 keeps the zero set at the start. The loop runs in So_tk
-                                    // order, so 4212 is handled after 4211 and its UPDATE
-                                    // overwrites whatever 4211 just received. For example, if 4211
-                                    // nets to Du_co 300 and 4212 nets to Du_co 500, the new 4211
-                                    // ends with Du_co 500.
                                     command.Parameters.AddWithValue("@so_tk", (sotk.Equals("4212") ? "4211" : sotk));
                                     CommonFunctions.openConn(conn_dich);
                                     command.ExecuteNonQuery();
@@ -378,9 +386,6 @@ namespace MIVAVEL.View
                                 {
                                     command = new SqlCommand("UPDATE BangTK SET Du_co =@Giatri,Du_no =0 Where SO_TK =@so_tk", conn_dich);
                                     command.Parameters.AddWithValue("@Giatri", (Tien_Co - Tien_No));
-                                    // This is the same 4212 to 4211 redirection on the credit
-                                    // side. With CK_NO 0 and CK_CO 500 on 4212, row 4211 gets
-                                    // Du_co 500 and Du_no 0.
                                     command.Parameters.AddWithValue("@so_tk", (sotk.Equals("4212") ? "4211" : sotk));
                                     CommonFunctions.openConn(conn_dich);
                                     command.ExecuteNonQuery();
@@ -1042,6 +1047,9 @@ namespace MIVAVEL.View
                     drTHTSCD["LKNam"] = LKNam;
                     decimal GTCon = dal.Load_GTconlai(tk, "", taikhoan_te, denNgay, 0, conn_goc);
                     drTHTSCD["GTCon"] = GTCon;
+                    drTHTSCD["Giam"] = dr["Giam"];
+                    drTHTSCD["Lidogiam"] = dr["Lidogiam"];
+                    drTHTSCD["CPKhac"] = dr["CPKhac"];
                     ds.Tables["rptSOTHTS"].Rows.Add(drTHTSCD);
                 }
 
