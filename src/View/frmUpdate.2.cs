@@ -71,6 +71,8 @@ namespace MIVAVEL.View
                 }
                 catch
                 {
+                    isLoadFocus = false;
+                    this.isLoad = false;
                 }
                 // Totals are recalculated even if loading failed, because the catch above swallows
                 // the error and the old total would otherwise stay on screen.
@@ -496,15 +498,16 @@ namespace MIVAVEL.View
                                                 // 3,000,000 saves 3,000,000. A balance of -200 saves
                                                 // 0.
                                                 tien = check > 0 ? check : 0;
+                                                row["TIEN"] = tien;
                                             }
                                         }
                                         //update giá trị
                                         CommonFunctions.updateRowValue("CTGHISO", e.Column.FieldName, "WHERE LOAI = " + ID_loai.ToString(), tien, conn);
                                         // Thêm mới vào table app_log
                                         App_LogDAO.InsertApp_Log("Cập nhật chứng từ phát sinh", "Thay đổi giá trị tiền chứng từ số CT Có:" + bangCTGS.SOCT + ", số CT Nợ:" + bangCTGS.SOCT2 + ", ngày CT:" + bangCTGS.NGAYCT.ToString("dd/MM/yyyy") + "  do thay đổi số tài khoản hoạch toán " + e.Column.Caption + " của: " + thongTin, gtricu, tien.ToString(), ID_loai.ToString(), "CẬP NHẬP CHỨNG TỪ PHÁT SINH", "SUA", conn);
-                                        // The amount branch returns without reloading, so the grid
-                                        // keeps showing the typed amount even when a smaller one
-                                        // was saved.
+                                        // The amount branch returns without reloading; a reduced
+                                        // amount is written back to the row so the grid shows
+                                        // what was saved.
                                         return;
                                     }
                                     else
