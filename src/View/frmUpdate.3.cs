@@ -636,8 +636,8 @@ namespace MIVAVEL.View
         /// <summary>
         /// isLoad stays true while the month is applied, so getTime and lockMonthlyData do not
         /// reload or touch the database in between. It is reset at the end and getTime then reloads
-        /// once. Every exception is swallowed, and a failure part-way leaves isLoad true, which
-        /// stops later reloads from getTime.
+        /// once. An exception is shown to the user and isLoad is reset, so later calls to getTime
+        /// still reload.
         /// </summary>
         private void cbbThangCT_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -715,8 +715,10 @@ namespace MIVAVEL.View
                 isLoad = false;
                 getTime();
             }
-            catch
+            catch (Exception ex)
             {
+                isLoad = false;
+                MIVAVEL.Dal.CommonFunctions.thongBao(ex.Message, 0);
             }
 
         }
