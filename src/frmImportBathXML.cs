@@ -371,9 +371,10 @@ namespace MIVAVEL
                     string ky_hd = dr["KY_HIEU"].ToString();
                     string so_hd = dr["SO_HD"].ToString();
 
-                    // A grid duplicate needs the authority code, the invoice symbol and the number
-                    // all to match.
-                    if (ma_cqt_import == ma_cqt && ky_hd == KHHDon && so_hd == SHDon)
+                    // A grid duplicate needs the authority code (or, without one, the key built
+                    // from symbol, number and seller), the invoice symbol and the number all to
+                    // match.
+                    if ((ma_cqt_import == ma_cqt || (ma_cqt == "" && ma_cqt_import == "_" + KHHDon + "_" + SHDon + "_" + MST_Ban)) && ky_hd == KHHDon && so_hd == SHDon)
                     {
                         isExist = true;
                         CommonFunctions.thongBao("File xml hóa đơn " + file + " đã được chọn nạp vào danh sách.", 1);
@@ -780,9 +781,9 @@ namespace MIVAVEL
                     vTCHAT = (int)CommonFunctions.Parse(drow["TCHAT"].ToString(), 0);
 
                     decimal vTHANH_TIEN = 0;
-                    // The raw line amount is parsed without the dot-to-comma swap used for the
+                    // The raw line amount is parsed with the same dot-to-comma swap used for the
                     // other amounts.
-                    decimal vTHANH_TIEN1 = (decimal)CommonFunctions.Parse(drow["THANH_TIEN"].ToString(), 3);
+                    decimal vTHANH_TIEN1 = (decimal)CommonFunctions.Parse(drow["THANH_TIEN"].ToString().Replace(".", ","), 3);
                     if (drow["THANH_TIEN"] != DBNull.Value)
                     {
                         //nếu đợn giá và số lượng khác 0 thì thành tiền= SLuong*DonGia-tienCK
@@ -1430,15 +1431,15 @@ namespace MIVAVEL
         }
 
         /// <summary>
-        /// The item code may be edited only on unmatched rows. The cast needs IsVattu to hold a
-        /// bool, and an unset value fails.
+        /// The item code may be edited only on unmatched rows. An unset IsVattu leaves the code
+        /// editable.
         /// </summary>
         private void gvwImport_ShowingEditor(object sender, CancelEventArgs e)
         {
             GridView view = (GridView)sender;
             if (view.FocusedColumn.FieldName == "MA_VT")
             {
-                e.Cancel = (Boolean)view.GetFocusedRowCellValue("IsVattu");
+                e.Cancel = view.GetFocusedRowCellValue("IsVattu") is bool && (Boolean)view.GetFocusedRowCellValue("IsVattu");
             }
         }
 
