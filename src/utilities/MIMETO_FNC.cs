@@ -180,7 +180,7 @@ namespace MIVAVEL.utilities
                                 y_kyNo = CKNO("1540", denNgay, conn);
                                 x_kyNo = y_kyNo;
                                 CommonFunctions.openConn(conn);
-                                y_kyCo = CKNO("1540", denNgay, conn);
+                                y_kyCo = CKCO("1540", denNgay, conn);
                                 x_kyCo = y_kyCo;
                             }
                             // du no
@@ -200,7 +200,7 @@ namespace MIVAVEL.utilities
                                 y_kyNo = CKNO("1540", denNgay, conn);
                                 x_kyNo = y_kyNo;
                                 CommonFunctions.openConn(conn);
-                                y_kyCo = CKNO("1540", denNgay, conn);
+                                y_kyCo = CKCO("1540", denNgay, conn);
                                 x_kyCo = y_kyCo;
                             }
                             // The side is chosen from the unadjusted net. For example, opening
@@ -208,11 +208,11 @@ namespace MIVAVEL.utilities
                             // the net were -40 instead, Ck_co would be 40.
                             if ((y_k + y_fsNo - y_fsCo) >= 0)
                             {
-                                dr["Ck_no"] = y_k + y_fsNo + x_kyNo - y_fsCo - x_kyCo;
+                                dr["Ck_no"] = y_k + x_k + y_fsNo - x_kyNo - y_fsCo + x_kyCo;
                             }
                             else
                             {
-                                dr["Ck_co"] = (y_k + y_fsNo + x_kyNo - y_fsCo - x_kyCo) * -1;
+                                dr["Ck_co"] = (y_k + x_k + y_fsNo - x_kyNo - y_fsCo + x_kyCo) * -1;
                             }
                         }
                     }
@@ -1712,12 +1712,13 @@ namespace MIVAVEL.utilities
                 }
                 for (int j = Hang_BD; j <= Hang_KT; j++)
                 {
-                    // The existence check matches on Cot and Hang only. The update below also
-                    // requires NamTC to equal the working year, so a row from another year is
-                    // found here but left unchanged.
-                    SqlCommand sqlcmd = new SqlCommand("select * from " + QuoteName(Bang) + " where Cot = @cot and Hang = @Hang", conn);
+                    // The existence check matches on Cot, Hang and NamTC equal to the working
+                    // year, the same keys the update below uses, so a row from another year
+                    // leads to a new row for the working year.
+                    SqlCommand sqlcmd = new SqlCommand("select * from " + QuoteName(Bang) + " where Cot = @cot and Hang = @Hang and NamTC = @nam", conn);
                     sqlcmd.Parameters.AddWithValue("@cot", Cot_W);
                     sqlcmd.Parameters.AddWithValue("@Hang", j);
+                    sqlcmd.Parameters.AddWithValue("@nam", BienTc.namLamViec);
 
                     SqlDataAdapter adap = new SqlDataAdapter(sqlcmd);
                     DataTable table = new DataTable();
