@@ -35,7 +35,7 @@ namespace MIVAVEL.utilities
                 xml += "<Cells>\n";
                 // D_5 is the only cell sent with an empty CellID2 and Receive "0".
                 xml += TaoCell("D_5", "", "0", tVAT);
-                xml += TaoCell("D_7", " BV_16", "1", VATTax);
+                xml += TaoCell("D_7", "BV_16", "1", VATTax);
                 xml += TaoCell("D_9", "BV_18", "1", VATnoTAX);
                 xml += TaoCell("D_11", "BV_20", "1", VATAll);
                 xml += TaoCell("D_16", "CP_25", "1", TongDS);
