@@ -206,7 +206,7 @@ namespace MIVAVEL.utilities
               @"<Cell CellID=" + Nhaykep + "C_" + Hang + Nhaykep + @" CellID2=" + Nhaykep + "C_" + Hang2
               + Nhaykep + @" FirstCell=" + Nhaykep + dem + Nhaykep + @" Encode=" + Nhaykep + "1" + Nhaykep
               + @" Receive=" + Nhaykep + "1" + Nhaykep + @" Value=" + Nhaykep +
-              rw["KY_HIEU"] + Nhaykep + @" StatusID=" + Nhaykep + "0001" + Nhaykep
+              khukytu_dacbiet(rw["KY_HIEU"].ToString()) + Nhaykep + @" StatusID=" + Nhaykep + "0001" + Nhaykep
               + @" />" + "\n";
             field +=
               @"<Cell CellID=" + Nhaykep + "D_" + Hang + Nhaykep + @" CellID2=" + Nhaykep + "G_" + Hang2 + Nhaykep
@@ -250,7 +250,7 @@ namespace MIVAVEL.utilities
             field +=
               @"<Cell CellID=" + Nhaykep + "L_" + Hang + Nhaykep + @" CellID2=" + Nhaykep + "AR_" + Hang2 +
               Nhaykep + @" Encode=" + Nhaykep + "1" + Nhaykep + @" Receive=" + Nhaykep + "1" + Nhaykep + @" Value=" + Nhaykep +
-              rw["GHICHU"] + Nhaykep + @" StatusID=" + Nhaykep + "0001" + Nhaykep
+              khukytu_dacbiet(rw["GHICHU"].ToString()) + Nhaykep + @" StatusID=" + Nhaykep + "0001" + Nhaykep
               + @" />" + "\n";
 
             field += @"</Cells>" + "\n";
@@ -273,13 +273,13 @@ namespace MIVAVEL.utilities
         field += @"<Section Dynamic=" + Nhaykep + "0" + Nhaykep
                  + @" MaxRows=" + Nhaykep + "0" + Nhaykep + ">" + "\n";
         field += @"<Cells>" + "\n";
-        // Digits are appended as text, not added. With Hang = 14 the id is "F_142", and with Hang2
-        // = 24 the second id is "V_242". The cell on 246 then gets "F_141" and "V_244".
-        field += @"<Cell CellID=" + Nhaykep + "F_" + Hang + 2 + Nhaykep +
-                 @" CellID2=" + Nhaykep + "V_" + Hang2 + 2 + Nhaykep + @" Encode=" + Nhaykep +
+        // Offsets are added to the row numbers. With Hang = 14 the id is "F_16", and with Hang2
+        // = 24 the second id is "V_26". The next cell then gets "F_15" and "V_28".
+        field += @"<Cell CellID=" + Nhaykep + "F_" + (Hang + 2) + Nhaykep +
+                 @" CellID2=" + Nhaykep + "V_" + (Hang2 + 2) + Nhaykep + @" Encode=" + Nhaykep +
                  "1" + Nhaykep + @" Value=" + Nhaykep + TCongThue + Nhaykep + @" />" + "\n";
-        field += @"<Cell CellID=" + Nhaykep + "F_" + Hang + 1 + Nhaykep +
-                 @" CellID2=" + Nhaykep + "V_" + Hang2 + 4 + Nhaykep + @" Encode=" + Nhaykep +
+        field += @"<Cell CellID=" + Nhaykep + "F_" + (Hang + 1) + Nhaykep +
+                 @" CellID2=" + Nhaykep + "V_" + (Hang2 + 4) + Nhaykep + @" Encode=" + Nhaykep +
                  "1" + Nhaykep + @" Value=" + Nhaykep + TCongTien + Nhaykep + @" />" + "\n";
         field += @"</Cells>" + "\n";
         field += @"</Section> " + "\n";
