@@ -18,8 +18,7 @@ namespace MIVAVEL.utilities
         /// <summary>
         /// Builds the purchase appendix XML for the chosen period and returns the rounded purchase
         /// and VAT totals. Hang and Hang2 are overwritten before use, so the values passed in have
-        /// no effect. If any step throws, the error is only logged and the returned object keeps
-        /// its default totals, because they are set just before the file is written.
+        /// no effect. If any step throws, the error is logged and then rethrown to the caller.
         /// </summary>
         public HTKK_133_bean Ghi_02_GTGT2015_xml(SqlConnection conn, DateTime TuNgay, DateTime DenNgay, int loaiKK, int Quy, string TKhoan, string TGiam, string FD, string TenFile, int Ky, int Hang, int Hang2,string BQ)
         {
@@ -355,9 +354,10 @@ namespace MIVAVEL.utilities
             }
             catch (Exception ex)
             {
-                // Exceptions are not rethrown. Callers cannot tell a failed export from one where
-                // every total is zero, except through the log.
+                // Exceptions are logged and then rethrown, so callers can tell a failed export
+                // from one where every total is zero.
                 Config.Errlog("Ket xuat HTKK -GHI_02_GTGT: ", ex.Message);
+                throw;
             }
             return cls;
         }
