@@ -38,8 +38,8 @@ namespace MIVAVEL.Reports
             dsReport1 = _srp.reportDungChung(dsReport1, "proc_baocao_Company_get_congchuoi", "rptDonVi", conn);
             //load chuc danh
             string chucdanh = "cd_PRIRITIX";
-            // Expects at least one row in rptDonVi; only the first row is read.
-            if (dsReport1.Tables["rptDonVi"].Rows[0]["Chucvu"] != null)
+            // Only the first row of rptDonVi is read; with none, the defaults stay.
+            if (dsReport1.Tables["rptDonVi"].Rows.Count > 0 && dsReport1.Tables["rptDonVi"].Rows[0]["Chucvu"] != null)
             {
                 try
                 {
@@ -51,7 +51,7 @@ namespace MIVAVEL.Reports
             // The title read from the business row is used as a resource key, not as display text.
             // "cd_PRIRITIX" is the key when the row gives none.
             lblThu_Truong.Text = BienTc.rm.GetString(chucdanh);
-            if (dsReport1.Tables["rptDonVi"].Rows[0]["isNonKTT"] != null)
+            if (dsReport1.Tables["rptDonVi"].Rows.Count > 0 && dsReport1.Tables["rptDonVi"].Rows[0]["isNonKTT"] != null)
             {
                 try
                 {
@@ -61,7 +61,7 @@ namespace MIVAVEL.Reports
                 { }
             }
             string _TP = "";
-            if (dsReport1.Tables["rptDonVi"].Rows[0]["isNonKTT"] != null)
+            if (dsReport1.Tables["rptDonVi"].Rows.Count > 0 && dsReport1.Tables["rptDonVi"].Rows[0]["isNonKTT"] != null)
             {
                 try
                 {
