@@ -688,7 +688,7 @@ namespace MIVAVEL.Dal
                 invoice.paymentMethod = thanhtoan;
 
                 DateTime Ngaygs = bangCT.NGAYGS;
-                string Ngaygs_L = Ngaycthi.ToString("yyyy-MM-dd");
+                string Ngaygs_L = Ngaygs.ToString("yyyy-MM-dd");
                 invoice.paymentDate = Ngaygs_L;
 
                 // Header amounts are rounded with Get_lamtronSO, but the payment total is sent as

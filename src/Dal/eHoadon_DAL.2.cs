@@ -86,7 +86,7 @@ namespace MIVAVEL.Dal
                 else if (chitiet_HD.ThanhToan == "TM") { sHTTT = "TienMat"; }
                 else { sHTTT = "TienMatHoacChuyenKhoan"; }
                 invoice.paymentMethod = sHTTT;
-                string sNgayGS = dt.ToString("yyyy-MM-dd");
+                string sNgayGS = bangCT.NGAYGS.ToString("yyyy-MM-dd");
                 invoice.paymentDate = sNgayGS;
                 // The two totals are filled only when amounts use the whole-number format.
                 // Otherwise they keep whatever default the object gives them.
@@ -378,32 +378,32 @@ namespace MIVAVEL.Dal
                 DataTable dtv = vattu_bll.loadAllVatTu(bangCT.LOAI, true, conn);
                 // As in the method above, the running totals are class members and keep adding
                 // onto their existing values.
+                decimal tongTienHang = 0;
                 foreach (DataRow row in dtv.Rows)
                 {
                     InvoiceDetailAPI dkm = new InvoiceDetailAPI();
                     TongtienCkhau = (decimal)CommonFunctions.Parse(row["Tien_CKhau"].ToString(), 3);
                     sumtien += TongtienCkhau;
-                    invoice.inv_TotalAmountWithoutVat = sumtien;
                     TongThue = (decimal)CommonFunctions.Parse(row["Thue_VAT"].ToString(), 3);
                     TongPtThue += TongThue;
                     ThanhTien = (decimal)CommonFunctions.Parse(row["Thanh_Tien"].ToString(), 3);
+                    tongTienHang += ThanhTien;
+                    invoice.inv_TotalAmountWithoutVat = tongTienHang;
                     // Here VAT is taken on the amount after the row's discount. A rate of 10,
                     // Thanh_Tien of 1,000,000 and a discount of 50,000 give 95,000.
                     ThanhTienThue = (TongThue * (ThanhTien - TongtienCkhau)) / 100;
                     TongThanhTien += ThanhTienThue;
                     invoice.inv_vatAmount = TongThanhTien;
                 }
-                // After the loop, TongtienCkhau holds the last row's discount, not a sum.
-                invoice.inv_discountAmount = TongtienCkhau;
-                // In the whole-number format, both totals are replaced by the last row's amount
-                // and VAT, rounded to whole numbers.
-                if (sThanhtien == true) { invoice.inv_TotalAmountWithoutVat = System.Math.Round(ThanhTien, 0);invoice.inv_vatAmount = System.Math.Round(ThanhTienThue, 0); };
+                invoice.inv_discountAmount = sumtien;
+                // In the whole-number format, both totals are rounded to whole numbers.
+                if (sThanhtien == true) { invoice.inv_TotalAmountWithoutVat = System.Math.Round(tongTienHang, 0);invoice.inv_vatAmount = System.Math.Round(TongThanhTien, 0); };
 
                 #region add nguồn dữ liệu detail_Invoice
                 invoice.details = new List<InvoiceDetailAPI_Minvoice>();
                 List<InvoiceDetailAPI_Minvoice> dm = new List<InvoiceDetailAPI_Minvoice>();
-                // One detail object and one data object are created before the loop, and every row
-                // writes its fields into those same objects.
+                // One detail object is created before the loop, and each row gets its own data
+                // object in it.
                 InvoiceDetailAPI_Minvoice buydetail = new InvoiceDetailAPI_Minvoice();
                 List<DataInvoiceDetail_Minvoice> dataInvoiceDetail = new List<DataInvoiceDetail_Minvoice>();
                 DataInvoiceDetail_Minvoice dataINDetail = new DataInvoiceDetail_Minvoice();
@@ -414,6 +414,7 @@ namespace MIVAVEL.Dal
                     {
                         buydetail.tab_id = "TAB00188";
                         buydetail.data = new List<DataInvoiceDetail_Minvoice>();
+                        dataINDetail = new DataInvoiceDetail_Minvoice();
                         try
                         {
                             dataINDetail.stt_rec0 = dtv.Rows[i]["STT"].ToString();
@@ -441,30 +442,27 @@ namespace MIVAVEL.Dal
                             decimal dck = (decimal)CommonFunctions.Parse(dtv.Rows[i]["CKhau"].ToString(), 3);
                             int dCK = (int)(CommonFunctions.Parse(System.Math.Round(dck, 0).ToString(), 0));
                             dataINDetail.inv_discountPercentage = dCK;
-                            // The += adds onto the value already in the shared object, so
-                            // discounts from earlier rows stay included.
                             dataINDetail.inv_discountAmount += dTienCK;//Số tiền của chiết khấu tương ứng.
                             dataINDetail.inv_vatAmount = 0;
 
 
-                            // ma_thue receives the rate from the last row read in the totals loop,
-                            // not this row's rate.
-                            dataINDetail.ma_thue = TongThue;
-                            dataINDetail.inv_vatAmount = ThanhTienThue;
+                            // ma_thue receives this row's rate, and the VAT is this row's.
+                            decimal ptDong = (decimal)CommonFunctions.Parse(dtv.Rows[i]["Thue_VAT"].ToString(), 3);
+                            decimal thueDong = ptDong * ((decimal)CommonFunctions.Parse(dtv.Rows[i]["Thanh_Tien"].ToString(), 3) - (decimal)CommonFunctions.Parse(dtv.Rows[i]["Tien_CKhau"].ToString(), 3)) / 100;
+                            dataINDetail.ma_thue = ptDong;
+                            dataINDetail.inv_vatAmount = thueDong;
                             dataINDetail.inv_TotalAmountWithoutVat = System.Math.Round(dSoTienSauCK,0);
                             // The line total is the rounded-or-raw amount after discount, plus the
                             // VAT figure, plus the discount. For example, 950,000 + 95,000 +
                             // 50,000 = 1,095,000.
-                            dataINDetail.inv_TotalAmount = dSoTienSauCK + ThanhTienThue + dTienCK;
+                            dataINDetail.inv_TotalAmount = dSoTienSauCK + thueDong + dTienCK;
                         }
                         catch (Exception ex)
                         {
                             throw (ex);
                         }
+                        dataInvoiceDetail.Add(dataINDetail);
                     }
-                    // This runs after the loop, so the list holds the single shared data object
-                    // with the values of the last row written.
-                    dataInvoiceDetail.Add(dataINDetail);
                     buydetail.data = dataInvoiceDetail;
 
                 #endregion
