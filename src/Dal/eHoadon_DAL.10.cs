@@ -560,9 +560,9 @@ namespace MIVAVEL.Dal
             // Bien cac gia tri tra ve ===============
             if (ret.Length > 0)
             {
-                // On a transfer error the message is shown, but the method still goes on to parse
-                // result.Object.
+                // On a transfer error the message is shown and returned.
                 CommonFunctions.thongBao(BienTc.rm.GetString("eInvCapnhap_Err") + " " + chitiet_HD.SoHDon + ", Error: " + result.Object, 0);
+                return ret;
             }
             List<InvoiceResult> ListInvRes = null;
 
