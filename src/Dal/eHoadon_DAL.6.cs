@@ -95,7 +95,7 @@ namespace MIVAVEL.Dal
                             // Customers are matched only by tax code among public rows. The first
                             // match supplies both code and name, and its name replaces the name in
                             // the sheet.
-                            SqlDataAdapter daDT = new SqlDataAdapter("Select top 1 ma_dt,ten_dt from DSKH Where MST = @MST and isPublic = 1", conn);
+                            SqlDataAdapter daDT = new SqlDataAdapter("Select top 1 ma_dt,ten_dt from DSKH Where MST = @MST and MST <> '' and isPublic = 1", conn);
                             daDT.SelectCommand.Parameters.AddWithValue("@MST", MST);
                             daDT.Fill(tblDT);
                             if (tblDT.Rows.Count == 0)

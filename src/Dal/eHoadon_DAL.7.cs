@@ -111,7 +111,7 @@ namespace MIVAVEL.Dal
                         // Only active suppliers are matched by tax code. With no match, a new
                         // active supplier is created under the first active supplier group, or
                         // under an empty group code when none exists.
-                        dtNguoikhto = loadDataTableParam(@"Select top 1 ma_dt,ten_dt from DSKH Where MST = @MST and isPublic = 1", "@MST", mst_In, conn);
+                        dtNguoikhto = loadDataTableParam(@"Select top 1 ma_dt,ten_dt from DSKH Where MST = @MST and MST <> '' and isPublic = 1", "@MST", mst_In, conn);
                         if (dtNguoikhto.Rows.Count == 0)
                         {
                             // The new supplier code is drawn with the code length configured for
