@@ -50,9 +50,10 @@ namespace MIVAVEL.utilities
             }
             catch (Exception ex)
             {
-                // Any failure is only logged and the caller gets no signal. If it happens after
-                // the delete, no file is left for the period.
+                // Any failure is logged and rethrown to the caller. If it happens after the
+                // delete, no file is left for the period.
                 Config.Errlog("Ket xuat HTKK - GHI04A_GTGT: ", ex.Message);
+                throw;
             }
         }
 
