@@ -141,7 +141,7 @@ namespace MIVAVEL.View
         private void mnuDulieu_HTTKSD_LinkClicked(object sender, DevExpress.XtraNavBar.NavBarLinkEventArgs e)
         {
             frmSYS_SoDuTree frm = new frmSYS_SoDuTree(conn);
-            frm.TopLevel = false;
+            frm.MdiParent = this;
             frm.Dock = DockStyle.Fill;
             frm.Show();
         }

@@ -323,7 +323,7 @@ namespace MIVAVEL.View
                 f = (frmSYS_EvLog)Application.OpenForms["frmSYS_EvLog"];
             else
                 f = new frmSYS_EvLog(conn);
-            f.TopLevel = false;
+            f.MdiParent = this;
             f.Dock = DockStyle.Fill;
             f.Show();
         }
