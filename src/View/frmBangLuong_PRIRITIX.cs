@@ -48,18 +48,26 @@ namespace MIVAVEL.View {
         /// on a worker thread.
         /// </summary>
         private void in_baocao() {
-            if (validate()) {
-                DateTime tuNgay = deTungay.DateTime;
-                DateTime denngay = deDenngay.DateTime;
-                // Index 0 is the "all" row inserted by loadNV, so no employee filter is passed.
-                if (lueNV.ItemIndex == 0) {
-                    idNV = 0;
-                    ma_nv = "";
+            bool kt = false;
+            DateTime tuNgay = DateTime.MinValue, denngay = DateTime.MinValue;
+            // The editors are read on the UI thread that owns them.
+            this.Invoke((MethodInvoker)delegate {
+                kt = validate();
+                if (kt) {
+                    tuNgay = deTungay.DateTime;
+                    denngay = deDenngay.DateTime;
+                    // Index 0 is the "all" row inserted by loadNV, so no employee filter is passed.
+                    if (lueNV.ItemIndex == 0) {
+                        idNV = 0;
+                        ma_nv = "";
+                    }
+                    else {
+                        idNV = (int)CommonFunctions.Parse((lueNV.GetColumnValue("ID").ToString()), 0);
+                        ma_nv = lueNV.GetColumnValue("Ma_dt").ToString();
+                    }
                 }
-                else {
-                    idNV = (int)CommonFunctions.Parse((lueNV.GetColumnValue("ID").ToString()), 0);
-                    ma_nv = lueNV.GetColumnValue("Ma_dt").ToString();
-                }
+            });
+            if (kt) {
                 frmBAOCAO f = new frmBAOCAO(new MIVAVEL.Reports.rptBangLuongPRIRITIX(tuNgay,denngay,ma_nv,Ten_nv,conn));
                 // The report has read its data, so another one may be built while this one shows.
                 Interlocked.Exchange(ref dangIn, 0);
@@ -67,15 +75,14 @@ namespace MIVAVEL.View {
             }
             // Runs whether or not validation passed, so the marquee always stops once the report
             // dialog closes or the range is rejected.
-            marqueeProgressBarControl1.Properties.Stopped = true;
-            Interlocked.Exchange(ref dangIn, 0);
+            if (this.IsHandleCreated && !this.IsDisposed)
+                this.BeginInvoke((MethodInvoker)delegate { marqueeProgressBarControl1.Properties.Stopped = true; });
+            if (!kt)
+                Interlocked.Exchange(ref dangIn, 0);
         }
 
         private void frmSOCTBH_Load(object sender, EventArgs e) {
             CommonFunctions.openConn(conn);
-            // Turned off so in_baocao, running on a separate thread, can read the editors and stop
-            // the progress bar without a cross-thread exception.
-            Control.CheckForIllegalCrossThreadCalls = false;
             marqueeProgressBarControl1.Properties.Stopped = true;
             // A working month of 0 means the whole year: the range then runs from 1 January to the
             // last day of December, e.g. year 2023 gives 1/1 to 31/12.
