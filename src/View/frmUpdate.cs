@@ -455,7 +455,7 @@ namespace MIVAVEL.View
                 DL_lock(false, mLock);
                 isLoad = false;
             }
-            catch { }
+            catch { isLoad = false; }
             Ten_BC = "CTGHISO.xml";
             if (Config.rep_exits(Ten_BC))
             {
