@@ -45,6 +45,11 @@ namespace MIVAVEL.Tests
                 Assert.Equal(1000m, du("131", "Du_no"));
                 Assert.Equal(50m, du("131", "Du_co"));
                 Assert.Equal(1000m, du("112", "Du_no"));
+
+                // the tree deletes only an account without entries: one entry is enough to keep it
+                CommonFunctions.ExecuteQuery("INSERT INTO CTGHISO(NGAYGS,NGAYCT,TK_NO,TK_CO,TIEN,isPublic) VALUES('2024-01-05','2024-01-05','13112','5111',100,1)", conn);
+                Assert.True(bll.checkHachtoan("13112", conn));
+                Assert.False(bll.checkHachtoan("13111", conn));
             }
         }
 

@@ -191,6 +191,7 @@ namespace MIVAVEL.Tests
                 Func<string, string> o = id => (string)x.Descendants("Cell").Single(c => (string)c.Attribute("CellID") == id).Attribute("Value");
                 Assert.Equal("4000000", o("D_5"));
                 Assert.Equal("60000000", o("D_16"));
+                Assert.Equal("BV_16", (string)x.Descendants("Cell").Single(c => (string)c.Attribute("CellID") == "D_7").Attribute("CellID2"));
             }
         }
     }

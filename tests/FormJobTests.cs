@@ -102,11 +102,13 @@ namespace MIVAVEL.Tests
                 {
                     // the tables the program makes at login
                     MIVAVEL.utilities.Update_database.taoBang_Thieu(conn);
-                    foreach (string bt in new[] { "1111:3311:30000000", "1121:1111:10000000", "1111:4212:5000000" })
+                    foreach (string bt in new[] { "1111:3311:30000000", "1121:1111:10000000", "1111:4212:5000000", "1111:4211:2000000" })
                     {
                         string[] p = bt.Split(':');
                         CommonFunctions.ExecuteQuery("INSERT INTO CTGHISO(NGAYGS,NGAYCT,NamCT,THANG_HT,TK_NO,TK_CO,TIEN,isPublic) VALUES('2024-06-10','2024-06-10',2024,6,'" + p[0] + "','" + p[1] + "'," + p[2] + ",1)", conn);
                     }
+                    // a second unit row of the year, which the new database does not keep
+                    CommonFunctions.ExecuteQuery("INSERT INTO DONVI(Nam_tc) VALUES(2024)", conn);
                     using (var hop = new MessageBoxes(DialogResult.OK))
                     using (var f = new frmSYS_Next(conn))
                     {
@@ -118,11 +120,13 @@ namespace MIVAVEL.Tests
                         Assert.True(cho.Properties.Stopped);
                         Assert.Equal(new[] { BienTc.rm.GetString("sys_chuyenCSDL") }, hop.Texts);
                     }
+                    Assert.Equal(2, CommonFunctions.loadDataTable("SELECT ID FROM DONVI WHERE Nam_tc = 2024", conn).Rows.Count);
                 }
                 using (var moi = new SqlConnection(sql.ConnectionString("CSD20242025")))
                 {
                     DataTable tk = CommonFunctions.loadDataTable("SELECT SO_TK, Du_no, Du_co FROM BangTK WHERE SO_TK IN ('1111','1121','3311','4211','4212') ORDER BY SO_TK", moi);
-                    Assert.Equal(new[] { "1111 25000000 0", "1121 10000000 0", "3311 0 30000000", "4211 0 5000000", "4212 0 0" },
+                    // 4211 takes this year's 4212 on top of its own balance
+                    Assert.Equal(new[] { "1111 27000000 0", "1121 10000000 0", "3311 0 30000000", "4211 0 7000000", "4212 0 0" },
                         tk.Rows.Cast<DataRow>().Select(r => r[0] + " " + ((decimal)r[1]).ToString("0") + " " + ((decimal)r[2]).ToString("0")));
                     Assert.Equal(0, CommonFunctions.loadDataTable("SELECT LOAI FROM CTGHISO", moi).Rows.Count);
                     Assert.Equal(2025, (int)CommonFunctions.getCellValue("DONVI", "Nam_tc", "", moi));

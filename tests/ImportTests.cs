@@ -84,10 +84,15 @@ namespace MIVAVEL.Tests
                 DataTable ct = CommonFunctions.loadDataTable("SELECT LOAI, TIEN FROM CTGHISO WHERE isPublic = 1 AND TK_CO = N'5111'", conn);
                 Assert.Equal(1, ct.Rows.Count);
                 Assert.Equal(300000m, ct.Rows[0]["TIEN"]);
-                DataTable vt = CommonFunctions.loadDataTable("SELECT Ten_VT, So_Luong, Thanh_Tien FROM VATTU WHERE isPublic = 1 AND Loai = " + ct.Rows[0]["LOAI"] + " ORDER BY ID", conn);
+                DataTable vt = CommonFunctions.loadDataTable("SELECT Ten_VT, So_Luong, Thanh_Tien, Thue_VAT, CKhau FROM VATTU WHERE isPublic = 1 AND Loai = " + ct.Rows[0]["LOAI"] + " ORDER BY ID", conn);
                 Assert.Equal(2, vt.Rows.Count);
                 Assert.Equal("Chuột", vt.Rows[1]["Ten_VT"]);
                 Assert.Equal(100000m, vt.Rows[1]["Thanh_Tien"]);
+                // each line keeps the sheet's rate, and the rate is not taken for a discount
+                Assert.Equal(10m, vt.Rows[1]["Thue_VAT"]);
+                Assert.Equal(0m, vt.Rows[1]["CKhau"]);
+                DataTable vat = CommonFunctions.loadDataTable("SELECT MST, Thue_suat, Mau FROM VAT331 WHERE isPublic = 1", conn);
+                Assert.Equal(ds.Import.Rows[0]["MST"] + " 10 4", vat.Rows[0]["MST"] + " " + ((decimal)vat.Rows[0]["Thue_suat"]).ToString("0") + " " + vat.Rows[0]["Mau"]);
             }
         }
     }
