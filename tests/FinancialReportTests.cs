@@ -124,6 +124,20 @@ namespace MIVAVEL.Tests
                 Assert.Equal(tong("Ck_no"), tong("Ck_co"));
                 Assert.Equal(141000000m, (decimal)bang.Select("SO_TK = '111'")[0]["Ck_no"]);
                 Assert.Equal(24000000m, (decimal)bang.Select("SO_TK = '331'")[0]["Ck_co"]);
+
+                // under decision 48, 154 is shown without its 1540 part, at the close too
+                string qd = BienTc.loaiQD;
+                try
+                {
+                    BienTc.loaiQD = "48";
+                    CommonFunctions.ExecuteQuery("INSERT INTO BangTK (SO_TK, TenTK_TV, Du_no, Du_co, Mau, idCha, isLuongtinh, isPublic) VALUES"
+                        + " (N'1540', N'Dở dang 1540', 0, 0, N'1', 0, 0, 1), (N'1541', N'Dở dang 1541', 0, 0, N'1', 0, 0, 1)", conn);
+                    ghiSo(conn, 25, "SX01", "1541", "3311", 500);
+                    ghiSo(conn, 25, "SX02", "1540", "3311", 200);
+                    ghiSo(conn, 26, "SX03", "632", "1541", 100);
+                    Assert.Equal(400m, (decimal)new rptCDFS(dau, cuoi, conn).Bang.Select("SO_TK = '154'")[0]["Ck_no"]);
+                }
+                finally { BienTc.loaiQD = qd; }
             }
         }
 
