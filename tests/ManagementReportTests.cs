@@ -115,6 +115,13 @@ namespace MIVAVEL.Tests
                     Assert.Equal((decimal)r["CK_SL"], (decimal)r["DK_SL"] + (decimal)r["N_SL"] - (decimal)r["X_SL"]);
                     Assert.Equal((decimal)r["CK_Tien"], (decimal)r["DK_Tien"] + (decimal)r["N_Tien"] - (decimal)r["X_Tien"]);
                 }
+
+                // for one group of goods too, a deleted receipt before the period stays out of the opening
+                CommonFunctions.ExecuteQuery("INSERT INTO [NhomVT1561] (Ma_Nhom, Ten_Nhom, IdCha, isPublic) VALUES (N'N1', N'Vật liệu', 0, 1)", conn);
+                CommonFunctions.ExecuteQuery("UPDATE [5CT1561] SET Ma_nhom = N'N1'", conn);
+                dong("VATTU", ghiSo(new DateTime(2024, 1, 20), "1561", "3311", 2000000, "", "NCC01", conn, false), "VT01", 10, 200000, 2000000, conn);
+                vt01 = frmSOTHKHO.bangNXT("1561", "N1", new DateTime(2024, 2, 1), new DateTime(2024, 2, 29), conn).Select("Ma_VT = 'VT01'")[0];
+                Assert.Equal(new[] { 60m, 11800000m, 40m, 8100000m }, new[] { "DK_SL", "DK_Tien", "CK_SL", "CK_Tien" }.Select(c => (decimal)vt01[c]).ToArray());
             }
         }
 
