@@ -1,5 +1,5 @@
 // The callers name CommonFunctions in three namespaces: MIVAVEL.utilities (where it is written),
-// MIVAVEL.Dal (frmUpdate.3.cs, and the data-layer files that do not import utilities) and, through
+// MIVAVEL.Dal (frmUpdate.MonthAndMarks.cs, and the data-layer files that do not import utilities) and, through
 // the enclosing namespace, MIVAVEL (forms and data-layer files importing neither). These two names
 // stand for the same class.
 namespace MIVAVEL
