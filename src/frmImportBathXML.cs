@@ -70,7 +70,7 @@ namespace MIVAVEL
             {
                 Waiting_Import wait = new Waiting_Import("Đang import dữ liệu, vui lòng chờ...", this.ds.Tables["Import"], loaiDM, conn);
                 wait.ShowDialog();
-                if (wait.isOK) { CommonFunctions.thongBao("Đã import danh sách hoá đơn điện tử từ file xml vào thành công", 1); isOK = true; }
+                if (wait.isOK) { CommonFunctions.thongBao("Đã import danh sách hoá đơn điện tử từ file xml vào thành công", NOTIFY.MACDINH); isOK = true; }
             }
             hh.write_str("Hoadon_XML", "XML_PATH", local_path, BienTc.fileIni);
         }
@@ -360,7 +360,7 @@ namespace MIVAVEL
             }
             // When several LTSuat rate groups exist, only the last one's TSuat reaches this check.
             // A "%" sign is removed before parsing.
-            decimal vPTvathhdv = (decimal)CommonFunctions.Parse(vPTVat.Replace("%", "").ToString(), 3);
+            decimal vPTvathhdv = (decimal)CommonFunctions.Parse(vPTVat.Replace("%", "").ToString(), DataType.decimalType);
             // The company may be either buyer or seller. Any other invoice is rejected here,
             // before the duplicate checks.
             if (MST_Mua == MST || MST_Ban == MST)
@@ -377,7 +377,7 @@ namespace MIVAVEL
                     if ((ma_cqt_import == ma_cqt || (ma_cqt == "" && ma_cqt_import == "_" + KHHDon + "_" + SHDon + "_" + MST_Ban)) && ky_hd == KHHDon && so_hd == SHDon)
                     {
                         isExist = true;
-                        CommonFunctions.thongBao("File xml hóa đơn " + file + " đã được chọn nạp vào danh sách.", 1);
+                        CommonFunctions.thongBao("File xml hóa đơn " + file + " đã được chọn nạp vào danh sách.", NOTIFY.MACDINH);
                         break;
                     }
                 }
@@ -386,7 +386,7 @@ namespace MIVAVEL
             else
             {
                 isExist = true;
-                CommonFunctions.thongBao("File xml hóa đơn " + file + " không phải của đơn vị hạch toán MST: " + MST, 1);
+                CommonFunctions.thongBao("File xml hóa đơn " + file + " không phải của đơn vị hạch toán MST: " + MST, NOTIFY.MACDINH);
             }
             DataTable dt = new DataTable();
             // Invoices without an authority code get the key "_" + symbol + "_" + number + "_" +
@@ -404,7 +404,7 @@ namespace MIVAVEL
                 if (dt.Rows.Count > 0)
                 {
                     isExist = true;
-                    CommonFunctions.thongBao("File xml hóa đơn " + file + " đã được chọn import vào chứng từ phát sinh", 1);
+                    CommonFunctions.thongBao("File xml hóa đơn " + file + " đã được chọn import vào chứng từ phát sinh", NOTIFY.MACDINH);
                 }
 
                 else
@@ -421,7 +421,7 @@ namespace MIVAVEL
                             isExist = true;
                             string strCheck = "";
                             strCheck = "Hóa đơn số " + SHDon + " ngày " + ngay_ky.ToString("dd/MM/yyyy") + " đã được chọn hạch toán vào chứng từ phát sinh";
-                            CommonFunctions.thongBao(strCheck, 1);
+                            CommonFunctions.thongBao(strCheck, NOTIFY.MACDINH);
                         }
 
                     }
@@ -432,7 +432,7 @@ namespace MIVAVEL
                         {
                             isExist = true;
                             string strCheck = "Hóa đơn số " + SHDon + " ngày " + ngay_ky.ToString("dd/MM/yyyy") + " đã được chọn hạch toán vào chứng từ phát sinh";
-                            CommonFunctions.thongBao(strCheck, 1);
+                            CommonFunctions.thongBao(strCheck, NOTIFY.MACDINH);
                         }
                     }
                 }
@@ -488,7 +488,7 @@ namespace MIVAVEL
                 string tgia = getEleInnerText("TGia", doc);
                 if (tgia != "")
                 {
-                    eHDDT.TGia = (decimal)CommonFunctions.Parse(tgia, 3);
+                    eHDDT.TGia = (decimal)CommonFunctions.Parse(tgia, DataType.decimalType);
                 }
                 else { eHDDT.TGia = 1; }
 
@@ -583,9 +583,9 @@ namespace MIVAVEL
                     vTravel = getNodeInnerText("ThTien", xnode);
                     // The decimal point is turned into a comma before parsing, so amounts written
                     // like "1234.5" read as 1234,5 under Parse's format.
-                    eHDDT.Tien_Hang = vTravel != "" ? (decimal)CommonFunctions.Parse(vTravel.ToString().Replace(".", ","), 3) : 0;
+                    eHDDT.Tien_Hang = vTravel != "" ? (decimal)CommonFunctions.Parse(vTravel.ToString().Replace(".", ","), DataType.decimalType) : 0;
                     vTravel = getNodeInnerText("TThue", xnode);
-                    eHDDT.Tien_VAT = vTravel != "" ? (decimal)CommonFunctions.Parse(vTravel.Replace(".", ","), 3) : 0;
+                    eHDDT.Tien_VAT = vTravel != "" ? (decimal)CommonFunctions.Parse(vTravel.Replace(".", ","), DataType.decimalType) : 0;
                    
                 }
                 elemList = doc.SelectNodes("//HDon/DLHDon/NDHDon/TToan");
@@ -594,15 +594,15 @@ namespace MIVAVEL
                     string vTravel = "";
                    
                     vTravel = getNodeInnerText("TgTCThue", xnode);
-                    eHDDT.TgTCThue = vTravel != "" ? (decimal)CommonFunctions.Parse(vTravel.ToString().Replace(".", ","), 3) : 0;
+                    eHDDT.TgTCThue = vTravel != "" ? (decimal)CommonFunctions.Parse(vTravel.ToString().Replace(".", ","), DataType.decimalType) : 0;
                     vTravel = getNodeInnerText("TgTThue", xnode);
-                    eHDDT.TgTThue = vTravel != "" ? (decimal)CommonFunctions.Parse(vTravel.ToString().Replace(".", ","), 3) : 0;
+                    eHDDT.TgTThue = vTravel != "" ? (decimal)CommonFunctions.Parse(vTravel.ToString().Replace(".", ","), DataType.decimalType) : 0;
                     vTravel = getNodeInnerText("DSLPhi", xnode);
-                    eHDDT.DSLPhi = vTravel != "" ? (decimal)CommonFunctions.Parse(vTravel.ToString().Replace(".", ","), 3) : 0;
+                    eHDDT.DSLPhi = vTravel != "" ? (decimal)CommonFunctions.Parse(vTravel.ToString().Replace(".", ","), DataType.decimalType) : 0;
                     vTravel = getNodeInnerText("TTCKTMai", xnode);
-                    eHDDT.TTCKTMai = vTravel != "" ? (decimal)CommonFunctions.Parse(vTravel.ToString().Replace(".", ","), 3) : 0;
+                    eHDDT.TTCKTMai = vTravel != "" ? (decimal)CommonFunctions.Parse(vTravel.ToString().Replace(".", ","), DataType.decimalType) : 0;
                     vTravel = getNodeInnerText("TgTTTBSo", xnode);
-                    eHDDT.TgTTTBSo = vTravel != "" ? (decimal)CommonFunctions.Parse(vTravel.ToString().Replace(".", ","), 3) : 0;
+                    eHDDT.TgTTTBSo = vTravel != "" ? (decimal)CommonFunctions.Parse(vTravel.ToString().Replace(".", ","), DataType.decimalType) : 0;
                     vTravel = getNodeInnerText("TgTTTBChu", xnode);
                     eHDDT.TgTTTBChu = vTravel != "" ? vTravel : "";
                 }
@@ -643,8 +643,8 @@ namespace MIVAVEL
                         {
                             // TChat and STT parse with zero decimals. Each DSHHDVu child becomes
                             // one row, with THUE_VAT and THANHTIEN_VAT starting at "0".
-                            int vTChat = (int)CommonFunctions.Parse(getNodeInnerText("TChat", child), 0);
-                            int vSTT = (int)CommonFunctions.Parse(getNodeInnerText("STT", child), 0);
+                            int vTChat = (int)CommonFunctions.Parse(getNodeInnerText("TChat", child), DataType.intType);
+                            int vSTT = (int)CommonFunctions.Parse(getNodeInnerText("STT", child), DataType.intType);
                             string vMaVT = getNodeInnerText("MHHDVu", child);
                             string vTenVT = getNodeInnerText("THHDVu", child);
                             string vDVTinh = getNodeInnerText("DVTinh", child);
@@ -756,34 +756,34 @@ namespace MIVAVEL
                     decimal vSLuong = 0;
                     if (drow["SO_LUONG"] != DBNull.Value)
                     {
-                        vSLuong = (decimal)CommonFunctions.Parse(drow["SO_LUONG"].ToString().Replace(".", ","), 3);
+                        vSLuong = (decimal)CommonFunctions.Parse(drow["SO_LUONG"].ToString().Replace(".", ","), DataType.decimalType);
                         dr["SO_LUONG"] = vSLuong;
                     }
                     decimal vDonGia = 0;
                     if (drow["DON_GIA"] != DBNull.Value)
                     {
-                        vDonGia = (decimal)CommonFunctions.Parse(drow["DON_GIA"].ToString().Replace(".", ","), 3);
+                        vDonGia = (decimal)CommonFunctions.Parse(drow["DON_GIA"].ToString().Replace(".", ","), DataType.decimalType);
                         dr["DON_GIA"] = vDonGia;
                     }
                     decimal vCkhau = 0;
                     if (drow["CKHAU"] != DBNull.Value)
                     {
-                        vCkhau = (decimal)CommonFunctions.Parse(drow["CKHAU"].ToString().Replace(".", ","), 3);
+                        vCkhau = (decimal)CommonFunctions.Parse(drow["CKHAU"].ToString().Replace(".", ","), DataType.decimalType);
                         dr["CKHAU"] = vCkhau;
                     }
                     decimal vTienCK = 0;
                     if (drow["TIEN_CK"] != DBNull.Value)
                     {
-                        vTienCK = (decimal)CommonFunctions.Parse(drow["TIEN_CK"].ToString().Replace(".", ","), 3);
+                        vTienCK = (decimal)CommonFunctions.Parse(drow["TIEN_CK"].ToString().Replace(".", ","), DataType.decimalType);
                         dr["TIEN_CK"] = vTienCK;
                     }
                     int vTCHAT = 0;
-                    vTCHAT = (int)CommonFunctions.Parse(drow["TCHAT"].ToString(), 0);
+                    vTCHAT = (int)CommonFunctions.Parse(drow["TCHAT"].ToString(), DataType.intType);
 
                     decimal vTHANH_TIEN = 0;
                     // The raw line amount is parsed with the same dot-to-comma swap used for the
                     // other amounts.
-                    decimal vTHANH_TIEN1 = (decimal)CommonFunctions.Parse(drow["THANH_TIEN"].ToString().Replace(".", ","), 3);
+                    decimal vTHANH_TIEN1 = (decimal)CommonFunctions.Parse(drow["THANH_TIEN"].ToString().Replace(".", ","), DataType.decimalType);
                     if (drow["THANH_TIEN"] != DBNull.Value)
                     {
                         //nếu đợn giá và số lượng khác 0 thì thành tiền= SLuong*DonGia-tienCK
@@ -809,7 +809,7 @@ namespace MIVAVEL
                     decimal vTHUE_SUAT = 0;
                     if (drow["THUE_SUAT"] != DBNull.Value)
                     {
-                        vTHUE_SUAT = (decimal)CommonFunctions.Parse(drow["THUE_SUAT"].ToString().Replace(".", ",").Replace("%", "").ToString(), 3);
+                        vTHUE_SUAT = (decimal)CommonFunctions.Parse(drow["THUE_SUAT"].ToString().Replace(".", ",").Replace("%", "").ToString(), DataType.decimalType);
                         dr["THUE_SUAT"] = vTHUE_SUAT;
                     }
                     dr["MAU"] = 1;
@@ -842,7 +842,7 @@ namespace MIVAVEL
                     dr["FILE"] = file;
                     dr["PTVAT"] = eHDDT.PTVat;
                     decimal vTIEN = 0;
-                    vTIEN = (decimal)CommonFunctions.Parse(eHDDT.TgTCThue.ToString().Replace(".", ","), 3);
+                    vTIEN = (decimal)CommonFunctions.Parse(eHDDT.TgTCThue.ToString().Replace(".", ","), DataType.decimalType);
                     // The invoice total before tax falls back to TgTTTBSo when TgTCThue is zero.
                     // Every line row of the invoice carries the same TIEN and VAT.
                     if (vTIEN == 0)
@@ -1133,7 +1133,7 @@ namespace MIVAVEL
                     e.Appearance.BackColor = Color.Red;
                 }
                 string issynch= view.GetRowCellDisplayText(e.RowHandle, view.Columns["IsVattu"]);
-                bool vissynch = (bool)CommonFunctions.Parse(issynch, 5);
+                bool vissynch = (bool)CommonFunctions.Parse(issynch, DataType.BoolType);
                 if (issynch.Equals("Unchecked"))
                 {
                     e.Appearance.BackColor = Color.Yellow;
@@ -1183,7 +1183,7 @@ namespace MIVAVEL
 
                 if (!bangtk.existedSOTK(so_tk, conn))
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_ac_nofound"), 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_ac_nofound"), NOTIFY.LOI);
                     dr["TK_NO"] = "";
                 }
                 else
@@ -1197,7 +1197,7 @@ namespace MIVAVEL
 
                 if (!bangtk.existedSOTK(so_tk, conn))
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_ac_nofound"), 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_ac_nofound"), NOTIFY.LOI);
                     dr["TK_CO"] = "";
 
                 }
@@ -1273,14 +1273,14 @@ namespace MIVAVEL
             if (!bangtk.checkSoTk(sotk, conn))
             {
                 sotk = "";
-                CommonFunctions.thongBao("Số tài khoản không hợp lệ.", 0);
+                CommonFunctions.thongBao("Số tài khoản không hợp lệ.", NOTIFY.LOI);
 
                 return;
             }
             if (bangtk.kiemtraTKcon(sotk, conn))
             {
                 sotk = "";
-                CommonFunctions.thongBao("Số tài khoản không phải là tài khoản con, vui lòng chọn lại.", 0);
+                CommonFunctions.thongBao("Số tài khoản không phải là tài khoản con, vui lòng chọn lại.", NOTIFY.LOI);
 
                 return;
             }
@@ -1324,14 +1324,14 @@ namespace MIVAVEL
             if (!bangtk.checkSoTk(sotk, conn))
             {
                 sotk = "";
-                CommonFunctions.thongBao("Số tài khoản không hợp lệ.", 0);
+                CommonFunctions.thongBao("Số tài khoản không hợp lệ.", NOTIFY.LOI);
 
                 return;
             }
             if (bangtk.kiemtraTKcon(sotk, conn))
             {
                 sotk = "";
-                CommonFunctions.thongBao("Số tài khoản không phải là tài khoản con, vui lòng chọn lại.", 0);
+                CommonFunctions.thongBao("Số tài khoản không phải là tài khoản con, vui lòng chọn lại.", NOTIFY.LOI);
 
                 return;
             }
@@ -1373,7 +1373,7 @@ namespace MIVAVEL
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -1393,7 +1393,7 @@ namespace MIVAVEL
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -1416,7 +1416,7 @@ namespace MIVAVEL
                 f.ShowDialog();
                 if (f.dr != null)
                 {
-                    if (CommonFunctions.thongBao("Bạn có muốn chọn lại tên hàng hoá cho dòng này không?", 2) == DialogResult.Yes)
+                    if (CommonFunctions.thongBao("Bạn có muốn chọn lại tên hàng hoá cho dòng này không?", (int)MessageQuestion.YesNo) == DialogResult.Yes)
                     {
                         dr["MA_VT"] = f.dr["Ma_VT"];
                         dr["TEN_VT"] = f.dr["Ten_VT"];
@@ -1445,14 +1445,14 @@ namespace MIVAVEL
 
         private void sbtnSaveLayout_Click(object sender, EventArgs e)
         {
-            if (CommonFunctions.thongBao(BienTc.rm.GetString("lblLayout_Save"), 2) == DialogResult.Yes)
+            if (CommonFunctions.thongBao(BienTc.rm.GetString("lblLayout_Save"), (int)MessageQuestion.YesNo) == DialogResult.Yes)
             { this.gvwImport.SaveLayoutToXml(BienTc.layout_dir + @"\" + Ten_BC); }
         }
 
         private void sbtnResetLayout_Click(object sender, EventArgs e)
         {
-            if (CommonFunctions.thongBao(BienTc.rm.GetString("lblLayout_Reset"), 2) == DialogResult.Yes)
-            { utilities.Config.rep_delete(Ten_BC); CommonFunctions.thongBao(BienTc.rm.GetString("lblLayout_Load"), 1); }
+            if (CommonFunctions.thongBao(BienTc.rm.GetString("lblLayout_Reset"), (int)MessageQuestion.YesNo) == DialogResult.Yes)
+            { utilities.Config.rep_delete(Ten_BC); CommonFunctions.thongBao(BienTc.rm.GetString("lblLayout_Load"), NOTIFY.MACDINH); }
         }
     }
 }

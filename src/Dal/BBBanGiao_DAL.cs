@@ -34,7 +34,7 @@ namespace MIVAVEL.Dal
             for (int i = 0; i < thamso.Length; i += 2)
                 comm.Parameters.AddWithValue((string)thamso[i], thamso[i + 1] ?? "");
             object id = comm.ExecuteScalar();
-            return (int)CommonFunctions.Parse(id == null ? "" : id.ToString(), 0);
+            return (int)CommonFunctions.Parse(id == null ? "" : id.ToString(), DataType.intType);
         }
 
         // cac cot cua bean theo ten cot, cho cau lenh INSERT / UPDATE
@@ -82,7 +82,7 @@ namespace MIVAVEL.Dal
                 SqlCommand comm = new SqlCommand("INSERT INTO tblBBBanGiao(" + string.Join(",", cotBBBG) + ") VALUES(@" + string.Join(",@", cotBBBG) + ") SELECT SCOPE_IDENTITY()", conn);
                 addBean(comm, bbbangiao, cotBBBG);
                 object id = comm.ExecuteScalar();
-                return (int)CommonFunctions.Parse(id == null ? "" : id.ToString(), 0);
+                return (int)CommonFunctions.Parse(id == null ? "" : id.ToString(), DataType.intType);
             }
             catch (Exception)
             {
@@ -130,8 +130,8 @@ namespace MIVAVEL.Dal
                 if (dt.Rows.Count == 0) return bh;
                 DataRow dr = dt.Rows[0];
                 bh.ID = ID;
-                bh.IDBB = (int)CommonFunctions.Parse(dr["IDBB"].ToString(), 0);
-                bh.IDChitiet = (int)CommonFunctions.Parse(dr["IDChitiet"].ToString(), 0);
+                bh.IDBB = (int)CommonFunctions.Parse(dr["IDBB"].ToString(), DataType.intType);
+                bh.IDChitiet = (int)CommonFunctions.Parse(dr["IDChitiet"].ToString(), DataType.intType);
                 bh.mUser = dr["mUser"].ToString();
                 bh.isPublic = dr["isPublic"] == DBNull.Value || (bool)dr["isPublic"];
                 foreach (string c in cotPhieuBH)
@@ -397,7 +397,7 @@ namespace MIVAVEL.Dal
             try
             {
                 DataTable dt = load("SELECT COUNT(*) FROM tblPhieuBaoHanh WHERE IDBB =@IDBB AND IDChitiet =@IDChitiet AND isPublic =1", conn, "@IDBB", idBBBG, "@IDChitiet", IDChitiet);
-                return (int)CommonFunctions.Parse(dt.Rows[0][0].ToString(), 0);
+                return (int)CommonFunctions.Parse(dt.Rows[0][0].ToString(), DataType.intType);
             }
             catch (Exception)
             {

@@ -28,7 +28,7 @@ namespace MIVAVEL.Dal
 
         private static decimal so(object o)
         {
-            return (decimal)CommonFunctions.Parse(o == null ? "" : o.ToString(), 3);
+            return (decimal)CommonFunctions.Parse(o == null ? "" : o.ToString(), DataType.decimalType);
         }
 
         // Xoa cac dong tu dong co ID_AUTO bat dau bang dau trong cac thang tu..den (va dong chi tiet cua chung)
@@ -250,7 +250,7 @@ namespace MIVAVEL.Dal
                     for (int i = 0; i < ct.Rows.Count; i++)
                     {
                         string ma = ct.Rows[i]["Ma_dt"].ToString();
-                        goc[i] = (int)CommonFunctions.Parse(ct.Rows[i]["PPTinh"].ToString(), 0) == 0
+                        goc[i] = (int)CommonFunctions.Parse(ct.Rows[i]["PPTinh"].ToString(), DataType.intType) == 0
                             ? tong("TK_CO", "511", ma, tu, den, conn) - tong("TK_NO", "511", ma, tu, den, conn)
                             : so(ct.Rows[i]["Gia_tri"]);
                         cong += goc[i];

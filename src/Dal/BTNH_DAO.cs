@@ -1,6 +1,7 @@
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
+using MIVAVEL.Bean;
 
 namespace MIVAVEL.Dal
 {
@@ -30,12 +31,12 @@ namespace MIVAVEL.Dal
                 // The first column of the first row the procedure returns is parsed to an int.
                 // Only SqlException is caught; a null scalar makes ToString throw, and that
                 // exception propagates.
-                return (int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), 0);
+                return (int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), DataType.intType);
               
             }
             catch(SqlException f)
             {
-                CommonFunctions.thongBao(f.Message, 1);
+                CommonFunctions.thongBao(f.Message, NOTIFY.MACDINH);
                 // -1 is the failure marker that callers must check.
                 return -1;
             }
@@ -48,12 +49,12 @@ namespace MIVAVEL.Dal
             {
                 CommonFunctions.openConn(conn);
                 SqlCommand comm = new SqlCommand("insert into BTNH(Loai) values (''); SELECT CAST(SCOPE_IDENTITY() AS int)", conn);
-                return (int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), 0);
+                return (int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), DataType.intType);
 
             }
             catch (SqlException f)
             {
-                CommonFunctions.thongBao(f.Message, 1);
+                CommonFunctions.thongBao(f.Message, NOTIFY.MACDINH);
                 return -1;
             }
         }
@@ -72,7 +73,7 @@ namespace MIVAVEL.Dal
             }
             catch(SqlException f)
             {
-                CommonFunctions.thongBao(f.Message, 1);
+                CommonFunctions.thongBao(f.Message, NOTIFY.MACDINH);
             }
             return dt;
         }
@@ -98,7 +99,7 @@ namespace MIVAVEL.Dal
             }
             catch (SqlException f)
             {
-                CommonFunctions.thongBao(f.Message, 1);
+                CommonFunctions.thongBao(f.Message, NOTIFY.MACDINH);
             }
             return result;
         }

@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using MIVAVEL.Bean;
 
 namespace MIVAVEL.Dal
 {
@@ -18,7 +19,7 @@ namespace MIVAVEL.Dal
                 CommonFunctions.openConn(conn);
                 SqlCommand comm = new SqlCommand("SELECT COUNT(*) FROM [" + tableName.Replace("]", "]]") + "] WHERE Ma_dt =@Ma_dt", conn);
                 comm.Parameters.AddWithValue("@Ma_dt", Ma_dt ?? "");
-                return (int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), 0) > 0;
+                return (int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), DataType.intType) > 0;
             }
             catch (Exception)
             {

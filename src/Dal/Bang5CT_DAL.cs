@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using MIVAVEL.utilities;
+using MIVAVEL.Bean;
 
 namespace MIVAVEL.Dal
 {
@@ -94,15 +95,15 @@ namespace MIVAVEL.Dal
                 SqlCommand comm = new SqlCommand("SELECT SUM(Ton_DK) AS Luong, SUM(Thanh_tien) AS Tien, MAX(Don_gia) AS Gia FROM [" + quoteName(tableName) + "] WHERE Ma_VT =@Ma_VT AND isPublic =1", conn);
                 comm.Parameters.AddWithValue("@Ma_VT", Ma_VT ?? "");
                 DataRow dk = fill(comm).Rows[0];
-                decimal luongDK = (decimal)CommonFunctions.Parse(dk["Luong"].ToString(), 3);
-                decimal tienDK = (decimal)CommonFunctions.Parse(dk["Tien"].ToString(), 3);
+                decimal luongDK = (decimal)CommonFunctions.Parse(dk["Luong"].ToString(), DataType.decimalType);
+                decimal tienDK = (decimal)CommonFunctions.Parse(dk["Tien"].ToString(), DataType.decimalType);
                 decimal[] nhap = phatSinh("TK_NO", sotk, Ma_VT, ID, STT, ngay, conn);
                 decimal[] xuat = phatSinh("TK_CO", sotk, Ma_VT, ID, STT, ngay, conn);
                 decimal luong = luongDK + nhap[0] - xuat[0];
                 decimal tien = tienDK + nhap[1] - xuat[1];
                 if (luong > 0) return Math.Round(tien / luong, 8);
                 if (luongDK + nhap[0] > 0) return Math.Round((tienDK + nhap[1]) / (luongDK + nhap[0]), 8);
-                return (decimal)CommonFunctions.Parse(dk["Gia"].ToString(), 3);
+                return (decimal)CommonFunctions.Parse(dk["Gia"].ToString(), DataType.decimalType);
             }
             catch (Exception)
             {
@@ -123,7 +124,7 @@ namespace MIVAVEL.Dal
             comm.Parameters.AddWithValue("@ngaysau", ngay.Date.AddDays(1));
             comm.Parameters.AddWithValue("@STT", STT);
             DataRow r = fill(comm).Rows[0];
-            return new decimal[] { (decimal)CommonFunctions.Parse(r["Luong"].ToString(), 3), (decimal)CommonFunctions.Parse(r["Tien"].ToString(), 3) };
+            return new decimal[] { (decimal)CommonFunctions.Parse(r["Luong"].ToString(), DataType.decimalType), (decimal)CommonFunctions.Parse(r["Tien"].ToString(), DataType.decimalType) };
         }
 
         /// <summary>
@@ -159,21 +160,21 @@ namespace MIVAVEL.Dal
                 System.Collections.Generic.List<int> chungtu = new System.Collections.Generic.List<int>();
                 foreach (DataRow r in xuat.Rows)
                 {
-                    int id = (int)CommonFunctions.Parse(r["ID"].ToString(), 0);
-                    decimal luong = (decimal)CommonFunctions.Parse(r["So_Luong"].ToString(), 3);
-                    decimal gia = (decimal)CommonFunctions.Parse(r["Don_Gia"].ToString(), 3);
+                    int id = (int)CommonFunctions.Parse(r["ID"].ToString(), DataType.intType);
+                    decimal luong = (decimal)CommonFunctions.Parse(r["So_Luong"].ToString(), DataType.decimalType);
+                    decimal gia = (decimal)CommonFunctions.Parse(r["Don_Gia"].ToString(), DataType.decimalType);
                     DateTime ngay = (DateTime)r["NGAYGS"];
                     string xid = null;
                     decimal thanhTien = -1;
                     if (binhquan)
-                        gia = tinhGiaBinhQuan(sotk, r["Ma_VT"].ToString(), mau, id, (int)CommonFunctions.Parse(r["STT"].ToString(), 0), ngay, conn);
+                        gia = tinhGiaBinhQuan(sotk, r["Ma_VT"].ToString(), mau, id, (int)CommonFunctions.Parse(r["STT"].ToString(), DataType.intType), ngay, conn);
                     else if (kPrice != 1)
                     {
                         decimal con = luong, tien = 0;
                         foreach (DataRow lo in Khohang_DB.do_NXT_donnhap(bangNXT, sotk, r["Ma_VT"].ToString(), id, ngay, kPrice, "", 1, conn).Rows)
                         {
-                            decimal ton = (decimal)CommonFunctions.Parse(lo["luongTon"].ToString(), 3);
-                            decimal giaLo = (decimal)CommonFunctions.Parse(lo["Don_Gia"].ToString(), 3);
+                            decimal ton = (decimal)CommonFunctions.Parse(lo["luongTon"].ToString(), DataType.decimalType);
+                            decimal giaLo = (decimal)CommonFunctions.Parse(lo["Don_Gia"].ToString(), DataType.decimalType);
                             if (xid == null)
                             {
                                 xid = lo["XID"].ToString();
@@ -194,7 +195,7 @@ namespace MIVAVEL.Dal
                     comm.Parameters.AddWithValue("@XID", xid ?? "");
                     comm.Parameters.AddWithValue("@ID", id);
                     comm.ExecuteNonQuery();
-                    int loai = (int)CommonFunctions.Parse(r["LOAI"].ToString(), 0);
+                    int loai = (int)CommonFunctions.Parse(r["LOAI"].ToString(), DataType.intType);
                     if (!chungtu.Contains(loai)) chungtu.Add(loai);
                 }
                 if (CommonFunctions.TableExisted(bangNXT, conn)) new CreateTable_DAL().dropBangCT(bangNXT, conn);
@@ -230,7 +231,7 @@ namespace MIVAVEL.Dal
                     CommonFunctions.openConn(conn);
                     comm = new SqlCommand("SELECT COUNT(*) FROM [" + quoteName(mauDich) + "] WHERE Ma_VT =@Ma_VT", conn);
                     comm.Parameters.AddWithValue("@Ma_VT", Ma_VT ?? "");
-                    if ((int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), 0) == 0)
+                    if ((int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), DataType.intType) == 0)
                     {
                         comm = new SqlCommand("INSERT INTO [" + quoteName(mauDich) + "](Ma_nhom,Ma_VT,Ten_VT,DV_Tinh,Don_gia,Ton_DK,Thanh_tien,isPublic)"
                             + " SELECT Ma_nhom,Ma_VT,Ten_VT,DV_Tinh,Don_gia,0,0,1 FROM [" + quoteName(mauGoc) + "] WHERE Ma_VT =@Ma_VT", conn);

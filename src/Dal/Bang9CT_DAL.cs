@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using MIVAVEL.Bean;
 
 namespace MIVAVEL.Dal
 {
@@ -58,8 +59,8 @@ namespace MIVAVEL.Dal
             new SqlDataAdapter(comm).Fill(cfg);
             if (cfg.Rows.Count == 0) return 0;
             string tkVAT = cfg.Rows[0]["SO_TK"].ToString();
-            decimal thue_suat = (decimal)CommonFunctions.Parse(cfg.Rows[0]["Thue_suat"].ToString(), 3);
-            bool tongCoThue = (bool)CommonFunctions.Parse(cfg.Rows[0]["Tongdacothue"].ToString(), 5);
+            decimal thue_suat = (decimal)CommonFunctions.Parse(cfg.Rows[0]["Thue_suat"].ToString(), DataType.decimalType);
+            bool tongCoThue = (bool)CommonFunctions.Parse(cfg.Rows[0]["Tongdacothue"].ToString(), DataType.BoolType);
 
             decimal thue = Math.Round(tongCoThue ? TIEN * thue_suat / (100 + thue_suat) : TIEN * thue_suat / 100, 0);
             decimal tien_hang = tongCoThue ? TIEN - thue : TIEN;
@@ -107,7 +108,7 @@ namespace MIVAVEL.Dal
             comm.Parameters.AddWithValue("@TK_NO", no);
             comm.Parameters.AddWithValue("@TK_CO", co);
             object o = comm.ExecuteScalar();
-            return (o == null || o == DBNull.Value) ? 0 : (int)CommonFunctions.Parse(o.ToString(), 0);
+            return (o == null || o == DBNull.Value) ? 0 : (int)CommonFunctions.Parse(o.ToString(), DataType.intType);
         }
     }
 }

@@ -130,8 +130,8 @@ namespace MIVAVEL.Dal
                     decimal du_no, du_co;
                     if (dt.Rows.Count > 0)
                     {
-                        du_no = (decimal)CommonFunctions.Parse(dt.Rows[0]["Du_no"].ToString(), 3);
-                        du_co = (decimal)CommonFunctions.Parse(dt.Rows[0]["Du_co"].ToString(), 3);
+                        du_no = (decimal)CommonFunctions.Parse(dt.Rows[0]["Du_no"].ToString(), DataType.decimalType);
+                        du_co = (decimal)CommonFunctions.Parse(dt.Rows[0]["Du_co"].ToString(), DataType.decimalType);
                     }
                     else
                     {
@@ -198,7 +198,7 @@ namespace MIVAVEL.Dal
                     foreach (DataRow dr in dt.Rows)
                     {
                         //Kiểm tra giá trị trả về
-                        rt = (int)CommonFunctions.Parse(dr["idCha"].ToString(), 0);
+                        rt = (int)CommonFunctions.Parse(dr["idCha"].ToString(), DataType.intType);
                     }
                 }
             }
@@ -332,7 +332,7 @@ namespace MIVAVEL.Dal
             }
             else
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_ac_nofound"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_ac_nofound"), NOTIFY.LOI);
             }
             return rt;
         }
@@ -437,7 +437,7 @@ namespace MIVAVEL.Dal
             }
             else
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_ac_nofound"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_ac_nofound"), NOTIFY.LOI);
             }
             return rt;
 
@@ -464,7 +464,7 @@ namespace MIVAVEL.Dal
                 objtmp = CommonFunctions.ExecuteScalar("Select ID from BangTK where SO_TK ='" + (so_tk ?? string.Empty).Replace("'", "''") + "' AND isPublic =1", conn);
                 if (objtmp != null)
                 {
-                    id = (int)CommonFunctions.Parse(objtmp.ToString(), 0);
+                    id = (int)CommonFunctions.Parse(objtmp.ToString(), DataType.intType);
                 }
 
 
@@ -486,7 +486,7 @@ namespace MIVAVEL.Dal
                     objtmp = CommonFunctions.ExecuteScalar("select count(*) from BangTK where isPublic =1 AND (idCha = " + id + " or idCha in " + "(Select ID from BangTK where idCha = " + id + " AND isPublic =1))  AND LEFT(MAU,1) ='2'", conn);
                     if (objtmp != null)
                     {
-                        sltk = (int)CommonFunctions.Parse(objtmp.ToString(), 0);
+                        sltk = (int)CommonFunctions.Parse(objtmp.ToString(), DataType.intType);
                     }
 
 
@@ -495,7 +495,7 @@ namespace MIVAVEL.Dal
                     objtmp = CommonFunctions.ExecuteScalar("select count(*) from BangTK where isPublic =1 AND (idCha = " + id + " or idCha in " + "(Select ID from BangTK where idCha = " + id + " AND isPublic =1))  AND LEFT(MAU,1) ='2' AND isLuongtinh =1", conn);
                     if (objtmp != null)
                     {
-                        sllt = (int)CommonFunctions.Parse(objtmp.ToString(), 0);
+                        sllt = (int)CommonFunctions.Parse(objtmp.ToString(), DataType.intType);
                     }
 
                     if (sltk == sllt)
@@ -517,7 +517,7 @@ namespace MIVAVEL.Dal
                         {
                             try
                             {
-                                rt = (bool)CommonFunctions.Parse(dr[0].ToString(), 5);
+                                rt = (bool)CommonFunctions.Parse(dr[0].ToString(), DataType.BoolType);
                             }
                             catch
                             {
@@ -587,7 +587,7 @@ namespace MIVAVEL.Dal
                 {
                     try
                     {
-                        rt = (bool)CommonFunctions.Parse(dr[0].ToString(), 5);
+                        rt = (bool)CommonFunctions.Parse(dr[0].ToString(), DataType.BoolType);
                     }
                     catch
                     {
@@ -677,9 +677,9 @@ namespace MIVAVEL.Dal
                             foreach (DataRow dr in dt.Rows)
                             {
                                 mavt = dr["Ma_VT"].ToString();
-                                soluong = (decimal)CommonFunctions.Parse(dr["Ton_DK"].ToString(), 3);
-                                dongia = (decimal)CommonFunctions.Parse(dr["Don_Gia"].ToString(), 3);
-                                thanhtien = (decimal)CommonFunctions.Parse(dr["Thanh_Tien"].ToString(), 3);
+                                soluong = (decimal)CommonFunctions.Parse(dr["Ton_DK"].ToString(), DataType.decimalType);
+                                dongia = (decimal)CommonFunctions.Parse(dr["Don_Gia"].ToString(), DataType.decimalType);
+                                thanhtien = (decimal)CommonFunctions.Parse(dr["Thanh_Tien"].ToString(), DataType.decimalType);
 
                                 if (!CommonFunctions.checkExistRow(tableName, "Where Ma_VT =N'" + mavt.Replace("'", "''") + "'", conn))
                                 {
@@ -938,7 +938,7 @@ namespace MIVAVEL.Dal
 
 
                 //Trả về ID
-                return (int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), 0);
+                return (int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), DataType.intType);
 
                 
             }
@@ -1019,7 +1019,7 @@ namespace MIVAVEL.Dal
 
                 if (dt.Rows.Count > 0)
                 {
-                    decimal du_no = (decimal)CommonFunctions.Parse(dt.Rows[0]["DU_NO"].ToString(), 3), du_co = (decimal)CommonFunctions.Parse(dt.Rows[0]["DU_CO"].ToString(), 3);
+                    decimal du_no = (decimal)CommonFunctions.Parse(dt.Rows[0]["DU_NO"].ToString(), DataType.decimalType), du_co = (decimal)CommonFunctions.Parse(dt.Rows[0]["DU_CO"].ToString(), DataType.decimalType);
                     if (du_no != 0 || du_co != 0)
                     {
                         return true;
@@ -1288,7 +1288,7 @@ namespace MIVAVEL.Dal
 
                 if (dt.Rows.Count > 0)
                 {
-                    int KPrice = (int)CommonFunctions.Parse(dt.Rows[0][0].ToString(), 0);
+                    int KPrice = (int)CommonFunctions.Parse(dt.Rows[0][0].ToString(), DataType.intType);
                     if (KPrice == 2)
                     {
                         return true;
@@ -1324,7 +1324,7 @@ namespace MIVAVEL.Dal
 
 
             //Duyệt
-            if (dt.Rows.Count > 0 && (int)CommonFunctions.Parse(dt.Rows[0]["SL"].ToString(), 0) > 0)
+            if (dt.Rows.Count > 0 && (int)CommonFunctions.Parse(dt.Rows[0]["SL"].ToString(), DataType.intType) > 0)
             {
                 return true;
             }
@@ -1403,8 +1403,8 @@ namespace MIVAVEL.Dal
                     decimal du_no, du_co;
                     if (dt.Rows.Count > 0)
                     {
-                        du_no = (decimal)CommonFunctions.Parse(dt.Rows[0]["Du_no"].ToString(), 3);
-                        du_co = (decimal)CommonFunctions.Parse(dt.Rows[0]["Du_co"].ToString(), 3);
+                        du_no = (decimal)CommonFunctions.Parse(dt.Rows[0]["Du_no"].ToString(), DataType.decimalType);
+                        du_co = (decimal)CommonFunctions.Parse(dt.Rows[0]["Du_co"].ToString(), DataType.decimalType);
                     }
                     else
                     {
@@ -1572,7 +1572,7 @@ namespace MIVAVEL.Dal
                 //Xác định số lượng
                 SqlCommand commCount = new SqlCommand("select count(SO_TK) FROM AutoTK where CTiet =@CTiet AND isPublic =1", conn);
                 commCount.Parameters.AddWithValue("@CTiet", CT);
-                soluong = (int)CommonFunctions.Parse(commCount.ExecuteScalar().ToString(), 0);
+                soluong = (int)CommonFunctions.Parse(commCount.ExecuteScalar().ToString(), DataType.intType);
 
                 //Số lượng
                 if (soluong > 0)
@@ -2418,7 +2418,7 @@ namespace MIVAVEL.Dal
 
                 if (obj != System.DBNull.Value)
                 {
-                    int count = (int)CommonFunctions.Parse(obj.ToString(), 0);
+                    int count = (int)CommonFunctions.Parse(obj.ToString(), DataType.intType);
                     if (count > 0)
                     {
                         rt = true;
@@ -2540,7 +2540,7 @@ namespace MIVAVEL.Dal
                 comm = new SqlCommand(sqlstr, conn);
                 comm.Parameters.AddWithValue("@Ma_kt", Ma_kt);
                 comm.Parameters.AddWithValue("@SO_TK", SO_TK);
-                sltk = (int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), 0);
+                sltk = (int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), DataType.intType);
 
                 //Gọi lại
                 comm = new SqlCommand(sqlstr, conn);
@@ -2658,7 +2658,7 @@ namespace MIVAVEL.Dal
                     comm = new SqlCommand(sqlstr, conn);
                     comm.Parameters.AddWithValue("@Ma_kt", Ma_kt);
                     comm.Parameters.AddWithValue("@SO_TK", SO_TK);
-                    sltk = (int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), 0);
+                    sltk = (int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), DataType.intType);
 
                     //Gọi lại
                     comm = new SqlCommand(sqlstr, conn);
@@ -2708,8 +2708,8 @@ namespace MIVAVEL.Dal
 
                 if (dt.Rows.Count > 0)
                 {
-                    Decimal du_no = (Decimal)CommonFunctions.Parse(dt.Rows[0][0].ToString(), 3);
-                    Decimal du_co = (Decimal)CommonFunctions.Parse(dt.Rows[0][1].ToString(), 3);
+                    Decimal du_no = (Decimal)CommonFunctions.Parse(dt.Rows[0][0].ToString(), DataType.decimalType);
+                    Decimal du_co = (Decimal)CommonFunctions.Parse(dt.Rows[0][1].ToString(), DataType.decimalType);
 
                     //Có tồn tại đối tượng DUNO, DUCO
                     if (du_no > 0)
@@ -2771,7 +2771,7 @@ namespace MIVAVEL.Dal
 
                 comm = new SqlCommand(sqlstr, conn);
                 comm.Parameters.AddWithValue("@Ma_kt", Ma_kt);
-                sltk = (int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), 0);
+                sltk = (int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), DataType.intType);
 
                 //Gọi lại
                 comm = new SqlCommand(sqlstr, conn);
@@ -2934,7 +2934,7 @@ namespace MIVAVEL.Dal
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 

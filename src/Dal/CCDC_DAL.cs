@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using MIVAVEL.Bean;
 
 namespace MIVAVEL.Dal
 {
@@ -31,7 +32,7 @@ namespace MIVAVEL.Dal
             comm.Parameters.AddWithValue("@so_tk", so_tk ?? "");
             comm.Parameters.AddWithValue("@ID", ID);
             comm.Parameters.AddWithValue("@ngay", ngay.Date.AddDays(1));
-            return (decimal)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), 3);
+            return (decimal)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), DataType.decimalType);
         }
 
         // So dau ky cua cong cu trong bang chi tiet (mau 8) cua tai khoan
@@ -42,7 +43,7 @@ namespace MIVAVEL.Dal
             CommonFunctions.openConn(conn);
             SqlCommand comm = new SqlCommand("SELECT SUM(" + cot + ") FROM [" + mau.Replace("]", "]]") + "] WHERE Ma_VT =@Ma_VT", conn);
             comm.Parameters.AddWithValue("@Ma_VT", Ma_VT ?? "");
-            return (decimal)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), 3);
+            return (decimal)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), DataType.decimalType);
         }
 
         /// <summary>
@@ -127,7 +128,7 @@ namespace MIVAVEL.Dal
         private static decimal tongTien(DataTable dt)
         {
             decimal t = 0;
-            foreach (DataRow r in dt.Rows) t += (decimal)CommonFunctions.Parse(r["Tien"].ToString(), 3);
+            foreach (DataRow r in dt.Rows) t += (decimal)CommonFunctions.Parse(r["Tien"].ToString(), DataType.decimalType);
             return t;
         }
 

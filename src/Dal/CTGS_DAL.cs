@@ -41,7 +41,7 @@ namespace MIVAVEL.Dal
 
         private static int toInt(object o)
         {
-            return o == null ? 0 : (int)CommonFunctions.Parse(o.ToString(), 0);
+            return o == null ? 0 : (int)CommonFunctions.Parse(o.ToString(), DataType.intType);
         }
 
         /// <summary>
@@ -139,7 +139,7 @@ namespace MIVAVEL.Dal
             DataRow r = loadRowbyLoai(loai, conn);
             if (r == null) return b;
             Func<string, string> s = c => r.Table.Columns.Contains(c) ? r[c].ToString() : "";
-            Func<string, DateTime, DateTime> d = (c, macdinh) => s(c) == "" ? macdinh : (DateTime)CommonFunctions.Parse(s(c), 4);
+            Func<string, DateTime, DateTime> d = (c, macdinh) => s(c) == "" ? macdinh : (DateTime)CommonFunctions.Parse(s(c), CommonFunctions.IS_DATE);
             b.LOAI = toInt(s("LOAI"));
             b.ID_REC = toInt(s("ID_REC"));
             b.STT = toInt(s("STT"));
@@ -152,7 +152,7 @@ namespace MIVAVEL.Dal
             b.NOI_DUNG = s("NOI_DUNG");
             b.TK_NO = s("TK_NO");
             b.TK_CO = s("TK_CO");
-            b.TIEN = (decimal)CommonFunctions.Parse(s("TIEN"), 3);
+            b.TIEN = (decimal)CommonFunctions.Parse(s("TIEN"), DataType.decimalType);
             b.MA_CTNO = s("MA_CTNO");
             b.TEN_CTNO = s("TEN_CTNO");
             b.MA_CTCO = s("MA_CTCO");
@@ -174,8 +174,8 @@ namespace MIVAVEL.Dal
             b.Ma_NV = s("Ma_NV");
             b.Ten_NV = s("Ten_NV");
             b.MA_CT = s("MA_CT");
-            b.isChuaTT = s("isChuaTT") != "" && (bool)CommonFunctions.Parse(s("isChuaTT"), 5);
-            b.TienTT = (decimal)CommonFunctions.Parse(s("TienTT"), 3);
+            b.isChuaTT = s("isChuaTT") != "" && (bool)CommonFunctions.Parse(s("isChuaTT"), DataType.BoolType);
+            b.TienTT = (decimal)CommonFunctions.Parse(s("TienTT"), DataType.decimalType);
             b.NgayTT = d("NgayTT", b.NgayTT);
             b.DIEN_GIAI_NO = s("DIEN_GIAI_NO");
             b.DIEN_GIAI_CO = s("DIEN_GIAI_CO");
@@ -642,7 +642,7 @@ namespace MIVAVEL.Dal
         /// </summary>
         public bool Mstatus(string thang, SqlConnection conn)
         {
-            int t = (int)CommonFunctions.Parse(thang, 0);
+            int t = (int)CommonFunctions.Parse(thang, DataType.intType);
             return Mstatus_Check(t, t, conn);
         }
 
@@ -673,7 +673,7 @@ namespace MIVAVEL.Dal
             try
             {
                 CommonFunctions.openConn(conn);
-                int t = (int)CommonFunctions.Parse(thang, 0);
+                int t = (int)CommonFunctions.Parse(thang, DataType.intType);
                 SqlCommand comm = new SqlCommand("UPDATE Mstatus SET isKhoa = @isKhoa WHERE Thang = @Thang", conn);
                 comm.Parameters.AddWithValue("@isKhoa", khoa);
                 comm.Parameters.AddWithValue("@Thang", t);

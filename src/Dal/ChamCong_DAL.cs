@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.Text;
+using MIVAVEL.Bean;
 
 namespace MIVAVEL.Dal
 {
@@ -81,7 +82,7 @@ namespace MIVAVEL.Dal
             try
             {
                 DataTable dt = load("SELECT COUNT(*) FROM ChamCong LEFT JOIN DMNhanvien ON DMNhanvien.Ma_dt = ChamCong.Ma_dt WHERE ChamCong.Thang =@thang AND ChamCong.Nam =@nam" + boPhan(ma_bp), conn, "@thang", thang, "@nam", nam, "@Ma_PB", ma_bp);
-                return (int)CommonFunctions.Parse(dt.Rows[0][0].ToString(), 0) > 0;
+                return (int)CommonFunctions.Parse(dt.Rows[0][0].ToString(), DataType.intType) > 0;
             }
             catch (Exception)
             {
@@ -129,7 +130,7 @@ namespace MIVAVEL.Dal
             try
             {
                 DataTable dt = load("SELECT TienPhat FROM SCfg_Phat WHERE isPublic =1 AND TuPhut <@Sophut AND DenPhut >@Sophut ORDER BY ID", conn, "@Sophut", Sophut);
-                return dt.Rows.Count == 0 ? 0m : (decimal)CommonFunctions.Parse(dt.Rows[0][0].ToString(), 3);
+                return dt.Rows.Count == 0 ? 0m : (decimal)CommonFunctions.Parse(dt.Rows[0][0].ToString(), DataType.decimalType);
             }
             catch (Exception)
             {
@@ -146,7 +147,7 @@ namespace MIVAVEL.Dal
             try
             {
                 DataTable dt = load("SELECT MAX(DenPhut) FROM SCfg_Phat WHERE isPublic =1", conn);
-                return (int)CommonFunctions.Parse(dt.Rows[0][0].ToString(), 0);
+                return (int)CommonFunctions.Parse(dt.Rows[0][0].ToString(), DataType.intType);
             }
             catch (Exception)
             {
@@ -280,12 +281,12 @@ namespace MIVAVEL.Dal
                     if (nv == null || nv["Ma_dt"].ToString() != r["Ma_dt"].ToString())
                     {
                         if (nv != null) nv["So_Cong"] = (decimal)soDau / soBuoi;
-                        nv = dt.Rows.Add(r["Ma_dt"], r["Ten_dt"], r["Nhom"], 0m, (decimal)CommonFunctions.Parse(r["NgayLV"].ToString(), 3), 0, 0);
+                        nv = dt.Rows.Add(r["Ma_dt"], r["Ten_dt"], r["Nhom"], 0m, (decimal)CommonFunctions.Parse(r["NgayLV"].ToString(), DataType.decimalType), 0, 0);
                         soBuoi = soDau = 0;
                     }
                     soBuoi++;
-                    nv["Dimuon"] = Math.Max((int)nv["Dimuon"], (int)CommonFunctions.Parse(r["Dimuon"].ToString(), 0));
-                    nv["Sophut"] = Math.Max((int)nv["Sophut"], (int)CommonFunctions.Parse(r["Sophut"].ToString(), 0));
+                    nv["Dimuon"] = Math.Max((int)nv["Dimuon"], (int)CommonFunctions.Parse(r["Dimuon"].ToString(), DataType.intType));
+                    nv["Sophut"] = Math.Max((int)nv["Sophut"], (int)CommonFunctions.Parse(r["Sophut"].ToString(), DataType.intType));
                     for (int i = 1; i <= 31; i++)
                     {
                         string dau = r["Ngay" + i].ToString().Trim().ToUpper();
@@ -356,7 +357,7 @@ namespace MIVAVEL.Dal
             {
                 DataTable dt = load("SELECT COUNT(*) FROM DMThuongPhat WHERE ChamCong =1 AND Ma_NV =@Ma_NV AND Buoi =@Buoi AND NgayThang >=@tu AND NgayThang <@den", conn,
                     "@Ma_NV", manv, "@Buoi", buoi, "@tu", ngaythang.Date, "@den", ngaythang.Date.AddDays(1));
-                if ((int)CommonFunctions.Parse(dt.Rows[0][0].ToString(), 0) > 0) return;
+                if ((int)CommonFunctions.Parse(dt.Rows[0][0].ToString(), DataType.intType) > 0) return;
                 exec("INSERT INTO DMThuongPhat(Ma_NV,SoTien,Thang,Nam,NgayThang,ChamCong,Buoi,isPublic) VALUES(@Ma_NV,@SoTien,@Thang,@Nam,@NgayThang,1,@Buoi,1)", conn,
                     "@Ma_NV", manv, "@SoTien", sotien, "@Thang", ngaythang.Month, "@Nam", ngaythang.Year, "@NgayThang", ngaythang, "@Buoi", buoi);
             }
@@ -414,7 +415,7 @@ namespace MIVAVEL.Dal
                 {
                     string ma = r["Ma_dt"].ToString();
                     DataRow[] dk = ca.Select("Ma_NV = '" + ma.Replace("'", "''") + "'");
-                    int[] buoi = dk.Length == 0 ? new int[] { 1, 2 } : Array.ConvertAll(dk, d => (int)CommonFunctions.Parse(d["Ma_Ca"].ToString(), 0));
+                    int[] buoi = dk.Length == 0 ? new int[] { 1, 2 } : Array.ConvertAll(dk, d => (int)CommonFunctions.Parse(d["Ma_Ca"].ToString(), DataType.intType));
                     foreach (int b in buoi)
                         exec("INSERT INTO ChamCong(Ma_dt,Buoi,Thang,Nam,NgayLV,NgayNghi,isPublic) VALUES(@Ma_dt,@Buoi,@thang,@nam,@NgayLV,@NgayNghi,1)", conn,
                             "@Ma_dt", ma, "@Buoi", b, "@thang", thang, "@nam", nam, "@NgayLV", ngaylv, "@NgayNghi", NgayCN);
@@ -481,7 +482,7 @@ namespace MIVAVEL.Dal
             try
             {
                 DataTable dt = load("SELECT COUNT(*) FROM DMNgayle WHERE isPublic =1 AND TuNgay <@den AND DenNgay >=@ngay", conn, "@ngay", NgayKT.Date, "@den", NgayKT.Date.AddDays(1));
-                return (int)CommonFunctions.Parse(dt.Rows[0][0].ToString(), 0) > 0;
+                return (int)CommonFunctions.Parse(dt.Rows[0][0].ToString(), DataType.intType) > 0;
             }
             catch (Exception)
             {

@@ -308,7 +308,7 @@ namespace MIVAVEL.Dal
                 // The user decides whether items that have no row in the price table are deleted
                 // from the target's stock table.
                 if (CommonFunctions.thongBao("Bạn có muốn xóa bỏ các mặt hàng không còn lượng tồn kho của tìa khoản " + so_tk + " không?"
-                    , 2) == DialogResult.Yes)
+                    , (int)MessageQuestion.YesNo) == DialogResult.Yes)
                 {
                     cmd = new SqlCommand("DELETE [" + mau + "] WHERE Ma_VT NOT IN (SELECT MA_VT FROM [" + bg + "])", conn_dich);
                     cmd.ExecuteNonQuery();
@@ -398,7 +398,7 @@ namespace MIVAVEL.Dal
                     }
 
                     if (CommonFunctions.thongBao("Bạn có muốn xóa bỏ các mặt hàng không còn lượng tồn kho của tìa khoản " + so_tk + " không?"
-                        , 2) == DialogResult.Yes)
+                        , (int)MessageQuestion.YesNo) == DialogResult.Yes)
                     {
                         cmd = new SqlCommand("DELETE [" + mau + "] WHERE Ma_VT NOT IN (SELECT MA_VT FROM [" + bg + "])", conn_dich);
                         cmd.ExecuteNonQuery();
@@ -502,7 +502,7 @@ namespace MIVAVEL.Dal
                                 + Ma_VT + " - "
                                 + Ten_VT
                                 + " không tồn tại trên dữ liệu đích, có đồng bộ sang không?"
-                                , 2) == DialogResult.Yes)
+                                , (int)MessageQuestion.YesNo) == DialogResult.Yes)
                             {
                                 check = true;
                             }
@@ -705,7 +705,7 @@ namespace MIVAVEL.Dal
                                 + Ma_VT + " - "
                                 + Ten_VT
                                 + " không tồn tại trên dữ liệu đích, có đồng bộ sang không?"
-                                , 2) == DialogResult.Yes)
+                                , (int)MessageQuestion.YesNo) == DialogResult.Yes)
                             {
                                 check = true;
                             }
@@ -1035,7 +1035,7 @@ namespace MIVAVEL.Dal
                                 + Ma_VT + " - "
                                 + Ten_VT
                                 + " không tồn tại trên dữ liệu đích, có đồng bộ sang không?"
-                                , 2) == DialogResult.Yes)
+                                , (int)MessageQuestion.YesNo) == DialogResult.Yes)
                             {
                                 check = true;
                             }

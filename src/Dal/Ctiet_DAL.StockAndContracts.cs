@@ -3,6 +3,7 @@ using System;
 using System.Linq;
 using System.Data;
 using System.Data.SqlClient;
+using MIVAVEL.Bean;
 
 namespace MIVAVEL.Dal
 {
@@ -322,7 +323,7 @@ namespace MIVAVEL.Dal
                     // The value goes through text and back with CommonFunctions.Parse using 3 as
                     // its second argument. Its rounding and culture rules therefore apply to the
                     // result.
-                    dt1 = (Decimal)CommonFunctions.Parse(r[0].ToString(), 3);
+                    dt1 = (Decimal)CommonFunctions.Parse(r[0].ToString(), DataType.decimalType);
                 }
             }
             return dt1;
@@ -392,7 +393,7 @@ namespace MIVAVEL.Dal
                 {
                     // A single aggregate row comes back, so dt1 ends up holding that one parsed
                     // total.
-                    dt1 = (Decimal)CommonFunctions.Parse(r[0].ToString(), 3);
+                    dt1 = (Decimal)CommonFunctions.Parse(r[0].ToString(), DataType.decimalType);
                 }
             }
             return dt1;

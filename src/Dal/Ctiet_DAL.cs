@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 using System.Data.SqlClient;
 using System.Data;
+using MIVAVEL.Bean;
 
 namespace MIVAVEL.Dal
 {
@@ -361,7 +362,7 @@ namespace MIVAVEL.Dal
             da.Fill(dt);
             foreach (DataRow dr in dt.Rows)
             {
-                total += (decimal)CommonFunctions.Parse(dr["TIEN"].ToString(), 3);
+                total += (decimal)CommonFunctions.Parse(dr["TIEN"].ToString(), DataType.decimalType);
             }
             return total;
         }

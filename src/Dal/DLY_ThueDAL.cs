@@ -27,8 +27,8 @@ namespace MIVAVEL.Dal
                 DLY_Thue dl = new DLY_Thue();
                 if (dt.Rows.Count == 0) return dl;
                 DataRow r = dt.Rows[0];
-                dl.ID = (int)CommonFunctions.Parse(r["ID"].ToString(), 0);
-                dl.DL = (bool)CommonFunctions.Parse(r["DL"].ToString(), 5);
+                dl.ID = (int)CommonFunctions.Parse(r["ID"].ToString(), DataType.intType);
+                dl.DL = (bool)CommonFunctions.Parse(r["DL"].ToString(), DataType.BoolType);
                 dl.Ten_DT = r["Ten_DT"].ToString();
                 dl.MST = r["MST"].ToString();
                 dl.Dia_chi = r["Dia_chi"].ToString();
@@ -38,7 +38,7 @@ namespace MIVAVEL.Dal
                 dl.FAX = r["FAX"].ToString();
                 dl.EMail = r["EMail"].ToString();
                 dl.HD_so = r["HD_so"].ToString();
-                if (r["Ngay"] != DBNull.Value) dl.Ngay = (DateTime)CommonFunctions.Parse(r["Ngay"].ToString(), 4);
+                if (r["Ngay"] != DBNull.Value) dl.Ngay = (DateTime)CommonFunctions.Parse(r["Ngay"].ToString(), CommonFunctions.IS_DATE);
                 dl.NVien = r["NVien"].ToString();
                 dl.CC_so = r["CC_so"].ToString();
                 return dl;

@@ -112,7 +112,7 @@ namespace MIVAVEL.Dal
                 DataTable dt = LoadDMNganhang(tk ?? "", true, conn);
                 if (string.IsNullOrEmpty(tk) || dt.Rows.Count == 0) return nh;
                 DataRow dr = dt.Rows[0];
-                nh.ID = (int)CommonFunctions.Parse(dr["ID"].ToString(), 0);
+                nh.ID = (int)CommonFunctions.Parse(dr["ID"].ToString(), DataType.intType);
                 nh.SO_TK = dr["SO_TK"].ToString();
                 nh.TK = dr["TK"].ToString();
                 nh.Ten_TK = dr["Ten_TK"].ToString();

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using MIVAVEL.Bean;
 
 namespace MIVAVEL.Dal
 {
@@ -39,7 +40,7 @@ namespace MIVAVEL.Dal
                 SqlCommand comm = new SqlCommand("SELECT COUNT(*) FROM DMTon WHERE isPublic =1 AND Ma_VT =@Ma_VT AND TK =@TK", conn);
                 comm.Parameters.AddWithValue("@Ma_VT", Ma_VT ?? "");
                 comm.Parameters.AddWithValue("@TK", TK ?? "");
-                return (int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), 0) > 0;
+                return (int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), DataType.intType) > 0;
             }
             catch (Exception)
             {

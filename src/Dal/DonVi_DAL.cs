@@ -246,12 +246,12 @@ namespace MIVAVEL.Dal
 
         private static int soNguyen(DataRow r, string cot)
         {
-            return r.Table.Columns.Contains(cot) ? (int)CommonFunctions.Parse(r[cot].ToString(), 0) : 0;
+            return r.Table.Columns.Contains(cot) ? (int)CommonFunctions.Parse(r[cot].ToString(), DataType.intType) : 0;
         }
 
         private static bool co(DataRow r, string cot)
         {
-            return r.Table.Columns.Contains(cot) && (bool)CommonFunctions.Parse(r[cot].ToString(), 5);
+            return r.Table.Columns.Contains(cot) && (bool)CommonFunctions.Parse(r[cot].ToString(), DataType.BoolType);
         }
     }
 }

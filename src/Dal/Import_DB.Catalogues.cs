@@ -4,6 +4,7 @@ using System.Data.OleDb;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.SqlClient;
+using MIVAVEL.Bean;
 
 namespace MIVAVEL.Dal
 {
@@ -104,16 +105,16 @@ namespace MIVAVEL.Dal
                         catch (SqlException ex)
                         {
                             if (ex.ErrorCode == -2146232060)
-                                CommonFunctions.thongBao(BienTc.rm.GetString("importDB_loi") + table_nguon + BienTc.rm.GetString("gcTenDT") + Ma_dt + ", " + Ten_dt + BienTc.rm.GetString("importDB_loi2") + ex.ErrorCode, 0);
+                                CommonFunctions.thongBao(BienTc.rm.GetString("importDB_loi") + table_nguon + BienTc.rm.GetString("gcTenDT") + Ma_dt + ", " + Ten_dt + BienTc.rm.GetString("importDB_loi2") + ex.ErrorCode, NOTIFY.LOI);
                             else
-                                CommonFunctions.thongBao(BienTc.rm.GetString("importDB_loi") + table_nguon + BienTc.rm.GetString("gcTenDT") + Ma_dt + ", " + Ten_dt + BienTc.rm.GetString("importDB_loi1") + ex.ErrorCode, 0);
+                                CommonFunctions.thongBao(BienTc.rm.GetString("importDB_loi") + table_nguon + BienTc.rm.GetString("gcTenDT") + Ma_dt + ", " + Ten_dt + BienTc.rm.GetString("importDB_loi1") + ex.ErrorCode, NOTIFY.LOI);
                         }
                     }
                 }
             }
             catch
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("importDB_loi") + table_nguon + BienTc.rm.GetString("importDB_loi1"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("importDB_loi") + table_nguon + BienTc.rm.GetString("importDB_loi1"), NOTIFY.LOI);
             }
         }
 
@@ -147,7 +148,7 @@ namespace MIVAVEL.Dal
                         Ma = dr["MA_HD"].ToString();
                         // The source has no fields for the liquidation date, reason or status, so
                         // those are inserted as NULL below.
-                        NgayHD = (DateTime)CommonFunctions.Parse(dr["NGAYHD"].ToString(), 4);
+                        NgayHD = (DateTime)CommonFunctions.Parse(dr["NGAYHD"].ToString(), CommonFunctions.IS_DATE);
                         Noidung = dr["NOIDUNG"].ToString();
                         Ma_dt = dr["MA_VT"].ToString();
                         Ten_dt = dr["TEN_VT"].ToString();
@@ -155,11 +156,11 @@ namespace MIVAVEL.Dal
                         // The money columns are parsed and then cast to Decimal. If Parse returns
                         // a different type for a value, the cast throws, and the outer handler
                         // stops the import at that row.
-                        Thanhtien = (Decimal)CommonFunctions.Parse(dr["GIATRIHD"].ToString(), 3);
-                        DaTToan = (Decimal)CommonFunctions.Parse(dr["TT_KYTRUOC"].ToString(), 3);
-                        GTQToan = (Decimal)CommonFunctions.Parse(dr["GTQUYETTOAN"].ToString(), 3);
+                        Thanhtien = (Decimal)CommonFunctions.Parse(dr["GIATRIHD"].ToString(), DataType.decimalType);
+                        DaTToan = (Decimal)CommonFunctions.Parse(dr["TT_KYTRUOC"].ToString(), DataType.decimalType);
+                        GTQToan = (Decimal)CommonFunctions.Parse(dr["GTQUYETTOAN"].ToString(), DataType.decimalType);
                         Ma_Nhom = dr["NHOM"].ToString();
-                        NgayTT = (DateTime)CommonFunctions.Parse(dr["NGAYTT"].ToString(), 4);
+                        NgayTT = (DateTime)CommonFunctions.Parse(dr["NGAYTT"].ToString(), CommonFunctions.IS_DATE);
                         comm = new SqlCommand(sql, conn);
                         comm.Parameters.AddWithValue("@Ma", Ma);
                         comm.Parameters.AddWithValue("@NgayHD", NgayHD);
@@ -186,7 +187,7 @@ namespace MIVAVEL.Dal
             }
             catch
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("importDB_loi") + table_nguon + BienTc.rm.GetString("importDB_loi1"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("importDB_loi") + table_nguon + BienTc.rm.GetString("importDB_loi1"), NOTIFY.LOI);
             }
         }
 
@@ -222,24 +223,24 @@ namespace MIVAVEL.Dal
                     foreach (DataRow dr in dt.Rows)
                     {
                         Ma = dr["Ma"].ToString();
-                        NgayHD = (DateTime)CommonFunctions.Parse(dr["NgayHD"].ToString(), 4);
+                        NgayHD = (DateTime)CommonFunctions.Parse(dr["NgayHD"].ToString(), CommonFunctions.IS_DATE);
                         Noidung = dr["Note"].ToString();
                         Ma_dt = dr["Ma_DT"].ToString();
                         Ten_dt = dr["TenDT"].ToString();
                         TK = dr["TK"].ToString();
-                        Thanhtien = (Decimal)CommonFunctions.Parse(dr["Thanhtien"].ToString(), 3);
-                        DaTToan = (Decimal)CommonFunctions.Parse(dr["DaTToan"].ToString(), 3);
-                        GTQToan = (Decimal)CommonFunctions.Parse(dr["GTQToan"].ToString(), 3);
+                        Thanhtien = (Decimal)CommonFunctions.Parse(dr["Thanhtien"].ToString(), DataType.decimalType);
+                        DaTToan = (Decimal)CommonFunctions.Parse(dr["DaTToan"].ToString(), DataType.decimalType);
+                        GTQToan = (Decimal)CommonFunctions.Parse(dr["GTQToan"].ToString(), DataType.decimalType);
                         // Every date must parse. An empty date field makes the cast or the parse
                         // fail, which ends the whole import.
-                        NgayTL = (DateTime)CommonFunctions.Parse(dr["NgayTL"].ToString(), 4);
+                        NgayTL = (DateTime)CommonFunctions.Parse(dr["NgayTL"].ToString(), CommonFunctions.IS_DATE);
                         Ma_Nhom = dr["Nhom"].ToString();
                         Lido = dr["Lido"].ToString();
                         // Convert.ToBoolean accepts only "True" or "False", ignoring case. Any
                         // other text, such as "1" or an empty string, throws and aborts the
                         // import.
                         TThai = Convert.ToBoolean(dr["TThai"].ToString());
-                        NgayTT = (DateTime)CommonFunctions.Parse(dr["NgayTT"].ToString(), 4);
+                        NgayTT = (DateTime)CommonFunctions.Parse(dr["NgayTT"].ToString(), CommonFunctions.IS_DATE);
                         comm = new SqlCommand(sql, conn);
                         comm.Parameters.AddWithValue("@Ma", Ma);
                         comm.Parameters.AddWithValue("@NgayHD", NgayHD);
@@ -264,7 +265,7 @@ namespace MIVAVEL.Dal
             }
             catch
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("importDB_loi") + table_nguon + BienTc.rm.GetString("importDB_loi1"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("importDB_loi") + table_nguon + BienTc.rm.GetString("importDB_loi1"), NOTIFY.LOI);
             }
         }
 
@@ -310,7 +311,7 @@ namespace MIVAVEL.Dal
             }
             catch
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("importDB_loi") + table_nguon + BienTc.rm.GetString("importDB_loi1"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("importDB_loi") + table_nguon + BienTc.rm.GetString("importDB_loi1"), NOTIFY.LOI);
             }
         }
 
@@ -355,7 +356,7 @@ namespace MIVAVEL.Dal
             }
             catch
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("importDB_loi") + table_nguon + BienTc.rm.GetString("importDB_loi1"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("importDB_loi") + table_nguon + BienTc.rm.GetString("importDB_loi1"), NOTIFY.LOI);
             }
         }
 
@@ -385,7 +386,7 @@ namespace MIVAVEL.Dal
                         Nguonvon = dr["Nguonvon"].ToString();
                         // The source column is Thanh_tien, with an underscore, while the target
                         // column is Thanhtien.
-                        Thanhtien = (Decimal)CommonFunctions.Parse(dr["Thanh_tien"].ToString(), 3);
+                        Thanhtien = (Decimal)CommonFunctions.Parse(dr["Thanh_tien"].ToString(), DataType.decimalType);
                         comm = new SqlCommand(sql, conn);
                         comm.Parameters.AddWithValue("@Ma_ts", Ma_ts);
                         comm.Parameters.AddWithValue("@Nguonvon", Nguonvon);
@@ -398,7 +399,7 @@ namespace MIVAVEL.Dal
             }
             catch
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("importDB_loi") + table_nguon + BienTc.rm.GetString("importDB_loi1"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("importDB_loi") + table_nguon + BienTc.rm.GetString("importDB_loi1"), NOTIFY.LOI);
             }
         }
         #endregion
@@ -436,7 +437,7 @@ namespace MIVAVEL.Dal
                         {
                             // A birth date that cannot be parsed becomes CommonFunctions.toNgay()
                             // rather than stopping the row.
-                            Ngaysinh = (DateTime)CommonFunctions.Parse(dr["Ngaysinh"].ToString(), 4);
+                            Ngaysinh = (DateTime)CommonFunctions.Parse(dr["Ngaysinh"].ToString(), CommonFunctions.IS_DATE);
                         }
                         catch
                         {
@@ -447,7 +448,7 @@ namespace MIVAVEL.Dal
                         Dien_thoai = dr["Dienthoai"].ToString();
                         try
                         {
-                            NgayLV = (DateTime)CommonFunctions.Parse(dr["NgayLV"].ToString(), 4);
+                            NgayLV = (DateTime)CommonFunctions.Parse(dr["NgayLV"].ToString(), CommonFunctions.IS_DATE);
                         }
                         catch
                         {
@@ -484,10 +485,10 @@ namespace MIVAVEL.Dal
                         }
                         // The salary and allowance fields have no fallback. A value that cannot be
                         // parsed or cast throws here and ends the import at this row.
-                        LuongCB = (Decimal)CommonFunctions.Parse(dr["LuongCB"].ToString(), 3);
-                        LuongTN = (Decimal)CommonFunctions.Parse(dr["LuongTN"].ToString(), 3);
-                        Phucap = (Decimal)CommonFunctions.Parse(dr["Phucap"].ToString(), 3);
-                        LuongBH = (Decimal)CommonFunctions.Parse(dr["LuongBH"].ToString(), 3);
+                        LuongCB = (Decimal)CommonFunctions.Parse(dr["LuongCB"].ToString(), DataType.decimalType);
+                        LuongTN = (Decimal)CommonFunctions.Parse(dr["LuongTN"].ToString(), DataType.decimalType);
+                        Phucap = (Decimal)CommonFunctions.Parse(dr["Phucap"].ToString(), DataType.decimalType);
+                        LuongBH = (Decimal)CommonFunctions.Parse(dr["LuongBH"].ToString(), DataType.decimalType);
                         comm = new SqlCommand(sql, conn);
                         comm.Parameters.AddWithValue("@Nhom", Nhom);
                         comm.Parameters.AddWithValue("@Ma_dt", Ma_dt);
@@ -517,7 +518,7 @@ namespace MIVAVEL.Dal
             }
             catch
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("importDB_loi") + table_nguon + BienTc.rm.GetString("importDB_loi1"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("importDB_loi") + table_nguon + BienTc.rm.GetString("importDB_loi1"), NOTIFY.LOI);
             }
         }
 
@@ -556,7 +557,7 @@ namespace MIVAVEL.Dal
                         {
                             try
                             {
-                                Ngaysinh = (DateTime)CommonFunctions.Parse(dr["NGAYSINH"].ToString(), 4);
+                                Ngaysinh = (DateTime)CommonFunctions.Parse(dr["NGAYSINH"].ToString(), CommonFunctions.IS_DATE);
                             }
                             catch
                             {
@@ -594,7 +595,7 @@ namespace MIVAVEL.Dal
             }
             catch
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("importDB_loi") + table_nguon + BienTc.rm.GetString("importDB_loi1"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("importDB_loi") + table_nguon + BienTc.rm.GetString("importDB_loi1"), NOTIFY.LOI);
             }
         }
         #endregion
@@ -627,8 +628,8 @@ namespace MIVAVEL.Dal
                         DKKD = dr["DKKD"].ToString();
                         // Both decision dates must parse. An empty value ends the import at this
                         // row.
-                        NgayQD = (DateTime)CommonFunctions.Parse(dr["NgayQD"].ToString(), 4);
-                        NgayHL = (DateTime)CommonFunctions.Parse(dr["NgayHL"].ToString(), 4);
+                        NgayQD = (DateTime)CommonFunctions.Parse(dr["NgayQD"].ToString(), CommonFunctions.IS_DATE);
+                        NgayHL = (DateTime)CommonFunctions.Parse(dr["NgayHL"].ToString(), CommonFunctions.IS_DATE);
                         CQThue = dr["CQThue"].ToString();
                         SoQD = dr["SoQD"].ToString();
                         Bophan = dr["Bophan"].ToString();
@@ -651,7 +652,7 @@ namespace MIVAVEL.Dal
             }
             catch
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("importDB_loi") + table_nguon + BienTc.rm.GetString("importDB_loi1"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("importDB_loi") + table_nguon + BienTc.rm.GetString("importDB_loi1"), NOTIFY.LOI);
             }
         }
         
@@ -681,7 +682,7 @@ namespace MIVAVEL.Dal
                     foreach (DataRow dr in dt.Rows)
                     {
                         Muc = dr["Muc"].ToString();
-                        TienPhat = (Decimal)CommonFunctions.Parse(dr["TienPhat"].ToString(), 3);
+                        TienPhat = (Decimal)CommonFunctions.Parse(dr["TienPhat"].ToString(), DataType.decimalType);
                         // The source row's ID is stored as the text code Ma, not as the target's
                         // identity.
                         Ma = dr["ID"].ToString();
@@ -697,7 +698,7 @@ namespace MIVAVEL.Dal
             }
             catch
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("importDB_loi") + table_nguon + BienTc.rm.GetString("importDB_loi1"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("importDB_loi") + table_nguon + BienTc.rm.GetString("importDB_loi1"), NOTIFY.LOI);
             }
         }
 
@@ -724,7 +725,7 @@ namespace MIVAVEL.Dal
                     foreach (DataRow dr in dt.Rows)
                     {
                         Muc = dr["Muc"].ToString();
-                        TienPhat = (Decimal)CommonFunctions.Parse(dr["Phi"].ToString(), 3);
+                        TienPhat = (Decimal)CommonFunctions.Parse(dr["Phi"].ToString(), DataType.decimalType);
                         Ma = dr["ID"].ToString();
                         comm = new SqlCommand(sql, conn);
                         comm.Parameters.AddWithValue("@Muc", Muc);
@@ -738,7 +739,7 @@ namespace MIVAVEL.Dal
             }
             catch
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("importDB_loi") + table_nguon + BienTc.rm.GetString("importDB_loi1"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("importDB_loi") + table_nguon + BienTc.rm.GetString("importDB_loi1"), NOTIFY.LOI);
             }
         }
         #endregion

@@ -28,28 +28,28 @@ namespace MIVAVEL.Dal
                     string tkco = dtr["TK_CO"].ToString();
                     string madtno = dtr["MA_DT_NO"].ToString();
                     string tendtno = dtr["TEN_DT_NO"].ToString();
-                    DateTime ngaybd = (DateTime)CommonFunctions.Parse(dtr["NGAYBD"].ToString(), 4);
-                    DateTime ngaykt = (DateTime)CommonFunctions.Parse(dtr["NGAYKT"].ToString(), 4);
+                    DateTime ngaybd = (DateTime)CommonFunctions.Parse(dtr["NGAYBD"].ToString(), CommonFunctions.IS_DATE);
+                    DateTime ngaykt = (DateTime)CommonFunctions.Parse(dtr["NGAYKT"].ToString(), CommonFunctions.IS_DATE);
                     string nhom = dtr["NHOM"].ToString();
                     string ma_vt = dtr["MA_VT"].ToString();
                     string ten_vt = dtr["TEN_VT"].ToString();
                     string tendv = dtr["DV_TINH"].ToString();
                     // A percent sign is removed before parsing, e.g. "12.5%" becomes 12.5.
                     string tile = dtr["Tile"].ToString().Replace("%", "");
-                    int loaikh = (int)CommonFunctions.Parse(dtr["LOAIKH"].ToString(), 0);
-                    bool daudk = (bool)CommonFunctions.Parse(dtr["DAUKY"].ToString(), 5);
+                    int loaikh = (int)CommonFunctions.Parse(dtr["LOAIKH"].ToString(), DataType.intType);
+                    bool daudk = (bool)CommonFunctions.Parse(dtr["DAUKY"].ToString(), DataType.BoolType);
                     decimal dongia, cpkhac, soluongdk, nggia, gtck, gtcon, thanh_tien;
                     // Only opening-balance rows carry prices and quantities. For any other row all
                     // amounts are stored as 0, whatever the source columns hold.
                     if (daudk)
                     {
-                        dongia = (decimal)CommonFunctions.Parse(dtr["DON_GIA"].ToString(), 3);
-                        cpkhac = (decimal)CommonFunctions.Parse(dtr["CPKHAC"].ToString(), 3);
-                        soluongdk = (decimal)CommonFunctions.Parse(dtr["SO_LUONG"].ToString(), 3);
-                        nggia = (decimal)CommonFunctions.Parse(dtr["NGGIA"].ToString(), 3);
-                        gtck = (decimal)CommonFunctions.Parse(dtr["GTCK"].ToString(), 3);
-                        gtcon = (decimal)CommonFunctions.Parse(dtr["GTCON"].ToString(), 3);
-                        thanh_tien = (decimal)CommonFunctions.Parse(dtr["THANH_TIEN"].ToString(), 3);
+                        dongia = (decimal)CommonFunctions.Parse(dtr["DON_GIA"].ToString(), DataType.decimalType);
+                        cpkhac = (decimal)CommonFunctions.Parse(dtr["CPKHAC"].ToString(), DataType.decimalType);
+                        soluongdk = (decimal)CommonFunctions.Parse(dtr["SO_LUONG"].ToString(), DataType.decimalType);
+                        nggia = (decimal)CommonFunctions.Parse(dtr["NGGIA"].ToString(), DataType.decimalType);
+                        gtck = (decimal)CommonFunctions.Parse(dtr["GTCK"].ToString(), DataType.decimalType);
+                        gtcon = (decimal)CommonFunctions.Parse(dtr["GTCON"].ToString(), DataType.decimalType);
+                        thanh_tien = (decimal)CommonFunctions.Parse(dtr["THANH_TIEN"].ToString(), DataType.decimalType);
                     }
                     else
                     {
@@ -61,7 +61,7 @@ namespace MIVAVEL.Dal
                         gtcon = 0;
                         thanh_tien = 0;
                     }
-                    int kieu_tinh = (int)CommonFunctions.Parse(dtr["XID"].ToString(), 0);
+                    int kieu_tinh = (int)CommonFunctions.Parse(dtr["XID"].ToString(), DataType.intType);
                     // Items whose Ma_VT already exists in the target table are skipped, so running
                     // the import again does not create duplicates. The value is quoted by doubling
                     // single quotes because this filter is built as text.
@@ -78,7 +78,7 @@ namespace MIVAVEL.Dal
                         comm.Parameters.AddWithValue("@Thanh_tien", thanh_tien);
                         comm.Parameters.AddWithValue("@CPKhac", cpkhac);
                         comm.Parameters.AddWithValue("@NGGia", nggia);
-                        comm.Parameters.AddWithValue("@Tyle", (decimal)CommonFunctions.Parse(tile, 3));
+                        comm.Parameters.AddWithValue("@Tyle", (decimal)CommonFunctions.Parse(tile, DataType.decimalType));
                         comm.Parameters.AddWithValue("@GTCK", gtck);
                         comm.Parameters.AddWithValue("@GTCon", gtcon);
                         comm.Parameters.AddWithValue("@Loai", kieu_tinh);
@@ -115,14 +115,14 @@ namespace MIVAVEL.Dal
                     // A trailing percent sign is removed so that values like "5%" can be parsed as
                     // the decimal 5.
                     string tile = dtr["Tile"].ToString().Replace("%", "");
-                    decimal dongia = (decimal)CommonFunctions.Parse(dtr["Don_gia"].ToString(), 3);
-                    decimal cpkhac = (decimal)CommonFunctions.Parse(dtr["CPKhac"].ToString(), 3);
-                    decimal soluongdk = (decimal)CommonFunctions.Parse(dtr["Ton_DK"].ToString(), 3);
-                    decimal nggia = (decimal)CommonFunctions.Parse(dtr["NGGia"].ToString(), 3);
-                    decimal gtck = (decimal)CommonFunctions.Parse(dtr["GTCK"].ToString(), 3);
-                    decimal gtcon = (decimal)CommonFunctions.Parse(dtr["GTCon"].ToString(), 3);
-                    decimal thanh_tien = (decimal)CommonFunctions.Parse(dtr["Thanh_tien"].ToString(), 3);
-                    int kieu_tinh = (int)CommonFunctions.Parse(dtr["XID"].ToString(), 0);
+                    decimal dongia = (decimal)CommonFunctions.Parse(dtr["Don_gia"].ToString(), DataType.decimalType);
+                    decimal cpkhac = (decimal)CommonFunctions.Parse(dtr["CPKhac"].ToString(), DataType.decimalType);
+                    decimal soluongdk = (decimal)CommonFunctions.Parse(dtr["Ton_DK"].ToString(), DataType.decimalType);
+                    decimal nggia = (decimal)CommonFunctions.Parse(dtr["NGGia"].ToString(), DataType.decimalType);
+                    decimal gtck = (decimal)CommonFunctions.Parse(dtr["GTCK"].ToString(), DataType.decimalType);
+                    decimal gtcon = (decimal)CommonFunctions.Parse(dtr["GTCon"].ToString(), DataType.decimalType);
+                    decimal thanh_tien = (decimal)CommonFunctions.Parse(dtr["Thanh_tien"].ToString(), DataType.decimalType);
+                    int kieu_tinh = (int)CommonFunctions.Parse(dtr["XID"].ToString(), DataType.intType);
                     // Items already present by Ma_VT are skipped, which makes re-running the
                     // import leave existing rows untouched.
                     if (!CommonFunctions.checkExistRow(Table_dich, " Where Ma_vt =N'" + ma_vt.Replace("'", "''") + "'", conn))
@@ -137,7 +137,7 @@ namespace MIVAVEL.Dal
                         comm.Parameters.AddWithValue("@Thanh_tien", thanh_tien);
                         comm.Parameters.AddWithValue("@CPKhac", cpkhac);
                         comm.Parameters.AddWithValue("@NGGia", nggia);
-                        comm.Parameters.AddWithValue("@Tyle", (decimal)CommonFunctions.Parse(tile, 3));
+                        comm.Parameters.AddWithValue("@Tyle", (decimal)CommonFunctions.Parse(tile, DataType.decimalType));
                         comm.Parameters.AddWithValue("@GTCK", gtck);
                         comm.Parameters.AddWithValue("@GTCon", gtcon);
                         comm.Parameters.AddWithValue("@Loai", kieu_tinh);
@@ -170,10 +170,10 @@ namespace MIVAVEL.Dal
                     string ma_ncc = dtr["Ma_NCC"].ToString();
                     string bcode = dtr["BCode"].ToString();
                     string ten_vte = dtr["TEN_VTE"].ToString();
-                    decimal dongia = (decimal)CommonFunctions.Parse(dtr["Don_gia"].ToString(), 3);
-                    decimal ck = (decimal)CommonFunctions.Parse(dtr["Ckhau"].ToString(), 3);
-                    decimal soluongdk = (decimal)CommonFunctions.Parse(dtr["Ton_DK"].ToString(), 3);
-                    decimal thanh_tien = (decimal)CommonFunctions.Parse(dtr["Thanh_tien"].ToString(), 3);
+                    decimal dongia = (decimal)CommonFunctions.Parse(dtr["Don_gia"].ToString(), DataType.decimalType);
+                    decimal ck = (decimal)CommonFunctions.Parse(dtr["Ckhau"].ToString(), DataType.decimalType);
+                    decimal soluongdk = (decimal)CommonFunctions.Parse(dtr["Ton_DK"].ToString(), DataType.decimalType);
+                    decimal thanh_tien = (decimal)CommonFunctions.Parse(dtr["Thanh_tien"].ToString(), DataType.decimalType);
                     // In this catalogue the stored item code is the group code joined in front of
                     // the item code, e.g. group A1 and item 005 give A1005. The duplicate check
                     // must use that same joined value, or rows already imported would be inserted
@@ -218,11 +218,11 @@ namespace MIVAVEL.Dal
                     string ma_vt = dtr["MA_VT"].ToString();
                     string ten_vt = dtr["TEN_VT"].ToString();
                     string tendv = dtr["DV_TINH"].ToString();
-                    decimal dongia = (decimal)CommonFunctions.Parse(dtr["DON_GIA"].ToString(), 3);
+                    decimal dongia = (decimal)CommonFunctions.Parse(dtr["DON_GIA"].ToString(), DataType.decimalType);
                     // The discount column is filled from TILE_GGIA in the older SQL Server schema.
-                    decimal ck = (decimal)CommonFunctions.Parse(dtr["TILE_GGIA"].ToString(), 3);
-                    decimal soluongdk = (decimal)CommonFunctions.Parse(dtr["TON_DK"].ToString(), 3);
-                    decimal thanh_tien = (decimal)CommonFunctions.Parse(dtr["THANH_TIEN"].ToString(), 3);
+                    decimal ck = (decimal)CommonFunctions.Parse(dtr["TILE_GGIA"].ToString(), DataType.decimalType);
+                    decimal soluongdk = (decimal)CommonFunctions.Parse(dtr["TON_DK"].ToString(), DataType.decimalType);
+                    decimal thanh_tien = (decimal)CommonFunctions.Parse(dtr["THANH_TIEN"].ToString(), DataType.decimalType);
                     // Same rule as the Access import: the stored code is Nhom + Ma_VT, and the
                     // existence check must compare against the joined value.
                     if (!CommonFunctions.checkExistRow(Table_dich, " Where Ma_vt =N'" + (nhom + ma_vt).Replace("'", "''") + "'", conn))
@@ -292,8 +292,8 @@ namespace MIVAVEL.Dal
                         // still uses the top-level number.
                         bt.So_tk = dtr["SO_TK"].ToString();
                         bt.Tentk_tv = dtr["TEN_TK"].ToString();
-                        bt.Du_co = (decimal)CommonFunctions.Parse(dtr["Du_co"].ToString(), 3);
-                        bt.Du_no = (decimal)CommonFunctions.Parse(dtr["Du_no"].ToString(), 3);
+                        bt.Du_co = (decimal)CommonFunctions.Parse(dtr["Du_co"].ToString(), DataType.decimalType);
+                        bt.Du_no = (decimal)CommonFunctions.Parse(dtr["Du_no"].ToString(), DataType.decimalType);
                         bt.Mau = dtr["Mau"].ToString();
                         bt.Ct = dtr["CT"].ToString();
                         // Top-level accounts, those with three characters, have no parent, so
@@ -319,8 +319,8 @@ namespace MIVAVEL.Dal
                             {
                                 bt.So_tk = dtr2["SO_TK"].ToString();
                                 bt.Tentk_tv = dtr2["TEN_TK"].ToString();
-                                bt.Du_co = (decimal)CommonFunctions.Parse(dtr2["Du_co"].ToString(), 3);
-                                bt.Du_no = (decimal)CommonFunctions.Parse(dtr2["Du_no"].ToString(), 3);
+                                bt.Du_co = (decimal)CommonFunctions.Parse(dtr2["Du_co"].ToString(), DataType.decimalType);
+                                bt.Du_no = (decimal)CommonFunctions.Parse(dtr2["Du_no"].ToString(), DataType.decimalType);
                                 bt.Mau = dtr2["Mau"].ToString();
                                 bt.Ct = dtr2["CT"].ToString();
                                 
@@ -332,7 +332,7 @@ namespace MIVAVEL.Dal
                                 // child rows are ordered by SO_TK, so a parent is inserted before
                                 // its longer children.
                                 aObject = CommonFunctions.getCellValue("Select ID From BangTK Where SO_TK =N'" + bt.So_tk.Substring(0, bt.So_tk.Length - 1).Replace("'", "''") + "' AND LEN(SO_TK) =" + (bt.So_tk.Length - 1), conn);
-                                idCha = (aObject == null) ? 0 : (int)CommonFunctions.Parse(aObject.ToString(), 0);
+                                idCha = (aObject == null) ? 0 : (int)CommonFunctions.Parse(aObject.ToString(), DataType.intType);
                                 //Cau lenh insert
                                 str = "INSERT INTO [Bangtk] (SO_TK,TenTK_TV,TenTK_TA,DU_NO,DU_CO,CT,MAU,NamTC,isPublic,idCha) " +
                                       "VALUES (@SO_TK,dbo.CFont_2Uni(@TenTK_TV),dbo.CFont_2Uni(@TenTK_TA),@DU_NO,@DU_CO,'',1,@NamTC,1,@idCha)";
@@ -356,7 +356,7 @@ namespace MIVAVEL.Dal
             {
                 // Any failure stops the rebuild at that point and is shown to the user. Accounts
                 // inserted before the failure stay in the table.
-                CommonFunctions.thongBao(BienTc.rm.GetString("importDB_bangtk") + ex.Message, 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("importDB_bangtk") + ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -379,8 +379,8 @@ namespace MIVAVEL.Dal
                         bt.So_tk = dtr["SO_TK"].ToString();
                         bt.Tentk_tv = dtr["TEN_TK"].ToString();
                         bt.Tentk_ta = dtr["ENGLISH"].ToString();
-                        bt.Du_co = (decimal)CommonFunctions.Parse(dtr["Du_co"].ToString(), 3);
-                        bt.Du_no = (decimal)CommonFunctions.Parse(dtr["Du_no"].ToString(), 3);
+                        bt.Du_co = (decimal)CommonFunctions.Parse(dtr["Du_co"].ToString(), DataType.decimalType);
+                        bt.Du_no = (decimal)CommonFunctions.Parse(dtr["Du_no"].ToString(), DataType.decimalType);
                         bt.Mau = dtr["Mau"].ToString();
                         bt.Ct = dtr["CT"].ToString();
                         idCha = 0;
@@ -409,8 +409,8 @@ namespace MIVAVEL.Dal
                                     bt.So_tk = dtr2["SO_TK"].ToString();
                                     bt.Tentk_tv = dtr2["TEN_TK"].ToString();
                                     bt.Tentk_ta = dtr2["ENGLISH"].ToString();
-                                    bt.Du_co = (decimal)CommonFunctions.Parse(dtr2["Du_co"].ToString(), 3);
-                                    bt.Du_no = (decimal)CommonFunctions.Parse(dtr2["Du_no"].ToString(), 3);
+                                    bt.Du_co = (decimal)CommonFunctions.Parse(dtr2["Du_co"].ToString(), DataType.decimalType);
+                                    bt.Du_no = (decimal)CommonFunctions.Parse(dtr2["Du_no"].ToString(), DataType.decimalType);
                                     bt.Mau = dtr2["Mau"].ToString();
                                     bt.Ct = dtr2["CT"].ToString();
 
@@ -425,7 +425,7 @@ namespace MIVAVEL.Dal
                                         // four-character account was inserted earlier in this loop
                                         // or already exists. Otherwise idCha falls back to 0.
                                         aObject = CommonFunctions.getCellValue("Select ID From BangTK Where SO_TK =N'" + bt.So_tk.Substring(0, bt.So_tk.Length - 1).Replace("'", "''") + "' AND LEN(SO_TK) =" + (bt.So_tk.Length - 1), conn);
-                                        idCha = (aObject == null) ? 0 : (int)CommonFunctions.Parse(aObject.ToString(), 0);
+                                        idCha = (aObject == null) ? 0 : (int)CommonFunctions.Parse(aObject.ToString(), DataType.intType);
                                         //Cau lenh insert
                                         str = "INSERT INTO [Bangtk] (SO_TK,TenTK_TV,TenTK_TA,DU_NO,DU_CO,CT,MAU,NamTC,isPublic,idCha) " +
                                               "VALUES (@SO_TK,@TenTK_TV,@TenTK_TA,@DU_NO,@DU_CO,'',1,@NamTC,1,@idCha)";
@@ -449,7 +449,7 @@ namespace MIVAVEL.Dal
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("importDB_bangtk") + ex.Message, 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("importDB_bangtk") + ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -469,7 +469,7 @@ namespace MIVAVEL.Dal
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("importDB_bangtk") + ex.Message, 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("importDB_bangtk") + ex.Message, NOTIFY.LOI);
             }
         }
     }

@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Collections.Generic;
 using MIVAVEL.utilities;
+using MIVAVEL.Bean;
 
 namespace MIVAVEL.Dal
 {
@@ -66,7 +67,7 @@ namespace MIVAVEL.Dal
                 SqlCommand comm = new SqlCommand("SELECT COUNT(*) FROM LichSuMayCC WHERE MaNV =@MaNV AND NgayGio =@NgayGio", conn);
                 comm.Parameters.AddWithValue("@MaNV", MaNV ?? "");
                 comm.Parameters.AddWithValue("@NgayGio", NgayGio);
-                if ((int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), 0) > 0) return 0;
+                if ((int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), DataType.intType) > 0) return 0;
 
                 comm = new SqlCommand("SELECT DMCaLamViec.Ma_Ca, DMCaLamViec.Bat_Dau_Cham, DMCaLamViec.Gio_Het_Ca FROM DMNhanvien INNER JOIN DMDangKyCaLamViec ON DMDangKyCaLamViec.Ma_NV = DMNhanvien.Ma_dt INNER JOIN DMCaLamViec ON DMCaLamViec.Ma_Ca = DMDangKyCaLamViec.Ma_Ca WHERE DMNhanvien.MaNVCC =@MaNV", conn);
                 comm.Parameters.AddWithValue("@MaNV", MaNV ?? "");
@@ -79,7 +80,7 @@ namespace MIVAVEL.Dal
                     if (TimeSpan.TryParse(r["Bat_Dau_Cham"].ToString(), out tu) && TimeSpan.TryParse(r["Gio_Het_Ca"].ToString(), out den)
                         && NgayGio.TimeOfDay > tu && NgayGio.TimeOfDay < den)
                     {
-                        buoi = (int)CommonFunctions.Parse(r["Ma_Ca"].ToString(), 0);
+                        buoi = (int)CommonFunctions.Parse(r["Ma_Ca"].ToString(), DataType.intType);
                         break;
                     }
                 }

@@ -27,7 +27,7 @@ namespace MIVAVEL.Dal
 
         private static decimal so(object o)
         {
-            return (decimal)CommonFunctions.Parse(o == null ? "" : o.ToString(), 3);
+            return (decimal)CommonFunctions.Parse(o == null ? "" : o.ToString(), DataType.decimalType);
         }
 
         /// <summary>
@@ -126,8 +126,8 @@ namespace MIVAVEL.Dal
                         id = CommonFunctions.insertRow("BangLuong", new[] { "Ma_dt", "Ten_dt", "Ma_Nhom", "Heso", "NgayLam", "AnCa", "HoaHong", "LSP", "Ngoaigio", "Thuong", "Phat", "TamUng", "Kytruoc", "Giulai", "Thang", "Nam", "isPublic" },
                             new object[] { ma, r["Ten_dt"].ToString(), r["Nhom"].ToString(), 1m, (double)ngay, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, 0m, thang, nam, true }, conn);
                     else
-                        CommonFunctions.updateRowValue("BangLuong", "NgayLam", "WHERE ID = " + (int)CommonFunctions.Parse(id.ToString(), 0), (double)ngay, conn);
-                    tinhDong((int)CommonFunctions.Parse(id.ToString(), 0), conn);
+                        CommonFunctions.updateRowValue("BangLuong", "NgayLam", "WHERE ID = " + (int)CommonFunctions.Parse(id.ToString(), DataType.intType), (double)ngay, conn);
+                    tinhDong((int)CommonFunctions.Parse(id.ToString(), DataType.intType), conn);
                 }
                 return nv.Rows.Count;
             }
@@ -166,7 +166,7 @@ namespace MIVAVEL.Dal
                 if (luongBH <= 0) luongBH = luongCB;
                 decimal[] bh = new decimal[4];
                 for (int i = 0; i < 4; i++) bh[i] = coBH ? CommonFunctions.Get_lamtronSO(luongBH * cauHinh(MA[i], conn) / 100) : 0;
-                decimal thue = thueTNCN(tong - bh[0] - bh[1] - bh[2], new DateTime((int)CommonFunctions.Parse(b["Nam"].ToString(), 0), (int)CommonFunctions.Parse(b["Thang"].ToString(), 0), 1), conn);
+                decimal thue = thueTNCN(tong - bh[0] - bh[1] - bh[2], new DateTime((int)CommonFunctions.Parse(b["Nam"].ToString(), DataType.intType), (int)CommonFunctions.Parse(b["Thang"].ToString(), DataType.intType), 1), conn);
                 decimal conlai = tong - bh[0] - bh[1] - bh[2] - bh[3] - thue - so(b["TamUng"]);
                 CommonFunctions.openConn(conn);
                 SqlCommand comm = new SqlCommand("UPDATE BangLuong SET LCB = @LCB, PC = @PC, LTN = @LTN, TongLinh = @TongLinh, BHXH = @BHXH, BHYT = @BHYT, BHTN = @BHTN, PHICD = @PHICD,"

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using MIVAVEL.Bean;
 
 namespace MIVAVEL.Dal
 {
@@ -58,7 +59,7 @@ namespace MIVAVEL.Dal
                 comm.Parameters.AddWithValue("@IID", IID);
                 comm.Parameters.AddWithValue("@UR", UR);
                 comm.Parameters.AddWithValue("@Nhom", Nhom ?? "");
-                return (int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), 0);
+                return (int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), DataType.intType);
             }
             catch (Exception)
             {

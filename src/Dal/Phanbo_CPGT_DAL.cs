@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using MIVAVEL.Bean;
 
 namespace MIVAVEL.Dal
 {
@@ -32,7 +33,7 @@ namespace MIVAVEL.Dal
             comm.Parameters.AddWithValue("@TKDU", tkDoiung ?? "");
             comm.Parameters.AddWithValue("@tuNgay", tuNgay ?? denNgay);
             comm.Parameters.AddWithValue("@denNgay", denNgay);
-            return (decimal)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), 3);
+            return (decimal)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), DataType.decimalType);
         }
 
         /// <summary>
@@ -56,7 +57,7 @@ namespace MIVAVEL.Dal
                 for (int i = 0; i < n; i++)
                 {
                     string ma = donhang.Rows[i]["Ma_dt"].ToString();
-                    thu[i] = (decimal)CommonFunctions.Parse(donhang.Rows[i]["THU"].ToString(), 3);
+                    thu[i] = (decimal)CommonFunctions.Parse(donhang.Rows[i]["THU"].ToString(), DataType.decimalType);
                     dk[i] = tongTK154(true, TK_154, ma, null, null, NgayBD.Date, conn) - tongTK154(false, TK_154, ma, null, null, NgayBD.Date, conn);
                     nvl[i] = tongTK154(true, TK_154, ma, null, NgayBD.Date, den, conn);
                     tp[i] = tongTK154(false, TK_154, ma, TK_155, NgayBD.Date, den, conn);
@@ -116,7 +117,7 @@ namespace MIVAVEL.Dal
                 decimal tong = Tong_DKCK + nvl + TongCPChung + TongCPNC + TongCPKhac;
                 DataTable sp = LoadPhanbo_CPGT_TP(TK_154, Ma_dt, true, conn);
                 decimal tongCS = 0;
-                foreach (DataRow r in sp.Rows) tongCS += (decimal)CommonFunctions.Parse(r[LoaiPB == 0 ? "Thanh_Tien" : "So_Luong"].ToString(), 3);
+                foreach (DataRow r in sp.Rows) tongCS += (decimal)CommonFunctions.Parse(r[LoaiPB == 0 ? "Thanh_Tien" : "So_Luong"].ToString(), DataType.decimalType);
 
                 CommonFunctions.openConn(conn);
                 SqlCommand comm = new SqlCommand("DELETE FROM Phanbo_CPGT_TPPS WHERE TK_154 =@TK_154 AND Ma_dt =@Ma_dt AND Thang =@Thang AND Nam =@Nam", conn);
@@ -127,8 +128,8 @@ namespace MIVAVEL.Dal
                 comm.ExecuteNonQuery();
                 foreach (DataRow r in sp.Rows)
                 {
-                    decimal luong = (decimal)CommonFunctions.Parse(r["So_Luong"].ToString(), 3);
-                    decimal tyle = tongCS == 0 ? 0 : (decimal)CommonFunctions.Parse(r[LoaiPB == 0 ? "Thanh_Tien" : "So_Luong"].ToString(), 3) / tongCS;
+                    decimal luong = (decimal)CommonFunctions.Parse(r["So_Luong"].ToString(), DataType.decimalType);
+                    decimal tyle = tongCS == 0 ? 0 : (decimal)CommonFunctions.Parse(r[LoaiPB == 0 ? "Thanh_Tien" : "So_Luong"].ToString(), DataType.decimalType) / tongCS;
                     comm = new SqlCommand("INSERT INTO Phanbo_CPGT_TPPS(TK_154,TK_TP,Ma_dt,Ma_VT,Ten_VT,DV_Tinh,So_Luong,Don_Gia,Thanh_Tien,Gia_Chiphi,Tien_Chiphi,NVL,Ngay_GH,Thang,Nam,isDM,isPublic)"
                         + " VALUES(@TK_154,@TK_TP,@Ma_dt,@Ma_VT,@Ten_VT,@DV_Tinh,@So_Luong,@Don_Gia,@Thanh_Tien,@Gia_Chiphi,@Tien_Chiphi,@NVL,@Ngay_GH,@Thang,@Nam,@isDM,1)", conn);
                     comm.Parameters.AddWithValue("@TK_154", TK_154 ?? "");

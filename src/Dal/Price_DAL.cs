@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using MIVAVEL.Bean;
 
 namespace MIVAVEL.Dal
 {
@@ -29,7 +30,7 @@ namespace MIVAVEL.Dal
             try
             {
                 DataRow r = layDong(sotk, conn);
-                return r == null ? 0 : (int)CommonFunctions.Parse(r["KPrice"].ToString(), 0);
+                return r == null ? 0 : (int)CommonFunctions.Parse(r["KPrice"].ToString(), DataType.intType);
             }
             catch (Exception)
             {
@@ -45,7 +46,7 @@ namespace MIVAVEL.Dal
             try
             {
                 DataRow r = layDong(sotk, conn);
-                return r != null && r["isHanSD"].ToString() != "" && (bool)CommonFunctions.Parse(r["isHanSD"].ToString(), 5);
+                return r != null && r["isHanSD"].ToString() != "" && (bool)CommonFunctions.Parse(r["isHanSD"].ToString(), DataType.BoolType);
             }
             catch (Exception)
             {

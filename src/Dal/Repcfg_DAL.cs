@@ -129,7 +129,7 @@ namespace MIVAVEL.Dal
         /// </summary>
         public int getTitle(SqlConnection conn)
         {
-            return (int)CommonFunctions.Parse(LoadRepcfgByRp_name2(KEY_KETCHUYEN, conn).Title_Cell, 0);
+            return (int)CommonFunctions.Parse(LoadRepcfgByRp_name2(KEY_KETCHUYEN, conn).Title_Cell, DataType.intType);
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 namespace MIVAVEL.Dal
 {
+    using MIVAVEL.Bean;
     using System;
     using System.Collections.Generic;
     using System.Data;
@@ -74,7 +75,7 @@ namespace MIVAVEL.Dal
                     DataRow r = bk.Rows[i];
                     if (r["SONGAY_TT"] != DBNull.Value && r["NGAY"] != DBNull.Value)
                     {
-                        r["HANTT"] = ((DateTime)CommonFunctions.Parse(r["NGAY"].ToString(), 4)).AddDays((int)CommonFunctions.Parse(r["SONGAY_TT"].ToString(), 0));
+                        r["HANTT"] = ((DateTime)CommonFunctions.Parse(r["NGAY"].ToString(), CommonFunctions.IS_DATE)).AddDays((int)CommonFunctions.Parse(r["SONGAY_TT"].ToString(), DataType.intType));
                     }
                 }
                 return ds;
@@ -111,20 +112,20 @@ namespace MIVAVEL.Dal
                 foreach (DataRow r in ds.BangkeCNO_HD.Rows)
                 {
                     if (r["HANTT"] == DBNull.Value) continue;
-                    DateTime han = (DateTime)CommonFunctions.Parse(r["HANTT"].ToString(), 4);
+                    DateTime han = (DateTime)CommonFunctions.Parse(r["HANTT"].ToString(), CommonFunctions.IS_DATE);
                     if (han >= homNay) continue;
-                    decimal tien = (decimal)CommonFunctions.Parse(r["THANH_TIEN"].ToString(), 3);
-                    int id = (int)CommonFunctions.Parse(r["ID_REC"].ToString(), 0);
-                    int loai = (int)CommonFunctions.Parse(r["LOAI"].ToString(), 0);
+                    decimal tien = (decimal)CommonFunctions.Parse(r["THANH_TIEN"].ToString(), DataType.decimalType);
+                    int id = (int)CommonFunctions.Parse(r["ID_REC"].ToString(), DataType.intType);
+                    int loai = (int)CommonFunctions.Parse(r["LOAI"].ToString(), DataType.intType);
                     SqlCommand comm = new SqlCommand("Select Sum(TTNOW) as THANH_TIEN from Payments_log WHERE isPublic = 1 AND Loai =@Loai", conn);
                     comm.Parameters.AddWithValue("@Loai", loai);
-                    decimal daTT = (decimal)CommonFunctions.Parse(Convert.ToString(comm.ExecuteScalar()), 3);
+                    decimal daTT = (decimal)CommonFunctions.Parse(Convert.ToString(comm.ExecuteScalar()), DataType.decimalType);
                     decimal thue = 0;
                     if (id > 0)
                     {
                         comm = new SqlCommand("Select Sum(Thue_VAT) from VAT331 WHERE isPublic = 1 AND Loai in (Select Loai From CTGHISO Where ID_REC =@ID_REC)", conn);
                         comm.Parameters.AddWithValue("@ID_REC", id);
-                        thue = (decimal)CommonFunctions.Parse(Convert.ToString(comm.ExecuteScalar()), 3);
+                        thue = (decimal)CommonFunctions.Parse(Convert.ToString(comm.ExecuteScalar()), DataType.decimalType);
                     }
                     decimal cno = tien + thue - daTT;
                     if (cno <= 0) continue;

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using MIVAVEL.utilities;
 using MIVAVEL.Reports;
 using DevExpress.XtraReports.UI;
+using MIVAVEL.Bean;
       
    
 
@@ -98,7 +99,7 @@ namespace MIVAVEL.Dal
                 string strc = lenhdem.ExecuteScalar().ToString();
                 // Parse is called with 3 here. The debit-side total of Mau '1' input VAT is the
                 // start of a net figure, and the credit side is subtracted below.
-                decimal thue_mua_lth = (decimal)CommonFunctions.Parse(strc, 3);
+                decimal thue_mua_lth = (decimal)CommonFunctions.Parse(strc, DataType.decimalType);
               
               
                 lenhdem = new SqlCommand(
@@ -115,7 +116,7 @@ namespace MIVAVEL.Dal
                 strc = lenhdem.ExecuteScalar().ToString();
                 // Net Mau '1' input VAT is debit minus credit. It is negative when credits, such
                 // as returns, exceed debits in the period.
-                thue_mua_lth = thue_mua_lth - (decimal)CommonFunctions.Parse(strc, 3);
+                thue_mua_lth = thue_mua_lth - (decimal)CommonFunctions.Parse(strc, DataType.decimalType);
                
                 lenhdem = new SqlCommand(
       "Select Sum(Round(Thue_vat,0)) as [Thue] "
@@ -132,7 +133,7 @@ namespace MIVAVEL.Dal
 
                 // The Mau '2' input VAT net is computed the same way. It feeds neither the ratio
                 // nor the totals below.
-                decimal thue_mua_hh = (decimal)CommonFunctions.Parse(strc, 3);
+                decimal thue_mua_hh = (decimal)CommonFunctions.Parse(strc, DataType.decimalType);
              
                 lenhdem = new SqlCommand(
               "Select Sum(Round(Thue_vat,0)) as [Thue] "
@@ -146,7 +147,7 @@ namespace MIVAVEL.Dal
                 lenhdem.Parameters.AddWithValue("@TuNgay", TuNgay);
                 lenhdem.Parameters.AddWithValue("@DenNgay", DenNgay.AddDays(1));
                 strc = lenhdem.ExecuteScalar().ToString();
-                thue_mua_hh = thue_mua_hh - (decimal)CommonFunctions.Parse(strc, 3);
+                thue_mua_hh = thue_mua_hh - (decimal)CommonFunctions.Parse(strc, DataType.decimalType);
                
                 CommonFunctions.openConn(conn);
                 lenhdem = new SqlCommand(
@@ -161,7 +162,7 @@ namespace MIVAVEL.Dal
                 lenhdem.Parameters.AddWithValue("@TuNgay", TuNgay);
                 lenhdem.Parameters.AddWithValue("@DenNgay", DenNgay.AddDays(1));
                 strc = lenhdem.ExecuteScalar().ToString();
-                decimal thue_mua_nq = (decimal)CommonFunctions.Parse(strc, 3);
+                decimal thue_mua_nq = (decimal)CommonFunctions.Parse(strc, DataType.decimalType);
             
 
                 lenhdem = new SqlCommand(
@@ -179,7 +180,7 @@ namespace MIVAVEL.Dal
 
 
                 // Net Mau '3' input VAT. This value is later split by the sales ratio.
-                thue_mua_nq = thue_mua_nq - (decimal)CommonFunctions.Parse(strc, 3);
+                thue_mua_nq = thue_mua_nq - (decimal)CommonFunctions.Parse(strc, DataType.decimalType);
             
                 // Only Mau '1' and '3' go into this rounded total. Mau '2' is left out.
                 decimal tong_thue_mua_vao = decimal.Round(thue_mua_lth + thue_mua_nq,0);
@@ -201,7 +202,7 @@ namespace MIVAVEL.Dal
                 lenhdem.Parameters.AddWithValue("@TuNgay", TuNgay);
                 lenhdem.Parameters.AddWithValue("@DenNgay", DenNgay.AddDays(1));
                 strc = lenhdem.ExecuteScalar().ToString();
-                decimal thue_ban_lth = (decimal)CommonFunctions.Parse(strc, 3);
+                decimal thue_ban_lth = (decimal)CommonFunctions.Parse(strc, DataType.decimalType);
                
                 lenhdem = new SqlCommand(
               "Select  Sum(Round(GiaMua,0)) as [Thue] "
@@ -217,7 +218,7 @@ namespace MIVAVEL.Dal
                 strc = lenhdem.ExecuteScalar().ToString();
                 // Net Mau '1' sales amount is credit minus debit, which is the reverse of the
                 // input side.
-                thue_ban_lth = thue_ban_lth - (decimal)CommonFunctions.Parse(strc, 3);
+                thue_ban_lth = thue_ban_lth - (decimal)CommonFunctions.Parse(strc, DataType.decimalType);
 
                 CommonFunctions.openConn(conn);
                 lenhdem = new SqlCommand(
@@ -232,7 +233,7 @@ namespace MIVAVEL.Dal
                 lenhdem.Parameters.AddWithValue("@TuNgay", TuNgay);
                 lenhdem.Parameters.AddWithValue("@DenNgay", DenNgay.AddDays(1));
                 strc = lenhdem.ExecuteScalar().ToString();
-                decimal thue_ban_hh = (decimal)CommonFunctions.Parse(strc, 3);
+                decimal thue_ban_hh = (decimal)CommonFunctions.Parse(strc, DataType.decimalType);
              
                 lenhdem = new SqlCommand(
               "Select  Sum(Round(GiaMua,0)) as [Thue] "
@@ -246,7 +247,7 @@ namespace MIVAVEL.Dal
                 lenhdem.Parameters.AddWithValue("@TuNgay", TuNgay);
                 lenhdem.Parameters.AddWithValue("@DenNgay", DenNgay.AddDays(1));
                 strc = lenhdem.ExecuteScalar().ToString();
-                thue_ban_hh = thue_ban_hh - (decimal)CommonFunctions.Parse(strc, 3);
+                thue_ban_hh = thue_ban_hh - (decimal)CommonFunctions.Parse(strc, DataType.decimalType);
                 // The ratio is the share of Mau 2–4 sales in all sales, rounded to 4 decimals. It
                 // is 0 when total sales are 0, which avoids a division by zero. For example, sales
                 // of 300 under Mau '1' and 700 under Mau 2–4 give 700 / 1000 = 0.7.
@@ -317,8 +318,8 @@ namespace MIVAVEL.Dal
                 da.Fill(tb);
                 foreach (DataRow r in tb.Rows)
                 {
-                    mang_chi_tieu[23] = (decimal)CommonFunctions.Parse(r[0].ToString(), 3); //Ban ra ngoai tru hang tra lai
-                    mang_chi_tieu[24] = (decimal)CommonFunctions.Parse(r[1].ToString(), 3); //Thue Ban ra ngoai tru hang tra lai
+                    mang_chi_tieu[23] = (decimal)CommonFunctions.Parse(r[0].ToString(), DataType.decimalType); //Ban ra ngoai tru hang tra lai
+                    mang_chi_tieu[24] = (decimal)CommonFunctions.Parse(r[1].ToString(), DataType.decimalType); //Thue Ban ra ngoai tru hang tra lai
                 }
                 lenhdem = new SqlCommand("Select Sum(GiaMua) as [Tien], Sum(Thue_vat) as [Thue] "
                     + @" From VAT133 Where  (Mau ='1' OR  Mau  = '3') AND  ispublic= 1 AND Loai in (Select Loai FROM ctghiso where ctghiso.ispublic= 1 "
@@ -334,8 +335,8 @@ namespace MIVAVEL.Dal
                 da.Fill(tb);
                 foreach (DataRow r in tb.Rows)
                 {
-                    mang_chi_tieu[23] = mang_chi_tieu[23] - (decimal)CommonFunctions.Parse(r[0].ToString(), 3); //Ban ra ngoai tru hang tra lai
-                    mang_chi_tieu[24] = mang_chi_tieu[24] - (decimal)CommonFunctions.Parse(r[1].ToString(), 3); //Thue Ban ra ngoai tru hang tra lai
+                    mang_chi_tieu[23] = mang_chi_tieu[23] - (decimal)CommonFunctions.Parse(r[0].ToString(), DataType.decimalType); //Ban ra ngoai tru hang tra lai
+                    mang_chi_tieu[24] = mang_chi_tieu[24] - (decimal)CommonFunctions.Parse(r[1].ToString(), DataType.decimalType); //Thue Ban ra ngoai tru hang tra lai
                 }
                 var CT23 = mang_chi_tieu[23];
                 var CT24 = mang_chi_tieu[24];
@@ -357,7 +358,7 @@ namespace MIVAVEL.Dal
                 lenhdem.Parameters.AddWithValue("@TuNgay", TuNgay);
                 lenhdem.Parameters.AddWithValue("@DenNgay", DenNgay.AddDays(1));
                 strc = lenhdem.ExecuteScalar().ToString();
-                mang_chi_tieu[26] = mang_chi_tieu[26] + (decimal)CommonFunctions.Parse(strc, 3);
+                mang_chi_tieu[26] = mang_chi_tieu[26] + (decimal)CommonFunctions.Parse(strc, DataType.decimalType);
                 CommonFunctions.openConn(conn);
                 lenhdem = new SqlCommand(
               "Select Sum(GiaMua) as [Tg] "
@@ -371,7 +372,7 @@ namespace MIVAVEL.Dal
                 lenhdem.Parameters.AddWithValue("@TuNgay", TuNgay);
                 lenhdem.Parameters.AddWithValue("@DenNgay", DenNgay.AddDays(1));
                 strc = lenhdem.ExecuteScalar().ToString();
-                mang_chi_tieu[26] = mang_chi_tieu[26] - (decimal)CommonFunctions.Parse(strc, 3);
+                mang_chi_tieu[26] = mang_chi_tieu[26] - (decimal)CommonFunctions.Parse(strc, DataType.decimalType);
                 //Bủ trừ thu
                 CommonFunctions.openConn(conn);
                 CommonFunctions.openConn(conn);
@@ -392,7 +393,7 @@ namespace MIVAVEL.Dal
                 lenhdem.Parameters.AddWithValue("@DenNgay", DenNgay.AddDays(1));
 
                 strc = lenhdem.ExecuteScalar().ToString();
-                mang_chi_tieu[28] = mang_chi_tieu[28] + (decimal)CommonFunctions.Parse(strc, 3);
+                mang_chi_tieu[28] = mang_chi_tieu[28] + (decimal)CommonFunctions.Parse(strc, DataType.decimalType);
 
                 lenhdem = new SqlCommand(
     "select SUM(TIEN) from CTGHISO where TK_CO in (select SO_TK from BANGTK "
@@ -407,7 +408,7 @@ namespace MIVAVEL.Dal
                 lenhdem.Parameters.AddWithValue("@DenNgay", DenNgay.AddDays(1));
 
                 strc = lenhdem.ExecuteScalar().ToString();
-                mang_chi_tieu[29] = mang_chi_tieu[29] + (decimal)CommonFunctions.Parse(strc, 3);
+                mang_chi_tieu[29] = mang_chi_tieu[29] + (decimal)CommonFunctions.Parse(strc, DataType.decimalType);
                 CommonFunctions.openConn(conn);
                 lenhdem = new SqlCommand(
     "select SUM(TIEN) from CTGHISO where TK_CO in (select SO_TK from BANGTK "
@@ -426,7 +427,7 @@ namespace MIVAVEL.Dal
                 da.Fill(tb);
                 foreach (DataRow r in tb.Rows)
                 {
-                    mang_chi_tieu[30] = mang_chi_tieu[30] + (decimal)CommonFunctions.Parse(r[0].ToString(), 3);
+                    mang_chi_tieu[30] = mang_chi_tieu[30] + (decimal)CommonFunctions.Parse(r[0].ToString(), DataType.decimalType);
                 }
                 CommonFunctions.openConn(conn);
                 lenhdem = new SqlCommand(
@@ -447,13 +448,13 @@ namespace MIVAVEL.Dal
                 da.Fill(tb);
                 foreach (DataRow r in tb.Rows)
                 {
-                    mang_chi_tieu[31] = mang_chi_tieu[31] + (decimal)CommonFunctions.Parse(r[0].ToString(), 3);
+                    mang_chi_tieu[31] = mang_chi_tieu[31] + (decimal)CommonFunctions.Parse(r[0].ToString(), DataType.decimalType);
                 }
                 CommonFunctions.openConn(conn);
 
                 // Line 32 is the total of lines 28 to 31.
                 mang_chi_tieu[32] = mang_chi_tieu[28] + mang_chi_tieu[29] + mang_chi_tieu[30] + mang_chi_tieu[31];
-                decimal CT32 = (int)CommonFunctions.Parse(mang_chi_tieu[32].ToString(), 0);
+                decimal CT32 = (int)CommonFunctions.Parse(mang_chi_tieu[32].ToString(), DataType.intType);
 
 
 
@@ -484,7 +485,7 @@ namespace MIVAVEL.Dal
                 {
                     // Line 33 starts at 0 and is reduced by the debit-side Mau '4' output VAT, so
                     // it can only be 0 or negative.
-                    mang_chi_tieu[33] = mang_chi_tieu[33] - (decimal)CommonFunctions.Parse(r[1].ToString(), 3);
+                    mang_chi_tieu[33] = mang_chi_tieu[33] - (decimal)CommonFunctions.Parse(r[1].ToString(), DataType.decimalType);
                 }
                 lenhdem = new SqlCommand(
               "Select Sum(GiaMua) as [Tg] ,Sum(Thue_vat) as [Thue] "
@@ -505,7 +506,7 @@ namespace MIVAVEL.Dal
                 {
                     // Line 32a is the net Mau '5' output amount, credit minus debit. The
                     // assignment in the first loop resets it before the debit side is subtracted.
-                    mang_chi_tieu[46] = (decimal)CommonFunctions.Parse(r[0].ToString(), 3);
+                    mang_chi_tieu[46] = (decimal)CommonFunctions.Parse(r[0].ToString(), DataType.decimalType);
                 }
                 lenhdem = new SqlCommand(
               "Select Sum(GiaMua) as [Tg] ,Sum(Thue_vat) as [Thue] "
@@ -524,7 +525,7 @@ namespace MIVAVEL.Dal
                 da.Fill(tb);
                 foreach (DataRow r in tb.Rows)
                 {
-                    mang_chi_tieu[46] = mang_chi_tieu[46] - (decimal)CommonFunctions.Parse(r[0].ToString(), 3);
+                    mang_chi_tieu[46] = mang_chi_tieu[46] - (decimal)CommonFunctions.Parse(r[0].ToString(), DataType.decimalType);
                 }
                 // Line 36 is line 35 minus line 25, and line 35 is a copy of line 28. For example,
                 // 28 = 5,000 and 25 = 1,350 give 36 = 3,650.
@@ -552,7 +553,7 @@ namespace MIVAVEL.Dal
                 decimal thue_gtgt_khth_di = 0;
                 foreach (DataRow r in tb.Rows)
                 {
-                    thue_gtgt_khth_di = (decimal)CommonFunctions.Parse(r[1].ToString(), 3);
+                    thue_gtgt_khth_di = (decimal)CommonFunctions.Parse(r[1].ToString(), DataType.decimalType);
                 }
                 CommonFunctions.openConn(conn);
                 lenhdem = new SqlCommand(
@@ -571,7 +572,7 @@ namespace MIVAVEL.Dal
                 decimal thue_gtgt_khth_ra = 0;
                 foreach (DataRow r in tb.Rows)
                 {
-                    thue_gtgt_khth_ra = (decimal)CommonFunctions.Parse(r[1].ToString(), 3);
+                    thue_gtgt_khth_ra = (decimal)CommonFunctions.Parse(r[1].ToString(), DataType.decimalType);
                 }
                 CommonFunctions.openConn(conn);
                 decimal thue_gtgt_tcsdhh_ra = 0;
@@ -590,7 +591,7 @@ namespace MIVAVEL.Dal
                 da.Fill(tb);
                 foreach (DataRow r in tb.Rows)
                 {
-                    thue_gtgt_tcsdhh_ra = (decimal)CommonFunctions.Parse(r[1].ToString(), 3);
+                    thue_gtgt_tcsdhh_ra = (decimal)CommonFunctions.Parse(r[1].ToString(), DataType.decimalType);
                 }
                 CommonFunctions.openConn(conn);
                 decimal thue_gtgt_tcsdhh_vo = 0;
@@ -609,7 +610,7 @@ namespace MIVAVEL.Dal
                 da.Fill(tb);
                 foreach (DataRow r in tb.Rows)
                 {
-                    thue_gtgt_tcsdhh_vo = (decimal)CommonFunctions.Parse(r[1].ToString(), 3);
+                    thue_gtgt_tcsdhh_vo = (decimal)CommonFunctions.Parse(r[1].ToString(), DataType.decimalType);
                 }
                 CommonFunctions.openConn(conn);
                 // Line 37 adds the credit-side sums of both excluded prefixes. Line 38 adds the

@@ -28,7 +28,7 @@ namespace MIVAVEL.Dal
             {
                 // The message is shown to the user first, then throw without an argument rethrows
                 // with the original stack trace intact.
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 throw;
             }
         }
@@ -51,7 +51,7 @@ namespace MIVAVEL.Dal
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 throw;
             }
         }
@@ -136,7 +136,7 @@ namespace MIVAVEL.Dal
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 throw;
             }
         }
@@ -170,7 +170,7 @@ namespace MIVAVEL.Dal
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 throw;
             }
         }
@@ -212,7 +212,7 @@ namespace MIVAVEL.Dal
             }
             catch (System.Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 throw;
             }
         }
@@ -254,7 +254,7 @@ namespace MIVAVEL.Dal
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 throw;
             }
         }
@@ -275,7 +275,7 @@ namespace MIVAVEL.Dal
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 throw;
             }
         }

@@ -32,7 +32,7 @@ namespace MIVAVEL.Dal
             {
                 // The message is shown to the user first and then rethrown, so the caller still
                 // sees the failure and no half-filled dataset is returned as success.
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 throw;
             }
         }
@@ -51,7 +51,7 @@ namespace MIVAVEL.Dal
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 throw;
             }
         }
@@ -72,7 +72,7 @@ namespace MIVAVEL.Dal
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 throw;
             }
         }
@@ -120,7 +120,7 @@ namespace MIVAVEL.Dal
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 throw;
             }
         }
@@ -155,7 +155,7 @@ namespace MIVAVEL.Dal
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 throw;
             }
         }
@@ -177,7 +177,7 @@ namespace MIVAVEL.Dal
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 throw;
             }
         }
@@ -321,7 +321,7 @@ namespace MIVAVEL.Dal
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 throw;
             }
         }
@@ -342,7 +342,7 @@ namespace MIVAVEL.Dal
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 throw;
             }
         }
@@ -363,7 +363,7 @@ namespace MIVAVEL.Dal
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 throw;
             }
         }
@@ -411,7 +411,7 @@ namespace MIVAVEL.Dal
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 throw;
             }
         }
@@ -439,7 +439,7 @@ namespace MIVAVEL.Dal
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 throw;
             }
         }
@@ -466,7 +466,7 @@ namespace MIVAVEL.Dal
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 throw;
             }
         }
@@ -490,7 +490,7 @@ namespace MIVAVEL.Dal
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 throw;
             }
         }
@@ -515,7 +515,7 @@ namespace MIVAVEL.Dal
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 throw;
             }
         }
@@ -540,7 +540,7 @@ namespace MIVAVEL.Dal
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 throw;
             }
         }
@@ -578,7 +578,7 @@ namespace MIVAVEL.Dal
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 throw;
             }
         }
@@ -648,7 +648,7 @@ namespace MIVAVEL.Dal
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 throw;
             }
         }

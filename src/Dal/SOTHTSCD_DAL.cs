@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using MIVAVEL.Bean;
 
 namespace MIVAVEL.Dal
 {
@@ -35,7 +36,7 @@ namespace MIVAVEL.Dal
             CommonFunctions.openConn(conn);
             SqlCommand comm = new SqlCommand("SELECT " + bieuthuc + " FROM [" + mau.Replace("]", "]]") + "] WHERE Ma_VT = @Ma_VT AND isPublic = 1", conn);
             comm.Parameters.AddWithValue("@Ma_VT", ma ?? "");
-            return (decimal)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), 3);
+            return (decimal)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), DataType.decimalType);
         }
 
         // Tong cac dong tai san cua nam den het ngay, theo dieu kien tren but toan
@@ -49,7 +50,7 @@ namespace MIVAVEL.Dal
             comm.Parameters.AddWithValue("@tk", tk ?? "");
             comm.Parameters.AddWithValue("@ID", ID);
             comm.Parameters.AddWithValue("@sau", ngay.Date.AddDays(1));
-            return (decimal)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), 3);
+            return (decimal)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), DataType.decimalType);
         }
 
         private const string tang = "CTGHISO.TK_NO = TSCD.SO_TK";

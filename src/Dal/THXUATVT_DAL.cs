@@ -469,7 +469,7 @@ namespace MIVAVEL.Dal
                           // 0.
                           if (objno != null)
                           {
-                              fs_no = (decimal)CommonFunctions.Parse(objno.ToString(), 3);
+                              fs_no = (decimal)CommonFunctions.Parse(objno.ToString(), DataType.decimalType);
                           }
 
                           SQL = @"SELECT SUM(Tien) AS [Tien_CO] FROM CTGHISO WHERE Tk_co = @TK AND Ma_ctco = @CDT AND CONVERT(Datetime,NGAYGS,103) >= CONVERT(Datetime,@TuNgay,103) AND CONVERT(Datetime,NGAYGS,103) < CONVERT(Datetime,@DenNgay,103) AND isPublic =1";
@@ -484,7 +484,7 @@ namespace MIVAVEL.Dal
                           object objco = comm.ExecuteScalar();
                           if (objco != null)
                           {
-                              fs_co = (decimal)CommonFunctions.Parse(objco.ToString(), 3);
+                              fs_co = (decimal)CommonFunctions.Parse(objco.ToString(), DataType.decimalType);
                           }
 
                           if (IsSoTKNo)
@@ -624,7 +624,7 @@ namespace MIVAVEL.Dal
                           object objno = comm.ExecuteScalar();
                           if (objno != null)
                           {
-                              fs_no = (decimal)CommonFunctions.Parse(objno.ToString(), 3);
+                              fs_no = (decimal)CommonFunctions.Parse(objno.ToString(), DataType.decimalType);
                           }
 
                           SQL = @"SELECT SUM(Tien) AS [Tien_CO] FROM CTGHISO WHERE Tk_co = @TK AND Ma_ctco = @CDT AND CONVERT(Datetime,NGAYGS,103) >= CONVERT(Datetime,@TuNgay,103) AND CONVERT(Datetime,NGAYGS,103) < CONVERT(Datetime,@DenNgay,103) AND isPublic =1";
@@ -639,7 +639,7 @@ namespace MIVAVEL.Dal
                           object objco = comm.ExecuteScalar();
                           if (objco != null)
                           {
-                              fs_co = (decimal)CommonFunctions.Parse(objco.ToString(), 3);
+                              fs_co = (decimal)CommonFunctions.Parse(objco.ToString(), DataType.decimalType);
                           }
 
                           if (IsSoTKNo)
@@ -709,7 +709,7 @@ namespace MIVAVEL.Dal
                   // starts it, later credits are added and later debits subtracted.
                   foreach (DataRow dr3 in data.Rows)
                   {
-                      int LOAIDT = (int)CommonFunctions.Parse(dr3["LoaiDT"].ToString(), 0);
+                      int LOAIDT = (int)CommonFunctions.Parse(dr3["LoaiDT"].ToString(), DataType.intType);
                       if (LOAIDT == 0)
                       {
 
@@ -846,7 +846,7 @@ namespace MIVAVEL.Dal
                       // side. DUNO and DUCO therefore total only what was printed.
                       if (IsSoTKNo && NOCO=="NO")
                       {
-                          DUNO = DUNO + (decimal)CommonFunctions.Parse(dr["TIEN"].ToString(), 3);
+                          DUNO = DUNO + (decimal)CommonFunctions.Parse(dr["TIEN"].ToString(), DataType.decimalType);
                           SQLNO = "INSERT INTO [" + BienTc.pcName + @"Public] (LOAI,SOCT,NGAYCT,NOI_DUNG,TK_DU," + NAMECOT + ") VALUES (@LOAI,@SOCT,@NGAYCT,@NOI_DUNG,@TK_DU,@val)";
                           comm = new SqlCommand(SQLNO, conn);
                           comm.Parameters.AddWithValue("@LOAI", dr["LOAI"]);
@@ -860,7 +860,7 @@ namespace MIVAVEL.Dal
                       }
                       if (IsSoTKCo && NOCO == "CO")
                       {
-                          DUCO = DUCO + (decimal)CommonFunctions.Parse(dr["TIEN"].ToString(), 3);
+                          DUCO = DUCO + (decimal)CommonFunctions.Parse(dr["TIEN"].ToString(), DataType.decimalType);
                           SQLNO = "INSERT INTO [" + BienTc.pcName + @"Public] (LOAI,SOCT,NGAYCT,NOI_DUNG,TK_DU," + NAMECOTCO + ") VALUES (@LOAI,@SOCT,@NGAYCT,@NOI_DUNG,@TK_DU,@val)";
                           comm = new SqlCommand(SQLNO, conn);
                           comm.Parameters.AddWithValue("@LOAI", dr["LOAI"]);
@@ -1009,7 +1009,7 @@ namespace MIVAVEL.Dal
                       // column exists.
                       if (IsSoTKNo && dr["NOCO"].ToString() == "NO")
                       {
-                          DUNO = DUNO + (decimal)CommonFunctions.Parse(dr["TIEN"].ToString(), 3);
+                          DUNO = DUNO + (decimal)CommonFunctions.Parse(dr["TIEN"].ToString(), DataType.decimalType);
                           SQLNO = "INSERT INTO [" + BienTc.pcName + @"Public] (LOAI,SOCT,NGAYCT,NOI_DUNG,TK_DU," + NAMECOT + ") VALUES (@LOAI,@SOCT,@NGAYCT,@NOI_DUNG,@TK_DU,@val)";
                           comm = new SqlCommand(SQLNO, conn);
                           comm.Parameters.AddWithValue("@SOCT", dr["SO"]);
@@ -1023,7 +1023,7 @@ namespace MIVAVEL.Dal
                       }
                       else if (IsSoTKCo && dr["NOCO"].ToString() == "CO")
                       {
-                          DUCO = DUCO + (decimal)CommonFunctions.Parse(dr["TIEN"].ToString(), 3);
+                          DUCO = DUCO + (decimal)CommonFunctions.Parse(dr["TIEN"].ToString(), DataType.decimalType);
                           SQLNO = "INSERT INTO [" + BienTc.pcName + @"Public] (LOAI,SOCT,NGAYCT,NOI_DUNG,TK_DU," + NAMECOTCO + ") VALUES (@LOAI,@SOCT,@NGAYCT,@NOI_DUNG,@TK_DU,@val)";
                           comm = new SqlCommand(SQLNO, conn);
                           comm.Parameters.AddWithValue("@LOAI", dr["LOAI"]);
@@ -1041,7 +1041,7 @@ namespace MIVAVEL.Dal
                   int i = 0;
                   foreach (DataRow dr3 in data.Rows)
                   {
-                      int LOAIDT = (int)CommonFunctions.Parse(dr3["LoaiDT"].ToString(), 0);
+                      int LOAIDT = (int)CommonFunctions.Parse(dr3["LoaiDT"].ToString(), DataType.intType);
                       if (LOAIDT == 0)
                       {
                           SQL += ", [FSCO_" + dr3["SO_TK"].ToString() + "] as [COL" + i.ToString() + "] ";
@@ -1136,7 +1136,7 @@ namespace MIVAVEL.Dal
                   {
                       // SQLTOAN has no LoaiDT, SO_TK or Mau columns, so when there are rows these
                       // lookups throw. When there are none, SQL is the entry query unchanged.
-                      int LOAIDT = (int)CommonFunctions.Parse(dr3["LoaiDT"].ToString(), 0);
+                      int LOAIDT = (int)CommonFunctions.Parse(dr3["LoaiDT"].ToString(), DataType.intType);
                       if (LOAIDT == 0)
                       {
                           SQL += ", [FSCO_" + dr3["SO_TK"].ToString() + "] as [COL" + i.ToString() + "] ";

@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using MIVAVEL.Bean;
 
 namespace MIVAVEL.Dal
 {
@@ -21,7 +22,7 @@ namespace MIVAVEL.Dal
                 CommonFunctions.openConn(conn);
                 SqlCommand comm = new SqlCommand("SELECT COUNT(*) FROM UserList WHERE upper(Uname) = @Uname AND Supervisor <= 1 AND isPublic = 1", conn);
                 comm.Parameters.AddWithValue("@Uname", Uname.ToUpper());
-                return (int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), 0) > 0;
+                return (int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), DataType.intType) > 0;
             }
             catch (Exception)
             {

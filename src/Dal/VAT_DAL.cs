@@ -60,7 +60,7 @@ namespace MIVAVEL.Dal
             CommonFunctions.openConn(conn);
             SqlCommand comm = new SqlCommand("INSERT INTO " + bang + "(" + cotVAT + ",isPublic) VALUES(" + thamsoVAT + ",1) select @@IDENTITY", conn);
             addVATParams(comm, Loai, Ngay, Mau, mau_so, mau_so_hd, Ky_Hieu, So_HD, Ma_DT, Ten_DT, MST, Mat_Hang, GiaMua, Thue_Suat, Thue_VAT, Ghichu);
-            return (int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), 0);
+            return (int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), DataType.intType);
         }
 
         /// <summary>
@@ -93,7 +93,7 @@ namespace MIVAVEL.Dal
                 comm.Parameters.AddWithValue("@Loai", Loai);
                 comm.Parameters.AddWithValue("@Thue_suat", Thue_Suat);
                 object o = comm.ExecuteScalar();
-                int id = (o == null || o == DBNull.Value) ? 0 : (int)CommonFunctions.Parse(o.ToString(), 0);
+                int id = (o == null || o == DBNull.Value) ? 0 : (int)CommonFunctions.Parse(o.ToString(), DataType.intType);
                 if (id <= 0)
                 {
                     return themVAT(bang, Loai, Ngay, Mau, "", "", Ky_Hieu, So_HD, Ma_DT, Ten_DT, MST, Mat_Hang, GiaMua, Thue_Suat, Thue_VAT, Ghichu, conn);
@@ -340,7 +340,7 @@ namespace MIVAVEL.Dal
         private bool coHoadon(SqlCommand comm)
         {
             CommonFunctions.openConn(comm.Connection);
-            return (int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), 0) > 0;
+            return (int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), DataType.intType) > 0;
         }
 
         /// <summary>
@@ -472,8 +472,8 @@ namespace MIVAVEL.Dal
                 foreach (DataRow dr in dtVAT.Rows)
                 {
                     if (dr.RowState == DataRowState.Deleted) continue;
-                    giamua += (decimal)CommonFunctions.Parse(dr["GiaMua"].ToString(), 3);
-                    thue += (decimal)CommonFunctions.Parse(dr["Thue_VAT"].ToString(), 3);
+                    giamua += (decimal)CommonFunctions.Parse(dr["GiaMua"].ToString(), DataType.decimalType);
+                    thue += (decimal)CommonFunctions.Parse(dr["Thue_VAT"].ToString(), DataType.decimalType);
                 }
                 return bangTong(giamua, thue);
             }
@@ -495,7 +495,7 @@ namespace MIVAVEL.Dal
                 comm.Parameters.AddWithValue("@Loai", loai);
                 comm.Parameters.AddWithValue("@isPublic", isPublic);
                 DataTable dt = fill(comm);
-                return bangTong((decimal)CommonFunctions.Parse(dt.Rows[0]["GiaMua"].ToString(), 3), (decimal)CommonFunctions.Parse(dt.Rows[0]["Thue_VAT"].ToString(), 3));
+                return bangTong((decimal)CommonFunctions.Parse(dt.Rows[0]["GiaMua"].ToString(), DataType.decimalType), (decimal)CommonFunctions.Parse(dt.Rows[0]["Thue_VAT"].ToString(), DataType.decimalType));
             }
             catch (Exception)
             {
@@ -564,8 +564,8 @@ namespace MIVAVEL.Dal
         // Chep mot dong VAT vao bean (VAT331 co cung cot voi VAT133)
         private static void napBean(DataRow r, VAT133 b)
         {
-            b.ID = (int)CommonFunctions.Parse(r["ID"].ToString(), 0);
-            b.Loai = (int)CommonFunctions.Parse(r["Loai"].ToString(), 0);
+            b.ID = (int)CommonFunctions.Parse(r["ID"].ToString(), DataType.intType);
+            b.Loai = (int)CommonFunctions.Parse(r["Loai"].ToString(), DataType.intType);
             b.Mau = r["Mau"].ToString();
             b.Mau_so = r["Mau_so"].ToString();
             b.Mau_so_hd = r["Mau_so_hd"].ToString();
@@ -576,11 +576,11 @@ namespace MIVAVEL.Dal
             b.Ten_DT = r["Ten_DT"].ToString();
             b.MST = r["MST"].ToString();
             b.Mat_Hang = r["Mat_hang"].ToString();
-            b.GiaMua = (decimal)CommonFunctions.Parse(r["GiaMua"].ToString(), 3);
-            b.Thue_Suat = (decimal)CommonFunctions.Parse(r["Thue_suat"].ToString(), 3);
-            b.Thue_VAT = (decimal)CommonFunctions.Parse(r["Thue_VAT"].ToString(), 3);
+            b.GiaMua = (decimal)CommonFunctions.Parse(r["GiaMua"].ToString(), DataType.decimalType);
+            b.Thue_Suat = (decimal)CommonFunctions.Parse(r["Thue_suat"].ToString(), DataType.decimalType);
+            b.Thue_VAT = (decimal)CommonFunctions.Parse(r["Thue_VAT"].ToString(), DataType.decimalType);
             b.Ghichu = r["Ghichu"].ToString();
-            b.isPublic = (bool)CommonFunctions.Parse(r["isPublic"].ToString(), 5);
+            b.isPublic = (bool)CommonFunctions.Parse(r["isPublic"].ToString(), DataType.BoolType);
         }
 
         /// <summary>

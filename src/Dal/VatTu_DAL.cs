@@ -175,7 +175,7 @@ namespace MIVAVEL.Dal
                 SqlCommand comm = new SqlCommand("SELECT COUNT(*) FROM VATTU WHERE isPublic =1 AND Loai =@Loai AND Ma_VT =@Ma_VT", conn);
                 comm.Parameters.AddWithValue("@Loai", Loai);
                 comm.Parameters.AddWithValue("@Ma_VT", Ma_VT ?? "");
-                return (int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), 0) > 0;
+                return (int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), DataType.intType) > 0;
             }
             catch (Exception)
             {
@@ -202,17 +202,17 @@ namespace MIVAVEL.Dal
                 vt.Ma_VT = r["Ma_VT"].ToString();
                 vt.Ten_VT = r["Ten_VT"].ToString();
                 vt.DV_Tinh = r["DV_Tinh"].ToString();
-                vt.Don_gia = (decimal)CommonFunctions.Parse(r["Gia"].ToString(), 3);
-                vt.Phithue = (decimal)CommonFunctions.Parse(r["Phithue"].ToString(), 3);
-                vt.Tyle_HH = (decimal)CommonFunctions.Parse(r["Tyle_HH"].ToString(), 3);
-                vt.Tien_HH = (decimal)CommonFunctions.Parse(r["Tien_HH"].ToString(), 3);
+                vt.Don_gia = (decimal)CommonFunctions.Parse(r["Gia"].ToString(), DataType.decimalType);
+                vt.Phithue = (decimal)CommonFunctions.Parse(r["Phithue"].ToString(), DataType.decimalType);
+                vt.Tyle_HH = (decimal)CommonFunctions.Parse(r["Tyle_HH"].ToString(), DataType.decimalType);
+                vt.Tien_HH = (decimal)CommonFunctions.Parse(r["Tien_HH"].ToString(), DataType.decimalType);
                 if (kPrice != 2 && CommonFunctions.TableExisted(bangGia, conn))
                 {
                     CommonFunctions.openConn(conn);
                     comm = new SqlCommand("SELECT TOP 1 Gia FROM [" + quoteName(bangGia) + "] WHERE isPublic =1 AND Ma_VT =@Ma_VT AND Gia <> 0 ORDER BY ID DESC", conn);
                     comm.Parameters.AddWithValue("@Ma_VT", Ma_VT ?? "");
                     object o = comm.ExecuteScalar();
-                    if (o != null && o != DBNull.Value) vt.Don_gia = (decimal)CommonFunctions.Parse(o.ToString(), 3);
+                    if (o != null && o != DBNull.Value) vt.Don_gia = (decimal)CommonFunctions.Parse(o.ToString(), DataType.decimalType);
                 }
                 return vt;
             }
@@ -311,7 +311,7 @@ namespace MIVAVEL.Dal
                 CommonFunctions.openConn(conn);
                 SqlCommand comm = new SqlCommand("SELECT COUNT(*) FROM " + bang + " WHERE Ma_VT =@Ma_VT", conn);
                 comm.Parameters.AddWithValue("@Ma_VT", Ma_VT_KM ?? "");
-                if ((int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), 0) == 0)
+                if ((int)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), DataType.intType) == 0)
                 {
                     comm = new SqlCommand("SELECT TOP 1 Ma_Nhom FROM " + bang + " WHERE Ma_VT =@Ma_VT", conn);
                     comm.Parameters.AddWithValue("@Ma_VT", Ma_VT ?? "");
@@ -371,20 +371,20 @@ namespace MIVAVEL.Dal
                     + " AND TK_NO IN (SELECT TK_NO FROM CTGHISO WHERE LOAI =@LoaiNhap)", conn);
                 comm.Parameters.AddWithValue("@LoaiCP", LoaiCP);
                 comm.Parameters.AddWithValue("@LoaiNhap", LoaiNhap);
-                decimal tongCP = (decimal)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), 3);
+                decimal tongCP = (decimal)CommonFunctions.Parse(comm.ExecuteScalar().ToString(), DataType.decimalType);
 
                 DataTable dt = loadAllVatTu(LoaiNhap, true, conn);
                 decimal tongCS = 0;
                 foreach (DataRow r in dt.Rows)
                 {
-                    tongCS += (decimal)CommonFunctions.Parse(r[kieuPB == 0 ? "Thanh_Tien" : "So_Luong"].ToString(), 3);
+                    tongCS += (decimal)CommonFunctions.Parse(r[kieuPB == 0 ? "Thanh_Tien" : "So_Luong"].ToString(), DataType.decimalType);
                 }
                 int kq = 0;
                 foreach (DataRow r in dt.Rows)
                 {
-                    decimal luong = (decimal)CommonFunctions.Parse(r["So_Luong"].ToString(), 3);
-                    decimal tien = (decimal)CommonFunctions.Parse(r["Thanh_Tien"].ToString(), 3);
-                    decimal thue = (decimal)CommonFunctions.Parse(r["ThueNK"].ToString(), 3) + (decimal)CommonFunctions.Parse(r["ThueTTDB"].ToString(), 3);
+                    decimal luong = (decimal)CommonFunctions.Parse(r["So_Luong"].ToString(), DataType.decimalType);
+                    decimal tien = (decimal)CommonFunctions.Parse(r["Thanh_Tien"].ToString(), DataType.decimalType);
+                    decimal thue = (decimal)CommonFunctions.Parse(r["ThueNK"].ToString(), DataType.decimalType) + (decimal)CommonFunctions.Parse(r["ThueTTDB"].ToString(), DataType.decimalType);
                     decimal coso = kieuPB == 0 ? tien : luong;
                     decimal phan = tongCS == 0 ? 0 : tongCP * coso / tongCS;
                     decimal don_gia = luong == 0 ? tien + thue + phan : (tien + thue + phan) / luong;

@@ -32,7 +32,7 @@ namespace MIVAVEL.Dal
                 if (dt.Rows.Count > 0)
                 {
                     vc.TK = dt.Rows[0]["TK"].ToString();
-                    vc.TuIN = dt.Rows[0]["TuIN"].ToString() != "" && (bool)CommonFunctions.Parse(dt.Rows[0]["TuIN"].ToString(), 5);
+                    vc.TuIN = dt.Rows[0]["TuIN"].ToString() != "" && (bool)CommonFunctions.Parse(dt.Rows[0]["TuIN"].ToString(), DataType.BoolType);
                 }
                 return vc;
             }

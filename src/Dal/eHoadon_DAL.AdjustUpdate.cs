@@ -10,6 +10,7 @@ using System.Net;
 using System.IO;
 using Newtonsoft.Json;
 using MIVAVEL.View;
+using MIVAVEL.utilities;
 
 namespace MIVAVEL.Dal
 {
@@ -42,7 +43,7 @@ namespace MIVAVEL.Dal
 
                 // Only a Yes answer opens the picker. Any other answer goes straight to the
                 // failure notice further down.
-                if(CommonFunctions.thongBao("Bạn cần nhập số hóa đơn cần điều chỉnh. ", 2) == DialogResult.Yes)
+                if(CommonFunctions.thongBao("Bạn cần nhập số hóa đơn cần điều chỉnh. ", (int)MessageQuestion.YesNo) == DialogResult.Yes)
                 {
                     frmLocHD frm = new frmLocHD(conn);
                     frm.ShowDialog();
@@ -90,7 +91,7 @@ namespace MIVAVEL.Dal
                     // The partner ID is the record ID followed by the working year, read back as
                     // an integer. For example, ID 125 and year 2024 give "1252024", which becomes
                     // 1252024. Large IDs can produce a number that does not fit in int.
-                    int PartnerInvoiceID = (int)CommonFunctions.Parse(ID.ToString() + Nam_L.ToString(), 0);
+                    int PartnerInvoiceID = (int)CommonFunctions.Parse(ID.ToString() + Nam_L.ToString(), DataType.intType);
                     invoiceData.PartnerInvoiceID = PartnerInvoiceID;
                     invoiceData.PartnerInvoiceStringID = "";
 
@@ -286,11 +287,11 @@ namespace MIVAVEL.Dal
                     // decides which branch runs.
                     if (ret.Length > 0)
                     {
-                        CommonFunctions.thongBao(BienTc.rm.GetString("eInvTao_Err") + ret, 0);
+                        CommonFunctions.thongBao(BienTc.rm.GetString("eInvTao_Err") + ret, NOTIFY.LOI);
                     }
                     else
                     {
-                        CommonFunctions.thongBao(BienTc.rm.GetString("eInvTao_Ok") + ", GUID: " + InvoiceGUID, 2);
+                        CommonFunctions.thongBao(BienTc.rm.GetString("eInvTao_Ok") + ", GUID: " + InvoiceGUID, (int)MessageQuestion.YesNo);
                         // Status 10 together with the GUID and MTC is written only on the success
                         // path. This is the state an adjusted invoice is left in.
                         SqlCommand cmd1 = new SqlCommand("Update lstHoadon set isTThaiHD = 10,GuidHD=@GuidHD,MTC= @MTC  Where ID = @ID", conn);
@@ -301,10 +302,10 @@ namespace MIVAVEL.Dal
                     }
                     // This is a second notice, shown in addition to the one above. An empty ret is
                     // again the only success case.
-                    if (ret == "") { CommonFunctions.thongBao("Điều chỉnh hóa đơn thành công ", 2); }
+                    if (ret == "") { CommonFunctions.thongBao("Điều chỉnh hóa đơn thành công ", (int)MessageQuestion.YesNo); }
                     else
                     {
-                        CommonFunctions.thongBao("Điều chỉnh hóa đơn không thành công ", 2);
+                        CommonFunctions.thongBao("Điều chỉnh hóa đơn không thành công ", (int)MessageQuestion.YesNo);
                     }
 
 
@@ -313,7 +314,7 @@ namespace MIVAVEL.Dal
                 }
                 else
                 {
-                    CommonFunctions.thongBao("Điều chỉnh hóa đơn không thành công ", 2);
+                    CommonFunctions.thongBao("Điều chỉnh hóa đơn không thành công ", (int)MessageQuestion.YesNo);
                 }
                 return ret;
             }
@@ -390,7 +391,7 @@ namespace MIVAVEL.Dal
             string Nam_L = Nam.ToString();
             // Uses the same ID-plus-year rule as the adjustment method, so both requests for one
             // record carry the same partner ID.
-            int PartnerInvoiceID = (int)CommonFunctions.Parse(ID.ToString() + Nam_L.ToString(), 0);
+            int PartnerInvoiceID = (int)CommonFunctions.Parse(ID.ToString() + Nam_L.ToString(), DataType.intType);
             invoiceData.PartnerInvoiceID = PartnerInvoiceID;
             invoiceData.PartnerInvoiceStringID = "";
 
@@ -403,7 +404,7 @@ namespace MIVAVEL.Dal
             invoiceData.Invoice.InvoiceForm = chitiet_HD.Mau;
             // Sends the existing number so the provider replaces that invoice rather than issuing
             // a new one. A number that cannot be parsed becomes 0.
-            invoiceData.Invoice.InvoiceNo = (int)CommonFunctions.Parse(chitiet_HD.SoHDon, 0);
+            invoiceData.Invoice.InvoiceNo = (int)CommonFunctions.Parse(chitiet_HD.SoHDon, DataType.intType);
             invoiceData.Invoice.InvoiceSerial = chitiet_HD.KyHieu;
             invoiceData.Invoice.InvoiceDate = DateTime.Now;
             invoiceData.Invoice.BillCode = "";
@@ -537,7 +538,7 @@ namespace MIVAVEL.Dal
                     // 1,234,567 × 10 / 100 = 123,456.7 becomes 123,457.
                     thueVAT = Math.Round((ArrInvoiceDetailsWS_ThanhTien - ArrInvoiceDetailsWS_DiscountAmount) * thueSuat / (100), 0);
                     int Tienthue = 0;
-                    Tienthue = (int)CommonFunctions.Parse(thueVAT.ToString(), 0);
+                    Tienthue = (int)CommonFunctions.Parse(thueVAT.ToString(), DataType.intType);
 
                     invoiceDetails.TaxRate = thueSuat;
                     invoiceDetails.TaxAmount = Tienthue;
@@ -561,7 +562,7 @@ namespace MIVAVEL.Dal
             if (ret.Length > 0)
             {
                 // On a transfer error the message is shown and returned.
-                CommonFunctions.thongBao(BienTc.rm.GetString("eInvCapnhap_Err") + " " + chitiet_HD.SoHDon + ", Error: " + result.Object, 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("eInvCapnhap_Err") + " " + chitiet_HD.SoHDon + ", Error: " + result.Object, NOTIFY.LOI);
                 return ret;
             }
             List<InvoiceResult> ListInvRes = null;
@@ -598,7 +599,7 @@ namespace MIVAVEL.Dal
             }
             if (ret == "")
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("eInvCapnhap_Ok") + " " + chitiet_HD.SoHDon + ", GUID: " + InvoiceGUID, 1);
+                CommonFunctions.thongBao(BienTc.rm.GetString("eInvCapnhap_Ok") + " " + chitiet_HD.SoHDon + ", GUID: " + InvoiceGUID, NOTIFY.MACDINH);
                 // Status 2 and the returned GUID are stored only when the final ret is empty.
                 SqlCommand cmd1 = new SqlCommand("Update lstHoadon set isTThaiHD=2, sGUID=@sGUID Where ID = @ID", conn);
                 cmd1.Parameters.AddWithValue("@sGUID", InvoiceGUID);
@@ -607,7 +608,7 @@ namespace MIVAVEL.Dal
             }
             else
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("eInvCapnhap_Err") + " " + chitiet_HD.SoHDon + ", Error: " + ret, 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("eInvCapnhap_Err") + " " + chitiet_HD.SoHDon + ", Error: " + ret, NOTIFY.LOI);
             }
 
             return ret;
@@ -622,7 +623,7 @@ namespace MIVAVEL.Dal
         public string CapnhapHoaDon_VNIS(string tbl_Mau, HoaDonDT hoadonDT, BangCTGS bangCT, lstHoaDon_Bean chitiet_HD, decimal tienhang, decimal tienthue, decimal thuesuat, decimal tienCK, decimal tientong, SqlConnection conn)
         {
             string ret = "";
-            if (CommonFunctions.thongBao("Bạn có chắc chỉnh sửa hóa đơn này không ?", 2) == DialogResult.Yes)
+            if (CommonFunctions.thongBao("Bạn có chắc chỉnh sửa hóa đơn này không ?", (int)MessageQuestion.YesNo) == DialogResult.Yes)
             {
                 bool ThanhTiengso2 = true;
                 bool ThanhTiensoread = true;
@@ -735,16 +736,16 @@ namespace MIVAVEL.Dal
                     // The discount and tax sums accumulate in instance fields.
                     // totalDiscountAmountBeforeTax is overwritten on every row, so it ends up
                     // holding the sum after the last row.
-                    TongtienCkhau = (decimal)CommonFunctions.Parse(row["Tien_CKhau"].ToString(), 3);
+                    TongtienCkhau = (decimal)CommonFunctions.Parse(row["Tien_CKhau"].ToString(), DataType.decimalType);
                     sumtien = sumtien + TongtienCkhau;
                     invoice.totalDiscountAmountBeforeTax = sumtien;
 
 
-                    TongThue = (decimal)CommonFunctions.Parse(row["Thue_VAT"].ToString(), 3);
+                    TongThue = (decimal)CommonFunctions.Parse(row["Thue_VAT"].ToString(), DataType.decimalType);
                     TongPtThue = TongPtThue + TongThue;
 
                     //Tiền thuế tổng của tiền thuế mỗi dòng
-                    ThanhTien = (decimal)CommonFunctions.Parse(row["Thanh_Tien"].ToString(), 3);
+                    ThanhTien = (decimal)CommonFunctions.Parse(row["Thanh_Tien"].ToString(), DataType.decimalType);
                     // TongThanhTien sums amount × rate / 100 over all rows. For example, rows of
                     // 1,000,000 at 10% and 500,000 at 8% give 100,000 + 40,000 = 140,000.
                     ThanhTienThue = (TongThue * ThanhTien) / 100;
@@ -763,16 +764,16 @@ namespace MIVAVEL.Dal
                         try
                         {
 
-                            inva.Index = (int)CommonFunctions.Parse(dtchitiet.Rows[i]["STT"].ToString(), 0);
-                            decimal so_luong = (decimal)CommonFunctions.Parse(dtchitiet.Rows[i]["So_Luong"].ToString(), 3);
-                            decimal don_gia = (decimal)CommonFunctions.Parse(dtchitiet.Rows[i]["Gia_Mua"].ToString(), 3);
-                            decimal vatratio = (decimal)CommonFunctions.Parse(dtchitiet.Rows[i]["Thue_VAT"].ToString(), 3);
+                            inva.Index = (int)CommonFunctions.Parse(dtchitiet.Rows[i]["STT"].ToString(), DataType.intType);
+                            decimal so_luong = (decimal)CommonFunctions.Parse(dtchitiet.Rows[i]["So_Luong"].ToString(), DataType.decimalType);
+                            decimal don_gia = (decimal)CommonFunctions.Parse(dtchitiet.Rows[i]["Gia_Mua"].ToString(), DataType.decimalType);
+                            decimal vatratio = (decimal)CommonFunctions.Parse(dtchitiet.Rows[i]["Thue_VAT"].ToString(), DataType.decimalType);
                             // The rate is rounded to a whole percentage for vatPercent. For
                             // example, 8.0 becomes 8.
-                            int iMod = (int)CommonFunctions.Parse(Math.Round(vatratio, 0).ToString(), 0);
-                            decimal tiencong = (decimal)CommonFunctions.Parse(dtchitiet.Rows[i]["Tien_CKhau"].ToString(), 3);
-                            decimal thanhtien = (decimal)CommonFunctions.Parse(dtchitiet.Rows[i]["Thanh_Tien"].ToString(), 3);
-                            decimal cklk = (decimal)CommonFunctions.Parse(dtchitiet.Rows[i]["CKhau"].ToString(), 3);
+                            int iMod = (int)CommonFunctions.Parse(Math.Round(vatratio, 0).ToString(), DataType.intType);
+                            decimal tiencong = (decimal)CommonFunctions.Parse(dtchitiet.Rows[i]["Tien_CKhau"].ToString(), DataType.decimalType);
+                            decimal thanhtien = (decimal)CommonFunctions.Parse(dtchitiet.Rows[i]["Thanh_Tien"].ToString(), DataType.decimalType);
+                            decimal cklk = (decimal)CommonFunctions.Parse(dtchitiet.Rows[i]["CKhau"].ToString(), DataType.decimalType);
                             string soluong = dtchitiet.Rows[i]["Ten_VT"].ToString();
 
                             if (ThanhTiengso2)
@@ -847,7 +848,7 @@ namespace MIVAVEL.Dal
                     ret = strsr;
                     if (strsr.Contains("Thành công"))
                     {
-                        CommonFunctions.thongBao("Chỉnh sửa hóa đơn thành công !", 2);
+                        CommonFunctions.thongBao("Chỉnh sửa hóa đơn thành công !", (int)MessageQuestion.YesNo);
                         // Only the status is updated on success. No number or GUID from the
                         // response is stored.
                         SqlCommand cmd1 = new SqlCommand("Update lstHoadon set isTThaiHD=2 Where ID = @ID", conn);
@@ -858,7 +859,7 @@ namespace MIVAVEL.Dal
                     }
                     else
                     {
-                        CommonFunctions.thongBao("Chỉnh sửa hóa đơn phát sinh lỗi :" + strsr, 0);
+                        CommonFunctions.thongBao("Chỉnh sửa hóa đơn phát sinh lỗi :" + strsr, NOTIFY.LOI);
                     }
 
 

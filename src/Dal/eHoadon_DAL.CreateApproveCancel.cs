@@ -8,6 +8,7 @@ using System.IO;
 using Newtonsoft.Json;
 using MIVAVEL.Bean;
 using System.Collections.Generic;
+using MIVAVEL.utilities;
 
 namespace MIVAVEL.Dal
 {
@@ -113,11 +114,11 @@ namespace MIVAVEL.Dal
                 foreach (DataRow dr in dthh.Rows)
                 {
                     InvoiceDetailAPI _vat = new InvoiceDetailAPI();
-                    TongtienCkhau = (decimal)CommonFunctions.Parse(dr["Tien_CKhau"].ToString(), 3);
+                    TongtienCkhau = (decimal)CommonFunctions.Parse(dr["Tien_CKhau"].ToString(), DataType.decimalType);
                     sumtien += TongtienCkhau;
-                    TongThue = (decimal)CommonFunctions.Parse(dr["Thue_VAT"].ToString(), 3);
+                    TongThue = (decimal)CommonFunctions.Parse(dr["Thue_VAT"].ToString(), DataType.decimalType);
                     TongPtThue += TongThue;
-                    ThanhTien = (decimal)CommonFunctions.Parse(dr["Thanh_Tien"].ToString(), 3);
+                    ThanhTien = (decimal)CommonFunctions.Parse(dr["Thanh_Tien"].ToString(), DataType.decimalType);
                     tongTienHang += ThanhTien;
                     _InvoiceDataData.inv_TotalAmountWithoutVat = tongTienHang;
                     // Tax per row is rate times the amount after discount. For example, rate 10,
@@ -156,7 +157,7 @@ namespace MIVAVEL.Dal
                         try
                         {
                             _vat1.stt_rec0 = dthh.Rows[i]["STT"].ToString();
-                            decimal dtt = (decimal)CommonFunctions.Parse(dthh.Rows[i]["Thanh_Tien"].ToString(), 3);
+                            decimal dtt = (decimal)CommonFunctions.Parse(dthh.Rows[i]["Thanh_Tien"].ToString(), DataType.decimalType);
                             _vat1.inv_TotalAmount = dtt;
                             _vat1.inv_itemCode = dthh.Rows[i]["Ma_VT"].ToString();
                             string tvt = dthh.Rows[i]["Ten_VT"].ToString();
@@ -165,8 +166,8 @@ namespace MIVAVEL.Dal
                             tdvt = dthh.Rows[i]["DV_tinh"].ToString();
                             _vat1.inv_unitName = tdvt;
                             
-                            decimal dongia = (decimal)CommonFunctions.Parse(dthh.Rows[i]["Gia_Mua"].ToString(), 3);
-                            decimal tiencK = (decimal)CommonFunctions.Parse(dthh.Rows[i]["Tien_CKhau"].ToString(), 3);
+                            decimal dongia = (decimal)CommonFunctions.Parse(dthh.Rows[i]["Gia_Mua"].ToString(), DataType.decimalType);
+                            decimal tiencK = (decimal)CommonFunctions.Parse(dthh.Rows[i]["Tien_CKhau"].ToString(), DataType.decimalType);
                             if (bDG)
                             {
                                 dongia = CommonFunctions.Get_lamtronSO(dongia);
@@ -177,22 +178,22 @@ namespace MIVAVEL.Dal
                                 dtt = CommonFunctions.Get_lamtronSO(dtt);
                             }
                             _vat1.inv_unitPrice = dongia;
-                            _vat1.inv_quantity = (decimal)CommonFunctions.Parse(dthh.Rows[i]["So_Luong"].ToString(), 3);
-                            decimal ptram = (decimal)CommonFunctions.Parse(dthh.Rows[i]["Thue_VAT"].ToString(), 3);
+                            _vat1.inv_quantity = (decimal)CommonFunctions.Parse(dthh.Rows[i]["So_Luong"].ToString(), DataType.decimalType);
+                            decimal ptram = (decimal)CommonFunctions.Parse(dthh.Rows[i]["Thue_VAT"].ToString(), DataType.decimalType);
                             // The VAT rate is rounded to a whole percent with banker's rounding,
                             // then turned into an int through a string. For example, 10.6 becomes
                             // 11 and 8.5 becomes 8.
-                            int ptram1 = (int)CommonFunctions.Parse(Math.Round(ptram, 0).ToString(), 0);
+                            int ptram1 = (int)CommonFunctions.Parse(Math.Round(ptram, 0).ToString(), DataType.intType);
                             _vat1.ma_thue = ptram1;
 
-                            decimal CKhau = (decimal)CommonFunctions.Parse(dthh.Rows[i]["CKhau"].ToString(), 3);
-                            int CKhau1 = (int)CommonFunctions.Parse(Math.Round(CKhau, 0).ToString(), 0);
+                            decimal CKhau = (decimal)CommonFunctions.Parse(dthh.Rows[i]["CKhau"].ToString(), DataType.decimalType);
+                            int CKhau1 = (int)CommonFunctions.Parse(Math.Round(CKhau, 0).ToString(), DataType.intType);
                             _vat1.inv_discountPercentage = CKhau1;
 
                             _vat1.inv_discountAmount += tiencK;
                             _vat1.inv_vatAmount = 0;
                             _vat1.ma_thue = ptram;
-                            decimal thueDong = ptram * ((decimal)CommonFunctions.Parse(dthh.Rows[i]["Thanh_Tien"].ToString(), 3) - (decimal)CommonFunctions.Parse(dthh.Rows[i]["Tien_CKhau"].ToString(), 3)) / 100;
+                            decimal thueDong = ptram * ((decimal)CommonFunctions.Parse(dthh.Rows[i]["Thanh_Tien"].ToString(), DataType.decimalType) - (decimal)CommonFunctions.Parse(dthh.Rows[i]["Tien_CKhau"].ToString(), DataType.decimalType)) / 100;
                             _vat1.inv_vatAmount = thueDong;
                             _vat1.inv_TotalAmountWithoutVat = Math.Round(dtt,0);
                             _vat1.inv_TotalAmount = dtt + thueDong + tiencK;
@@ -258,7 +259,7 @@ namespace MIVAVEL.Dal
                     // returned, and isTThaiHD is left unchanged.
                     if (s.Contains("ok"))
                     {
-                        CommonFunctions.thongBao(BienTc.rm.GetString("eInvTao_Ok1"), 2);
+                        CommonFunctions.thongBao(BienTc.rm.GetString("eInvTao_Ok1"), (int)MessageQuestion.YesNo);
                         // The status is set to 1 only after the provider reports success, and the
                         // ID is passed as a parameter.
                         SqlCommand sqlUpHD = new SqlCommand("Update lstHoadon set isTThaiHD=1 Where ID = @ID", conn);
@@ -268,7 +269,7 @@ namespace MIVAVEL.Dal
                     }
                     else
                     {
-                        CommonFunctions.thongBao(BienTc.rm.GetString("eInvTao_Err") + s, 0); return msg;
+                        CommonFunctions.thongBao(BienTc.rm.GetString("eInvTao_Err") + s, NOTIFY.LOI); return msg;
                     }
                 }
                 return msg;
@@ -377,12 +378,12 @@ namespace MIVAVEL.Dal
                 foreach (DataRow dr in dthh.Rows)
                 {
                     InvoiceDetailAPI _vat = new InvoiceDetailAPI();
-                    TongtienCkhau = (decimal)CommonFunctions.Parse(dr["Tien_CKhau"].ToString(), 3);
+                    TongtienCkhau = (decimal)CommonFunctions.Parse(dr["Tien_CKhau"].ToString(), DataType.decimalType);
                     sumtien += TongtienCkhau;
                     _InvoiceData.totalDiscountAmountBeforeTax = sumtien;
-                    TongThue = (decimal)CommonFunctions.Parse(dr["Thue_VAT"].ToString(), 3);
+                    TongThue = (decimal)CommonFunctions.Parse(dr["Thue_VAT"].ToString(), DataType.decimalType);
                     TongPtThue += TongThue;
-                    ThanhTien = (decimal)CommonFunctions.Parse(dr["Thanh_Tien"].ToString(), 3);
+                    ThanhTien = (decimal)CommonFunctions.Parse(dr["Thanh_Tien"].ToString(), DataType.decimalType);
                     // Here the tax ignores the discount. For example, rate 10 and amount 1,000,000
                     // give 100,000.
                     ThanhTienThue = TongThue * ThanhTien / 100;
@@ -401,16 +402,16 @@ namespace MIVAVEL.Dal
                         InvoiceDetailAPI _vat1 = new InvoiceDetailAPI();
                         try
                         {
-                            _vat1.Index = (int)CommonFunctions.Parse(dthh.Rows[i]["STT"].ToString(), 0);
-                            decimal dtt = (decimal)CommonFunctions.Parse(dthh.Rows[i]["Thanh_Tien"].ToString(), 3);
+                            _vat1.Index = (int)CommonFunctions.Parse(dthh.Rows[i]["STT"].ToString(), DataType.intType);
+                            decimal dtt = (decimal)CommonFunctions.Parse(dthh.Rows[i]["Thanh_Tien"].ToString(), DataType.decimalType);
                             _vat1.paymentAmount = dtt;
                             _vat1.productId = dthh.Rows[i]["Ma_VT"].ToString();
                             string tvt = dthh.Rows[i]["Ten_VT"].ToString();
                             _vat1.productName = tvt;
                             _vat1.unitName = dthh.Rows[i]["DV_tinh"].ToString();
 
-                            decimal dongia = (decimal)CommonFunctions.Parse(dthh.Rows[i]["Gia_Mua"].ToString(), 3);
-                            decimal CKhau = (decimal)CommonFunctions.Parse(dthh.Rows[i]["Tien_CKhau"].ToString(), 3);
+                            decimal dongia = (decimal)CommonFunctions.Parse(dthh.Rows[i]["Gia_Mua"].ToString(), DataType.decimalType);
+                            decimal CKhau = (decimal)CommonFunctions.Parse(dthh.Rows[i]["Tien_CKhau"].ToString(), DataType.decimalType);
                             if (bDG)
                             {
                                 dongia = CommonFunctions.Get_lamtronSO(dongia);
@@ -421,15 +422,15 @@ namespace MIVAVEL.Dal
                                 dtt = CommonFunctions.Get_lamtronSO(dtt);
                             }
                             _vat1.unitPrice = dongia;
-                            _vat1.quantity = (decimal)CommonFunctions.Parse(dthh.Rows[i]["So_Luong"].ToString(), 3);
+                            _vat1.quantity = (decimal)CommonFunctions.Parse(dthh.Rows[i]["So_Luong"].ToString(), DataType.decimalType);
                             _vat1.amount = dtt;
                             _vat1.paymentAmount = dtt;
-                            decimal ptram = (decimal)CommonFunctions.Parse(dthh.Rows[i]["Thue_VAT"].ToString(), 3);
-                            int ptram1 = (int)CommonFunctions.Parse(Math.Round(ptram, 0).ToString(), 0);
+                            decimal ptram = (decimal)CommonFunctions.Parse(dthh.Rows[i]["Thue_VAT"].ToString(), DataType.decimalType);
+                            int ptram1 = (int)CommonFunctions.Parse(Math.Round(ptram, 0).ToString(), DataType.intType);
                             _vat1.vatPercent = ptram1;
 
-                            decimal ptCK = (decimal)CommonFunctions.Parse(dthh.Rows[i]["CKhau"].ToString(), 3);
-                            int ptCK1 = (int)CommonFunctions.Parse(Math.Round(ptCK, 0).ToString(), 0);
+                            decimal ptCK = (decimal)CommonFunctions.Parse(dthh.Rows[i]["CKhau"].ToString(), DataType.decimalType);
+                            int ptCK1 = (int)CommonFunctions.Parse(Math.Round(ptCK, 0).ToString(), DataType.intType);
                             _vat1.discountPercentBeforeTax = ptCK1;
 
                             _vat1.discountAmountBeforeTax += CKhau;
@@ -485,7 +486,7 @@ namespace MIVAVEL.Dal
                     // response body.
                     if (s.Contains("Thành công"))
                     {
-                        CommonFunctions.thongBao(BienTc.rm.GetString("eInvTao_Ok1"), 2);
+                        CommonFunctions.thongBao(BienTc.rm.GetString("eInvTao_Ok1"), (int)MessageQuestion.YesNo);
                         SqlCommand sqlUpHD = new SqlCommand("Update lstHoadon set isTThaiHD=1 Where ID = @ID", conn);
                         sqlUpHD.Parameters.AddWithValue("@ID", chitiet_HD.ID);
                         sqlUpHD.ExecuteNonQuery();
@@ -495,7 +496,7 @@ namespace MIVAVEL.Dal
                     {
                         // On failure the raw response is shown and returned, and the invoice
                         // status is not changed.
-                        CommonFunctions.thongBao(BienTc.rm.GetString("eInvTao_Err") + s, 0); return msg;
+                        CommonFunctions.thongBao(BienTc.rm.GetString("eInvTao_Err") + s, NOTIFY.LOI); return msg;
                     }
                 }
                 return msg;
@@ -552,7 +553,7 @@ namespace MIVAVEL.Dal
             // Approval writes status 4, while creation writes 1 and cancellation writes 3.
             if (s1.Contains("Thành công"))
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("eInvDuyet_Ok") + " " + chitiet_HD.SoHDon, 1);
+                CommonFunctions.thongBao(BienTc.rm.GetString("eInvDuyet_Ok") + " " + chitiet_HD.SoHDon, NOTIFY.MACDINH);
                 
                 SqlCommand sqlUpHD = new SqlCommand("Update lstHoadon set isTThaiHD=@isTThaiHD Where ID = @ID", conn);
                 sqlUpHD.Parameters.AddWithValue("@isTThaiHD", 4);
@@ -563,7 +564,7 @@ namespace MIVAVEL.Dal
             }
             else
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("eInvDuyet_Err") + " " + chitiet_HD.SoHDon + ", GUID: " + s1, 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("eInvDuyet_Err") + " " + chitiet_HD.SoHDon + ", GUID: " + s1, NOTIFY.LOI);
             }
             return msg;
         }
@@ -598,7 +599,7 @@ namespace MIVAVEL.Dal
             // the result.
             if (sErr.Length > 0)
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("eInvHuy_Err") + " " + chitiet_HD.SoHDon + ", GUID: " + sErr, 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("eInvHuy_Err") + " " + chitiet_HD.SoHDon + ", GUID: " + sErr, NOTIFY.LOI);
                 return sErr;
             }
 
@@ -606,7 +607,7 @@ namespace MIVAVEL.Dal
             sErr = CommandData.ConvertStringToObject<List<InvoiceResult>>(false, System.Convert.ToString(res1.Object), out arrListInvoiceResult);
             if (sErr.Length > 0)
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("eInvHuy_Err") + " " + chitiet_HD.SoHDon + ", GUID: " + sErr, 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("eInvHuy_Err") + " " + chitiet_HD.SoHDon + ", GUID: " + sErr, NOTIFY.LOI);
                 return sErr;
             }
             // Any result with a non-zero Status returns its MessLog at once, with no message shown
@@ -624,7 +625,7 @@ namespace MIVAVEL.Dal
 
             if (sErr == "")
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("eInvHuy_Ok") + " " + chitiet_HD.SoHDon, 1);
+                CommonFunctions.thongBao(BienTc.rm.GetString("eInvHuy_Ok") + " " + chitiet_HD.SoHDon, NOTIFY.MACDINH);
 
                 SqlCommand sqlUpHD = new SqlCommand("Update lstHoadon set isTThaiHD=@isTThaiHD Where ID = @ID", conn);
                 sqlUpHD.Parameters.AddWithValue("@isTThaiHD", 3);
@@ -634,7 +635,7 @@ namespace MIVAVEL.Dal
             }
             else
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("eInvHuy_Err") + " " + chitiet_HD.SoHDon + ", GUID: " + sErr, 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("eInvHuy_Err") + " " + chitiet_HD.SoHDon + ", GUID: " + sErr, NOTIFY.LOI);
             }
             return sErr;
         }
@@ -683,7 +684,7 @@ namespace MIVAVEL.Dal
 
             if (s1.Contains("Thành công"))
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("eInvXoa_Ok") + " " + chitiet_HD.SoHDon, 1);
+                CommonFunctions.thongBao(BienTc.rm.GetString("eInvXoa_Ok") + " " + chitiet_HD.SoHDon, NOTIFY.MACDINH);
 
                 SqlCommand sqlUpHD = new SqlCommand("Update lstHoadon set isTThaiHD=@isTThaiHD Where ID = @ID", conn);
                 sqlUpHD.Parameters.AddWithValue("@isTThaiHD", 3);
@@ -692,7 +693,7 @@ namespace MIVAVEL.Dal
             }
             else
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("eInvXoa_Err") + " " + chitiet_HD.SoHDon + ", GUID: " + s1, 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("eInvXoa_Err") + " " + chitiet_HD.SoHDon + ", GUID: " + s1, NOTIFY.LOI);
             }
             sreader.Dispose();
             

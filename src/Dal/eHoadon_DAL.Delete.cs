@@ -47,11 +47,11 @@ namespace MIVAVEL.Dal
 
             if (result == "")
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("eInvXoabo_Ok") + " " + chitiet_HD.SoHDon + ", GUID: " + sGUID, 1);
+                CommonFunctions.thongBao(BienTc.rm.GetString("eInvXoabo_Ok") + " " + chitiet_HD.SoHDon + ", GUID: " + sGUID, NOTIFY.MACDINH);
             }
             else
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("eInvXoabo_Err") + " " + chitiet_HD.SoHDon + ", Error: " + result, 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("eInvXoabo_Err") + " " + chitiet_HD.SoHDon + ", Error: " + result, NOTIFY.LOI);
             }
             return result;
         }
@@ -123,11 +123,11 @@ namespace MIVAVEL.Dal
             // is shown then.
             if (result == "")
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("eInvXoabo_Ok") + " " + chitiet_HD.SoHDon + ", GUID: " + sGUID, 1);
+                CommonFunctions.thongBao(BienTc.rm.GetString("eInvXoabo_Ok") + " " + chitiet_HD.SoHDon + ", GUID: " + sGUID, NOTIFY.MACDINH);
             }
             else
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("eInvXoabo_Err") + " " + chitiet_HD.SoHDon + ", Error: " + result, 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("eInvXoabo_Err") + " " + chitiet_HD.SoHDon + ", Error: " + result, NOTIFY.LOI);
             }
             return result;
         }
@@ -187,11 +187,11 @@ namespace MIVAVEL.Dal
             // the conversion step and success is shown.
             if (result == "")
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("eInvXoabo_Ok") + " " + chitiet_HD.SoHDon + ", GUID: " + sGUID, 1);
+                CommonFunctions.thongBao(BienTc.rm.GetString("eInvXoabo_Ok") + " " + chitiet_HD.SoHDon + ", GUID: " + sGUID, NOTIFY.MACDINH);
             }
             else
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("eInvXoabo_Err") + " " + chitiet_HD.SoHDon + ", Error: " + loi, 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("eInvXoabo_Err") + " " + chitiet_HD.SoHDon + ", Error: " + loi, NOTIFY.LOI);
             }
             return result;
         }
@@ -247,11 +247,11 @@ namespace MIVAVEL.Dal
 
             if (result == "")
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("eInvXoabo_Ok") + " " + chitiet_HD.SoHDon + ", GUID: " + sGUID, 1);
+                CommonFunctions.thongBao(BienTc.rm.GetString("eInvXoabo_Ok") + " " + chitiet_HD.SoHDon + ", GUID: " + sGUID, NOTIFY.MACDINH);
             }
             else
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("eInvXoabo_Err") + " " + chitiet_HD.SoHDon + ", Error: " + loi, 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("eInvXoabo_Err") + " " + chitiet_HD.SoHDon + ", Error: " + loi, NOTIFY.LOI);
             }
             return result;
         }

@@ -74,13 +74,13 @@ namespace MIVAVEL.Dal
                     string mst_In = dr_KHTo["MST"].ToString();
                     string ky_hieu = dr_KHTo["KY_HIEU"].ToString();
                     string mau1 = dr_KHTo["MAU_SO"].ToString();
-                    decimal tongCP1 = (decimal)CommonFunctions.Parse(dr_KHTo["TIEN"].ToString(), 3);
+                    decimal tongCP1 = (decimal)CommonFunctions.Parse(dr_KHTo["TIEN"].ToString(), DataType.decimalType);
 
-                    decimal thueSuat = (decimal)CommonFunctions.Parse(dr_KHTo["VAT"].ToString(), 3);
+                    decimal thueSuat = (decimal)CommonFunctions.Parse(dr_KHTo["VAT"].ToString(), DataType.decimalType);
                     decimal duChi = 0;
 
                     bangCT.SOCT = so_hd_in;
-                    bangCT.NGAYCT = (DateTime)CommonFunctions.Parse(dr_KHTo["NGAY_HD"].ToString(), 4);
+                    bangCT.NGAYCT = (DateTime)CommonFunctions.Parse(dr_KHTo["NGAY_HD"].ToString(), CommonFunctions.IS_DATE);
                     bangCT.NGAYGS = bangCT.NGAYCT;
                     bangCT.mUser = BienTc.username;
                     bangCT.LOAI = loai;
@@ -167,11 +167,11 @@ namespace MIVAVEL.Dal
                         foreach (DataRow drvtHd in dtHangHoaHoaDon.Rows)
                         {
                             ma_vthd = "";
-                            decimal DongiaConvert = (decimal)CommonFunctions.Parse(drvtHd["DON_GIA"].ToString(), 3);
-                            decimal SoLuongConvert = (decimal)CommonFunctions.Parse(drvtHd["SO_LUONG"].ToString(), 3);
-                            decimal thanhTien = (decimal)CommonFunctions.Parse(drvtHd["THANH_TIEN"].ToString(), 3);
-                            decimal VatConvert = (decimal)CommonFunctions.Parse(drvtHd["THUE_VAT"].ToString(), 3);
-                            decimal tienChietKhau = (decimal)CommonFunctions.Parse(drvtHd["TIEN_CK"].ToString(), 3);
+                            decimal DongiaConvert = (decimal)CommonFunctions.Parse(drvtHd["DON_GIA"].ToString(), DataType.decimalType);
+                            decimal SoLuongConvert = (decimal)CommonFunctions.Parse(drvtHd["SO_LUONG"].ToString(), DataType.decimalType);
+                            decimal thanhTien = (decimal)CommonFunctions.Parse(drvtHd["THANH_TIEN"].ToString(), DataType.decimalType);
+                            decimal VatConvert = (decimal)CommonFunctions.Parse(drvtHd["THUE_VAT"].ToString(), DataType.decimalType);
+                            decimal tienChietKhau = (decimal)CommonFunctions.Parse(drvtHd["TIEN_CK"].ToString(), DataType.decimalType);
                             ten_vt = (string)drvtHd["TEN_VT"].ToString();
                             dv_tinh_vt = (string)drvtHd["DV_TINH"].ToString();
                             VATTU_bean vattu_bean = new VATTU_bean();
@@ -282,7 +282,7 @@ namespace MIVAVEL.Dal
 
                         string mau = "1";
                         vat_bll.xuLyVAT(true, check_co, ky_hieu, so_hd_in, bangCT.NGAYGS, ma_dt, ten_dt_HD, mst_In,
-                            bangCT.NOI_DUNG, bangCT.TIEN, duChi, thueSuat, (int)CommonFunctions.Parse(mau, 0), "", conn);
+                            bangCT.NOI_DUNG, bangCT.TIEN, duChi, thueSuat, (int)CommonFunctions.Parse(mau, DataType.intType), "", conn);
                         //cap nhat mau neu la VAT 
                         CommonFunctions.updateRowValue("VAT133", "Mau", " Where LOAI =" + check_co.ToString(), mau, conn);
                         //nhante dc so tien vat
@@ -514,8 +514,8 @@ namespace MIVAVEL.Dal
                     // not from the database. They are not written back.
                     dskh_utility.Lanhdao = ho_ten;
                     dskh_utility.Dia_chi = dia_chỉ;
-                    dskh_utility.ID = (int)CommonFunctions.Parse(dr["ID"].ToString(), 0);
-                    dskh_utility.isPublic = (Boolean)CommonFunctions.Parse(dr["isPublic"].ToString(), 5);
+                    dskh_utility.ID = (int)CommonFunctions.Parse(dr["ID"].ToString(), DataType.intType);
+                    dskh_utility.isPublic = (Boolean)CommonFunctions.Parse(dr["isPublic"].ToString(), DataType.BoolType);
                     if (!dskh_utility.isPublic)
                     {
                         // A matched record that was inactive is switched back to active so that

@@ -71,15 +71,15 @@ namespace MIVAVEL.Dal
                         bangCT.ID_AUTO = chitiet_HD.Mau+ chitiet_HD.KyHieu + so_hd;
                         // The date string is parsed with mode 4. The posting date always equals
                         // the document date.
-                        bangCT.NGAYCT = (DateTime)CommonFunctions.Parse(hangHD["NGAY_HD"].ToString(), 4);
+                        bangCT.NGAYCT = (DateTime)CommonFunctions.Parse(hangHD["NGAY_HD"].ToString(), CommonFunctions.IS_DATE);
 
                         bangCT.NGAYGS = bangCT.NGAYCT;
 
 
-                        TIEN_DEN = (decimal)CommonFunctions.Parse(hangHD["TIEN"].ToString(), 3);
-                        decimal tygia = (decimal)CommonFunctions.Parse(hangHD["TY_GIA"].ToString(), 3);
-                        VAT = (decimal)CommonFunctions.Parse(hangHD["VAT"].ToString(), 3);
-                        decimal ck = (decimal)CommonFunctions.Parse(hangHD["CK"].ToString(), 3);
+                        TIEN_DEN = (decimal)CommonFunctions.Parse(hangHD["TIEN"].ToString(), DataType.decimalType);
+                        decimal tygia = (decimal)CommonFunctions.Parse(hangHD["TY_GIA"].ToString(), DataType.decimalType);
+                        VAT = (decimal)CommonFunctions.Parse(hangHD["VAT"].ToString(), DataType.decimalType);
+                        decimal ck = (decimal)CommonFunctions.Parse(hangHD["CK"].ToString(), DataType.decimalType);
                         decimal vat_suat = 0;
 
                         // Zero means no ledger row yet exists for this ID_AUTO and date. Only then
@@ -186,12 +186,12 @@ namespace MIVAVEL.Dal
                                 // Every amount is parsed from text with mode 3. The results are
                                 // cast to decimal, so a value that cannot be parsed fails the cast
                                 // here.
-                                decimal tygiaVT = (decimal)CommonFunctions.Parse(row["TY_GIA"].ToString(), 3);
-                                DON_GIA = (decimal)CommonFunctions.Parse(row["DON_GIA"].ToString(), 3);
-                                SO_LUONG = (decimal)CommonFunctions.Parse(row["SO_LUONG"].ToString(), 3);
-                                THANH_TIEN = (decimal)CommonFunctions.Parse(row["THANH_TIEN"].ToString(), 3);
-                                decimal thue_vat = (decimal)CommonFunctions.Parse(row["THUE_VAT"].ToString(), 3);
-                                decimal tien_ck = (decimal)CommonFunctions.Parse(row["TIEN_CK"].ToString(), 3);
+                                decimal tygiaVT = (decimal)CommonFunctions.Parse(row["TY_GIA"].ToString(), DataType.decimalType);
+                                DON_GIA = (decimal)CommonFunctions.Parse(row["DON_GIA"].ToString(), DataType.decimalType);
+                                SO_LUONG = (decimal)CommonFunctions.Parse(row["SO_LUONG"].ToString(), DataType.decimalType);
+                                THANH_TIEN = (decimal)CommonFunctions.Parse(row["THANH_TIEN"].ToString(), DataType.decimalType);
+                                decimal thue_vat = (decimal)CommonFunctions.Parse(row["THUE_VAT"].ToString(), DataType.decimalType);
+                                decimal tien_ck = (decimal)CommonFunctions.Parse(row["TIEN_CK"].ToString(), DataType.decimalType);
                                 
 
                                 tenVT = row["TEN_VT"].ToString();
@@ -257,7 +257,7 @@ namespace MIVAVEL.Dal
                                 vt.So_Luong = SO_LUONG;
                                 vt.Tien_VAT = thue_vat;
                                 // The rate is read from the THUE_SUAT cell of the item line.
-                                vat_suat = (decimal)CommonFunctions.Parse(row["THUE_SUAT"].ToString(), 3);
+                                vat_suat = (decimal)CommonFunctions.Parse(row["THUE_SUAT"].ToString(), DataType.decimalType);
                                 vt.Thue_VAT = vat_suat;
                                 vt.Tien_CKhau = tien_ck;
                                 vt.Gia_Mua = DON_GIA;
@@ -331,7 +331,7 @@ namespace MIVAVEL.Dal
                             }
 
 
-                            vatBLL.xuLyVAT(false, kt, chitiet_HD.KyHieu, soCT, bangCT.NGAYGS, maDT, tenDT, hangHD["MST"].ToString(), bangCT.NOI_DUNG, bangCT.TIEN, vat_suat, VAT, (int)CommonFunctions.Parse(mau, 0), "", conn);
+                            vatBLL.xuLyVAT(false, kt, chitiet_HD.KyHieu, soCT, bangCT.NGAYGS, maDT, tenDT, hangHD["MST"].ToString(), bangCT.NOI_DUNG, bangCT.TIEN, vat_suat, VAT, (int)CommonFunctions.Parse(mau, DataType.intType), "", conn);
                             CommonFunctions.updateRowValue("VAT331", "Mau", " Where LOAI =" + kt.ToString(), mau, conn);
                             CommonFunctions.updateRowValue("CTGHISO", "TIEN", "Where LOAI = " + kt, VAT, conn);
                             CommonFunctions.updateRowValue("CTGHISO", "SOCT2", "Where LOAI = " + kt, soCT, conn);

@@ -103,20 +103,20 @@ namespace MIVAVEL.Dal
 
                         // THUE_VAT is read but never used below. Only TIEN_THUE decides whether a
                         // VAT line is posted.
-                        decimal THUE_VAT = (decimal)CommonFunctions.Parse(rows["THUE_VAT"].ToString(), 3);
-                        TIEN_VAT = (decimal)CommonFunctions.Parse(rows["TIEN_THUE"].ToString(), 3);
+                        decimal THUE_VAT = (decimal)CommonFunctions.Parse(rows["THUE_VAT"].ToString(), DataType.decimalType);
+                        TIEN_VAT = (decimal)CommonFunctions.Parse(rows["TIEN_THUE"].ToString(), DataType.decimalType);
                         bangCT = new BangCTGS();
 
                         // Dates are parsed through CommonFunctions.Parse mode 4, and the posting
                         // month is taken from NGAYGS rather than NGAYCT.
-                        bangCT.NGAYCT = (DateTime)CommonFunctions.Parse(rows["NGAYCT"].ToString(), 4);
-                        bangCT.NGAYGS = (DateTime)CommonFunctions.Parse(rows["NGAYGS"].ToString(), 4);
+                        bangCT.NGAYCT = (DateTime)CommonFunctions.Parse(rows["NGAYCT"].ToString(), CommonFunctions.IS_DATE);
+                        bangCT.NGAYGS = (DateTime)CommonFunctions.Parse(rows["NGAYGS"].ToString(), CommonFunctions.IS_DATE);
 
                         bangCT.THANG_HT = bangCT.NGAYGS.Month;
 
                         bangCT.NamCT = BienTc.namLamViec;
                         bangCT.NOI_DUNG = rows["NOI_DUNG"].ToString();
-                        bangCT.TIEN = (decimal)CommonFunctions.Parse(rows["TIEN"].ToString(), 3);
+                        bangCT.TIEN = (decimal)CommonFunctions.Parse(rows["TIEN"].ToString(), DataType.decimalType);
 
                         bangCT.SOCT = rows["SOCT"].ToString();
                         bangCT.TK_NO = rows["TK_NO"].ToString();
@@ -137,7 +137,7 @@ namespace MIVAVEL.Dal
                         bangCT.VEVIEC2 = rows["VEVIEC2"].ToString();
                         bangCT.TK2 = rows["TK2"].ToString();
                         bangCT.NHang2 = rows["NHang2"].ToString();
-                        bangCT.Ngayunc = (DateTime)CommonFunctions.Parse(rows["Ngayunc"].ToString(), 4);
+                        bangCT.Ngayunc = (DateTime)CommonFunctions.Parse(rows["Ngayunc"].ToString(), CommonFunctions.IS_DATE);
                         bangCT.Ma_NV = rows["Ma_NV"].ToString();
                         bangCT.Ten_NV = rows["Ten_NV"].ToString();
 
@@ -502,7 +502,7 @@ namespace MIVAVEL.Dal
                 {
                     // Answering yes asks the service for taxpayer details, but no DSKH row is
                     // inserted here, so the voucher still has no object.
-                    if (CommonFunctions.thongBao("Hiện chưa có khách hàng này trong DSKH bạn có muốn thêm luôn ?", 2) == DialogResult.Yes)
+                    if (CommonFunctions.thongBao("Hiện chưa có khách hàng này trong DSKH bạn có muốn thêm luôn ?", (int)MessageQuestion.YesNo) == DialogResult.Yes)
                     {
                         CommandData cmdData1 = new CommandData();
                         cmdData1.CommandObject = BuyerTaxCode;
@@ -529,7 +529,7 @@ namespace MIVAVEL.Dal
                 bangCT.NOI_DUNG = "Doanh thu bán hàng hóa đơn " + item.Invoice.InvoiceNo.ToString();
                 // The voucher amount is the item total from the invoice, and the posting date is
                 // the signing date, not the invoice date.
-                bangCT.TIEN = (decimal)CommonFunctions.Parse(item.Invoice.SumItemAmount.ToString(), 3);
+                bangCT.TIEN = (decimal)CommonFunctions.Parse(item.Invoice.SumItemAmount.ToString(), DataType.decimalType);
                 bangCT.NGAYCT = item.Invoice.InvoiceDate;
                 bangCT.NGAYGS = item.Invoice.SignedDate;
                 bangCT.ID_REC = id_rec;
@@ -544,7 +544,7 @@ namespace MIVAVEL.Dal
                 chitiet_HD.Lienhe = item.Invoice.BuyerName;
                 chitiet_HD.MST = item.Invoice.BuyerTaxCode;
                 chitiet_HD.Ten_dt = item.Invoice.BuyerUnitName;
-                chitiet_HD.Tygia = (decimal)CommonFunctions.Parse(item.Invoice.ExchangeRate.ToString(), 3);
+                chitiet_HD.Tygia = (decimal)CommonFunctions.Parse(item.Invoice.ExchangeRate.ToString(), DataType.decimalType);
                 chitiet_HD.VCode = item.Invoice.InvoiceCode;
                 chitiet_HD.Ngay = item.Invoice.InvoiceDate;
                 chitiet_HD.Mau = item.Invoice.InvoiceForm;
@@ -557,10 +557,10 @@ namespace MIVAVEL.Dal
                 // receiver's address.
                 chitiet_HD.DC = item.Invoice.ReceiverAddress;
                 double temp22 = item.Invoice.SumTaxAmount;
-                decimal TIEN_TT = (decimal)CommonFunctions.Parse(temp22.ToString(), 3);
+                decimal TIEN_TT = (decimal)CommonFunctions.Parse(temp22.ToString(), DataType.decimalType);
 
                 double temp23 = item.Invoice.SumDiscountAmount;
-                decimal Tien_CKhau = (decimal)CommonFunctions.Parse(temp23.ToString(), 3);
+                decimal Tien_CKhau = (decimal)CommonFunctions.Parse(temp23.ToString(), DataType.decimalType);
 
                 if (TIEN_TT > 0)
                 {
@@ -647,9 +647,9 @@ namespace MIVAVEL.Dal
                 foreach (var item2 in list)
                 {
                     VATTU_bean qsvand = new VATTU_bean();
-                    qsvand.Thanh_Tien = (decimal)CommonFunctions.Parse(item2.ListInvoiceDetailsWS[0].Amount.ToString(), 3);
-                    qsvand.Tien_CKhau = (decimal)CommonFunctions.Parse(item2.ListInvoiceDetailsWS[0].DiscountAmount.ToString(), 3);
-                    qsvand.CKhau = (decimal)CommonFunctions.Parse(item2.ListInvoiceDetailsWS[0].DiscountRate.ToString(), 3);
+                    qsvand.Thanh_Tien = (decimal)CommonFunctions.Parse(item2.ListInvoiceDetailsWS[0].Amount.ToString(), DataType.decimalType);
+                    qsvand.Tien_CKhau = (decimal)CommonFunctions.Parse(item2.ListInvoiceDetailsWS[0].DiscountAmount.ToString(), DataType.decimalType);
+                    qsvand.CKhau = (decimal)CommonFunctions.Parse(item2.ListInvoiceDetailsWS[0].DiscountRate.ToString(), DataType.decimalType);
                     DataTable dt2 = new DataTable();
                     string ItemName = "";
                     ItemName = item2.ListInvoiceDetailsWS[0].ItemName;
@@ -667,10 +667,10 @@ namespace MIVAVEL.Dal
                     qsvand.Ma_VT = ID_VT;
                     qsvand.Ten_VT = temp2;
                     qsvand.DV_tinh = item2.ListInvoiceDetailsWS[0].UnitName;
-                    qsvand.Don_Gia = (decimal)CommonFunctions.Parse(item2.ListInvoiceDetailsWS[0].Price.ToString(), 3);
-                    qsvand.So_Luong = (decimal)CommonFunctions.Parse(item2.ListInvoiceDetailsWS[0].Qty.ToString(), 3);
-                    qsvand.Tien_VAT = (decimal)CommonFunctions.Parse(item2.ListInvoiceDetailsWS[0].TaxAmount.ToString(), 3);
-                    qsvand.Thue_VAT = (decimal)CommonFunctions.Parse(item2.ListInvoiceDetailsWS[0].TaxRate.ToString(), 3);
+                    qsvand.Don_Gia = (decimal)CommonFunctions.Parse(item2.ListInvoiceDetailsWS[0].Price.ToString(), DataType.decimalType);
+                    qsvand.So_Luong = (decimal)CommonFunctions.Parse(item2.ListInvoiceDetailsWS[0].Qty.ToString(), DataType.decimalType);
+                    qsvand.Tien_VAT = (decimal)CommonFunctions.Parse(item2.ListInvoiceDetailsWS[0].TaxAmount.ToString(), DataType.decimalType);
+                    qsvand.Thue_VAT = (decimal)CommonFunctions.Parse(item2.ListInvoiceDetailsWS[0].TaxRate.ToString(), DataType.decimalType);
                     // This line derives the purchase price from the unit price by removing VAT and
                     // then grossing up the discount. Example: unit price 110 at 10% VAT and 0%
                     // discount gives 110/1.1 = 100, and at 20% discount gives 100/0.8 = 125. A

@@ -102,7 +102,7 @@ namespace MIVAVEL.Dal
                     string _SO_HD = row["SO_HD"].ToString();
                     // Parse mode 4 is cast to DateTime, so it must return a date. An empty or
                     // unparsable NGAY_HD would make the cast throw and abort the whole import.
-                    DateTime _NGAY_HD = (DateTime)CommonFunctions.Parse(row["NGAY_HD"].ToString(), 4);
+                    DateTime _NGAY_HD = (DateTime)CommonFunctions.Parse(row["NGAY_HD"].ToString(), CommonFunctions.IS_DATE);
                     string _HO_TEN = row["HO_TEN"].ToString().Trim();
                     string _Ten_dt = row["TEN_DT"].ToString().Trim();
                     string _Ma_dt = row["MA_DT"].ToString().Trim();
@@ -118,8 +118,8 @@ namespace MIVAVEL.Dal
                     string _ID_INVOICE = row["VCODE"].ToString();
                     string _PT_THUE = row["PTVAT"].ToString();
                     // Parse mode 3 is cast to decimal here and in the other money and rate fields.
-                    decimal _TIEN = (decimal)CommonFunctions.Parse(row["TIEN"].ToString(), 3);
-                    decimal _VAT = (decimal)CommonFunctions.Parse(row["VAT"].ToString(), 3);
+                    decimal _TIEN = (decimal)CommonFunctions.Parse(row["TIEN"].ToString(), DataType.decimalType);
+                    decimal _VAT = (decimal)CommonFunctions.Parse(row["VAT"].ToString(), DataType.decimalType);
 
                     // The same partner fills both the debit-side and credit-side name fields. The
                     // branch below then keeps whichever is set and resolves it through getTTKH.
@@ -135,7 +135,7 @@ namespace MIVAVEL.Dal
                     bangCT.TienTT = _TIEN;
                     bangCT.SOCT = "";
                     bangCT.SOCT2 = "";
-                    bangCT.NGAYCT = (DateTime)CommonFunctions.Parse(row["NGAY_HD"].ToString(), 4);
+                    bangCT.NGAYCT = (DateTime)CommonFunctions.Parse(row["NGAY_HD"].ToString(), CommonFunctions.IS_DATE);
                     bangCT.NGAYGS = bangCT.NGAYCT;
                     bangCT.mUser = BienTc.username;
                     //Tính chiết khấu chung do KH chiết cho
@@ -153,7 +153,7 @@ namespace MIVAVEL.Dal
                     {
                         // SUM with isNull always yields exactly one row, so this loop runs once.
                         // It leaves ck at 0 when nothing matches.
-                        ck = (decimal)CommonFunctions.Parse(r[0].ToString(), 3);
+                        ck = (decimal)CommonFunctions.Parse(r[0].ToString(), DataType.decimalType);
                     }
                     DataTable dtTong = new DataTable();
                     // ttong is the sum of THANH_TIEN over the goods lines, the rows with TCHAT
@@ -164,7 +164,7 @@ namespace MIVAVEL.Dal
                     daHoadon.Fill(dtTong);
                     foreach (DataRow r in dtTong.Rows)
                     {
-                        ttong = (decimal)CommonFunctions.Parse(r[0].ToString(), 3);
+                        ttong = (decimal)CommonFunctions.Parse(r[0].ToString(), DataType.decimalType);
                     }
                     // The guard keeps the division off zero. With no goods lines, ttong1 stays 0
                     // and no discount gets spread.
@@ -263,14 +263,14 @@ namespace MIVAVEL.Dal
                             {
                                 foreach (DataRow rowVT in dtVatTu.Rows)
                                 {
-                                    decimal _TY_GIA = (decimal)CommonFunctions.Parse(rowVT["TY_GIA"].ToString(), 3);
-                                    decimal _DON_GIA = (decimal)CommonFunctions.Parse(rowVT["DON_GIA"].ToString(), 3);
-                                    decimal _SO_LUONG = (decimal)CommonFunctions.Parse(rowVT["SO_LUONG"].ToString(), 3);
-                                    decimal _TIEN_HANG = (decimal)CommonFunctions.Parse(rowVT["THANH_TIEN"].ToString(), 3);
-                                    decimal _T_THUE = (decimal)CommonFunctions.Parse(rowVT["THUE_VAT"].ToString(), 3);
-                                    decimal _T_CK = (decimal)CommonFunctions.Parse(rowVT["TIEN_CK"].ToString(), 3);
-                                    decimal _T_Thue_suat = (decimal)CommonFunctions.Parse(rowVT["THUE_SUAT"].ToString(), 3);
-                                    decimal _pt_ck = (decimal)CommonFunctions.Parse(rowVT["CKHAU"].ToString(), 3);
+                                    decimal _TY_GIA = (decimal)CommonFunctions.Parse(rowVT["TY_GIA"].ToString(), DataType.decimalType);
+                                    decimal _DON_GIA = (decimal)CommonFunctions.Parse(rowVT["DON_GIA"].ToString(), DataType.decimalType);
+                                    decimal _SO_LUONG = (decimal)CommonFunctions.Parse(rowVT["SO_LUONG"].ToString(), DataType.decimalType);
+                                    decimal _TIEN_HANG = (decimal)CommonFunctions.Parse(rowVT["THANH_TIEN"].ToString(), DataType.decimalType);
+                                    decimal _T_THUE = (decimal)CommonFunctions.Parse(rowVT["THUE_VAT"].ToString(), DataType.decimalType);
+                                    decimal _T_CK = (decimal)CommonFunctions.Parse(rowVT["TIEN_CK"].ToString(), DataType.decimalType);
+                                    decimal _T_Thue_suat = (decimal)CommonFunctions.Parse(rowVT["THUE_SUAT"].ToString(), DataType.decimalType);
+                                    decimal _pt_ck = (decimal)CommonFunctions.Parse(rowVT["CKHAU"].ToString(), DataType.decimalType);
                                     // A line that has no discount of its own gets a share of the
                                     // invoice discount in proportion to its amount. For example,
                                     // with ttong1 = 5 a 200,000 line gets 10,000.
@@ -306,7 +306,7 @@ namespace MIVAVEL.Dal
                                                 // This parses Ma_Nhom rather than isPublic into
                                                 // _check. The purchase service branch reads isPublic
                                                 // at the same step.
-                                                _check = (bool)CommonFunctions.Parse(r["Ma_Nhom"].ToString(), 5);
+                                                _check = (bool)CommonFunctions.Parse(r["Ma_Nhom"].ToString(), DataType.BoolType);
                                             }
                                             // When no row matched, _VT_MA is still empty. The
                                             // UPDATE then targets Ma_VT = '' and a new item is
@@ -333,7 +333,7 @@ namespace MIVAVEL.Dal
                                             {
                                                 _id = r["Ma_VT"].ToString();
                                                 manhom = r["Ma_Nhom"].ToString();
-                                                ispublic = (bool)CommonFunctions.Parse(r["isPublic"].ToString(), 5);
+                                                ispublic = (bool)CommonFunctions.Parse(r["isPublic"].ToString(), DataType.BoolType);
                                             }
                                             if (!ispublic)
                                             {
@@ -427,7 +427,7 @@ namespace MIVAVEL.Dal
                                             {
                                                 _VT_MA = r["Ma_DT"].ToString();
                                                 manhom = r["Ma_Nhom"].ToString();
-                                                _check = (bool)CommonFunctions.Parse(r["isPublic"].ToString(), 5);
+                                                _check = (bool)CommonFunctions.Parse(r["isPublic"].ToString(), DataType.BoolType);
                                             }
                                             if (!_check)
                                             {
@@ -451,7 +451,7 @@ namespace MIVAVEL.Dal
                                             {
                                                 _id = r["Ma_DT"].ToString();
                                                 manhom = r["Ma_Nhom"].ToString();
-                                                ispublic = (bool)CommonFunctions.Parse(r["isPublic"].ToString(), 5);
+                                                ispublic = (bool)CommonFunctions.Parse(r["isPublic"].ToString(), DataType.BoolType);
                                             }
                                             if (!ispublic)
                                             {
@@ -547,9 +547,9 @@ namespace MIVAVEL.Dal
                                         foreach (DataRow rVAT in dtVAT.Rows)
                                         {
                                             decimal TIEN_HHDV = 0, PTTHUE = 0, TIEN_NGTE = 0, THUE_NGTE = 0;
-                                            PTTHUE = (decimal)CommonFunctions.Parse(rVAT["THUE_SUAT"].ToString(), 3);
-                                            TIEN_NGTE = (decimal)CommonFunctions.Parse(rVAT["TIEN_HANG"].ToString(), 3);
-                                            THUE_NGTE = (decimal)CommonFunctions.Parse(rVAT["TIEN_THUE"].ToString(), 3);
+                                            PTTHUE = (decimal)CommonFunctions.Parse(rVAT["THUE_SUAT"].ToString(), DataType.decimalType);
+                                            TIEN_NGTE = (decimal)CommonFunctions.Parse(rVAT["TIEN_HANG"].ToString(), DataType.decimalType);
+                                            THUE_NGTE = (decimal)CommonFunctions.Parse(rVAT["TIEN_THUE"].ToString(), DataType.decimalType);
                                             // If a single rate covers every goods line, the exact
                                             // discount is subtracted. Otherwise the discount is
                                             // shared out by the percentage. For example, rate
@@ -690,14 +690,14 @@ namespace MIVAVEL.Dal
                             {
                                 foreach (DataRow rowVT in dtVatTu.Rows)
                                 {
-                                    decimal _TY_GIA = (decimal)CommonFunctions.Parse(rowVT["TY_GIA"].ToString(), 3);
-                                    decimal _DON_GIA = (decimal)CommonFunctions.Parse(rowVT["DON_GIA"].ToString(), 3);
-                                    decimal _SO_LUONG = (decimal)CommonFunctions.Parse(rowVT["SO_LUONG"].ToString(), 3);
-                                    decimal _TIEN_HANG = (decimal)CommonFunctions.Parse(rowVT["THANH_TIEN"].ToString(), 3);
-                                    decimal _T_THUE = (decimal)CommonFunctions.Parse(rowVT["THUE_VAT"].ToString(), 3);
-                                    decimal _T_CK = (decimal)CommonFunctions.Parse(rowVT["TIEN_CK"].ToString(), 3);
-                                    decimal _T_Thue_suat = (decimal)CommonFunctions.Parse(rowVT["THUE_SUAT"].ToString(), 3);
-                                    decimal _pt_ck = (decimal)CommonFunctions.Parse(rowVT["CKHAU"].ToString(), 3);
+                                    decimal _TY_GIA = (decimal)CommonFunctions.Parse(rowVT["TY_GIA"].ToString(), DataType.decimalType);
+                                    decimal _DON_GIA = (decimal)CommonFunctions.Parse(rowVT["DON_GIA"].ToString(), DataType.decimalType);
+                                    decimal _SO_LUONG = (decimal)CommonFunctions.Parse(rowVT["SO_LUONG"].ToString(), DataType.decimalType);
+                                    decimal _TIEN_HANG = (decimal)CommonFunctions.Parse(rowVT["THANH_TIEN"].ToString(), DataType.decimalType);
+                                    decimal _T_THUE = (decimal)CommonFunctions.Parse(rowVT["THUE_VAT"].ToString(), DataType.decimalType);
+                                    decimal _T_CK = (decimal)CommonFunctions.Parse(rowVT["TIEN_CK"].ToString(), DataType.decimalType);
+                                    decimal _T_Thue_suat = (decimal)CommonFunctions.Parse(rowVT["THUE_SUAT"].ToString(), DataType.decimalType);
+                                    decimal _pt_ck = (decimal)CommonFunctions.Parse(rowVT["CKHAU"].ToString(), DataType.decimalType);
                                     if (_T_CK == 0 && ck > 0)
                                     {
                                         _T_CK = ttong1 * _TIEN_HANG / 100;
@@ -728,7 +728,7 @@ namespace MIVAVEL.Dal
                                                     manhom = r["Ma_Nhom"].ToString();
                                                     // This parses Ma_Nhom rather than isPublic into
                                                     // _check, the same as in the sales goods branch.
-                                                    _check = (bool)CommonFunctions.Parse(r["Ma_Nhom"].ToString(), 5);
+                                                    _check = (bool)CommonFunctions.Parse(r["Ma_Nhom"].ToString(), DataType.BoolType);
                                                 }
                                                 if (!_check)
                                                 {
@@ -754,7 +754,7 @@ namespace MIVAVEL.Dal
                                             {
                                                 _id = r["Ma_VT"].ToString();
                                                 manhom = r["Ma_Nhom"].ToString();
-                                                ispublic = (bool)CommonFunctions.Parse(r["isPublic"].ToString(), 5);
+                                                ispublic = (bool)CommonFunctions.Parse(r["isPublic"].ToString(), DataType.BoolType);
                                             }
                                             if (!ispublic)
                                             {
@@ -860,7 +860,7 @@ namespace MIVAVEL.Dal
                                             {
                                                 _VT_MA = r["Ma_DT"].ToString();
                                                 manhom = r["Ma_Nhom"].ToString();
-                                                _check = (bool)CommonFunctions.Parse(r["isPublic"].ToString(), 5);
+                                                _check = (bool)CommonFunctions.Parse(r["isPublic"].ToString(), DataType.BoolType);
                                             }
                                             if (!_check)
                                             {
@@ -884,7 +884,7 @@ namespace MIVAVEL.Dal
                                             {
                                                 _idx = r["Ma_DT"].ToString();
                                                 manhom = r["Ma_Nhom"].ToString();
-                                                ispublic = (bool)CommonFunctions.Parse(r["isPublic"].ToString(), 5);
+                                                ispublic = (bool)CommonFunctions.Parse(r["isPublic"].ToString(), DataType.BoolType);
                                             }
                                             if (!ispublic)
                                             {
@@ -971,9 +971,9 @@ namespace MIVAVEL.Dal
                                         foreach (DataRow rVAT in dtVAT.Rows)
                                         {
                                             decimal TIEN_HHDV = 0, PTTHUE = 0, TIEN_NGTE = 0, THUE_NGTE = 0;
-                                            PTTHUE = (decimal)CommonFunctions.Parse(rVAT["THUE_SUAT"].ToString(), 3);
-                                            TIEN_NGTE = (decimal)CommonFunctions.Parse(rVAT["TIEN_HANG"].ToString(), 3);
-                                            THUE_NGTE = (decimal)CommonFunctions.Parse(rVAT["TIEN_THUE"].ToString(), 3);
+                                            PTTHUE = (decimal)CommonFunctions.Parse(rVAT["THUE_SUAT"].ToString(), DataType.decimalType);
+                                            TIEN_NGTE = (decimal)CommonFunctions.Parse(rVAT["TIEN_HANG"].ToString(), DataType.decimalType);
+                                            THUE_NGTE = (decimal)CommonFunctions.Parse(rVAT["TIEN_THUE"].ToString(), DataType.decimalType);
                                             // The discount is spread across the tax rates the same
                                             // way as for sales. The tax is then recomputed from
                                             // the discounted amount.
@@ -991,7 +991,7 @@ namespace MIVAVEL.Dal
                                             // rather than the rate, and is clamped to the range 1
                                             // to 5. A value that does not parse is forced to 1
                                             // when parsing yields below 1.
-                                            _Loai_VAT2 = (int)CommonFunctions.Parse(_MAU, 0);
+                                            _Loai_VAT2 = (int)CommonFunctions.Parse(_MAU, DataType.intType);
                                             if (_Loai_VAT2 > 5) _Loai_VAT2 = 1;
                                             if (_Loai_VAT2 < 1) _Loai_VAT2 = 1;
                                             vAT_BLL.xuLyVAT(true, _id_tabKep, _KY_HIEU, _SO_HD, bangCT.NGAYGS, _Ma_dt, _Ten_dt, _MST, bangCT.NOI_DUNG, TIEN_HHDV, PTTHUE, THUE_NGTE, _Loai_VAT2, "", conn);

@@ -1,6 +1,7 @@
 namespace MIVAVEL.Dal
 {
     using MIVAVEL.Bean;
+    using MIVAVEL.utilities;
     using MIVAVEL.View;
     using System;
     using System.Collections.Generic;
@@ -62,7 +63,7 @@ namespace MIVAVEL.Dal
             mess = cmddata.TranferDataAndProcessResult(false, out outResult);
             if (mess.Length > 0)
             {
-                CommonFunctions.thongBao("Có lỗi: " + mess, 0);
+                CommonFunctions.thongBao("Có lỗi: " + mess, NOTIFY.LOI);
             }
             else
             {
@@ -72,19 +73,19 @@ namespace MIVAVEL.Dal
                 mess = CommandData.ConvertStringToObject<List<HistoryLog>>(false, Convert.ToString(outResult.Object), out lsHistory);
                 if (mess.Length > 0)
                 {
-                    CommonFunctions.thongBao("Có lỗi :" + mess, 0);
+                    CommonFunctions.thongBao("Có lỗi :" + mess, NOTIFY.LOI);
                 }
                 else
                 {
                     if (mess.Length > 0)
                     {
-                        CommonFunctions.thongBao("A" + mess, 2);
+                        CommonFunctions.thongBao("A" + mess, (int)MessageQuestion.YesNo);
                     }
                     if (lsHistory != null && lsHistory.Count > 0)
                     {
-                        CommonFunctions.thongBao("Lịch sử: " + lsHistory[0].LogContent, 2);
+                        CommonFunctions.thongBao("Lịch sử: " + lsHistory[0].LogContent, (int)MessageQuestion.YesNo);
                     }else {
-                        CommonFunctions.thongBao("Lịch sử: Không có", 2);
+                        CommonFunctions.thongBao("Lịch sử: Không có", (int)MessageQuestion.YesNo);
                     }
                 }
             }
@@ -108,7 +109,7 @@ namespace MIVAVEL.Dal
            
                 // Nothing is sent unless the user answers Yes, and any other answer ends in the
                 // failure message with mess still "".
-                if (CommonFunctions.thongBao("Bạn cần nhập số hóa đơn cần thay thế. ", 2) == DialogResult.Yes)
+                if (CommonFunctions.thongBao("Bạn cần nhập số hóa đơn cần thay thế. ", (int)MessageQuestion.YesNo) == DialogResult.Yes)
                 {
                     frmLocHD frmLocHD = new frmLocHD(conn);
                     frmLocHD.ShowDialog();
@@ -116,7 +117,7 @@ namespace MIVAVEL.Dal
                     string soHD = frmLocHD.SoHD;
                     if (string.IsNullOrEmpty(soHD))
                     {
-                        CommonFunctions.thongBao("Thay thế hóa đơn không thành công ", 2);
+                        CommonFunctions.thongBao("Thay thế hóa đơn không thành công ", (int)MessageQuestion.YesNo);
                         return mess;
                     }
                     #region Truoc khi phat HD can luu tam ID va GUID truoc khi nhan ket qua tra ve
@@ -163,7 +164,7 @@ namespace MIVAVEL.Dal
                     // The ID digits are placed before the namLV digits, so ID 57 with namLV 2024
                     // gives 572024. With four namLV digits, an ID of 214749 or more makes a value
                     // beyond the Int32 range.
-                    invoice1.PartnerInvoiceID = (int)CommonFunctions.Parse(chitiet_HD.ID.ToString() + namLV.ToString(), (int)0);
+                    invoice1.PartnerInvoiceID = (int)CommonFunctions.Parse(chitiet_HD.ID.ToString() + namLV.ToString(), DataType.intType);
                     invoice1.PartnerInvoiceStringID = "";
                     invoice1.Invoice.InvoiceForm = chitiet_HD.Mau;
                     // InvoiceNo is sent as 0, and any number comes back in the service's result.
@@ -316,11 +317,11 @@ namespace MIVAVEL.Dal
                     // item with a non-empty message is reported as an error and nothing is stored.
                     if (mess.Length > 0)
                     {
-                        CommonFunctions.thongBao(BienTc.rm.GetString("eInvTao_Err") + mess, 0);
+                        CommonFunctions.thongBao(BienTc.rm.GetString("eInvTao_Err") + mess, NOTIFY.LOI);
                     }
                     else
                     {
-                        CommonFunctions.thongBao("" + BienTc.rm.GetString("eInvTao_Ok") + ", GUID: " + guid, 2);
+                        CommonFunctions.thongBao("" + BienTc.rm.GetString("eInvTao_Ok") + ", GUID: " + guid, (int)MessageQuestion.YesNo);
                         // The identifier and control code go onto the original invoice row, whose
                         // status is set to 10.
                         SqlCommand cmdupdate = new SqlCommand("Update lstHoadon set isTThaiHD = 10,GuidHD=@GuidHD,MTC= @MTC  Where ID = @ID", conn);
@@ -331,17 +332,17 @@ namespace MIVAVEL.Dal
                     }
                     if (mess == "")
                     {
-                        CommonFunctions.thongBao("Thay thế hóa đơn thành công ", 2);
+                        CommonFunctions.thongBao("Thay thế hóa đơn thành công ", (int)MessageQuestion.YesNo);
                     }
                     else
                     {
-                        CommonFunctions.thongBao("Thay thế hóa đơn không thành công ", 2);
+                        CommonFunctions.thongBao("Thay thế hóa đơn không thành công ", (int)MessageQuestion.YesNo);
                     }
                     #endregion
 
                 }
                 else {
-                    CommonFunctions.thongBao("Thay thế hóa đơn không thành công ", 2);            
+                    CommonFunctions.thongBao("Thay thế hóa đơn không thành công ", (int)MessageQuestion.YesNo);            
                 }
             }
             catch (Exception ex)
@@ -365,14 +366,14 @@ namespace MIVAVEL.Dal
       try
       {
      
-          if (CommonFunctions.thongBao("Bạn cần nhập số hóa đơn cần thay thế. ", 2) == DialogResult.Yes)
+          if (CommonFunctions.thongBao("Bạn cần nhập số hóa đơn cần thay thế. ", (int)MessageQuestion.YesNo) == DialogResult.Yes)
           {
                     frmLocHD frmLocHD = new frmLocHD(conn);
                     frmLocHD.ShowDialog();
                     string soHD = frmLocHD.SoHD;
                     if (string.IsNullOrEmpty(soHD))
                     {
-                        CommonFunctions.thongBao("Thay thế hóa đơn không thành công ", 2);
+                        CommonFunctions.thongBao("Thay thế hóa đơn không thành công ", (int)MessageQuestion.YesNo);
                         return mess;
                     }
                     #region Truoc khi phat HD can luu tam ID va GUID truoc khi nhan ket qua tra ve
@@ -414,7 +415,7 @@ namespace MIVAVEL.Dal
                     #region -> Don vi
                     InvoiceDataWS invoice1 = new InvoiceDataWS();
                     int namLV = BienTc.namLamViec;
-                    invoice1.PartnerInvoiceID = (int)CommonFunctions.Parse(chitiet_HD.ID.ToString() + namLV.ToString(), (int)0);
+                    invoice1.PartnerInvoiceID = (int)CommonFunctions.Parse(chitiet_HD.ID.ToString() + namLV.ToString(), DataType.intType);
                     invoice1.PartnerInvoiceStringID = "";
                     #region cập nhật thông tin hóa đơn goc
                     // Loai and VID are copied here for the number updates made after the service
@@ -569,11 +570,11 @@ namespace MIVAVEL.Dal
                     #region Ket qua tu Server BKAV tra ve
                     if (mess.Length > 0)
                     {
-                        CommonFunctions.thongBao(BienTc.rm.GetString("eInvTao_Err") + mess, 0);
+                        CommonFunctions.thongBao(BienTc.rm.GetString("eInvTao_Err") + mess, NOTIFY.LOI);
                     }
                     else
                     {
-                        CommonFunctions.thongBao("" + BienTc.rm.GetString("eInvTao_Ok") + ", GUID: " + guid, 2);
+                        CommonFunctions.thongBao("" + BienTc.rm.GetString("eInvTao_Ok") + ", GUID: " + guid, (int)MessageQuestion.YesNo);
                         // Unlike the other two senders, this one sets the status to 5.
                         SqlCommand cmdupdate = new SqlCommand("Update lstHoadon set isTThaiHD = 5,GuidHD=@GuidHD,MTC= @MTC  Where ID = @ID", conn);
                         cmdupdate.Parameters.AddWithValue("@GuidHD", guid);
@@ -583,12 +584,12 @@ namespace MIVAVEL.Dal
                     }
                     if (mess == "")
                     {
-                        CommonFunctions.thongBao("Thay thế hóa đơn thành công ", 2);
+                        CommonFunctions.thongBao("Thay thế hóa đơn thành công ", (int)MessageQuestion.YesNo);
                     }
                     #endregion
                 }
                 else {
-                    CommonFunctions.thongBao("Thay thế hóa đơn không thành công ", 2);        
+                    CommonFunctions.thongBao("Thay thế hóa đơn không thành công ", (int)MessageQuestion.YesNo);        
                 }
       }
       catch (Exception ex)
@@ -611,14 +612,14 @@ namespace MIVAVEL.Dal
       try
       {
      
-          if (CommonFunctions.thongBao("Bạn cần nhập số hóa đơn cần thay thế. ", 2) == DialogResult.Yes)
+          if (CommonFunctions.thongBao("Bạn cần nhập số hóa đơn cần thay thế. ", (int)MessageQuestion.YesNo) == DialogResult.Yes)
           {
                     frmLocHD frmLocHD = new frmLocHD(conn);
                     frmLocHD.ShowDialog();
                     string soHD = frmLocHD.SoHD;
                     if (string.IsNullOrEmpty(soHD))
                     {
-                        CommonFunctions.thongBao("Thay thế hóa đơn không thành công ", 2);
+                        CommonFunctions.thongBao("Thay thế hóa đơn không thành công ", (int)MessageQuestion.YesNo);
                         return mess;
                     }
                     #region Truoc khi phat HD can luu tam ID va GUID truoc khi nhan ket qua tra ve
@@ -659,7 +660,7 @@ namespace MIVAVEL.Dal
                     #region -> Don vi
                     InvoiceDataWS invoice1 = new InvoiceDataWS();
                     int namLV = BienTc.namLamViec;
-                    invoice1.PartnerInvoiceID =(int)CommonFunctions.Parse(chitiet_HD.ID.ToString() + namLV.ToString(), (int)0);
+                    invoice1.PartnerInvoiceID =(int)CommonFunctions.Parse(chitiet_HD.ID.ToString() + namLV.ToString(), DataType.intType);
                     invoice1.PartnerInvoiceStringID = "";
                     invoice1.Invoice.InvoiceForm = chitiet_HD.Mau;
                     invoice1.Invoice.InvoiceNo = 0;
@@ -782,11 +783,11 @@ namespace MIVAVEL.Dal
                     // As in the other senders, only an empty MessLog leads to the status update.
                     if (mess.Length > 0)
                     {
-                        CommonFunctions.thongBao(BienTc.rm.GetString("eInvTao_Err") + mess, 0);
+                        CommonFunctions.thongBao(BienTc.rm.GetString("eInvTao_Err") + mess, NOTIFY.LOI);
                     }
                     else
                     {
-                        CommonFunctions.thongBao("" + BienTc.rm.GetString("eInvTao_Ok") + ", GUID: " + guid, 2);
+                        CommonFunctions.thongBao("" + BienTc.rm.GetString("eInvTao_Ok") + ", GUID: " + guid, (int)MessageQuestion.YesNo);
                         SqlCommand cmdupdate = new SqlCommand("Update lstHoadon set isTThaiHD = 10,GuidHD=@GuidHD,MTC= @MTC  Where ID = @ID", conn);
                         cmdupdate.Parameters.AddWithValue("@GuidHD", guid);
                         cmdupdate.Parameters.AddWithValue("@MTC", mtc);
@@ -795,17 +796,17 @@ namespace MIVAVEL.Dal
                     }
                     if (mess == "")
                     {
-                        CommonFunctions.thongBao("Thay thế hóa đơn thành công ", 2);
+                        CommonFunctions.thongBao("Thay thế hóa đơn thành công ", (int)MessageQuestion.YesNo);
                     }
                     else
                     {
-                        CommonFunctions.thongBao("Thay thế hóa đơn không thành công ", 2);
+                        CommonFunctions.thongBao("Thay thế hóa đơn không thành công ", (int)MessageQuestion.YesNo);
                     }
                     #endregion
 
                 }
                 else {
-                    CommonFunctions.thongBao("Thay thế hóa đơn không thành công ", 2);            
+                    CommonFunctions.thongBao("Thay thế hóa đơn không thành công ", (int)MessageQuestion.YesNo);            
                 }
             }
        catch (Exception ex)

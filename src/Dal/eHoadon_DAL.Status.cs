@@ -214,11 +214,11 @@ namespace MIVAVEL.Dal
             {
                 // On success mess_err is always empty here, so the text after "GUID: " carries no
                 // value.
-                CommonFunctions.thongBao(BienTc.rm.GetString("eInvCapnhap_Ok") + " " + chitiet_HD.SoHDon + ", GUID: " + mess_err, 1);
+                CommonFunctions.thongBao(BienTc.rm.GetString("eInvCapnhap_Ok") + " " + chitiet_HD.SoHDon + ", GUID: " + mess_err, NOTIFY.MACDINH);
             }
             else
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("eInvCapnhap_Err") + " " + chitiet_HD.SoHDon + ", Error: " + mess_err, 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("eInvCapnhap_Err") + " " + chitiet_HD.SoHDon + ", Error: " + mess_err, NOTIFY.LOI);
             }
 
             return mess_err;
@@ -246,7 +246,7 @@ namespace MIVAVEL.Dal
                     {
                         // When several rows match, each overwrites the previous value, so the
                         // result depends on row order, which the query does not fix.
-                        kq = (int)CommonFunctions.Parse(dr["isTThaiHD"].ToString(), 0);
+                        kq = (int)CommonFunctions.Parse(dr["isTThaiHD"].ToString(), DataType.intType);
                     }
                 }
             }
@@ -374,13 +374,13 @@ namespace MIVAVEL.Dal
             if (mess_err.Length > 0)
             {
                 // phát sinh lỗi khi gọi
-                CommonFunctions.thongBao("Có lỗi: " + mess_err, 0);
+                CommonFunctions.thongBao("Có lỗi: " + mess_err, NOTIFY.LOI);
             }
             else
             {
                 object obj = ret.Object;
                 // Unparseable status text becomes 0.
-                kq = (int)CommonFunctions.Parse(obj.ToString(), 0);
+                kq = (int)CommonFunctions.Parse(obj.ToString(), DataType.intType);
             }
 
             return kq;

@@ -74,7 +74,7 @@ namespace MIVAVEL.Dal
                 foreach (InvoiceDataWS item in LST)
                 {
                     string mtc = "";
-                    int TuSHD = (int)CommonFunctions.Parse(item.Invoice.InvoiceNo.ToString(), 0);
+                    int TuSHD = (int)CommonFunctions.Parse(item.Invoice.InvoiceNo.ToString(), DataType.intType);
                     // Invoice numbers are compared as 8-character, zero-padded strings. For
                     // example, 123 becomes "00000123". A number with more than 8 digits keeps only
                     // its last 8, so two such invoices can collide.
@@ -122,7 +122,7 @@ namespace MIVAVEL.Dal
                         {
                             // This asks the user once per unknown buyer. If the user answers No,
                             // ma_ct stays "" and the entries are booked with no customer code.
-                            if (CommonFunctions.thongBao("Hiện chưa có khách hàng này trong DSKH bạn có muốn thêm luôn ?", 2) == DialogResult.Yes)
+                            if (CommonFunctions.thongBao("Hiện chưa có khách hàng này trong DSKH bạn có muốn thêm luôn ?", (int)MessageQuestion.YesNo) == DialogResult.Yes)
                             {
                                 // A new customer code is generated at the length configured in
                                 // DoLon.
@@ -175,7 +175,7 @@ namespace MIVAVEL.Dal
                         // STT is the next sequence number in CTGHISO, taken before the row is
                         // inserted.
                         bangCT.STT = CommonFunctions.LayStt("CTGHISO", "STT", conn);
-                        int SHD = (int)CommonFunctions.Parse(item.Invoice.InvoiceNo.ToString(), 0);
+                        int SHD = (int)CommonFunctions.Parse(item.Invoice.InvoiceNo.ToString(), DataType.intType);
                         string soHD = "";
                         soHD = CommonFunctions.Right("0000000000" + SHD, 8);
                         string SoCT2 = "";
@@ -200,7 +200,7 @@ namespace MIVAVEL.Dal
 
                         hoadonDT_bean = hddt.loadHDDT(conn);
                         bangCT.NOI_DUNG = "Doanh thu bán hàng hóa đơn " + soHD;
-                        bangCT.TIEN = (decimal)CommonFunctions.Parse(item.Invoice.SumItemAmount.ToString(), 3);
+                        bangCT.TIEN = (decimal)CommonFunctions.Parse(item.Invoice.SumItemAmount.ToString(), DataType.decimalType);
                         // The posting-date rule comes from the e-invoice settings. LoaiCT 0 posts
                         // on the signing date; any other value posts on the invoice date. The
                         // month and year below always follow the signing date.
@@ -230,7 +230,7 @@ namespace MIVAVEL.Dal
                         chitiet_HD.Lienhe = item.Invoice.BuyerName;
                         chitiet_HD.MST = item.Invoice.BuyerTaxCode;
                         chitiet_HD.Ten_dt = item.Invoice.BuyerUnitName;
-                        chitiet_HD.Tygia = (decimal?)CommonFunctions.Parse(item.Invoice.ExchangeRate.ToString(), 3);
+                        chitiet_HD.Tygia = (decimal?)CommonFunctions.Parse(item.Invoice.ExchangeRate.ToString(), DataType.decimalType);
                         chitiet_HD.VCode = item.Invoice.InvoiceCode;
                         chitiet_HD.Ngay = item.Invoice.InvoiceDate;
                         chitiet_HD.Mau = item.Invoice.InvoiceForm;
@@ -241,8 +241,8 @@ namespace MIVAVEL.Dal
                         chitiet_HD.ThanhToan = item.Invoice.PayMethodID.ToString();
                         // This overwrites the buyer address set above with the receiver address.
                         chitiet_HD.DC = item.Invoice.ReceiverAddress;
-                        decimal sumThuee = (decimal)CommonFunctions.Parse(item.Invoice.SumTaxAmount.ToString(), 3);
-                        decimal sumChietKhau = (decimal)CommonFunctions.Parse(item.Invoice.SumDiscountAmount.ToString(), 3);
+                        decimal sumThuee = (decimal)CommonFunctions.Parse(item.Invoice.SumTaxAmount.ToString(), DataType.decimalType);
+                        decimal sumChietKhau = (decimal)CommonFunctions.Parse(item.Invoice.SumDiscountAmount.ToString(), DataType.decimalType);
 
                         // The stock and customer-list carry-over must run after LOAI is known and
                         // before the companion entries are added.
@@ -351,9 +351,9 @@ namespace MIVAVEL.Dal
                         {
                             //bean VẬT TƯ
                             VATTU_bean vattu_bean = new VATTU_bean();
-                            vattu_bean.Thanh_Tien = (decimal?)CommonFunctions.Parse(hd_ct.Amount.ToString(), 3);
-                            vattu_bean.Tien_CKhau = (decimal?)CommonFunctions.Parse(hd_ct.DiscountAmount.ToString(), 3);
-                            vattu_bean.CKhau = (decimal?)CommonFunctions.Parse(hd_ct.DiscountRate.ToString(), 3);
+                            vattu_bean.Thanh_Tien = (decimal?)CommonFunctions.Parse(hd_ct.Amount.ToString(), DataType.decimalType);
+                            vattu_bean.Tien_CKhau = (decimal?)CommonFunctions.Parse(hd_ct.DiscountAmount.ToString(), DataType.decimalType);
+                            vattu_bean.CKhau = (decimal?)CommonFunctions.Parse(hd_ct.DiscountRate.ToString(), DataType.decimalType);
 
                             string mavthang = "";
                             mavthang = hd_ct.ItemName;
@@ -385,7 +385,7 @@ namespace MIVAVEL.Dal
                             {
                                 // If the user answers No, this line is skipped entirely and no
                                 // detail row is recorded.
-                                if (CommonFunctions.thongBao("Hiện chưa có mặt hàng này trong danh mục bạn có muốn thêm luôn ?", 2) == DialogResult.Yes)
+                                if (CommonFunctions.thongBao("Hiện chưa có mặt hàng này trong danh mục bạn có muốn thêm luôn ?", (int)MessageQuestion.YesNo) == DialogResult.Yes)
                                 {
                                     DataTable dtGR = new DataTable();
                                     string manhomVT = "";
@@ -407,7 +407,7 @@ namespace MIVAVEL.Dal
 
                                     if (manhomVT == "")
                                     {
-                                        if (CommonFunctions.thongBao("Danh mục nhóm của tài khoản " + tk_CO + "  đang trống bạn có muốn thêm luôn ?", 2) == DialogResult.Yes)
+                                        if (CommonFunctions.thongBao("Danh mục nhóm của tài khoản " + tk_CO + "  đang trống bạn có muốn thêm luôn ?", (int)MessageQuestion.YesNo) == DialogResult.Yes)
                                         {
                                             string maNhom = "";
                                             // The new group's code is generated against table
@@ -431,21 +431,21 @@ namespace MIVAVEL.Dal
                                     cmdDT.Parameters.AddWithValue("@Ma_nhom", manhomVT);
                                     cmdDT.Parameters.AddWithValue("@Ma_VT", mavt_table);
                                     cmdDT.Parameters.AddWithValue("@Ten_VT", hd_ct.ItemName);
-                                    cmdDT.Parameters.AddWithValue("@Don_gia", (decimal?)CommonFunctions.Parse(hd_ct.Price.ToString(), 3));
+                                    cmdDT.Parameters.AddWithValue("@Don_gia", (decimal?)CommonFunctions.Parse(hd_ct.Price.ToString(), DataType.decimalType));
                                     cmdDT.Parameters.AddWithValue("@DV_Tinh", hd_ct.UnitName);
                                     cmdDT.ExecuteNonQuery();
 
                                     vattu_bean.Ma_VT = mavt_table;
                                     vattu_bean.Ten_VT = mavthang;
                                     vattu_bean.DV_tinh = hd_ct.UnitName;
-                                    vattu_bean.Don_Gia = (decimal?)CommonFunctions.Parse(hd_ct.Price.ToString(), 3);
-                                    vattu_bean.So_Luong = (decimal)CommonFunctions.Parse(hd_ct.Qty.ToString(), 3);
+                                    vattu_bean.Don_Gia = (decimal?)CommonFunctions.Parse(hd_ct.Price.ToString(), DataType.decimalType);
+                                    vattu_bean.So_Luong = (decimal)CommonFunctions.Parse(hd_ct.Qty.ToString(), DataType.decimalType);
                                     // For a newly added item the line's own tax amount is used.
                                     // For an existing item, the invoice's total tax is used
                                     // instead.
-                                    vattu_bean.Tien_VAT = (decimal?)CommonFunctions.Parse(hd_ct.TaxAmount.ToString(), 3);
-                                    vattu_bean.Thue_VAT = (decimal?)CommonFunctions.Parse(hd_ct.TaxRate.ToString(), 3);
-                                    vattu_bean.Gia_Mua = (decimal?)CommonFunctions.Parse(hd_ct.Price.ToString(), 3);
+                                    vattu_bean.Tien_VAT = (decimal?)CommonFunctions.Parse(hd_ct.TaxAmount.ToString(), DataType.decimalType);
+                                    vattu_bean.Thue_VAT = (decimal?)CommonFunctions.Parse(hd_ct.TaxRate.ToString(), DataType.decimalType);
+                                    vattu_bean.Gia_Mua = (decimal?)CommonFunctions.Parse(hd_ct.Price.ToString(), DataType.decimalType);
 
                                     // The item's purchase price is set to its selling price, and
                                     // the row is stamped with the current time rather than the
@@ -458,18 +458,18 @@ namespace MIVAVEL.Dal
                                 vattu_bean.Ma_VT = ma_vt;
                                 vattu_bean.Ten_VT = mavthang;
                                 vattu_bean.DV_tinh = hd_ct.UnitName;
-                                vattu_bean.Don_Gia = (decimal?)CommonFunctions.Parse(hd_ct.Price.ToString(), 3);
-                                vattu_bean.So_Luong = (decimal)CommonFunctions.Parse(hd_ct.Qty.ToString(), 3);
+                                vattu_bean.Don_Gia = (decimal?)CommonFunctions.Parse(hd_ct.Price.ToString(), DataType.decimalType);
+                                vattu_bean.So_Luong = (decimal)CommonFunctions.Parse(hd_ct.Qty.ToString(), DataType.decimalType);
                                 vattu_bean.Tien_VAT = sumThuee;
-                                vattu_bean.Thue_VAT = (decimal?)CommonFunctions.Parse(hd_ct.TaxRate.ToString(), 3);
-                                vattu_bean.Gia_Mua = (decimal?)CommonFunctions.Parse(hd_ct.Price.ToString(), 3);
+                                vattu_bean.Thue_VAT = (decimal?)CommonFunctions.Parse(hd_ct.TaxRate.ToString(), DataType.decimalType);
+                                vattu_bean.Gia_Mua = (decimal?)CommonFunctions.Parse(hd_ct.Price.ToString(), DataType.decimalType);
                                 vattu.insertAllRow(tk_CO, LOAICT, ma_vt, mavthang, hd_ct.UnitName, vattu_bean.Gia_Mua, vattu_bean.Thue_VAT, vattu_bean.Don_Gia, vattu_bean.So_Luong, vattu_bean.Thanh_Tien, 0, "", DateTime.Now, "", "", conn);
                             }
                         }
                     }
                     else
                     {
-                        CommonFunctions.thongBao("Đã tồn tại hóa đơn số: " + mtc + " trong phần mềm", 0);
+                        CommonFunctions.thongBao("Đã tồn tại hóa đơn số: " + mtc + " trong phần mềm", NOTIFY.LOI);
                     }
                 }
                 return result;

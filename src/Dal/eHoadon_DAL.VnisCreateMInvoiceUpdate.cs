@@ -8,6 +8,7 @@ using MIVAVEL.Bean;
 using Newtonsoft.Json;
 using System.Data.SqlClient;
 using System.Data;
+using MIVAVEL.utilities;
 
 namespace MIVAVEL.Dal
 {
@@ -132,14 +133,14 @@ namespace MIVAVEL.Dal
                 foreach (DataRow row in dtv.Rows)
                 {
                     InvoiceDetailAPI dkm = new InvoiceDetailAPI();
-                    TongtienCkhau = (decimal)CommonFunctions.Parse(row["Tien_CKhau"].ToString(), 3);
+                    TongtienCkhau = (decimal)CommonFunctions.Parse(row["Tien_CKhau"].ToString(), DataType.decimalType);
                     sumtien += TongtienCkhau;
                     // This is reassigned on every row, so after the loop it holds the running
                     // discount sum.
                     invoice.totalDiscountAmountBeforeTax = sumtien;
-                    TongThue = (decimal)CommonFunctions.Parse(row["Thue_VAT"].ToString(), 3);
+                    TongThue = (decimal)CommonFunctions.Parse(row["Thue_VAT"].ToString(), DataType.decimalType);
                     TongPtThue += TongThue;
-                    ThanhTien = (decimal)CommonFunctions.Parse(row["Thanh_Tien"].ToString(), 3);
+                    ThanhTien = (decimal)CommonFunctions.Parse(row["Thanh_Tien"].ToString(), DataType.decimalType);
                     // This is the row's VAT on its amount, with no discount taken off. For
                     // example, a rate of 10 on 2,000,000 gives 200,000.
                     ThanhTienThue = (TongThue * ThanhTien) / 100;
@@ -158,15 +159,15 @@ namespace MIVAVEL.Dal
                         InvoiceDetailAPI buydetail = new InvoiceDetailAPI();
                         try
                         {
-                            buydetail.Index = (int)CommonFunctions.Parse(dtv.Rows[i]["STT"].ToString(), 0);
-                            decimal dSoTienSauCK = (decimal)CommonFunctions.Parse(dtv.Rows[i]["Thanh_Tien"].ToString(), 3);
+                            buydetail.Index = (int)CommonFunctions.Parse(dtv.Rows[i]["STT"].ToString(), DataType.intType);
+                            decimal dSoTienSauCK = (decimal)CommonFunctions.Parse(dtv.Rows[i]["Thanh_Tien"].ToString(), DataType.decimalType);
                             buydetail.paymentAmount = dSoTienSauCK;
                             buydetail.productId = dtv.Rows[i]["Ma_VT"].ToString();
                             var sTenVT = dtv.Rows[i]["Ten_VT"].ToString();
                             buydetail.productName = sTenVT;
                             buydetail.unitName = dtv.Rows[i]["DV_tinh"].ToString();//Đơn vị tính của sản phẩm/ dịch vụ.
-                            decimal dDonGia = (decimal)CommonFunctions.Parse(dtv.Rows[i]["Gia_Mua"].ToString(), 3);
-                            decimal dTienCK = (decimal)CommonFunctions.Parse(dtv.Rows[i]["Tien_CKhau"].ToString(), 3); ;
+                            decimal dDonGia = (decimal)CommonFunctions.Parse(dtv.Rows[i]["Gia_Mua"].ToString(), DataType.decimalType);
+                            decimal dTienCK = (decimal)CommonFunctions.Parse(dtv.Rows[i]["Tien_CKhau"].ToString(), DataType.decimalType); ;
                             // Rounding is applied only for the whole-number formats found above.
                             // With a decimal format the parsed value is sent unchanged.
                             if (sDongia == true)
@@ -179,19 +180,19 @@ namespace MIVAVEL.Dal
                                 dSoTienSauCK = CommonFunctions.Get_lamtronSO(dSoTienSauCK);
                             }
                             buydetail.unitPrice = dDonGia;
-                            buydetail.quantity = (decimal)CommonFunctions.Parse(dtv.Rows[i]["So_Luong"].ToString(), 3); ;//Số lượng của sản phẩm/ dịch vụ.
+                            buydetail.quantity = (decimal)CommonFunctions.Parse(dtv.Rows[i]["So_Luong"].ToString(), DataType.decimalType); ;//Số lượng của sản phẩm/ dịch vụ.
                             buydetail.amount = dSoTienSauCK;
                             buydetail.paymentAmount = dSoTienSauCK;
 
-                            decimal thuesuatVT = (decimal)CommonFunctions.Parse(dtv.Rows[i]["Thue_VAT"].ToString(), 3);
+                            decimal thuesuatVT = (decimal)CommonFunctions.Parse(dtv.Rows[i]["Thue_VAT"].ToString(), DataType.decimalType);
                             // The rate is rounded to a whole percent. Math.Round on decimal rounds
                             // halves to even, so 8.5 becomes 8 and 9.5 becomes 10.
-                            int sothue = (int)CommonFunctions.Parse(System.Math.Round(thuesuatVT, 0).ToString(), 0);
+                            int sothue = (int)CommonFunctions.Parse(System.Math.Round(thuesuatVT, 0).ToString(), DataType.intType);
                             buydetail.vatPercent = sothue;
-                            decimal dck = (decimal)CommonFunctions.Parse(dtv.Rows[i]["CKhau"].ToString(), 3);
+                            decimal dck = (decimal)CommonFunctions.Parse(dtv.Rows[i]["CKhau"].ToString(), DataType.decimalType);
                             // The discount percent is rounded to a whole number in the same way,
                             // halves going to even.
-                            int dCK = (int)CommonFunctions.Parse(System.Math.Round(dck, 0).ToString(), 0);
+                            int dCK = (int)CommonFunctions.Parse(System.Math.Round(dck, 0).ToString(), DataType.intType);
                             buydetail.discountPercentBeforeTax = dCK;
                             buydetail.discountAmountBeforeTax += dTienCK;
                             buydetail.vatPercentDisplay = "đọc chữ ";
@@ -245,7 +246,7 @@ namespace MIVAVEL.Dal
                 rs = str;
                 if (str.Contains("Thành công"))
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("eInvTao_Ok1"), 2);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("eInvTao_Ok1"), (int)MessageQuestion.YesNo);
                     // isTThaiHD is set to 1 only on success, so a failed post leaves the row
                     // unmarked and it can be sent again.
                     string command1 = "Update lstHoadon set isTThaiHD=1 Where ID = @ID";
@@ -257,7 +258,7 @@ namespace MIVAVEL.Dal
                 }
                 else
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("eInvTao_Err") + str, 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("eInvTao_Err") + str, NOTIFY.LOI);
                 }
                 }
             }
@@ -382,11 +383,11 @@ namespace MIVAVEL.Dal
                 foreach (DataRow row in dtv.Rows)
                 {
                     InvoiceDetailAPI dkm = new InvoiceDetailAPI();
-                    TongtienCkhau = (decimal)CommonFunctions.Parse(row["Tien_CKhau"].ToString(), 3);
+                    TongtienCkhau = (decimal)CommonFunctions.Parse(row["Tien_CKhau"].ToString(), DataType.decimalType);
                     sumtien += TongtienCkhau;
-                    TongThue = (decimal)CommonFunctions.Parse(row["Thue_VAT"].ToString(), 3);
+                    TongThue = (decimal)CommonFunctions.Parse(row["Thue_VAT"].ToString(), DataType.decimalType);
                     TongPtThue += TongThue;
-                    ThanhTien = (decimal)CommonFunctions.Parse(row["Thanh_Tien"].ToString(), 3);
+                    ThanhTien = (decimal)CommonFunctions.Parse(row["Thanh_Tien"].ToString(), DataType.decimalType);
                     tongTienHang += ThanhTien;
                     invoice.inv_TotalAmountWithoutVat = tongTienHang;
                     // Here VAT is taken on the amount after the row's discount. A rate of 10,
@@ -418,7 +419,7 @@ namespace MIVAVEL.Dal
                         try
                         {
                             dataINDetail.stt_rec0 = dtv.Rows[i]["STT"].ToString();
-                            decimal dSoTienSauCK = (decimal)CommonFunctions.Parse(dtv.Rows[i]["Thanh_Tien"].ToString(), 3);
+                            decimal dSoTienSauCK = (decimal)CommonFunctions.Parse(dtv.Rows[i]["Thanh_Tien"].ToString(), DataType.decimalType);
                             
                             dataINDetail.inv_itemCode = dtv.Rows[i]["Ma_VT"].ToString();
                             var sTenVT = dtv.Rows[i]["Ten_VT"].ToString();
@@ -426,8 +427,8 @@ namespace MIVAVEL.Dal
                             string s_unit = "";
                             s_unit = dtv.Rows[i]["DV_tinh"].ToString();
                             dataINDetail.inv_unitName = s_unit;//Đơn vị tính của sản phẩm/ dịch vụ.
-                            decimal dDonGia = (decimal)CommonFunctions.Parse(dtv.Rows[i]["Gia_Mua"].ToString(), 3);
-                            decimal dTienCK = (decimal)CommonFunctions.Parse(dtv.Rows[i]["Tien_CKhau"].ToString(), 3); ;
+                            decimal dDonGia = (decimal)CommonFunctions.Parse(dtv.Rows[i]["Gia_Mua"].ToString(), DataType.decimalType);
+                            decimal dTienCK = (decimal)CommonFunctions.Parse(dtv.Rows[i]["Tien_CKhau"].ToString(), DataType.decimalType); ;
                             if (sDongia == true)
                             {
                                 dDonGia = CommonFunctions.Get_lamtronSO(dDonGia);
@@ -438,17 +439,17 @@ namespace MIVAVEL.Dal
                                 dSoTienSauCK = CommonFunctions.Get_lamtronSO(dSoTienSauCK);
                             }
                             dataINDetail.inv_unitPrice = dDonGia;
-                            dataINDetail.inv_quantity = (decimal)CommonFunctions.Parse(dtv.Rows[i]["So_Luong"].ToString(), 3); ;//Số lượng của sản phẩm/ dịch vụ.
-                            decimal dck = (decimal)CommonFunctions.Parse(dtv.Rows[i]["CKhau"].ToString(), 3);
-                            int dCK = (int)(CommonFunctions.Parse(System.Math.Round(dck, 0).ToString(), 0));
+                            dataINDetail.inv_quantity = (decimal)CommonFunctions.Parse(dtv.Rows[i]["So_Luong"].ToString(), DataType.decimalType); ;//Số lượng của sản phẩm/ dịch vụ.
+                            decimal dck = (decimal)CommonFunctions.Parse(dtv.Rows[i]["CKhau"].ToString(), DataType.decimalType);
+                            int dCK = (int)(CommonFunctions.Parse(System.Math.Round(dck, 0).ToString(), DataType.intType));
                             dataINDetail.inv_discountPercentage = dCK;
                             dataINDetail.inv_discountAmount += dTienCK;//Số tiền của chiết khấu tương ứng.
                             dataINDetail.inv_vatAmount = 0;
 
 
                             // ma_thue receives this row's rate, and the VAT is this row's.
-                            decimal ptDong = (decimal)CommonFunctions.Parse(dtv.Rows[i]["Thue_VAT"].ToString(), 3);
-                            decimal thueDong = ptDong * ((decimal)CommonFunctions.Parse(dtv.Rows[i]["Thanh_Tien"].ToString(), 3) - (decimal)CommonFunctions.Parse(dtv.Rows[i]["Tien_CKhau"].ToString(), 3)) / 100;
+                            decimal ptDong = (decimal)CommonFunctions.Parse(dtv.Rows[i]["Thue_VAT"].ToString(), DataType.decimalType);
+                            decimal thueDong = ptDong * ((decimal)CommonFunctions.Parse(dtv.Rows[i]["Thanh_Tien"].ToString(), DataType.decimalType) - (decimal)CommonFunctions.Parse(dtv.Rows[i]["Tien_CKhau"].ToString(), DataType.decimalType)) / 100;
                             dataINDetail.ma_thue = ptDong;
                             dataINDetail.inv_vatAmount = thueDong;
                             dataINDetail.inv_TotalAmountWithoutVat = System.Math.Round(dSoTienSauCK,0);
@@ -518,7 +519,7 @@ namespace MIVAVEL.Dal
             // updates above run even without it.
             if (strr.Contains("ok"))
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("Cập nhập hóa đơn thành công."), 2);
+                CommonFunctions.thongBao(BienTc.rm.GetString("Cập nhập hóa đơn thành công."), (int)MessageQuestion.YesNo);
                 string command1 = "Update lstHoadon set isTThaiHD=1 Where ID = @ID";
                 SqlCommand update1 = new SqlCommand(command1, conn);
                 update1.Parameters.AddWithValue("@ID", chitiet_HD.ID);
@@ -528,7 +529,7 @@ namespace MIVAVEL.Dal
             }
             else
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("eInvTao_Err") + strr, 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("eInvTao_Err") + strr, NOTIFY.LOI);
             }
                 }
             #endregion

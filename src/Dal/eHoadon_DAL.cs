@@ -6,6 +6,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using MIVAVEL.Bean;
+using MIVAVEL.utilities;
 namespace MIVAVEL.Dal
 {
     partial class eHoadon_DAL
@@ -369,11 +370,11 @@ namespace MIVAVEL.Dal
             // = 1 and the returned GuidHD.
             if (TranferDataAndProcessResult.Length > 0)
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("eInvTao_Err") + TranferDataAndProcessResult, 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("eInvTao_Err") + TranferDataAndProcessResult, NOTIFY.LOI);
             }
             else
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("eInvTao_Ok") + ", GUID: " + guid, 2);
+                CommonFunctions.thongBao(BienTc.rm.GetString("eInvTao_Ok") + ", GUID: " + guid, (int)MessageQuestion.YesNo);
                 SqlCommand cmdupdatehtdh = new SqlCommand("Update lstHoadon set isTThaiHD=1,GuidHD=@GuidHD  Where ID = @ID", conn);
                 cmdupdatehtdh.Parameters.AddWithValue("@GuidHD", guid);
                 cmdupdatehtdh.Parameters.AddWithValue("@ID", strId_rec);
@@ -697,11 +698,11 @@ public string TaoInvoice_BKAV_Auto_HD(int TaxRateID, string tbl_Mau, BangCTGS ba
     // previous status, and the method still returns whatever guid was captured.
     if (TranferDataAndProcessResult.Length > 0)
     {
-        CommonFunctions.thongBao(BienTc.rm.GetString("eInvTao_Err") + TranferDataAndProcessResult, 0);
+        CommonFunctions.thongBao(BienTc.rm.GetString("eInvTao_Err") + TranferDataAndProcessResult, NOTIFY.LOI);
     }
     else
     {
-        CommonFunctions.thongBao(BienTc.rm.GetString("eInvTao_Ok") + ", GUID: " + guid, 2);
+        CommonFunctions.thongBao(BienTc.rm.GetString("eInvTao_Ok") + ", GUID: " + guid, (int)MessageQuestion.YesNo);
         // The automatic flow sets isTThaiHD to 11 and also stores the MTC code. The manual flow
         // sets the status to 1 and does not store MTC.
         SqlCommand cmdupdatehtdh = new SqlCommand("Update lstHoadon set isTThaiHD = 11,GuidHD=@GuidHD,MTC= @MTC  Where ID = @ID ", conn);

@@ -147,15 +147,15 @@ namespace MIVAVEL.Dal
                         // TIEN is parsed with 3 decimals then printed with no decimals and group
                         // separators, e.g. 1234567.5 as "1,234,568" under a culture using "," for
                         // groups.
-                        if (row["SOCT2"].ToString() != "") CT_GOC = CT_GOC + "; Số CT: " + row["SOCT2"].ToString() + " (" + CommonFunctions.formatNumber((decimal)CommonFunctions.Parse(row["TIEN"].ToString(), 3), "###,##0") + "); ";
-                        else if (row["SOCT"].ToString() != "") CT_GOC = CT_GOC + "; Số CT: " + row["SOCT"].ToString() + " (" + CommonFunctions.formatNumber((decimal)CommonFunctions.Parse(row["TIEN"].ToString(), 3), "###,##0") + "); ";
-                        else CT_GOC = CT_GOC + "; CT số Tiền: " + CommonFunctions.formatNumber((decimal)CommonFunctions.Parse(row["TIEN"].ToString(), 3), "###,##0") + "; ";
+                        if (row["SOCT2"].ToString() != "") CT_GOC = CT_GOC + "; Số CT: " + row["SOCT2"].ToString() + " (" + CommonFunctions.formatNumber((decimal)CommonFunctions.Parse(row["TIEN"].ToString(), DataType.decimalType), "###,##0") + "); ";
+                        else if (row["SOCT"].ToString() != "") CT_GOC = CT_GOC + "; Số CT: " + row["SOCT"].ToString() + " (" + CommonFunctions.formatNumber((decimal)CommonFunctions.Parse(row["TIEN"].ToString(), DataType.decimalType), "###,##0") + "); ";
+                        else CT_GOC = CT_GOC + "; CT số Tiền: " + CommonFunctions.formatNumber((decimal)CommonFunctions.Parse(row["TIEN"].ToString(), DataType.decimalType), "###,##0") + "; ";
                     }
                     else
                     {
-                        if (row["SOCT"].ToString() != "") CT_GOC = CT_GOC + "; Số CT: " + row["SOCT"].ToString() + " (" + CommonFunctions.formatNumber((decimal)CommonFunctions.Parse(row["TIEN"].ToString(), 3), "###,##0") + "); ";
-                        else if (row["SOCT2"].ToString() != "") CT_GOC = CT_GOC + "; Số CT: " + row["SOCT2"].ToString() + " (" + CommonFunctions.formatNumber((decimal)CommonFunctions.Parse(row["TIEN"].ToString(), 3), "###,##0") + "); ";
-                        else CT_GOC = CT_GOC + "; CT số Tiền: " + CommonFunctions.formatNumber((decimal)CommonFunctions.Parse(row["TIEN"].ToString(), 3), "###,##0") + "; ";
+                        if (row["SOCT"].ToString() != "") CT_GOC = CT_GOC + "; Số CT: " + row["SOCT"].ToString() + " (" + CommonFunctions.formatNumber((decimal)CommonFunctions.Parse(row["TIEN"].ToString(), DataType.decimalType), "###,##0") + "); ";
+                        else if (row["SOCT2"].ToString() != "") CT_GOC = CT_GOC + "; Số CT: " + row["SOCT2"].ToString() + " (" + CommonFunctions.formatNumber((decimal)CommonFunctions.Parse(row["TIEN"].ToString(), DataType.decimalType), "###,##0") + "); ";
+                        else CT_GOC = CT_GOC + "; CT số Tiền: " + CommonFunctions.formatNumber((decimal)CommonFunctions.Parse(row["TIEN"].ToString(), DataType.decimalType), "###,##0") + "; ";
                     }
                 }
                 // Strips the last "; " and a leading "; " left when the invoice list was empty.
@@ -250,7 +250,7 @@ namespace MIVAVEL.Dal
             catch (Exception ex) 
             {
                 Config.Errlog("inChungTu_DAL", ex.Message);
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_ht_loi") + ": proc_CTGHISO_update_ct _" + ex.Message, 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_ht_loi") + ": proc_CTGHISO_update_ct _" + ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -270,7 +270,7 @@ namespace MIVAVEL.Dal
                 comm.Parameters.AddWithValue("@ID", ID);
                 comm.ExecuteNonQuery();
             }
-            catch (Exception ex) { CommonFunctions.thongBao(BienTc.rm.GetString("sys_ht_loi") + ": Update tiền thuế _" + ex.Message, 0);}
+            catch (Exception ex) { CommonFunctions.thongBao(BienTc.rm.GetString("sys_ht_loi") + ": Update tiền thuế _" + ex.Message, NOTIFY.LOI);}
         }
 
     }

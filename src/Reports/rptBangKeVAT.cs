@@ -36,7 +36,7 @@ namespace MIVAVEL.Reports
                 string[] nhom = loai == 0 ? nhomMua : nhomBan;
                 foreach (DataRow r in Bang.Rows)
                 {
-                    int m = (int)CommonFunctions.Parse(r["Mau"].ToString(), 0);
+                    int m = (int)CommonFunctions.Parse(r["Mau"].ToString(), DataType.intType);
                     r["NHOM"] = m + ". " + (m > 0 && m < nhom.Length ? nhom[m] : "");
                     if (r["Thue_suat"] != DBNull.Value) r["TS"] = Convert.ToDecimal(r["Thue_suat"]).ToString("0.##") + "%";
                 }
@@ -84,9 +84,9 @@ namespace MIVAVEL.Reports
             dsReport ds = new dsReport();
             decimal[] vao = new decimal[6], ra = new decimal[6];
             foreach (DataRow r in bll.reportBangkeVAT(ds, "rptVAT133_1", true, tungay, denngay, conn).rptVAT133_1.Rows)
-                vao[Math.Min(5, (int)CommonFunctions.Parse(r["Mau"].ToString(), 0))] += (decimal)CommonFunctions.Parse(r["Thue_VAT"].ToString(), 3);
+                vao[Math.Min(5, (int)CommonFunctions.Parse(r["Mau"].ToString(), DataType.intType))] += (decimal)CommonFunctions.Parse(r["Thue_VAT"].ToString(), DataType.decimalType);
             foreach (DataRow r in bll.reportBangkeVAT(ds, "rptBangVAT331", false, tungay, denngay, conn).rptBangVAT331.Rows)
-                ra[Math.Min(5, (int)CommonFunctions.Parse(r["Mau"].ToString(), 0))] += (decimal)CommonFunctions.Parse(r["GiaMua"].ToString(), 3);
+                ra[Math.Min(5, (int)CommonFunctions.Parse(r["Mau"].ToString(), DataType.intType))] += (decimal)CommonFunctions.Parse(r["GiaMua"].ToString(), DataType.decimalType);
             for (int i = 0; i < 6; i++) { vao[i] = Math.Round(vao[i], 0); ra[i] = Math.Round(ra[i], 0); }
             decimal tongDS = ra[1] + ra[2] + ra[3] + ra[4], dsThue = ra[2] + ra[3] + ra[4];
             decimal tyle = tongDS == 0 ? 0 : Math.Round(dsThue * 100 / tongDS, 2);

@@ -3,6 +3,7 @@ using System.Data;
 using DevExpress.XtraReports.UI;
 using MIVAVEL.Dal;
 using DevExpress.XtraReports.Serialization;
+using MIVAVEL.Bean;
 
 namespace MIVAVEL.Reports
 {
@@ -36,73 +37,73 @@ namespace MIVAVEL.Reports
             // one shows; with no rows the labels keep their designer text.
             foreach (System.Data.DataRow row in data.Rows)
             {
-                chitieu28a = Convert.ToDecimal(CommonFunctions.Parse(row["Chitieu28"].ToString(), 3));
+                chitieu28a = Convert.ToDecimal(CommonFunctions.Parse(row["Chitieu28"].ToString(), DataType.decimalType));
                 // Rate 1% for category 28; e.g. revenue 10,000,000 gives 100,000.
                 a28 = chitieu28a * 1 / 100;
                 chitieu28b = a28;
-                lblchitieu28b.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chitieu28b.ToString(), 3)), "###,##0");
+                lblchitieu28b.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chitieu28b.ToString(), DataType.decimalType)), "###,##0");
                 chitieu28c = chitieu28a;
                 // Half of the 28 amount, i.e. 0.5% of revenue; 10,000,000 gives 50,000.
                 b28 = a28 / 2;
                 chitieu28d = b28;
-                lblchitiet28cDT.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chitieu28c.ToString(), 3)), "###,##0");
-                lblChitieu28d.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chitieu28d.ToString(), 3)), "###,##0");
-                lblChitieu28DT.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(row["Chitieu28"].ToString(), 3)), "###,##0");
+                lblchitiet28cDT.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chitieu28c.ToString(), DataType.decimalType)), "###,##0");
+                lblChitieu28d.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chitieu28d.ToString(), DataType.decimalType)), "###,##0");
+                lblChitieu28DT.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(row["Chitieu28"].ToString(), DataType.decimalType)), "###,##0");
 
-                chitieu29a = Convert.ToDecimal(CommonFunctions.Parse(row["Chitieu29"].ToString(), 3));
+                chitieu29a = Convert.ToDecimal(CommonFunctions.Parse(row["Chitieu29"].ToString(), DataType.decimalType));
                 // Category 29 takes 5%, and b29 below is taken straight from revenue at 2% instead
                 // of halving a29.
                 a29 = chitieu29a * 5 / 100;
                 chitieu29b = a29;
-                lblchitieu29b.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chitieu29b.ToString(), 3)), "###,##0");
+                lblchitieu29b.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chitieu29b.ToString(), DataType.decimalType)), "###,##0");
                 chitieu29c = chitieu29a;
                 b29 = chitieu29a * 2 / 100;
                 chitieu29d = b29;
-                lblchitiet29cDT.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chitieu29c.ToString(), 3)), "###,##0");
-                lblChitieu29d.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chitieu29d.ToString(), 3)), "###,##0");
-                lblChitieu29DT.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(row["Chitieu29"].ToString(), 3)), "###,##0");
+                lblchitiet29cDT.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chitieu29c.ToString(), DataType.decimalType)), "###,##0");
+                lblChitieu29d.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chitieu29d.ToString(), DataType.decimalType)), "###,##0");
+                lblChitieu29DT.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(row["Chitieu29"].ToString(), DataType.decimalType)), "###,##0");
 
-                chitieu30a = Convert.ToDecimal(CommonFunctions.Parse(row["Chitieu30"].ToString(), 3));
+                chitieu30a = Convert.ToDecimal(CommonFunctions.Parse(row["Chitieu30"].ToString(), DataType.decimalType));
                 // Category 30: 3%, with b30 its half (1.5%).
                 a30 = chitieu30a * 3 / 100;
                 chitieu30b = a30;
-                lblchitieu30b.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chitieu30b.ToString(), 3)), "###,##0");
+                lblchitieu30b.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chitieu30b.ToString(), DataType.decimalType)), "###,##0");
                 chitieu30c = chitieu30a;
                 b30 = a30 / 2;
                 chitieu30d = b30;
-                lblchitiet30cDT.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chitieu30c.ToString(), 3)), "###,##0");
-                lblChitieu30d.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chitieu30d.ToString(), 3)), "###,##0");
-                lblChitieu30DT.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(row["Chitieu30"].ToString(), 3)), "###,##0");
+                lblchitiet30cDT.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chitieu30c.ToString(), DataType.decimalType)), "###,##0");
+                lblChitieu30d.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chitieu30d.ToString(), DataType.decimalType)), "###,##0");
+                lblChitieu30DT.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(row["Chitieu30"].ToString(), DataType.decimalType)), "###,##0");
 
-                chitieu31a = Convert.ToDecimal(CommonFunctions.Parse(row["Chitieu31"].ToString(), 3));
+                chitieu31a = Convert.ToDecimal(CommonFunctions.Parse(row["Chitieu31"].ToString(), DataType.decimalType));
                 // Category 31: 2%, with b31 its half (1%).
                 a31 = chitieu31a * 2 / 100;
                 chitieu31b = a31;
-                lblchitieu31b.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chitieu31b.ToString(), 3)), "###,##0");
+                lblchitieu31b.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chitieu31b.ToString(), DataType.decimalType)), "###,##0");
                 chitieu31c = chitieu31a;
                 b31 = a31 / 2;
                 chitieu31d = b31;
-                lblchitiet31cDT.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chitieu31c.ToString(), 3)), "###,##0");
-                lblChitieu31d.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chitieu31d.ToString(), 3)), "###,##0");
-                lblChitieu31DT.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(row["Chitieu31"].ToString(), 3)), "###,##0");
+                lblchitiet31cDT.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chitieu31c.ToString(), DataType.decimalType)), "###,##0");
+                lblChitieu31d.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chitieu31d.ToString(), DataType.decimalType)), "###,##0");
+                lblChitieu31DT.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(row["Chitieu31"].ToString(), DataType.decimalType)), "###,##0");
 
 
                 decimal chitieu32b = new decimal(0);
                 // Totals are summed from the unrounded amounts, so the printed total may differ by
                 // a unit from the sum of the rounded lines above it.
                 chitieu32b = chitieu28b + chitieu29b + chitieu30b + chitieu31b;
-                lblchitieu32b.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chitieu32b.ToString(), 3)), "###,##0");
+                lblchitieu32b.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chitieu32b.ToString(), DataType.decimalType)), "###,##0");
 
                 decimal chietu32c = new decimal(0);
                 chietu32c = chitieu28c + chitieu29c + chitieu30c + chitieu31c;
-                lblchitieu32cDT.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chietu32c.ToString(), 3)), "###,##0");
+                lblchitieu32cDT.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chietu32c.ToString(), DataType.decimalType)), "###,##0");
 
                 decimal chitieu32d = new decimal(0);
                 chitieu32d = chitieu28d + chitieu29d + chitieu30d + chitieu31d;
-                lblChitieu32d.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chitieu32d.ToString(), 3)), "###,##0");
+                lblChitieu32d.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chitieu32d.ToString(), DataType.decimalType)), "###,##0");
                 // The revenue total shown here is read from the Chitieu32 column, not summed from
                 // 28-31, so it can disagree with the figure printed on the previous label.
-                lblChitieu32DT.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(row["Chitieu32"].ToString(), 3)), "###,##0");
+                lblChitieu32DT.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(row["Chitieu32"].ToString(), DataType.decimalType)), "###,##0");
             }
 
             MIVAVEL.Bean.DonVi_BLL donVi_BLL = new Bean.DonVi_BLL(); MIVAVEL.Bean.DONVI donvi = donVi_BLL.loadAll2(BienTc.namLamViec, conn);

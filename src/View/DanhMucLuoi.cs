@@ -10,6 +10,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using MIVAVEL.Bean;
 using MIVAVEL.Dal;
+using MIVAVEL.utilities;
 
 namespace MIVAVEL.View
 {
@@ -41,7 +42,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -71,7 +72,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 return 0;
             }
         }
@@ -80,7 +81,7 @@ namespace MIVAVEL.View
         internal static DataRow xoa(Form f, GridView gv, string table, Action nap, SqlConnection conn, string khoa = "ID")
         {
             DataRow r = gv.GetFocusedDataRow();
-            if (r == null || CommonFunctions.thongBao(BienTc.rm.GetString("sys_delete"), 2) != DialogResult.Yes) return null;
+            if (r == null || CommonFunctions.thongBao(BienTc.rm.GetString("sys_delete"), (int)MessageQuestion.YesNo) != DialogResult.Yes) return null;
             try
             {
                 if (CommonFunctions.deleteRestoreRow(table, khoa, r[khoa].ToString(), false, false, conn) > 0)
@@ -90,7 +91,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 return null;
             }
         }
@@ -104,12 +105,12 @@ namespace MIVAVEL.View
             {
                 object gtri = e.Value is string s ? s.Trim() : e.Value;
                 if (gtri is string t && t == "" && r.Table.Columns[e.Column.FieldName].DataType != typeof(string)) gtri = null;
-                CommonFunctions.updateRowValue(table, e.Column.FieldName, "WHERE " + khoa + " = " + (int)CommonFunctions.Parse(r[khoa].ToString(), 0), gtri ?? DBNull.Value, conn);
+                CommonFunctions.updateRowValue(table, e.Column.FieldName, "WHERE " + khoa + " = " + (int)CommonFunctions.Parse(r[khoa].ToString(), DataType.intType), gtri ?? DBNull.Value, conn);
                 return true;
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 nap();
                 return false;
             }

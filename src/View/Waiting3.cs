@@ -132,9 +132,9 @@ namespace MIVAVEL.View
         private void backgroundWorker1_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             if (isOK)
-                CommonFunctions.thongBao(finishAlert, 1);
+                CommonFunctions.thongBao(finishAlert, NOTIFY.MACDINH);
             else
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_ht_loi") + ": " + loi, 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_ht_loi") + ": " + loi, NOTIFY.LOI);
             this.Close();
         }
     }

@@ -8,6 +8,8 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using MIVAVEL.Dal;
 using System.Data.SqlClient;
+using MIVAVEL.Bean;
+using MIVAVEL.utilities;
 
 namespace MIVAVEL.View
 {
@@ -94,7 +96,7 @@ namespace MIVAVEL.View
 
                     // Answering No skips pulling from the devices and processes only punches
                     // already stored in LichSuMayCC.
-                    if (CommonFunctions.thongBao(BienTc.rm.GetString("Waiting3_chamcong_get"), 2) == DialogResult.Yes)
+                    if (CommonFunctions.thongBao(BienTc.rm.GetString("Waiting3_chamcong_get"), (int)MessageQuestion.YesNo) == DialogResult.Yes)
                     {
                         kn = true;
                         CommonFunctions.openConn(conn);
@@ -196,8 +198,8 @@ namespace MIVAVEL.View
                                         foreach (DataRow cfg_phatrow in cfg_phatdt.Rows)
                                         {
                                             int pmax, pmin;
-                                            pmax = (int)CommonFunctions.Parse(cfg_phatrow["TuPhut"].ToString(), 0);
-                                            pmin = (int)CommonFunctions.Parse(cfg_phatrow["DenPhut"].ToString(), 0);
+                                            pmax = (int)CommonFunctions.Parse(cfg_phatrow["TuPhut"].ToString(), DataType.intType);
+                                            pmin = (int)CommonFunctions.Parse(cfg_phatrow["DenPhut"].ToString(), DataType.intType);
                                             // Both ends of the band are exclusive. Note that pmax
                                             // holds TuPhut (the lower bound) and pmin holds
                                             // DenPhut (the upper bound). With TuPhut=5 and
@@ -206,14 +208,14 @@ namespace MIVAVEL.View
                                             // tienPhat stays 0.
                                             if (soPhut > pmax && soPhut < pmin)
                                             {
-                                                tienPhat = (decimal)CommonFunctions.Parse(cfg_phatrow["TienPhat"].ToString(), 3);
+                                                tienPhat = (decimal)CommonFunctions.Parse(cfg_phatrow["TienPhat"].ToString(), DataType.decimalType);
                                                 break;
                                             }
                                         }
                                         // The fine and shift are recorded only for punches that
                                         // did not exceed the "L" threshold. This includes on-time
                                         // punches, which get tienPhat 0.
-                                        ccdal.checkNgayThangCC(giochamcong, Ma_DT, tienPhat, (int)(CommonFunctions.Parse(tbThamChieu.Rows[i]["Ma_Ca"].ToString(),0)), conn);
+                                        ccdal.checkNgayThangCC(giochamcong, Ma_DT, tienPhat, (int)(CommonFunctions.Parse(tbThamChieu.Rows[i]["Ma_Ca"].ToString(),DataType.intType)), conn);
 
                                     }
 
@@ -257,8 +259,8 @@ namespace MIVAVEL.View
                                 {
                                     for (int j = 0; j < nghiphepdt.Rows.Count; j++)
                                     {
-                                        DateTime tungay = (DateTime)CommonFunctions.Parse(nghiphepdt.Rows[j]["Tu_Ngay"].ToString(), 4);
-                                        DateTime denngay = (DateTime)CommonFunctions.Parse(nghiphepdt.Rows[j]["Den_Ngay"].ToString(), 4);
+                                        DateTime tungay = (DateTime)CommonFunctions.Parse(nghiphepdt.Rows[j]["Tu_Ngay"].ToString(), CommonFunctions.IS_DATE);
+                                        DateTime denngay = (DateTime)CommonFunctions.Parse(nghiphepdt.Rows[j]["Den_Ngay"].ToString(), CommonFunctions.IS_DATE);
                                         // The loop walks day-of-month numbers only. A leave range
                                         // that crosses into another month, where Den_Ngay's day is
                                         // smaller than Tu_Ngay's, writes nothing. Leave marks
@@ -276,7 +278,7 @@ namespace MIVAVEL.View
                         }
                     }
                     
-                    CommonFunctions.thongBao(BienTc.rm.GetString("Waiting3_chamcong"), 1);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("Waiting3_chamcong"), NOTIFY.MACDINH);
 
                     // The device connection is released only when devices were actually contacted.
                     if (kn)

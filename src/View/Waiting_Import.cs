@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using MIVAVEL.Dal;
 using MIVAVEL.Reports;
+using MIVAVEL.Bean;
 using Excel = Microsoft.Office.Interop.Excel;
 
 namespace MIVAVEL.View
@@ -126,7 +127,7 @@ namespace MIVAVEL.View
         {
             if (loi != null)
             {
-                CommonFunctions.thongBao(loi.Message, 0);
+                CommonFunctions.thongBao(loi.Message, NOTIFY.LOI);
             }
             this.Close();
         }
@@ -208,9 +209,9 @@ namespace MIVAVEL.View
             else if (giatri == "")
                 dr[cot] = DBNull.Value;
             else if (kieu == typeof(decimal))
-                dr[cot] = (decimal)CommonFunctions.Parse(giatri, 3);
+                dr[cot] = (decimal)CommonFunctions.Parse(giatri, DataType.decimalType);
             else if (kieu == typeof(int))
-                dr[cot] = (int)CommonFunctions.Parse(giatri, 0);
+                dr[cot] = (int)CommonFunctions.Parse(giatri, DataType.intType);
             else if (kieu == typeof(DateTime))
             {
                 // A date cell comes as its serial number, as Excel keeps it; text is read as a date.

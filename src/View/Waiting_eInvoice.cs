@@ -27,7 +27,7 @@ namespace MIVAVEL.View
             eHoadon_DAL dal = new eHoadon_DAL();
             string ncc = (NhaCungCapDV ?? "").ToUpper().Replace("-", "").Replace(" ", "");
             string maHD = chitiet_HD.ID.ToString() + BienTc.namLamViec;
-            decimal ts = (decimal)CommonFunctions.Parse(thue_suat, 3);
+            decimal ts = (decimal)CommonFunctions.Parse(thue_suat, DataType.decimalType);
             string LoaiVAT = TaxRateID == 1 ? "2" : TaxRateID == 2 ? "3" : TaxRateID == 3 ? "4" : TaxRateID == 4 ? "1" : TaxRateID.ToString();
             bool vnis = ncc.Contains("VNIS"), minv = ncc.Contains("MINVOICE");
             switch (hanhdong)
@@ -51,7 +51,7 @@ namespace MIVAVEL.View
                 case 4:
                     if (vnis) lam = () => dal.XoaInvoice_VNIS(chitiet_HD.ID, chitiet_HD.GuidHD, hoadondt, chitiet_HD, conn);
                     else if (minv) lam = () => dal.XoaInvoice_MInvoice(chitiet_HD.ID, chitiet_HD.GuidHD, hoadondt, chitiet_HD, conn);
-                    else lam = () => dal.XoaInvoice_BKAV((int)CommonFunctions.Parse(maHD, 0), chitiet_HD.GuidHD, chitiet_HD, conn);
+                    else lam = () => dal.XoaInvoice_BKAV((int)CommonFunctions.Parse(maHD, DataType.intType), chitiet_HD.GuidHD, chitiet_HD, conn);
                     break;
                 case 5:
                     lam = () => autoSoHD || hoadondt.isAutoHD ? dal.ThaytheInvoice_BKAV_AutoHD(LoaiVAT, tbl_Mau, bangCT, chitiet_HD, conn)
@@ -72,7 +72,7 @@ namespace MIVAVEL.View
                     {
                         int tt = dal.LayTThai_BKAV(chitiet_HD.GuidHD);
                         CommonFunctions.updateRowValue("lstHoaDon", "isTThaiHD", "where ID =" + chitiet_HD.ID, tt, conn);
-                        CommonFunctions.thongBao("Trạng thái hóa đơn " + chitiet_HD.SoHDon + ": " + tt, 1);
+                        CommonFunctions.thongBao("Trạng thái hóa đơn " + chitiet_HD.SoHDon + ": " + tt, NOTIFY.MACDINH);
                         return tt.ToString();
                     };
                     break;
@@ -92,7 +92,7 @@ namespace MIVAVEL.View
             catch (Exception ex)
             {
                 msg = ex.Message;
-                CommonFunctions.thongBao(msg, 0);
+                CommonFunctions.thongBao(msg, NOTIFY.LOI);
             }
             Close();
         }

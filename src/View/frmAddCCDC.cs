@@ -38,14 +38,14 @@ namespace MIVAVEL.View
             string ma = txtMa.Text.Trim(), ten = txtTen.Text.Trim();
             if (ma == "" || ten == "")
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_invalid"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_invalid"), NOTIFY.LOI);
                 return;
             }
             try
             {
                 if (CommonFunctions.GetExistRow(bangtk.Mau, "Ma_VT", ma, conn).Rows.Count > 0)
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("frmAddHH_trung"), 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("frmAddHH_trung"), NOTIFY.LOI);
                     return;
                 }
                 SqlCommand cmd = new SqlCommand("INSERT INTO [" + bangtk.Mau.Replace("]", "]]") + "]([Ma_nhom],[Ma_VT],[Ten_VT],[DV_Tinh],[Don_gia],[Ton_DK],[Thanh_tien],[CPKhac],[NGGia],[Tyle],[GTCK],[GTCon],[Loai],[isPublic])"
@@ -54,7 +54,7 @@ namespace MIVAVEL.View
                 cmd.Parameters.AddWithValue("@Ma_VT", ma);
                 cmd.Parameters.AddWithValue("@Ten_VT", ten);
                 cmd.Parameters.AddWithValue("@DV_Tinh", txtDVT.Text.Trim());
-                cmd.Parameters.AddWithValue("@Tyle", (decimal)CommonFunctions.Parse(txtTyle.Text, 3));
+                cmd.Parameters.AddWithValue("@Tyle", (decimal)CommonFunctions.Parse(txtTyle.Text, DataType.decimalType));
                 cmd.ExecuteNonQuery();
                 App_LogDAO.InsertApp_Log("Danh mục CCDC " + bangtk.So_tk, "Thêm mới CCDC " + ma + " - " + ten, "", "", "", "DANH MỤC", "THEM", conn);
                 this.DialogResult = DialogResult.OK;
@@ -62,7 +62,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 

@@ -52,7 +52,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -61,17 +61,17 @@ namespace MIVAVEL.View
             string ma = txtMa.Text.Trim(), ten = txtTen.Text.Trim();
             if (ma == "" || ten == "")
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_invalid"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_invalid"), NOTIFY.LOI);
                 return;
             }
             try
             {
                 if (CommonFunctions.GetExistRow(bangtk.Mau, "Ma_VT", ma, conn).Rows.Count > 0)
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("frmAddHH_trung"), 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("frmAddHH_trung"), NOTIFY.LOI);
                     return;
                 }
-                decimal gia = (decimal)CommonFunctions.Parse(txtDongia.Text, 3);
+                decimal gia = (decimal)CommonFunctions.Parse(txtDongia.Text, DataType.decimalType);
                 string nhom = lueNhom.EditValue == null ? "" : lueNhom.EditValue.ToString();
                 SqlCommand cmd = new SqlCommand("insert into [" + bangtk.Mau.Replace("]", "]]") + "](Ma_Nhom,Ma_VT,Ten_VT,DV_tinh,Gia_Mua,Don_Gia,Ton_DK,Thanh_Tien,isPublic) values(@Ma_Nhom,@Ma_VT,@Ten_VT,@DV_tinh,@Don_Gia,@Don_Gia,0,0,1)", conn);
                 cmd.Parameters.AddWithValue("@Ma_Nhom", nhom);
@@ -90,7 +90,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 

@@ -44,7 +44,7 @@ namespace MIVAVEL.View
             // An account that is not in the chart is refused
             if ((e.Column.FieldName == "SODUTK" || e.Column.FieldName == "KCNO" || e.Column.FieldName == "KCCO") && gtri != "" && !bangtk_bll.existedSOTK_BC(gtri, conn))
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_ac_nofound"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_ac_nofound"), NOTIFY.LOI);
                 loadData();
                 return false;
             }

@@ -62,7 +62,7 @@ namespace MIVAVEL.View {
                         ma_nv = "";
                     }
                     else {
-                        idNV = (int)CommonFunctions.Parse((lueNV.GetColumnValue("ID").ToString()), 0);
+                        idNV = (int)CommonFunctions.Parse((lueNV.GetColumnValue("ID").ToString()), DataType.intType);
                         ma_nv = lueNV.GetColumnValue("Ma_dt").ToString();
                     }
                 }
@@ -112,13 +112,13 @@ namespace MIVAVEL.View {
 
                 // Only an inverted range is rejected; equal dates are allowed.
                 if (tuNgay.CompareTo(denngay) > 0) {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_month_invalid"), 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_month_invalid"), NOTIFY.LOI);
                     isValid = false;
                 }
 
             }
             catch (Exception ex) {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
             return isValid;
         }

@@ -69,7 +69,7 @@ namespace MIVAVEL.View
             tinh.ShowDialog();
             if (!lamMoi.isOK || !tinh.isOK)
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_cdkt_loi"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_cdkt_loi"), NOTIFY.LOI);
                 return null;
             }
             DataTable bang = chkLuongtinh.Checked ? CommonFunctions.loadDataTable("SELECT * FROM BangCDKT WHERE isPublic = 1 ORDER BY STT", conn) : tinh.dt;

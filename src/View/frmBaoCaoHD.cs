@@ -89,13 +89,13 @@ namespace MIVAVEL.View
                     if (so < int.Parse(r["TuSo"].ToString())) r["TuSo"] = h["SoHDon"];
                     if (so > int.Parse(r["DenSo"].ToString())) r["DenSo"] = h["SoHDon"];
                     r["SuDung"] = (int)r["SuDung"] + 1;
-                    if (Array.IndexOf(huy, (int)CommonFunctions.Parse(h["isTThaiHD"].ToString(), 0)) >= 0) r["Huy"] = (int)r["Huy"] + 1;
+                    if (Array.IndexOf(huy, (int)CommonFunctions.Parse(h["isTThaiHD"].ToString(), DataType.intType)) >= 0) r["Huy"] = (int)r["Huy"] + 1;
                 }
                 gcBC.DataSource = bang;
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -103,7 +103,7 @@ namespace MIVAVEL.View
         {
             if (deTu.DateTime > deDen.DateTime)
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_month_invalid"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_month_invalid"), NOTIFY.LOI);
                 return;
             }
             napBC();
@@ -123,7 +123,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 

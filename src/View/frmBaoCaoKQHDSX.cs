@@ -82,11 +82,11 @@ namespace MIVAVEL.View
             try
             {
                 Cursor = Cursors.WaitCursor;
-                if (ghiHTKK()) CommonFunctions.thongBao(BienTc.rm.GetString("htkk_daghi") + " " + txtThumuc.Text.Trim(), 1);
+                if (ghiHTKK()) CommonFunctions.thongBao(BienTc.rm.GetString("htkk_daghi") + " " + txtThumuc.Text.Trim(), NOTIFY.MACDINH);
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
             finally
             {

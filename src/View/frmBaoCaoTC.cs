@@ -7,6 +7,7 @@ using DevExpress.XtraGrid.Views.Base;
 using MIVAVEL.Dal;
 using MIVAVEL.Reports;
 using MIVAVEL.utilities;
+using MIVAVEL.Bean;
 
 namespace MIVAVEL.View
 {
@@ -116,8 +117,8 @@ namespace MIVAVEL.View
         private void sbtnXoa_Click(object sender, EventArgs e)
         {
             DataRow dr = gvwBaoCao.GetFocusedDataRow();
-            if (dr == null || CommonFunctions.thongBao(BienTc.rm.GetString("sys_delete"), 2) != DialogResult.Yes) return;
-            CommonFunctions.ExecuteQuery("DELETE FROM " + bang + " WHERE ID = " + (int)CommonFunctions.Parse(dr["ID"].ToString(), 0), conn);
+            if (dr == null || CommonFunctions.thongBao(BienTc.rm.GetString("sys_delete"), (int)MessageQuestion.YesNo) != DialogResult.Yes) return;
+            CommonFunctions.ExecuteQuery("DELETE FROM " + bang + " WHERE ID = " + (int)CommonFunctions.Parse(dr["ID"].ToString(), DataType.intType), conn);
             loadData();
         }
 
@@ -131,7 +132,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 

@@ -76,7 +76,7 @@ namespace MIVAVEL.View
         private DungChung_BLL2_bean layBean(DataRow dr)
         {
             DungChung_BLL2_bean bean = new DungChung_BLL2_bean();
-            bean.ID = (int)CommonFunctions.Parse(dr["ID"].ToString(), 0);
+            bean.ID = (int)CommonFunctions.Parse(dr["ID"].ToString(), DataType.intType);
             bean.Ma_Nhom = dr["Ma_Nhom"].ToString();
             bean.ma_dt = dr["Ma_dt"].ToString();
             bean.ten_dt = dr["Ten_dt"].ToString();
@@ -121,7 +121,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -138,7 +138,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -172,7 +172,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -188,7 +188,7 @@ namespace MIVAVEL.View
                 }
                 catch (Exception ex)
                 {
-                    CommonFunctions.thongBao(ex.Message, 0);
+                    CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                     return;
                 }
                 this.DialogResult = DialogResult.OK;

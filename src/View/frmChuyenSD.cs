@@ -58,16 +58,16 @@ namespace MIVAVEL.View
         {
             if (lueDich.EditValue == null || lueDich.EditValue.ToString() == "")
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("csd_chondich"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("csd_chondich"), NOTIFY.LOI);
                 return;
             }
             if (deTu.DateTime > deDen.DateTime)
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_month_invalid"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_month_invalid"), NOTIFY.LOI);
                 return;
             }
             string dich = lueDich.EditValue.ToString();
-            if (CommonFunctions.thongBao(BienTc.rm.GetString("csd_hoi") + " " + lueDich.Text + "?", 2) != DialogResult.Yes) return;
+            if (CommonFunctions.thongBao(BienTc.rm.GetString("csd_hoi") + " " + lueDich.Text + "?", (int)MessageQuestion.YesNo) != DialogResult.Yes) return;
             SqlConnection conn_dich = new SqlConnection(frmWaiting.chuoiKetnoi(dich));
             Cursor = Cursors.WaitCursor;
             sbtnChapnhan.Enabled = false;
@@ -83,12 +83,12 @@ namespace MIVAVEL.View
                 Update_database.upDuDK_Chitiet(conn_dich);
                 if (chkCNO.Checked) chuyensd.doCNO("DMCNO_DK", tu, den, conn, conn_dich);
                 App_LogDAO.InsertApp_Log("Chuyển số dư", "Chuyển số dư từ " + BienTc.csdl_des + " (" + tu.ToString("dd/MM/yyyy") + " - " + den.ToString("dd/MM/yyyy") + ") sang " + lueDich.Text, "", "", "frmChuyenSD", "HỆ THỐNG", "TD", conn);
-                CommonFunctions.thongBao(BienTc.rm.GetString("csd_xong") + " " + lueDich.Text + ".", 1);
+                CommonFunctions.thongBao(BienTc.rm.GetString("csd_xong") + " " + lueDich.Text + ".", NOTIFY.MACDINH);
             }
             catch (Exception ex)
             {
                 Config.Errlog("frmChuyenSD", ex.Message);
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chuyenCSDL_error") + ex.Message + ")", 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chuyenCSDL_error") + ex.Message + ")", NOTIFY.LOI);
             }
             finally
             {
@@ -112,8 +112,8 @@ namespace MIVAVEL.View
             foreach (DataRow r in dsTK.Rows)
             {
                 string sotk = r["SO_TK"].ToString();
-                decimal ckno = (decimal)CommonFunctions.Parse((CommonFunctions.getCellValue("CDFS", "CK_NO", "WHERE SO_TK = @Value", sotk, conn) ?? "").ToString(), 3);
-                decimal ckco = (decimal)CommonFunctions.Parse((CommonFunctions.getCellValue("CDFS", "CK_CO", "WHERE SO_TK = @Value", sotk, conn) ?? "").ToString(), 3);
+                decimal ckno = (decimal)CommonFunctions.Parse((CommonFunctions.getCellValue("CDFS", "CK_NO", "WHERE SO_TK = @Value", sotk, conn) ?? "").ToString(), DataType.decimalType);
+                decimal ckco = (decimal)CommonFunctions.Parse((CommonFunctions.getCellValue("CDFS", "CK_CO", "WHERE SO_TK = @Value", sotk, conn) ?? "").ToString(), DataType.decimalType);
                 decimal no = ckno, co = ckco;
                 if (!bangtk.CheckLT(sotk, conn))
                 {

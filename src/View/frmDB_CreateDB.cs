@@ -103,19 +103,19 @@ namespace MIVAVEL.View
 
                     else
                     {
-                        CommonFunctions.thongBao(BienTc.rm.GetString("frmTaoCSDL_db_mau"), 0);
+                        CommonFunctions.thongBao(BienTc.rm.GetString("frmTaoCSDL_db_mau"), NOTIFY.LOI);
                         return;
                     }
                 }
                 else
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_dbname_error"), 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_dbname_error"), NOTIFY.LOI);
                     return;
                 }
             }
             else
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_dbpath_error"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_dbpath_error"), NOTIFY.LOI);
                 return;
             }
 
@@ -191,7 +191,7 @@ namespace MIVAVEL.View
             }
             catch (Exception exx)
             {
-                CommonFunctions.thongBao(exx.Message, 0);
+                CommonFunctions.thongBao(exx.Message, NOTIFY.LOI);
             }
         }
 

@@ -4,6 +4,8 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using MIVAVEL.Dal;
+using MIVAVEL.Bean;
+using MIVAVEL.utilities;
 
 namespace MIVAVEL.View
 {
@@ -50,7 +52,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -64,22 +66,22 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
         private void sbtnChuyen_Click(object sender, EventArgs e)
         {
             if (lueNguon.EditValue == null || lueLoai.EditValue == null) return;
-            int loai = (int)CommonFunctions.Parse(lueLoai.EditValue.ToString(), 0);
+            int loai = (int)CommonFunctions.Parse(lueLoai.EditValue.ToString(), DataType.intType);
             string bang = lueBang.EditValue == null ? "" : lueBang.EditValue.ToString();
             string tk = txtTK.Text.Trim();
             if ((loai == 1 || loai == 2 || loai >= 4) && bang == "" || loai >= 4 && tk == "")
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("imp_thieu"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("imp_thieu"), NOTIFY.LOI);
                 return;
             }
-            if (CommonFunctions.thongBao(BienTc.rm.GetString("imp_hoi") + " " + lueLoai.Text + "?", 2) != DialogResult.Yes) return;
+            if (CommonFunctions.thongBao(BienTc.rm.GetString("imp_hoi") + " " + lueLoai.Text + "?", (int)MessageQuestion.YesNo) != DialogResult.Yes) return;
             Cursor = Cursors.WaitCursor;
             SqlConnection goc = new SqlConnection(frmWaiting.chuoiKetnoi(lueNguon.EditValue.ToString()));
             try
@@ -96,11 +98,11 @@ namespace MIVAVEL.View
                     case 5: import.lam_9CT_SQL(bang, CommonFunctions.getTableName(tk, conn), conn, goc); break;
                 }
                 App_LogDAO.InsertApp_Log("Chuyển đổi dữ liệu", lueLoai.Text + " từ " + lueNguon.Text + (bang == "" ? "" : "." + bang), "", "", "frmDB_Import", "HỆ THỐNG", "TD", conn);
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_ProgressBar_Done"), 1);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_ProgressBar_Done"), NOTIFY.MACDINH);
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
             finally
             {

@@ -284,7 +284,7 @@ namespace MIVAVEL.View
             }
             catch (Exception exception)
             {
-                CommonFunctions.thongBao(exception.Message, 0);
+                CommonFunctions.thongBao(exception.Message, NOTIFY.LOI);
             }
         }
 
@@ -303,13 +303,13 @@ namespace MIVAVEL.View
                     // check_DB and Restore receive.
                     if (this.txtDatabaseName.Text.Trim().Length == 0)
                     {
-                        CommonFunctions.thongBao(BienTc.rm.GetString("sys_tendl"), 0);
+                        CommonFunctions.thongBao(BienTc.rm.GetString("sys_tendl"), NOTIFY.LOI);
                     }
                     else
                     {
                         if (this.txtFile_BK.Text.Trim().Length == 0)
                         {
-                            CommonFunctions.thongBao(BienTc.rm.GetString("frmresdb_chonfile"), 0);
+                            CommonFunctions.thongBao(BienTc.rm.GetString("frmresdb_chonfile"), NOTIFY.LOI);
                         }
                         else
                         {
@@ -325,7 +325,7 @@ namespace MIVAVEL.View
                                     // Callers read this flag after the dialog closes. Only the
                                     // in-place restore path sets it.
                                     this._ResOK = true;
-                                    CommonFunctions.thongBao(BienTc.rm.GetString("frmresdb_ok"), 1);
+                                    CommonFunctions.thongBao(BienTc.rm.GetString("frmresdb_ok"), NOTIFY.MACDINH);
                                 }
                                 else
                                 {
@@ -344,7 +344,7 @@ namespace MIVAVEL.View
                                 // than overwritten.
                                 if (MIVAVEL.utilities.Config.check_DB(this.txtDatabaseName.Text.Trim(), conn))
                                 {
-                                    CommonFunctions.thongBao(BienTc.rm.GetString("resdb_db_exit"), 0);
+                                    CommonFunctions.thongBao(BienTc.rm.GetString("resdb_db_exit"), NOTIFY.LOI);
                                 }
                                 else
                                 {
@@ -363,12 +363,12 @@ namespace MIVAVEL.View
                 }
                 else
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("frmbackup_path_err"), 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("frmbackup_path_err"), NOTIFY.LOI);
                 }
             }
             catch (Exception)
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("frmbackup_file_ex"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("frmbackup_file_ex"), NOTIFY.LOI);
             }
         }
 
@@ -389,7 +389,7 @@ namespace MIVAVEL.View
             }
             catch (Exception exception)
             {
-                CommonFunctions.thongBao(exception.Message, 0);
+                CommonFunctions.thongBao(exception.Message, NOTIFY.LOI);
             }
         }
 
@@ -429,7 +429,7 @@ namespace MIVAVEL.View
             }
             catch (Exception exception)
             {
-                CommonFunctions.thongBao(exception.Message, 0);
+                CommonFunctions.thongBao(exception.Message, NOTIFY.LOI);
             }
             }
 

@@ -59,7 +59,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
             if (thietlap) loadData();
             else cbLoc.SelectedIndex = 1;
@@ -81,11 +81,11 @@ namespace MIVAVEL.View
                 repcfg_bll.Xuly_rep_chung("DMCNO", "", tk, tt, "", conn);
                 BienTc.TK_CNO = tk;
                 BienTc.TK_TTTM = tt;
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_ProgressBar_Done"), 1);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_ProgressBar_Done"), NOTIFY.MACDINH);
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -100,11 +100,11 @@ namespace MIVAVEL.View
                 if (r["ID"] == DBNull.Value)
                     r["ID"] = CommonFunctions.insertRow("DMCongno", new[] { "ID_KH", "DMTien", "CPTien", "DMTuoi", "CPTuoi", "HanTT", "NowTien", "NowTuoi", "Xuly", "Loaidt", "Ngay", "isPublic" },
                         new object[] { r["ID_KH"], 0m, 0m, 0, 0, 0, 0m, 0, false, 0, DateTime.Today, true }, conn);
-                CommonFunctions.updateRowValue("DMCongno", e.Column.FieldName, "WHERE ID = " + (int)CommonFunctions.Parse(r["ID"].ToString(), 0), gtri, conn);
+                CommonFunctions.updateRowValue("DMCongno", e.Column.FieldName, "WHERE ID = " + (int)CommonFunctions.Parse(r["ID"].ToString(), DataType.intType), gtri, conn);
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 loadData();
             }
         }
@@ -118,7 +118,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -135,8 +135,8 @@ namespace MIVAVEL.View
                     string ma = r["Ma_dt"].ToString();
                     decimal no = MIMETO_FNC.DUCK_DT(tk, homnay, ma, conn);
                     int tuoi = tuoiNo(tk, ma, homnay);
-                    bool vuot = no > (decimal)CommonFunctions.Parse(r["DMTien"].ToString(), 3) + (decimal)CommonFunctions.Parse(r["CPTien"].ToString(), 3)
-                        || tuoi > (int)CommonFunctions.Parse(r["DMTuoi"].ToString(), 0) + (int)CommonFunctions.Parse(r["CPTuoi"].ToString(), 0);
+                    bool vuot = no > (decimal)CommonFunctions.Parse(r["DMTien"].ToString(), DataType.decimalType) + (decimal)CommonFunctions.Parse(r["CPTien"].ToString(), DataType.decimalType)
+                        || tuoi > (int)CommonFunctions.Parse(r["DMTuoi"].ToString(), DataType.intType) + (int)CommonFunctions.Parse(r["CPTuoi"].ToString(), DataType.intType);
                     SqlCommand cmd = new SqlCommand("UPDATE DMCongno SET NowTien = @NowTien, NowTuoi = @NowTuoi, Xuly = @Xuly, Ngay = @Ngay WHERE ID = @ID", conn);
                     cmd.Parameters.AddWithValue("@NowTien", no);
                     cmd.Parameters.AddWithValue("@NowTuoi", tuoi);
@@ -151,7 +151,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -174,10 +174,10 @@ namespace MIVAVEL.View
             cmd.Parameters.AddWithValue("@MA", ma);
             cmd.Parameters.AddWithValue("@Ngay", ngay);
             object o = cmd.ExecuteScalar();
-            decimal co = o == null ? 0 : (decimal)CommonFunctions.Parse(o.ToString(), 3);
+            decimal co = o == null ? 0 : (decimal)CommonFunctions.Parse(o.ToString(), DataType.decimalType);
             foreach (DataRow r in no.Rows)
             {
-                co -= (decimal)CommonFunctions.Parse(r["TIEN"].ToString(), 3);
+                co -= (decimal)CommonFunctions.Parse(r["TIEN"].ToString(), DataType.decimalType);
                 if (co < 0) return Math.Max(0, (ngay - ((DateTime)r["NGAYCT"]).Date).Days);
             }
             return 0;

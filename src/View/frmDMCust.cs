@@ -6,6 +6,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using MIVAVEL.Dal;
 using MIVAVEL.utilities;
+using MIVAVEL.Bean;
 
 namespace MIVAVEL.View
 {
@@ -39,7 +40,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -62,7 +63,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -70,7 +71,7 @@ namespace MIVAVEL.View
         {
             DataRow r = gvwDM.GetFocusedDataRow();
             if (r == null) return;
-            if (CommonFunctions.thongBao(BienTc.rm.GetString("sys_delete"), 2) != DialogResult.Yes) return;
+            if (CommonFunctions.thongBao(BienTc.rm.GetString("sys_delete"), (int)MessageQuestion.YesNo) != DialogResult.Yes) return;
             try
             {
                 if (CommonFunctions.deleteRestoreRow("DSKH", "ID", r["ID"].ToString(), false, false, conn) > 0)
@@ -79,7 +80,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -107,12 +108,12 @@ namespace MIVAVEL.View
                     // A code must be given and not be another partner's
                     if (moi == "" || CommonFunctions.GetExistRow("DSKH", "Ma_dt", moi, conn).Rows.Count > 0)
                     {
-                        CommonFunctions.thongBao(BienTc.rm.GetString("sys_invalid"), 0);
+                        CommonFunctions.thongBao(BienTc.rm.GetString("sys_invalid"), NOTIFY.LOI);
                         loadData();
                         return;
                     }
                 }
-                CommonFunctions.updateRowValue("DSKH", cot, "WHERE ID = " + (int)CommonFunctions.Parse(r["ID"].ToString(), 0), moi, conn);
+                CommonFunctions.updateRowValue("DSKH", cot, "WHERE ID = " + (int)CommonFunctions.Parse(r["ID"].ToString(), DataType.intType), moi, conn);
                 // Vouchers keep the partner's code and name: carry the change into them
                 if (cot == "Ma_dt" && gtcu != "")
                     Khohang_DB.update_fs_fromDSKH("MA_DT", "MA_DT", gtcu, moi, loaiDT, conn);
@@ -123,7 +124,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 loadData();
             }
         }

@@ -6,6 +6,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using MIVAVEL.Bean;
 using MIVAVEL.Dal;
+using MIVAVEL.utilities;
 
 namespace MIVAVEL.View
 {
@@ -42,7 +43,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -61,14 +62,14 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
         private void sbtnXoa_Click(object sender, EventArgs e)
         {
             DataRow r = gvwDM.GetFocusedDataRow();
-            if (r == null || CommonFunctions.thongBao(BienTc.rm.GetString("sys_delete"), 2) != DialogResult.Yes) return;
+            if (r == null || CommonFunctions.thongBao(BienTc.rm.GetString("sys_delete"), (int)MessageQuestion.YesNo) != DialogResult.Yes) return;
             try
             {
                 if (CommonFunctions.deleteRestoreRow("DMDPhuong", "ID", r["ID"].ToString(), false, false, conn) > 0)
@@ -77,7 +78,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -92,12 +93,12 @@ namespace MIVAVEL.View
             if (r == null) return;
             try
             {
-                CommonFunctions.updateRowValue("DMDPhuong", e.Column.FieldName, "WHERE ID = " + (int)CommonFunctions.Parse(r["ID"].ToString(), 0), e.Value, conn);
+                CommonFunctions.updateRowValue("DMDPhuong", e.Column.FieldName, "WHERE ID = " + (int)CommonFunctions.Parse(r["ID"].ToString(), DataType.intType), e.Value, conn);
                 if (e.Column.FieldName != "DP_Cha") repCha.DataSource = ((DataTable)gcDM.DataSource).Copy();
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 loadData();
             }
         }

@@ -6,6 +6,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using MIVAVEL.Bean;
 using MIVAVEL.Dal;
+using MIVAVEL.utilities;
 
 namespace MIVAVEL.View
 {
@@ -73,9 +74,9 @@ namespace MIVAVEL.View
                 DataTable dt = gcNamTC.DataSource as DataTable;
                 int namMoi = BienTc.namLamViec;
                 foreach (DataRow r in dt.Rows)
-                    namMoi = Math.Max(namMoi, (int)CommonFunctions.Parse(r["Nam_tc"].ToString(), 0));
+                    namMoi = Math.Max(namMoi, (int)CommonFunctions.Parse(r["Nam_tc"].ToString(), DataType.intType));
                 namMoi++;
-                int namGoc = (int)CommonFunctions.Parse(CommonFunctions.getCellValue("DONVI", "Nam_tc", "Where ID = " + id, conn).ToString(), 0);
+                int namGoc = (int)CommonFunctions.Parse(CommonFunctions.getCellValue("DONVI", "Nam_tc", "Where ID = " + id, conn).ToString(), DataType.intType);
                 DONVI dv = donvi_dal.loadAll2(namGoc, conn);
                 byte[] logo = dv.Logo;
                 dv.ID = 0;
@@ -87,7 +88,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -95,23 +96,23 @@ namespace MIVAVEL.View
         {
             DataRow dr = gvwNamTC.GetFocusedDataRow();
             if (dr == null) return;
-            int nam = (int)CommonFunctions.Parse(dr["Nam_tc"].ToString(), 0);
+            int nam = (int)CommonFunctions.Parse(dr["Nam_tc"].ToString(), DataType.intType);
             // Nam dang lam viec va nam cua don vi dang sua khong xoa duoc
-            if (nam == BienTc.namLamViec || (int)CommonFunctions.Parse(dr["ID"].ToString(), 0) == id)
+            if (nam == BienTc.namLamViec || (int)CommonFunctions.Parse(dr["ID"].ToString(), DataType.intType) == id)
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("frmDMNamTC_khongxoa"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("frmDMNamTC_khongxoa"), NOTIFY.LOI);
                 return;
             }
-            if (CommonFunctions.thongBao(BienTc.rm.GetString("sys_delete"), 2) != DialogResult.Yes) return;
+            if (CommonFunctions.thongBao(BienTc.rm.GetString("sys_delete"), (int)MessageQuestion.YesNo) != DialogResult.Yes) return;
             try
             {
-                donvi_dal.xoaNamTC((int)CommonFunctions.Parse(dr["ID"].ToString(), 0), conn);
+                donvi_dal.xoaNamTC((int)CommonFunctions.Parse(dr["ID"].ToString(), DataType.intType), conn);
                 App_LogDAO.InsertApp_Log(this.Text, "Xóa năm tài chính " + nam, nam.ToString(), "", "", "HỆ THỐNG", "XOA", conn);
                 loadData();
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -132,7 +133,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 

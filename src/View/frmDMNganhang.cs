@@ -6,6 +6,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using MIVAVEL.Bean;
 using MIVAVEL.Dal;
+using MIVAVEL.utilities;
 
 namespace MIVAVEL.View
 {
@@ -34,7 +35,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
             loadData();
         }
@@ -47,14 +48,14 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
         private DMNganhang layBean(DataRow r)
         {
             DMNganhang nh = new DMNganhang();
-            nh.ID = (int)CommonFunctions.Parse(r["ID"].ToString(), 0);
+            nh.ID = (int)CommonFunctions.Parse(r["ID"].ToString(), DataType.intType);
             nh.SO_TK = r["SO_TK"].ToString();
             nh.TK = r["TK"].ToString();
             nh.Ten_TK = r["Ten_TK"].ToString();
@@ -79,14 +80,14 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
         private void sbtnXoa_Click(object sender, EventArgs e)
         {
             DataRow r = gvwDM.GetFocusedDataRow();
-            if (r == null || CommonFunctions.thongBao(BienTc.rm.GetString("sys_delete"), 2) != DialogResult.Yes) return;
+            if (r == null || CommonFunctions.thongBao(BienTc.rm.GetString("sys_delete"), (int)MessageQuestion.YesNo) != DialogResult.Yes) return;
             try
             {
                 DMNganhang nh = layBean(r);
@@ -97,7 +98,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -116,7 +117,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 loadData();
             }
         }

@@ -6,6 +6,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using MIVAVEL.Bean;
 using MIVAVEL.Dal;
+using MIVAVEL.utilities;
 
 namespace MIVAVEL.View
 {
@@ -38,17 +39,17 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
         private DMNgoaite_Tygia layBean(DataRow r)
         {
             DMNgoaite_Tygia nt = new DMNgoaite_Tygia();
-            nt.ID = (int)CommonFunctions.Parse(r["ID"].ToString(), 0);
+            nt.ID = (int)CommonFunctions.Parse(r["ID"].ToString(), DataType.intType);
             nt.Ngoai_te = r["Ngoai_te"].ToString();
             nt.Ten_NT = r["Ten_NT"].ToString();
-            nt.Ty_gia = (decimal)CommonFunctions.Parse(r["Ty_gia"].ToString(), 3);
+            nt.Ty_gia = (decimal)CommonFunctions.Parse(r["Ty_gia"].ToString(), DataType.decimalType);
             if (r["Ngay"] != DBNull.Value) nt.Ngay = (DateTime)r["Ngay"];
             return nt;
         }
@@ -68,14 +69,14 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
         private void sbtnXoa_Click(object sender, EventArgs e)
         {
             DataRow r = gvwDM.GetFocusedDataRow();
-            if (r == null || CommonFunctions.thongBao(BienTc.rm.GetString("sys_delete"), 2) != DialogResult.Yes) return;
+            if (r == null || CommonFunctions.thongBao(BienTc.rm.GetString("sys_delete"), (int)MessageQuestion.YesNo) != DialogResult.Yes) return;
             try
             {
                 DMNgoaite_Tygia nt = layBean(r);
@@ -86,7 +87,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -105,7 +106,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 loadData();
             }
         }

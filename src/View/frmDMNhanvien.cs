@@ -35,7 +35,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
             loadData();
         }
@@ -75,7 +75,7 @@ namespace MIVAVEL.View
                 }
                 catch (Exception ex)
                 {
-                    CommonFunctions.thongBao(ex.Message, 0);
+                    CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                     loadData();
                 }
                 return;

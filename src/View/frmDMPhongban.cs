@@ -6,6 +6,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using MIVAVEL.Bean;
 using MIVAVEL.Dal;
+using MIVAVEL.utilities;
 
 namespace MIVAVEL.View
 {
@@ -38,7 +39,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
             loadData();
         }
@@ -57,14 +58,14 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
         protected DungChung_BLL2_bean layBean(DataRow dr)
         {
             DungChung_BLL2_bean bean = new DungChung_BLL2_bean();
-            bean.ID = (int)CommonFunctions.Parse(dr["ID"].ToString(), 0);
+            bean.ID = (int)CommonFunctions.Parse(dr["ID"].ToString(), DataType.intType);
             bean.Ma_Nhom = dr["Ma_Nhom"].ToString();
             bean.ma_dt = dr["Ma_dt"].ToString();
             bean.ten_dt = dr["Ten_dt"].ToString();
@@ -89,14 +90,14 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
         private void sbtnXoa_Click(object sender, EventArgs e)
         {
             DataRow r = gvwDM.GetFocusedDataRow();
-            if (r == null || CommonFunctions.thongBao(BienTc.rm.GetString("sys_delete"), 2) != DialogResult.Yes) return;
+            if (r == null || CommonFunctions.thongBao(BienTc.rm.GetString("sys_delete"), (int)MessageQuestion.YesNo) != DialogResult.Yes) return;
             try
             {
                 if (dungchung.deleteRows(bang, layBean(r), conn) > 0)
@@ -105,7 +106,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -124,7 +125,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 loadData();
             }
         }

@@ -43,7 +43,7 @@ namespace MIVAVEL.View
         {
             if (txtMa.Text.Trim() == "" || txtTen.Text.Trim() == "")
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_invalid"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_invalid"), NOTIFY.LOI);
                 return;
             }
             try
@@ -61,7 +61,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 

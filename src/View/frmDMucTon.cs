@@ -5,6 +5,7 @@ using System.Data.SqlClient;
 using System.Text;
 using System.Windows.Forms;
 using MIVAVEL.Bean;
+using MIVAVEL.utilities;
 namespace MIVAVEL.View
 {
     public partial class frmDMucTon : DevExpress.XtraEditors.XtraForm
@@ -118,7 +119,7 @@ namespace MIVAVEL.View
                     // differ.
                     if (dt_hangTK.Rows.Count != sotruong)
                     {
-                        if (CommonFunctions.thongBao(BienTc.rm.GetString("frmDMTon_sync"), 2) == DialogResult.Yes)
+                        if (CommonFunctions.thongBao(BienTc.rm.GetString("frmDMTon_sync"), (int)MessageQuestion.YesNo) == DialogResult.Yes)
                         {
                             dongbo = true;
                         }
@@ -183,7 +184,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
         public void loadConfigMA()
@@ -204,7 +205,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
         private void lueNVT_EditValueChanged(object sender, EventArgs e)
@@ -293,8 +294,8 @@ namespace MIVAVEL.View
                 
                 // Delete runs only after the user confirms. The log and reload run only if at
                 // least one row was removed.
-                if (CommonFunctions.thongBao(BienTc.rm.GetString("sys_delete"), 2) == DialogResult.Yes
-                    && dmton_bll.DeleteDMTon((int)CommonFunctions.Parse(gvwHH.GetFocusedDataRow()["ID"].ToString(), 0), conn) > 0)
+                if (CommonFunctions.thongBao(BienTc.rm.GetString("sys_delete"), (int)MessageQuestion.YesNo) == DialogResult.Yes
+                    && dmton_bll.DeleteDMTon((int)CommonFunctions.Parse(gvwHH.GetFocusedDataRow()["ID"].ToString(), DataType.intType), conn) > 0)
                 {
                     Dal.App_LogDAO.InsertApp_Log("Thiết lập định mức tồn kho " + so_tk + ": ", "Xóa bỏ định mức  " + tenvt, "", "", "", "THIẾT LẬP", "XOA",conn);
                     gcHH.DataSource = dmton_bll.loadDMTon(lueNVT.GetColumnValue("Ma_Nhom").ToString(), lueTK.GetColumnValue("SO_TK").ToString(),conn);
@@ -383,8 +384,8 @@ namespace MIVAVEL.View
             // puts 10 back in the cell, while entering 12 is saved.
             if (e.Column.FieldName == "DM_Max")
             {
-                decimal pin = (decimal)CommonFunctions.Parse(gvwHH.GetFocusedDataRow()["Dm_ton"].ToString(),3);
-                if ((decimal)CommonFunctions.Parse(e.Value.ToString(),3) >= pin)
+                decimal pin = (decimal)CommonFunctions.Parse(gvwHH.GetFocusedDataRow()["Dm_ton"].ToString(),DataType.decimalType);
+                if ((decimal)CommonFunctions.Parse(e.Value.ToString(),DataType.decimalType) >= pin)
                 { 
                     CommonFunctions.updateRowValue("DMTON", e.Column.FieldName, "Where ID = " + gvwHH.GetFocusedDataRow()["ID"].ToString(), e.Value, conn);
                     Update_vattu_heso(Ma_vt, e.Column.FieldName, e.Value);

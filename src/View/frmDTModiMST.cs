@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using DevExpress.XtraEditors;
 using MIVAVEL.Dal;
 using MIVAVEL.utilities;
+using MIVAVEL.Bean;
 
 namespace MIVAVEL.View
 {
@@ -56,7 +57,7 @@ namespace MIVAVEL.View
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     DataRow r = dt.Rows[0];
-                    id = (int)CommonFunctions.Parse(r["ID"].ToString(), 0);
+                    id = (int)CommonFunctions.Parse(r["ID"].ToString(), DataType.intType);
                     txtMa.Text = r["Ma_dt"].ToString();
                     txtTen.Text = r["Ten_dt"].ToString();
                     txtMST.Text = r["MST"].ToString();
@@ -69,7 +70,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -79,9 +80,9 @@ namespace MIVAVEL.View
             try
             {
                 DataTable trung = CommonFunctions.GetExistRow(ten_bang, "Ma_dt", maDT, conn);
-                if (maDT == "" || (trung.Rows.Count > 0 && (int)CommonFunctions.Parse(trung.Rows[0]["ID"].ToString(), 0) != id))
+                if (maDT == "" || (trung.Rows.Count > 0 && (int)CommonFunctions.Parse(trung.Rows[0]["ID"].ToString(), DataType.intType) != id))
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_invalid"), 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_invalid"), NOTIFY.LOI);
                     return;
                 }
                 string[] cot = { "Ma_Nhom", "Ma_dt", "Ten_dt", "MST", "DCP", "TEL", "Email", "LoaiNhom" };
@@ -110,7 +111,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 

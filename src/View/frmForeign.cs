@@ -40,7 +40,7 @@ namespace MIVAVEL.View
         {
             if (lueNT.EditValue == null || lueNT.EditValue.ToString() == "")
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("lblNgoaite"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("lblNgoaite"), NOTIFY.LOI);
                 return null;
             }
             return new rptSoNTE(tk, lueNT.EditValue.ToString(), tuNgay, denNgay, conn);

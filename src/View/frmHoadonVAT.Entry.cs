@@ -95,7 +95,7 @@ namespace MIVAVEL.View
             sVAT = new Vconfig_BLL().getVconfig(2, tk, conn);
             if (chitiet_HD.VID == 0)
                 chitiet_HD.VID = (int)CommonFunctions.Parse(Convert.ToString(CommonFunctions.getCellValue("select top 1 ID from VAT331 where isPublic = 1 and Loai in (select LOAI from CTGHISO where isPublic = 1 and ID_REC = "
-                    + bangCT.LOAI + " and TK_CO = N'" + sVAT.TK.Replace("'", "''") + "')", conn)), 0);
+                    + bangCT.LOAI + " and TK_CO = N'" + sVAT.TK.Replace("'", "''") + "')", conn)), DataType.intType);
             DataTable vat = vat_bll.loadHoadonVAT(chitiet_HD.VID, conn);
             tien_hang = bangCT.TIEN;
             tien_ckhau = 0;
@@ -104,16 +104,16 @@ namespace MIVAVEL.View
                 tien_hang = 0;
                 foreach (DataRow r in vattu.loadAllVatTu(bangCT.LOAI, true, conn).Rows)
                 {
-                    tien_hang += (decimal)CommonFunctions.Parse(r["Thanh_Tien"].ToString(), 3);
-                    tien_ckhau += (decimal)CommonFunctions.Parse(r["Tien_CKhau"].ToString(), 3);
+                    tien_hang += (decimal)CommonFunctions.Parse(r["Thanh_Tien"].ToString(), DataType.decimalType);
+                    tien_ckhau += (decimal)CommonFunctions.Parse(r["Tien_CKhau"].ToString(), DataType.decimalType);
                 }
             }
             decimal thueSuat = 0;
             ThanhTienThue = 0;
             foreach (DataRow r in vat.Rows)
             {
-                thueSuat = (decimal)CommonFunctions.Parse(r["Thue_suat"].ToString(), 3);
-                ThanhTienThue = (decimal)CommonFunctions.Parse(r["Thue_VAT"].ToString(), 3);
+                thueSuat = (decimal)CommonFunctions.Parse(r["Thue_suat"].ToString(), DataType.decimalType);
+                ThanhTienThue = (decimal)CommonFunctions.Parse(r["Thue_VAT"].ToString(), DataType.decimalType);
                 LoaiVAT = Convert.ToString(CommonFunctions.getCellValue("VAT331", "Mau", "where ID = " + chitiet_HD.VID, conn));
             }
             TaxRateID = new eHoadon_DAL().getTaxRateID(LoaiVAT);
@@ -137,7 +137,7 @@ namespace MIVAVEL.View
             chitiet_HD.soTK = txtSoTK.Text;
             chitiet_HD.NH = txtNganhang.Text;
             chitiet_HD.VCode = txtSoDonDH.Text;
-            chitiet_HD.Tygia = (decimal)CommonFunctions.Parse(txtTiGia.Text, 3);
+            chitiet_HD.Tygia = (decimal)CommonFunctions.Parse(txtTiGia.Text, DataType.decimalType);
             chitiet_HD.KyHieu = txtKyhieu.Text;
             // So hoa don dien tu do dich vu cap (chitiet_HD doc lai sau moi lan gui): chi hien ra.
             if (TuIN) chitiet_HD.SoHDon = txtSo.Text;

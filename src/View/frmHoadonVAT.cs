@@ -8,6 +8,7 @@ using MIVAVEL.Dal;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
+using MIVAVEL.utilities;
 
 namespace MIVAVEL.View
 {
@@ -39,7 +40,7 @@ namespace MIVAVEL.View
             data.PartnerInvoiceStringID = "";
             data.Invoice.InvoiceForm = chitiet_HD.Mau;
             // A number that does not parse becomes 0.
-            data.Invoice.InvoiceNo = (int)CommonFunctions.Parse(txtSo.Text, 0);
+            data.Invoice.InvoiceNo = (int)CommonFunctions.Parse(txtSo.Text, DataType.intType);
             data.Invoice.InvoiceSerial = chitiet_HD.KyHieu;
             // The invoice date is the current clock time, not the entry date.
             data.Invoice.InvoiceDate = DateTime.Now;
@@ -108,7 +109,7 @@ namespace MIVAVEL.View
                     // The tax rate is rounded to a whole percent and recomputed for every row from
                     // the same textbox, so all lines share one rate. For example, "10.4" becomes
                     // 10.
-                    nThueSuat = (int)CommonFunctions.Parse(Math.Round((decimal)CommonFunctions.Parse(txtThue_Suat.Text, 3), 0).ToString(), 0);
+                    nThueSuat = (int)CommonFunctions.Parse(Math.Round((decimal)CommonFunctions.Parse(txtThue_Suat.Text, 3), 0).ToString(), DataType.intType);
                     dDonGia = (double)CommonFunctions.Parse(dr["Don_Gia"].ToString(), 2);
                     dSoLuong = (double)CommonFunctions.Parse(dr["So_Luong"].ToString(), 2);
                     dThanhTien = (double)CommonFunctions.Parse(dr["Thanh_Tien"].ToString(), 2);
@@ -271,9 +272,9 @@ namespace MIVAVEL.View
 
             Dal.LstHoaDon_DAL.lstHoadon_xuly(chitiet_HD, sVAT.TuIN, conn);
 
-            tien_gtgt = (decimal)CommonFunctions.Parse(txtTienThueGTGT.Text, 3);
-            decimal tienHang = (decimal)CommonFunctions.Parse(txtTienHang.Text, 3);
-            decimal tienTT = (decimal)CommonFunctions.Parse(txtTienThanhToan.Text, 3);
+            tien_gtgt = (decimal)CommonFunctions.Parse(txtTienThueGTGT.Text, DataType.decimalType);
+            decimal tienHang = (decimal)CommonFunctions.Parse(txtTienHang.Text, DataType.decimalType);
+            decimal tienTT = (decimal)CommonFunctions.Parse(txtTienThanhToan.Text, DataType.decimalType);
             chitiet_HD = Dal.LstHoaDon_DAL.loadLstHoaDon(bangCT.LOAI, true, conn);
             // Only this handler passes the tax taken from the textbox and the auto-number
             // checkbox. The other handlers pass ThanhTienThue and false.
@@ -315,9 +316,9 @@ namespace MIVAVEL.View
 
             Dal.LstHoaDon_DAL.lstHoadon_xuly(chitiet_HD, sVAT.TuIN, conn);
 
-            tien_gtgt = (decimal)CommonFunctions.Parse(txtTienThueGTGT.Text, 3);
-            decimal tienHang = (decimal)CommonFunctions.Parse(txtTienHang.Text, 3);
-            decimal tienTT = (decimal)CommonFunctions.Parse(txtTienThanhToan.Text, 3);
+            tien_gtgt = (decimal)CommonFunctions.Parse(txtTienThueGTGT.Text, DataType.decimalType);
+            decimal tienHang = (decimal)CommonFunctions.Parse(txtTienHang.Text, DataType.decimalType);
+            decimal tienTT = (decimal)CommonFunctions.Parse(txtTienThanhToan.Text, DataType.decimalType);
             chitiet_HD = Dal.LstHoaDon_DAL.loadLstHoaDon(bangCT.LOAI, true, conn);
             // Amounts passed here come from fields, not from the locals parsed above.
             Waiting_eInvoice f = new Waiting_eInvoice("Đang điều chỉnh hóa đơn điện tử...", bangCT.NGAYGS, bangCT.NGAYCT, 6, TaxRateID, tbl_Mau, hoadondt, bangCT, chitiet_HD, txtThue_Suat.Text, NhaCungCapDV , ThanhTienThue, tien_ckhau, tien_hang, tienTT, tien_hang, false, conn);
@@ -354,9 +355,9 @@ namespace MIVAVEL.View
 
             Dal.LstHoaDon_DAL.lstHoadon_xuly(chitiet_HD, sVAT.TuIN, conn);
 
-            decimal tienGTGT = (decimal)CommonFunctions.Parse(txtTienThueGTGT.Text, 3);
-            decimal tienHang = (decimal)CommonFunctions.Parse(txtTienHang.Text, 3);
-            decimal tienTT = (decimal)CommonFunctions.Parse(txtTienThanhToan.Text, 3);
+            decimal tienGTGT = (decimal)CommonFunctions.Parse(txtTienThueGTGT.Text, DataType.decimalType);
+            decimal tienHang = (decimal)CommonFunctions.Parse(txtTienHang.Text, DataType.decimalType);
+            decimal tienTT = (decimal)CommonFunctions.Parse(txtTienThanhToan.Text, DataType.decimalType);
             chitiet_HD = Dal.LstHoaDon_DAL.loadLstHoaDon(bangCT.LOAI, true, conn);
             Waiting_eInvoice f = new Waiting_eInvoice("Đang điều chỉnh hóa đơn điện tử...", bangCT.NGAYGS, bangCT.NGAYCT, 7, TaxRateID, tbl_Mau, hoadondt, bangCT, chitiet_HD, txtThue_Suat.Text, NhaCungCapDV, ThanhTienThue, tien_ckhau, tien_hang, 0, 0, false, conn);
             f.ShowDialog();
@@ -389,9 +390,9 @@ namespace MIVAVEL.View
 
             Dal.LstHoaDon_DAL.lstHoadon_xuly(chitiet_HD, sVAT.TuIN, conn);
 
-            tien_gtgt = (decimal)CommonFunctions.Parse(txtTienThueGTGT.Text, 3);
-            decimal tienHang = (decimal)CommonFunctions.Parse(txtTienHang.Text, 3);
-            decimal tienTT = (decimal)CommonFunctions.Parse(txtTienThanhToan.Text, 3);
+            tien_gtgt = (decimal)CommonFunctions.Parse(txtTienThueGTGT.Text, DataType.decimalType);
+            decimal tienHang = (decimal)CommonFunctions.Parse(txtTienHang.Text, DataType.decimalType);
+            decimal tienTT = (decimal)CommonFunctions.Parse(txtTienThanhToan.Text, DataType.decimalType);
             chitiet_HD = LstHoaDon_DAL.loadLstHoaDon(bangCT.LOAI, true, conn);
 
             Waiting_eInvoice f = new Waiting_eInvoice("Đang Update hóa đơn điện tử...", bangCT.NGAYGS, bangCT.NGAYCT, 2, TaxRateID, tbl_Mau, hoadondt, bangCT, chitiet_HD, txtThue_Suat.Text, NhaCungCapDV,tien_gtgt, tien_ckhau, tien_hang, tienTT, tien_hang, false, conn);
@@ -427,15 +428,15 @@ namespace MIVAVEL.View
 
             Dal.LstHoaDon_DAL.lstHoadon_xuly(chitiet_HD, sVAT.TuIN, conn);
 
-            decimal tienGTGT = (decimal)CommonFunctions.Parse(txtTienThueGTGT.Text, 3);
-            decimal tienHang = (decimal)CommonFunctions.Parse(txtTienHang.Text, 3);
-            decimal tienTT = (decimal)CommonFunctions.Parse(txtTienThanhToan.Text, 3);
+            decimal tienGTGT = (decimal)CommonFunctions.Parse(txtTienThueGTGT.Text, DataType.decimalType);
+            decimal tienHang = (decimal)CommonFunctions.Parse(txtTienHang.Text, DataType.decimalType);
+            decimal tienTT = (decimal)CommonFunctions.Parse(txtTienThanhToan.Text, DataType.decimalType);
             chitiet_HD = Dal.LstHoaDon_DAL.loadLstHoaDon(bangCT.LOAI, true, conn);
             try
             {
                 // The service is called only on Yes. The cancel flag and checkbox are set after
                 // the waiting form closes, whatever message it returned.
-                if (CommonFunctions.thongBao("Hóa đơn này đã được tạo bạn có muốn xóa không ?", 2) == DialogResult.Yes)
+                if (CommonFunctions.thongBao("Hóa đơn này đã được tạo bạn có muốn xóa không ?", (int)MessageQuestion.YesNo) == DialogResult.Yes)
                 {
                     Waiting_eInvoice f = new Waiting_eInvoice("Đang thay thế hóa đơn điện tử...", bangCT.NGAYGS, bangCT.NGAYCT, 3, TaxRateID, tbl_Mau, hoadondt, bangCT, chitiet_HD, txtThue_Suat.Text, NhaCungCapDV ,ThanhTienThue, tien_ckhau, tien_hang, 0, 0, false, conn);
                     f.ShowDialog();
@@ -475,9 +476,9 @@ namespace MIVAVEL.View
 
             Dal.LstHoaDon_DAL.lstHoadon_xuly(chitiet_HD, sVAT.TuIN, conn);
 
-            decimal tienGTGT = (decimal)CommonFunctions.Parse(txtTienThueGTGT.Text, 3);
-            decimal tienHang = (decimal)CommonFunctions.Parse(txtTienHang.Text, 3);
-            decimal tienTT = (decimal)CommonFunctions.Parse(txtTienThanhToan.Text, 3); 
+            decimal tienGTGT = (decimal)CommonFunctions.Parse(txtTienThueGTGT.Text, DataType.decimalType);
+            decimal tienHang = (decimal)CommonFunctions.Parse(txtTienHang.Text, DataType.decimalType);
+            decimal tienTT = (decimal)CommonFunctions.Parse(txtTienThanhToan.Text, DataType.decimalType); 
             chitiet_HD = LstHoaDon_DAL.loadLstHoaDon(bangCT.LOAI, true, conn);
             Waiting_eInvoice f = new Waiting_eInvoice("Đang xóa hóa đơn điện tử...", bangCT.NGAYGS, bangCT.NGAYCT, 4, TaxRateID, tbl_Mau, hoadondt, bangCT, chitiet_HD, txtThue_Suat.Text, NhaCungCapDV,ThanhTienThue, tien_ckhau, tien_hang, 0,0, false, conn);
             f.ShowDialog();
@@ -510,11 +511,11 @@ namespace MIVAVEL.View
 
             Dal.LstHoaDon_DAL.lstHoadon_xuly(chitiet_HD, sVAT.TuIN, conn);
 
-            decimal tienGTGT = (decimal)CommonFunctions.Parse(txtTienThueGTGT.Text, 3);
+            decimal tienGTGT = (decimal)CommonFunctions.Parse(txtTienThueGTGT.Text, DataType.decimalType);
             // Unlike the other handlers, this one writes the parsed amounts into the tien_hang and
             // tien_thanhtoan fields, so the tien_hang passed below reflects the textbox.
-            tien_hang = (decimal)CommonFunctions.Parse(txtTienHang.Text, 3);
-            tien_thanhtoan = (decimal)CommonFunctions.Parse(txtTienThanhToan.Text, 3);
+            tien_hang = (decimal)CommonFunctions.Parse(txtTienHang.Text, DataType.decimalType);
+            tien_thanhtoan = (decimal)CommonFunctions.Parse(txtTienThanhToan.Text, DataType.decimalType);
             chitiet_HD = Dal.LstHoaDon_DAL.loadLstHoaDon(bangCT.LOAI, true, conn);
             Waiting_eInvoice f = new Waiting_eInvoice("Đang thay thế hóa đơn điện tử...", bangCT.NGAYGS, bangCT.NGAYCT, 5, TaxRateID, tbl_Mau, hoadondt, bangCT, chitiet_HD, txtThue_Suat.Text, NhaCungCapDV, ThanhTienThue, tien_ckhau, tien_hang, 0, 0, false, conn);
             f.ShowDialog();
@@ -548,9 +549,9 @@ namespace MIVAVEL.View
 
             Dal.LstHoaDon_DAL.lstHoadon_xuly(chitiet_HD, sVAT.TuIN, conn);
 
-            decimal tienGTGT = (decimal)CommonFunctions.Parse(txtTienThueGTGT.Text, 3);
-            decimal tienHang = (decimal)CommonFunctions.Parse(txtTienHang.Text, 3);
-            decimal tienTT = (decimal)CommonFunctions.Parse(txtTienThanhToan.Text, 3);
+            decimal tienGTGT = (decimal)CommonFunctions.Parse(txtTienThueGTGT.Text, DataType.decimalType);
+            decimal tienHang = (decimal)CommonFunctions.Parse(txtTienHang.Text, DataType.decimalType);
+            decimal tienTT = (decimal)CommonFunctions.Parse(txtTienThanhToan.Text, DataType.decimalType);
             chitiet_HD = LstHoaDon_DAL.loadLstHoaDon(bangCT.LOAI, true, conn);
             Waiting_eInvoice f = new Waiting_eInvoice("Đang lấy lịch sử hóa đơn điện tử...", bangCT.NGAYGS, bangCT.NGAYCT, 8, TaxRateID, tbl_Mau, hoadondt, bangCT, chitiet_HD, txtThue_Suat.Text, NhaCungCapDV, ThanhTienThue, tien_ckhau, tien_hang, 0, 0, false, conn);
             f.ShowDialog();
@@ -583,9 +584,9 @@ namespace MIVAVEL.View
 
             Dal.LstHoaDon_DAL.lstHoadon_xuly(chitiet_HD, sVAT.TuIN, conn);
 
-            decimal tienGTGT = (decimal)CommonFunctions.Parse(txtTienThueGTGT.Text, 3);
-            decimal tienHang = (decimal)CommonFunctions.Parse(txtTienHang.Text, 3);
-            decimal tienTT = (decimal)CommonFunctions.Parse(txtTienThanhToan.Text, 3);
+            decimal tienGTGT = (decimal)CommonFunctions.Parse(txtTienThueGTGT.Text, DataType.decimalType);
+            decimal tienHang = (decimal)CommonFunctions.Parse(txtTienHang.Text, DataType.decimalType);
+            decimal tienTT = (decimal)CommonFunctions.Parse(txtTienThanhToan.Text, DataType.decimalType);
             chitiet_HD = LstHoaDon_DAL.loadLstHoaDon(bangCT.LOAI, true, conn);
             Waiting_eInvoice f = new Waiting_eInvoice("Đang lấy link file hóa đơn điện tử...", bangCT.NGAYGS, bangCT.NGAYCT, 8, TaxRateID, tbl_Mau, hoadondt, bangCT, chitiet_HD, txtThue_Suat.Text, NhaCungCapDV, ThanhTienThue, tien_ckhau, tien_hang, 0, 0, false, conn);
                         f.ShowDialog();
@@ -620,9 +621,9 @@ namespace MIVAVEL.View
             chitiet_HD = MIVAVEL.Dal.LstHoaDon_DAL.loadLstHoaDon(bangCT.LOAI, true, conn);
             Dal.LstHoaDon_DAL.lstHoadon_xuly(chitiet_HD, sVAT.TuIN, conn);
 
-            decimal tienGTGT = (decimal)CommonFunctions.Parse(txtTienThueGTGT.Text, 3);
-            decimal tienHang = (decimal)CommonFunctions.Parse(txtTienHang.Text, 3);
-            decimal tienTT = (decimal)CommonFunctions.Parse(txtTienThanhToan.Text, 3);
+            decimal tienGTGT = (decimal)CommonFunctions.Parse(txtTienThueGTGT.Text, DataType.decimalType);
+            decimal tienHang = (decimal)CommonFunctions.Parse(txtTienHang.Text, DataType.decimalType);
+            decimal tienTT = (decimal)CommonFunctions.Parse(txtTienThanhToan.Text, DataType.decimalType);
             chitiet_HD = Dal.LstHoaDon_DAL.loadLstHoaDon(bangCT.LOAI, true, conn);
             Waiting_eInvoice f = new Waiting_eInvoice("Đang lấy trạng thái hóa đơn điện tử...", bangCT.NGAYGS, bangCT.NGAYCT, 10, TaxRateID, tbl_Mau, hoadondt, bangCT, chitiet_HD, txtThue_Suat.Text, NhaCungCapDV, ThanhTienThue, tien_ckhau, tien_hang, 0, 0, false, conn);
             f.ShowDialog();

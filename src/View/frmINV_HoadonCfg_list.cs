@@ -89,7 +89,7 @@ namespace MIVAVEL.View
                         blDK = true;
                         // Parse falls back to 0 when Loai is empty or not numeric, so such a row
                         // is still saved, with type 0.
-                        int Loai = (int)CommonFunctions.Parse(dr["Loai"].ToString(), 0);
+                        int Loai = (int)CommonFunctions.Parse(dr["Loai"].ToString(), DataType.intType);
                         string LoaiHD = (dr["LoaiHD"].ToString());
                         vconfigbll.loadHoaDon_inst(Loai, LoaiHD, conn);
                     }
@@ -98,7 +98,7 @@ namespace MIVAVEL.View
                 // nothing is saved.
                 if (!blDK && drNVien != null)
                 {
-                    int Loai = (int)CommonFunctions.Parse(drNVien["Loai"].ToString(), 0);
+                    int Loai = (int)CommonFunctions.Parse(drNVien["Loai"].ToString(), DataType.intType);
                     string LoaiHD = (drNVien["LoaiHD"].ToString());
                     vconfigbll.loadHoaDon_inst(Loai, LoaiHD, conn);
                 }

@@ -72,7 +72,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -99,13 +99,13 @@ namespace MIVAVEL.View
                 cmd.Parameters.AddWithValue("@SoQD", txtSoQD.Text.Trim());
                 cmd.Parameters.AddWithValue("@ID", id);
                 CommonFunctions.openConn(conn);
-                id = (int)CommonFunctions.Parse(cmd.ExecuteScalar().ToString(), 0);
+                id = (int)CommonFunctions.Parse(cmd.ExecuteScalar().ToString(), DataType.intType);
                 App_LogDAO.InsertApp_Log("Quyết định sử dụng hóa đơn", "Số " + txtSoQD.Text.Trim(), "", "", "frmINV_QDSDHD", "HÓA ĐƠN", "SUA", conn);
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_ProgressBar_Done"), 1);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_ProgressBar_Done"), NOTIFY.MACDINH);
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -122,7 +122,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 

@@ -7,6 +7,7 @@ using DevExpress.XtraGrid.Views.Base;
 using MIVAVEL.Bean;
 using MIVAVEL.Dal;
 using MIVAVEL.Reports;
+using MIVAVEL.utilities;
 
 namespace MIVAVEL.View
 {
@@ -50,7 +51,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -66,7 +67,7 @@ namespace MIVAVEL.View
                 DONVI dv = new DonVi_BLL().loadAll2(BienTc.namLamViec, conn);
                 object stt = CommonFunctions.getCellValue("SELECT MAX(STT) FROM " + BANG, conn);
                 SqlCommand cmd = new SqlCommand("INSERT INTO " + BANG + " (STT, TenCTy, Noi_dung, NgayPH, Nguoiky, Chucvu, isPhathanh, isPublic) VALUES (@STT, @TenCTy, @Noi_dung, @NgayPH, @Nguoiky, @Chucvu, 0, 1)", conn);
-                cmd.Parameters.AddWithValue("@STT", (int)CommonFunctions.Parse((stt ?? "").ToString(), 0) + 1);
+                cmd.Parameters.AddWithValue("@STT", (int)CommonFunctions.Parse((stt ?? "").ToString(), DataType.intType) + 1);
                 cmd.Parameters.AddWithValue("@TenCTy", dv.Ten_dv);
                 cmd.Parameters.AddWithValue("@Noi_dung", BienTc.rm.GetString("tb_noidung"));
                 cmd.Parameters.AddWithValue("@NgayPH", DateTime.Today);
@@ -79,7 +80,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -93,7 +94,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 napDS();
             }
         }
@@ -101,7 +102,7 @@ namespace MIVAVEL.View
         private void sbtnXoa_Click(object sender, EventArgs e)
         {
             DataRow r = gvTB.GetFocusedDataRow();
-            if (r == null || CommonFunctions.thongBao(BienTc.rm.GetString("sys_delete"), 2) != DialogResult.Yes) return;
+            if (r == null || CommonFunctions.thongBao(BienTc.rm.GetString("sys_delete"), (int)MessageQuestion.YesNo) != DialogResult.Yes) return;
             try
             {
                 CommonFunctions.deleteRestoreRow(BANG, "ID", r["ID"].ToString(), false, false, conn);
@@ -109,7 +110,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -130,7 +131,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 

@@ -58,7 +58,7 @@ namespace MIVAVEL.View
         {
             DataRow dr = gvHoadon.GetFocusedDataRow();
             if (dr == null) return;
-            int loai = (int)CommonFunctions.Parse(dr["Loai"].ToString(), 0);
+            int loai = (int)CommonFunctions.Parse(dr["Loai"].ToString(), DataType.intType);
             BangCTGS ct = new CTGS_BLL().LoadCTGHISO_bean(loai, conn);
             string tk = ct.TK_CO;
             Form f = LstHoaDon_DAL.Load_frmHoadon(ct, false, tk, new eHoadon_DAL().eINV_Allowedit(loai, conn), CommonFunctions.getTableName(tk, conn), conn);

@@ -93,7 +93,7 @@ namespace MIVAVEL.View
                     Waiting_Import fm = new Waiting_Import("Đang import dữ liệu, vui lòng chờ...", ds.Tables["Import"], 3, conn);
                     fm.ShowDialog();
                     if (fm.isOK)
-                        CommonFunctions.thongBao("Đã import danh sách hoá đơn điện tử từ file excel vào thành công", 1);
+                        CommonFunctions.thongBao("Đã import danh sách hoá đơn điện tử từ file excel vào thành công", NOTIFY.MACDINH);
                 }
             }
             else
@@ -105,7 +105,7 @@ namespace MIVAVEL.View
                         Waiting_Import gr = new Waiting_Import("Đang import dữ liệu, vui lòng chờ...", dsKT.Tables["rptCTGHISO"], 4, conn);
                         gr.ShowDialog();
                         if (gr.isOK)
-                            CommonFunctions.thongBao("Đã import danh sách chứng từ từ file excel vào thành công", 1);
+                            CommonFunctions.thongBao("Đã import danh sách chứng từ từ file excel vào thành công", NOTIFY.MACDINH);
                     }
                 }
                 else if (rgLuachon.SelectedIndex == 1)
@@ -115,7 +115,7 @@ namespace MIVAVEL.View
                         Waiting_Import wf = new Waiting_Import("Đang import dữ liệu, vui lòng chờ...", ds.Tables["Import"], 5, conn);
                         wf.ShowDialog();
                         if (wf.isOK)
-                            CommonFunctions.thongBao("Đã import danh sách hoá đơn mua hàng từ file excel vào thành công", 1);
+                            CommonFunctions.thongBao("Đã import danh sách hoá đơn mua hàng từ file excel vào thành công", NOTIFY.MACDINH);
                     }
                 }
                 else if (rgLuachon.SelectedIndex == 2)
@@ -125,7 +125,7 @@ namespace MIVAVEL.View
                         Waiting_Import fm = new Waiting_Import("Đang import dữ liệu, vui lòng chờ...", ds.Tables["Import"], 3, conn);
                         fm.ShowDialog();
                         if (fm.isOK)
-                            CommonFunctions.thongBao("Đã import danh sách hoá đơn bán hàng từ file excel vào thành công", 1);
+                            CommonFunctions.thongBao("Đã import danh sách hoá đơn bán hàng từ file excel vào thành công", NOTIFY.MACDINH);
                     }
                 }
 
@@ -187,7 +187,7 @@ namespace MIVAVEL.View
                             }
                             else
                             {
-                                CommonFunctions.thongBao((string)BienTc.rm.GetString("sys_filebc"), 0);
+                                CommonFunctions.thongBao((string)BienTc.rm.GetString("sys_filebc"), NOTIFY.LOI);
                             }
                         }
                     }
@@ -268,7 +268,7 @@ namespace MIVAVEL.View
                     int row_from, row_to;
                     if (!int.TryParse(txtTu.Text, out row_from) || !int.TryParse(txtDen.Text, out row_to))
                     {
-                        CommonFunctions.thongBao("Dòng bắt đầu hoặc dòng kết thúc không hợp lệ", 0);
+                        CommonFunctions.thongBao("Dòng bắt đầu hoặc dòng kết thúc không hợp lệ", NOTIFY.LOI);
                         return;
                     }
                     string f = txtBrow.Text.Trim();
@@ -283,7 +283,7 @@ namespace MIVAVEL.View
                             object sheetName = lueSW.GetColumnValue("Name");
                             if (sheetName == null)
                             {
-                                CommonFunctions.thongBao("Chưa chọn sheet dữ liệu", 0);
+                                CommonFunctions.thongBao("Chưa chọn sheet dữ liệu", NOTIFY.LOI);
                                 return;
                             }
                             selectedSheet = sheetName.ToString();
@@ -381,13 +381,13 @@ namespace MIVAVEL.View
                                 xlWorkSheet = null;
                                 xlWorkBook = null;
                                 xlApp = null;
-                                CommonFunctions.thongBao(ex.Message, 0);
+                                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
 
                             }
                         }
                         else
                         {
-                            CommonFunctions.thongBao((string)"File mẫu báo cáo không tồn tại", 0);
+                            CommonFunctions.thongBao((string)"File mẫu báo cáo không tồn tại", NOTIFY.LOI);
                         }
                     }
                 }

@@ -70,7 +70,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -128,11 +128,11 @@ namespace MIVAVEL.View
             try
             {
                 DataRow r = gvwCfg.GetDataRow(e.RowHandle);
-                CommonFunctions.updateRowValue("Import_cfg", e.Column.FieldName, "WHERE ID = " + (int)CommonFunctions.Parse(r["ID"].ToString(), 0), e.Value, conn);
+                CommonFunctions.updateRowValue("Import_cfg", e.Column.FieldName, "WHERE ID = " + (int)CommonFunctions.Parse(r["ID"].ToString(), DataType.intType), e.Value, conn);
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -161,7 +161,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -175,10 +175,10 @@ namespace MIVAVEL.View
         {
             if (!System.IO.File.Exists(txtBrow.Text.Trim()))
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_filebc"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_filebc"), NOTIFY.LOI);
                 return;
             }
-            int tu = (int)CommonFunctions.Parse(txtTu.Text, 0), den = (int)CommonFunctions.Parse(txtDen.Text, 0);
+            int tu = (int)CommonFunctions.Parse(txtTu.Text, DataType.intType), den = (int)CommonFunctions.Parse(txtDen.Text, DataType.intType);
             DataTable dt = new dsReport().rptCTGHISO;
             Excel.Application xlApp = new Excel.Application();
             Excel.Workbook xlWorkBook = xlApp.Workbooks.Open(txtBrow.Text.Trim(), misValue, misValue, misValue, misValue, misValue, misValue, misValue, misValue, misValue, misValue, misValue, misValue, misValue, misValue);
@@ -214,7 +214,7 @@ namespace MIVAVEL.View
             if (wait.isOK)
             {
                 App_LogDAO.InsertApp_Log("Import dữ liệu vào từ file Exell", "Import " + dt.Rows.Count + " dòng vào bảng " + table_name + " từ file " + txtBrow.Text, "", "", "", "HỆ THỐNG", "THEM", conn);
-                CommonFunctions.thongBao("Đã import danh sách chứng từ từ file excel vào thành công", 1);
+                CommonFunctions.thongBao("Đã import danh sách chứng từ từ file excel vào thành công", NOTIFY.MACDINH);
                 this.Close();
             }
         }

@@ -144,7 +144,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -172,7 +172,7 @@ namespace MIVAVEL.View
                     }
                     else
                     {
-                        CommonFunctions.thongBao(BienTc.rm.GetString("sys_not_exist"), 0);
+                        CommonFunctions.thongBao(BienTc.rm.GetString("sys_not_exist"), NOTIFY.LOI);
                     }
                 }
                 else
@@ -191,7 +191,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -214,7 +214,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 

@@ -50,7 +50,7 @@ namespace MIVAVEL.View
             int n = 0;
             foreach (DataRow r in nhap.Rows)
             {
-                int loai = (int)CommonFunctions.Parse(r["LOAI"].ToString(), 0);
+                int loai = (int)CommonFunctions.Parse(r["LOAI"].ToString(), DataType.intType);
                 n += vattu_bll.Lamgia_CPKhac(loai, loai, cbPB.SelectedIndex, conn);
             }
             return "Tính giá nhập " + n + " dòng";

@@ -34,7 +34,7 @@ namespace MIVAVEL.View
             string sotk = lueTK.EditValue == null ? "" : lueTK.EditValue.ToString();
             if (sotk == "" || dtTu.DateTime > dtDen.DateTime)
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString(sotk == "" ? "sys_chonTK" : "sys_month_invalid"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString(sotk == "" ? "sys_chonTK" : "sys_month_invalid"), NOTIFY.LOI);
                 return;
             }
             try
@@ -42,12 +42,12 @@ namespace MIVAVEL.View
                 Cursor = Cursors.WaitCursor;
                 App_LogDAO.InsertApp_Log(this.Text, tinh(sotk) + " của TK " + sotk + " từ " + dtTu.DateTime.ToString("dd/MM/yyyy") + " đến " + dtDen.DateTime.ToString("dd/MM/yyyy"), "", "", "", "KHO HÀNG", "TD", conn);
                 Cursor = Cursors.Default;
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_ProgressBar_Done"), 1);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_ProgressBar_Done"), NOTIFY.MACDINH);
             }
             catch (Exception ex)
             {
                 Cursor = Cursors.Default;
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 

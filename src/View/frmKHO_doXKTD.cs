@@ -36,7 +36,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -45,7 +45,7 @@ namespace MIVAVEL.View
             string sotk = lueTK.EditValue == null ? "" : lueTK.EditValue.ToString();
             if (sotk == "")
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chonTK"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chonTK"), NOTIFY.LOI);
                 return;
             }
             using (waiting_form f = new waiting_form(this.Text, dtNgay.DateTime, 7, sotk, lueDich.EditValue == null ? "" : lueDich.EditValue.ToString(),

@@ -10,6 +10,7 @@ using System.Data.SqlClient;
 using MIVAVEL.Properties;
 using MIVAVEL.Bean;
 using MIVAVEL.Dal;
+using MIVAVEL.utilities;
 
 namespace MIVAVEL.View
 {
@@ -134,7 +135,7 @@ namespace MIVAVEL.View
         {
             if (!isLoad && isChuyen)
             {
-                if (CommonFunctions.thongBao(BienTc.rm.GetString("sys_kc_change"),2)==DialogResult.Yes )
+                if (CommonFunctions.thongBao(BienTc.rm.GetString("sys_kc_change"),(int)MessageQuestion.YesNo)==DialogResult.Yes )
                 {
                     // The stored period type is read before the new one is saved. That way the
                     // delete works on the postings made under the previous type.
@@ -286,7 +287,7 @@ namespace MIVAVEL.View
                     {
                         btkc_dal.KetChuyen(DT_TB, DT_TL, k, conn);
                         App_LogDAO.InsertApp_Log(BienTc.rm.GetString("frmKetChuyen"), BienTc.rm.GetString("sys_kc_kt") + DT_TB.ToString() + BienTc.rm.GetString("sys_kc_den") + DT_TL.ToString(), "", "", "", "KẾT CHUYỂN TỰ ĐỘNG", "TD", conn);
-                        CommonFunctions.thongBao(BienTc.rm.GetString("sys_ProgressBar_Done"), 1);
+                        CommonFunctions.thongBao(BienTc.rm.GetString("sys_ProgressBar_Done"), NOTIFY.MACDINH);
                     }
                     break;
                 case 2:
@@ -294,7 +295,7 @@ namespace MIVAVEL.View
                     {
                         btkc_dal.PB_CCDC(DT_TB, DT_TL, conn);
                         App_LogDAO.InsertApp_Log(BienTc.rm.GetString("frmKetChuyen"), BienTc.rm.GetString("sys_kc_ccdc") + DT_TB.ToString() + BienTc.rm.GetString("sys_kc_den") + DT_TL.ToString(), "", "", "", "KẾT CHUYỂN TỰ ĐỘNG", "TD", conn);
-                        CommonFunctions.thongBao(BienTc.rm.GetString("sys_ProgressBar_Done"), 1);
+                        CommonFunctions.thongBao(BienTc.rm.GetString("sys_ProgressBar_Done"), NOTIFY.MACDINH);
                     }
                     break;
                 case 3:
@@ -302,7 +303,7 @@ namespace MIVAVEL.View
                     {
                         btkc_dal.KH_TSCD(DT_TB, DT_TL, conn);
                         App_LogDAO.InsertApp_Log(BienTc.rm.GetString("frmKetChuyen"), BienTc.rm.GetString("sys_kc_tscd") + DT_TB.ToString() + BienTc.rm.GetString("sys_kc_den") + DT_TL.ToString(), "", "", "", "KẾT CHUYỂN TỰ ĐỘNG", "TD", conn);
-                        CommonFunctions.thongBao(BienTc.rm.GetString("sys_ProgressBar_Done"), 1);
+                        CommonFunctions.thongBao(BienTc.rm.GetString("sys_ProgressBar_Done"), NOTIFY.MACDINH);
                     }
                     break;
                 case 4:
@@ -315,7 +316,7 @@ namespace MIVAVEL.View
                         DateTime to = CommonFunctions.maxNgay(BienTc.namLamViec, DT_TL).AddDays(1);
                         btkc_dal.PB_CPCTheoDT(from, to, conn);
                         App_LogDAO.InsertApp_Log(BienTc.rm.GetString("frmKetChuyen"), BienTc.rm.GetString("sys_kc_cp") + DT_TB.ToString() + BienTc.rm.GetString("sys_kc_den") + DT_TL.ToString(), "", "", "", "KẾT CHUYỂN TỰ ĐỘNG", "TD", conn);
-                        CommonFunctions.thongBao(BienTc.rm.GetString("sys_ProgressBar_Done"), 1);
+                        CommonFunctions.thongBao(BienTc.rm.GetString("sys_ProgressBar_Done"), NOTIFY.MACDINH);
                     }
                     break;
                 case 5:
@@ -323,7 +324,7 @@ namespace MIVAVEL.View
                     {
                         btkc_dal.PB_GTSP(DT_TB, DT_TL, conn);
                         App_LogDAO.InsertApp_Log(BienTc.rm.GetString("frmKetChuyen"), BienTc.rm.GetString("sys_kc_gt") + DT_TB.ToString() + BienTc.rm.GetString("sys_kc_den") + DT_TL.ToString(), "", "", "", "KẾT CHUYỂN TỰ ĐỘNG", "TD", conn);
-                        CommonFunctions.thongBao(BienTc.rm.GetString("sys_ProgressBar_Done"), 1);
+                        CommonFunctions.thongBao(BienTc.rm.GetString("sys_ProgressBar_Done"), NOTIFY.MACDINH);
                     }
                     break;
             }
@@ -343,7 +344,7 @@ namespace MIVAVEL.View
             this.sbtnChapnhan.Enabled = true;
             if (e.Error != null)
             {
-                CommonFunctions.thongBao(e.Error.Message, 0);
+                CommonFunctions.thongBao(e.Error.Message, NOTIFY.LOI);
             }
         }
 

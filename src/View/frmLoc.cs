@@ -4,6 +4,7 @@ using System.Data.SqlClient;
 using System.Globalization;
 using System.Windows.Forms;
 using MIVAVEL.Dal;
+using MIVAVEL.Bean;
 
 namespace MIVAVEL.View
 {
@@ -55,9 +56,9 @@ namespace MIVAVEL.View
             if (txtTKCo.Text.Trim() != "")
                 dk.Add("TK_CO LIKE " + chuoi(txtTKCo.Text + "%"));
             if (txtTuTien.Text.Trim() != "")
-                dk.Add("TIEN >= " + ((decimal)CommonFunctions.Parse(txtTuTien.Text, 3)).ToString(CultureInfo.InvariantCulture));
+                dk.Add("TIEN >= " + ((decimal)CommonFunctions.Parse(txtTuTien.Text, DataType.decimalType)).ToString(CultureInfo.InvariantCulture));
             if (txtDenTien.Text.Trim() != "")
-                dk.Add("TIEN <= " + ((decimal)CommonFunctions.Parse(txtDenTien.Text, 3)).ToString(CultureInfo.InvariantCulture));
+                dk.Add("TIEN <= " + ((decimal)CommonFunctions.Parse(txtDenTien.Text, DataType.decimalType)).ToString(CultureInfo.InvariantCulture));
             if (txtDoituong.Text.Trim() != "")
             {
                 string s = chuoi("%" + txtDoituong.Text + "%");

@@ -99,7 +99,7 @@ namespace MIVAVEL.View
             if (!dr["Pass"].ToString().Equals(CommonFunctions.Encrypt(matkhau, BienTc.encryptString, true))) return false;
             BienTc.username = dr["Uname"].ToString();
             BienTc.fullname = dr["Fullname"].ToString();
-            BienTc.supervisor = (int)CommonFunctions.Parse(dr["Supervisor"].ToString(), 0);
+            BienTc.supervisor = (int)CommonFunctions.Parse(dr["Supervisor"].ToString(), DataType.intType);
             return true;
         }
 
@@ -110,7 +110,7 @@ namespace MIVAVEL.View
         private static void napThongtin(SqlConnection conn)
         {
             object nam = CommonFunctions.getCellValue("SELECT TOP 1 Nam_tc FROM DONVI ORDER BY ID", conn);
-            BienTc.namLamViec = nam == null || nam == DBNull.Value ? DateTime.Now.Year : (int)CommonFunctions.Parse(nam.ToString(), 0);
+            BienTc.namLamViec = nam == null || nam == DBNull.Value ? DateTime.Now.Year : (int)CommonFunctions.Parse(nam.ToString(), DataType.intType);
             BienTc.mThang = 0;
             DONVI dv = new DonVi_BLL().loadAll2(BienTc.namLamViec, conn);
             BienTc.MST_DV = dv.MST;
@@ -127,22 +127,22 @@ namespace MIVAVEL.View
             Repcfg rep = repbll.LoadRepcfgByRp_name_ByPCname("auto_backup", conn);
             if (rep.Rp_name != "")
             {
-                BienTc.Loai_BK = (int)CommonFunctions.Parse(rep.Start_Cell, 0);
-                BienTc.Kieu_BK = (int)CommonFunctions.Parse(rep.Title_Cell, 0);
+                BienTc.Loai_BK = (int)CommonFunctions.Parse(rep.Start_Cell, DataType.intType);
+                BienTc.Kieu_BK = (int)CommonFunctions.Parse(rep.Title_Cell, DataType.intType);
                 BienTc.Gio_BK = rep.End_Cell == "" ? "17:00" : rep.End_Cell;
             }
             rep = repbll.LoadRepcfgByRp_name_ByPCname("Docso_bill", conn);
-            BienTc.Loai_Docso = (int)CommonFunctions.Parse(rep.Start_Cell, 0);
+            BienTc.Loai_Docso = (int)CommonFunctions.Parse(rep.Start_Cell, DataType.intType);
             rep = repbll.LoadRepcfgByRp_name_ByPCname("chkHienSD", conn);
-            BienTc.chkHienSD = (bool)CommonFunctions.Parse(rep.Path, 5);
-            BienTc.chkHienTK1540 = (bool)CommonFunctions.Parse(rep.End_Cell, 5);
+            BienTc.chkHienSD = (bool)CommonFunctions.Parse(rep.Path, DataType.BoolType);
+            BienTc.chkHienTK1540 = (bool)CommonFunctions.Parse(rep.End_Cell, DataType.BoolType);
         }
 
         private void sbtnChapNhan_Click(object sender, EventArgs e)
         {
             if (lueCSDL.EditValue == null)
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_tendl"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_tendl"), NOTIFY.LOI);
                 return;
             }
             string csdl = lueCSDL.EditValue.ToString();
@@ -152,7 +152,7 @@ namespace MIVAVEL.View
             {
                 if (!kiemTra(txtUser.Text.Trim(), txtPass.Text, conn))
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("frmLogin_sai"), 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("frmLogin_sai"), NOTIFY.LOI);
                     txtPass.Text = "";
                     txtPass.Focus();
                     return;
@@ -166,7 +166,7 @@ namespace MIVAVEL.View
                 Update_database.taoBang_Thieu(conn);
                 // The company issues e-invoices (the flag the main window's invoice check reads too).
                 object eHD = CommonFunctions.getCellValue("tblHoaDonDT", "eHD", "WHERE isPublic = 1", conn);
-                BienTc.isHDDT = eHD != null && eHD != DBNull.Value && (bool)CommonFunctions.Parse(eHD.ToString(), 5);
+                BienTc.isHDDT = eHD != null && eHD != DBNull.Value && (bool)CommonFunctions.Parse(eHD.ToString(), DataType.BoolType);
                 hh.write_str("DANGNHAP", "CSDL", csdl, BienTc.fileInicfg);
                 hh.write_str("DANGNHAP", "User", BienTc.username, BienTc.fileInicfg);
                 App_LogDAO.InsertApp_Log("Đăng nhập chương trình", BienTc.csdl_des, "", "", "frmLogin", "HỆ THỐNG", "DN", conn);
@@ -174,7 +174,7 @@ namespace MIVAVEL.View
             catch (Exception ex)
             {
                 Config.Errlog("frmLogin", ex.Message);
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 return;
             }
             finally

@@ -304,7 +304,7 @@ namespace MIVAVEL.View
 
         private void navBarItem26_LinkClicked(object sender, NavBarLinkEventArgs e)
         {
-            if (CommonFunctions.thongBao(BienTc.rm.GetString("sys_chdl"), 2) == DialogResult.Yes)
+            if (CommonFunctions.thongBao(BienTc.rm.GetString("sys_chdl"), (int)MessageQuestion.YesNo) == DialogResult.Yes)
             {
                 Config.Chuanhoa_Dulieu(conn);
             }
@@ -361,7 +361,7 @@ namespace MIVAVEL.View
                 f_imp.ShowDialog();
             }
             else
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_login_quyen"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_login_quyen"), NOTIFY.LOI);
         }
 
         private void mnuDulieu_HDMua_ItemClick(object sender, ItemClickEventArgs e)
@@ -480,7 +480,7 @@ namespace MIVAVEL.View
                 fsql.Show();
             }
             else
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_login_quyen"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_login_quyen"), NOTIFY.LOI);
         }
 
         private void mnuDM_CPI_ItemClick(object sender, ItemClickEventArgs e)
@@ -537,7 +537,7 @@ namespace MIVAVEL.View
             }
             catch (System.Exception ex)
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("str_HelpErr"), 1);
+                CommonFunctions.thongBao(BienTc.rm.GetString("str_HelpErr"), NOTIFY.MACDINH);
             }
         }
 
@@ -581,7 +581,7 @@ namespace MIVAVEL.View
                 }
                 catch
                 {
-                    if (CommonFunctions.thongBao(BienTc.rm.GetString("sys_teamview"), 2) == DialogResult.Yes)
+                    if (CommonFunctions.thongBao(BienTc.rm.GetString("sys_teamview"), (int)MessageQuestion.YesNo) == DialogResult.Yes)
                     {
                         System.Diagnostics.Process.Start("http://www.vendor.example/news/download/tai-phan-mem.html");
                     }
@@ -746,7 +746,7 @@ namespace MIVAVEL.View
                 // check file
                 if (!File.Exists(fn))
                 {
-                    if (CommonFunctions.thongBao("Chưa có file Ebook thuế, bạn có muốn tải về hay không?", 2) == DialogResult.Yes)
+                    if (CommonFunctions.thongBao("Chưa có file Ebook thuế, bạn có muốn tải về hay không?", (int)MessageQuestion.YesNo) == DialogResult.Yes)
                     {
                         waiting_form f_wait = new waiting_form("Đang tải file Ebook Thuế .... vui lòng chờ...",url, fn, 15, conn);
                         f_wait.ShowDialog();
@@ -763,7 +763,7 @@ namespace MIVAVEL.View
             }
             catch (System.Exception ex)
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("str_HelpErr"), 1);
+                CommonFunctions.thongBao(BienTc.rm.GetString("str_HelpErr"), NOTIFY.MACDINH);
             }
         }
 

@@ -69,7 +69,7 @@ namespace MIVAVEL.View
             foreach (DataRow dr in dt.Rows)
             {
 
-                tuin = (Boolean)CommonFunctions.Parse(dr["TuIN"].ToString(), 5);
+                tuin = (Boolean)CommonFunctions.Parse(dr["TuIN"].ToString(), DataType.BoolType);
 
             }
             if (tuin == false)
@@ -435,11 +435,11 @@ namespace MIVAVEL.View
             try
             {
                 new CSDL_BLL().BackUp(BienTc.dbName, dlg.SelectedPath, BienTc.dbName + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".bak", conn);
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_ProgressBar_Done"), 1);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_ProgressBar_Done"), NOTIFY.MACDINH);
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
         private void mnSys_Lviec_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -829,7 +829,7 @@ namespace MIVAVEL.View
             {
                 try
                 {                    
-                    UR = (Int32)CommonFunctions.Parse(dr["UR"].ToString(), 0);
+                    UR = (Int32)CommonFunctions.Parse(dr["UR"].ToString(), DataType.intType);
                     if (UR > 3)
                     {
 

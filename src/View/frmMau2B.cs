@@ -80,7 +80,7 @@ namespace MIVAVEL.View
             }
             catch (Exception er)
             {
-                CommonFunctions.thongBao(er.Message, 0);
+                CommonFunctions.thongBao(er.Message, NOTIFY.LOI);
             }
         }
 
@@ -104,7 +104,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -113,11 +113,11 @@ namespace MIVAVEL.View
             try
             {
                 DataRow r = gvwDT.GetDataRow(e.RowHandle);
-                CommonFunctions.updateRowValue(bangtk.Mau, e.Column.FieldName, "WHERE ID = " + (int)CommonFunctions.Parse(r["ID"].ToString(), 0), e.Value, conn);
+                CommonFunctions.updateRowValue(bangtk.Mau, e.Column.FieldName, "WHERE ID = " + (int)CommonFunctions.Parse(r["ID"].ToString(), DataType.intType), e.Value, conn);
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -134,7 +134,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 

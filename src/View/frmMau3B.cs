@@ -124,13 +124,13 @@ namespace MIVAVEL.View
                     if (vat_bll.getRow(bangtk.Mau, "Ma_dt", ma_dt, conn).Rows.Count == 0)
                         vat_bll.insertRowout(bangtk.Mau, "", ma_dt, r["Ten_DT"].ToString(), r["MST"].ToString(), conn);
                 }
-                decimal giamua = (decimal)CommonFunctions.Parse(r["GiaMua"].ToString(), 3);
-                decimal thue_suat = (decimal)CommonFunctions.Parse(r["Thue_suat"].ToString(), 3);
-                decimal thue = (decimal)CommonFunctions.Parse(r["Thue_VAT"].ToString(), 3);
+                decimal giamua = (decimal)CommonFunctions.Parse(r["GiaMua"].ToString(), DataType.decimalType);
+                decimal thue_suat = (decimal)CommonFunctions.Parse(r["Thue_suat"].ToString(), DataType.decimalType);
+                decimal thue = (decimal)CommonFunctions.Parse(r["Thue_VAT"].ToString(), DataType.decimalType);
                 if (e.Column.FieldName == "GiaMua" || e.Column.FieldName == "Thue_suat")
                     thue = Math.Round(giamua * thue_suat / 100, 0);
                 DateTime ngayHD = r["Ngay"] is DateTime ? (DateTime)r["Ngay"] : ngay;
-                vat_bll.updateRow(loai_vat, 0, loai, loai_vat, (int)CommonFunctions.Parse(r["Mau"].ToString(), 0), r["Ky_hieu"].ToString(), (int)r["ID"], r["So_HD"].ToString(), ngayHD,
+                vat_bll.updateRow(loai_vat, 0, loai, loai_vat, (int)CommonFunctions.Parse(r["Mau"].ToString(), DataType.intType), r["Ky_hieu"].ToString(), (int)r["ID"], r["So_HD"].ToString(), ngayHD,
                     r["Ma_DT"].ToString(), r["Ten_DT"].ToString(), r["MST"].ToString(), r["Mat_hang"].ToString(), giamua, thue, r["Ghichu"].ToString(), thue_suat, r["Mau_so"].ToString(), r["Mau_so_hd"].ToString(), conn);
                 if (!gtri.Equals(gtricu))
                 {
@@ -140,7 +140,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
     }

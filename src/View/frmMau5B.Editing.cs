@@ -19,8 +19,8 @@ namespace MIVAVEL.View
             {
                 // If either field cannot be read, stock on hand falls back to zero. In that case
                 // ton_max keeps its previous value.
-                so_ton = CommonFunctions.Parse(gvwHHNK.GetFocusedDataRow()["Luongton"].ToString(),3);
-                ton_max = CommonFunctions.Parse(gvwHHNK.GetFocusedDataRow()["Ton_MAX"].ToString(),3);
+                so_ton = CommonFunctions.Parse(gvwHHNK.GetFocusedDataRow()["Luongton"].ToString(),DataType.decimalType);
+                ton_max = CommonFunctions.Parse(gvwHHNK.GetFocusedDataRow()["Ton_MAX"].ToString(),DataType.decimalType);
             }
             catch
             {
@@ -44,7 +44,7 @@ namespace MIVAVEL.View
         }
         private void sbtnSave_Click(object sender, EventArgs e)
         {
-            if (CommonFunctions.thongBao(BienTc.rm.GetString("lblLayout_Save"), 2) == DialogResult.Yes)
+            if (CommonFunctions.thongBao(BienTc.rm.GetString("lblLayout_Save"), (int)MessageQuestion.YesNo) == DialogResult.Yes)
             {
                 gvwHHNK.SaveLayoutToXml(BienTc.layout_dir + "\\" + Ten_BC);
             }
@@ -52,12 +52,12 @@ namespace MIVAVEL.View
 
         private void sbtnReset_Click(object sender, EventArgs e)
         {
-            if (CommonFunctions.thongBao(BienTc.rm.GetString("lblLayout_Reset"), 2) == DialogResult.Yes)
+            if (CommonFunctions.thongBao(BienTc.rm.GetString("lblLayout_Reset"), (int)MessageQuestion.YesNo) == DialogResult.Yes)
             {
                 // The layout is removed here, and the message tells the user it takes effect on
                 // the next load.
                 Config.rep_delete(Ten_BC);
-                CommonFunctions.thongBao(BienTc.rm.GetString("lblLayout_Load"), 1);
+                CommonFunctions.thongBao(BienTc.rm.GetString("lblLayout_Load"), NOTIFY.MACDINH);
             }
         }
         private void sbtnPaste_Click(object sender, EventArgs e)
@@ -88,8 +88,8 @@ namespace MIVAVEL.View
             if (colCount > 0) Ma_VT = contents[0].ToString().Trim();
             if (colCount > 1) Ten_VT = contents[1].ToString().Trim();
             if (colCount > 2) DVT = contents[2].ToString().Trim();
-            if (colCount > 3) so_luong = CommonFunctions.Parse(contents[3].ToString().Trim(), 3);
-            if (colCount > 4) gia_ban = CommonFunctions.Parse(contents[4].ToString().Trim(), 3);
+            if (colCount > 3) so_luong = CommonFunctions.Parse(contents[3].ToString().Trim(), DataType.decimalType);
+            if (colCount > 4) gia_ban = CommonFunctions.Parse(contents[4].ToString().Trim(), DataType.decimalType);
             //kiem tra va cap nhat
             DataTable dtb = new DataTable();
             // A code not found in the item table opens the add-item dialog instead of adding a

@@ -81,7 +81,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
             // Rights first, then the edit permission of the line, then the month lock, which
             // overrides both.
@@ -139,7 +139,7 @@ namespace MIVAVEL.View
                     if (r["Ma_VT"].ToString() == "") continue;
                     try
                     {
-                        r["Luongton"] = Khohang_DB.getSL_Ton(bangtk.So_tk, r["Ma_VT"].ToString(), bangtk.Mau, (int)CommonFunctions.Parse(r["ID"].ToString(), 0), kPrice, ngayGS, conn);
+                        r["Luongton"] = Khohang_DB.getSL_Ton(bangtk.So_tk, r["Ma_VT"].ToString(), bangtk.Mau, (int)CommonFunctions.Parse(r["ID"].ToString(), DataType.intType), kPrice, ngayGS, conn);
                     }
                     catch
                     {
@@ -157,7 +157,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -172,7 +172,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -221,7 +221,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 

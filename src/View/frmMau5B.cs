@@ -15,6 +15,7 @@ using MIVAVEL.Dal;
 #region Using khai bao cua DevEpress
 using System.Data.SqlClient;
 using DevExpress.XtraGrid.Views.Grid;
+using MIVAVEL.utilities;
 #endregion
 
 namespace MIVAVEL.View
@@ -52,7 +53,7 @@ namespace MIVAVEL.View
             }
             catch (Exception exc)
             {
-                CommonFunctions.thongBao(exc.Message, 0);
+                CommonFunctions.thongBao(exc.Message, NOTIFY.LOI);
             }
         }
 
@@ -101,7 +102,7 @@ namespace MIVAVEL.View
             }
             catch (Exception exc)
             {
-                CommonFunctions.thongBao(exc.Message, 0);
+                CommonFunctions.thongBao(exc.Message, NOTIFY.LOI);
             }
         }
 
@@ -114,7 +115,7 @@ namespace MIVAVEL.View
                     DataRow rowBeingDeleted = gvwHHNK.GetDataRow(gvwHHNK.FocusedRowHandle);
                     string Ten_VT_Log = rowBeingDeleted["Ten_VT"].ToString();
 
-                    int iCurrentID = (int)CommonFunctions.Parse(rowBeingDeleted["ID"].ToString(), 0);
+                    int iCurrentID = (int)CommonFunctions.Parse(rowBeingDeleted["ID"].ToString(), DataType.intType);
                     int indexhang = gvwHHNK.LocateByValue("ID", iCurrentID);
 
                     // Whether the row is deleted or restored depends on chkKhoiphuc. The log is
@@ -132,7 +133,7 @@ namespace MIVAVEL.View
             }
             catch (Exception exc)
             {
-                CommonFunctions.thongBao(exc.Message, 0);
+                CommonFunctions.thongBao(exc.Message, NOTIFY.LOI);
             }
         }
 
@@ -160,7 +161,7 @@ namespace MIVAVEL.View
             {
                 string sValue = e.Value == null ? string.Empty : (e.Value).ToString();
                 DataRow drChange = gvwHHNK.GetDataRow(gvwHHNK.FocusedRowHandle);
-                int iCurrentID = (int)CommonFunctions.Parse(drChange["ID"].ToString(), 0);
+                int iCurrentID = (int)CommonFunctions.Parse(drChange["ID"].ToString(), DataType.intType);
                 int indexhang = gvwHHNK.LocateByValue("ID", iCurrentID);
                 string Ma_vt = drChange["Ma_VT"].ToString();
 
@@ -197,7 +198,7 @@ namespace MIVAVEL.View
                                 // For an unknown code, the user may create the item. Declining or
                                 // cancelling clears the line's item fields but keeps the
                                 // commission values.
-                                if (CommonFunctions.thongBao(BienTc.rm.GetString("sys_item_empty"), 2) == System.Windows.Forms.DialogResult.Yes)
+                                if (CommonFunctions.thongBao(BienTc.rm.GetString("sys_item_empty"), (int)MessageQuestion.YesNo) == System.Windows.Forms.DialogResult.Yes)
                                 {
                                     frmAddHH NhapHH = new frmAddHH(bangtk, "", smavt, conn);
                                     NhapHH.ShowDialog();
@@ -245,19 +246,19 @@ namespace MIVAVEL.View
                         decimal CKhau = new decimal(0), Tien_CKhau = new decimal(0), Don_Gia = new decimal(0);
                         decimal LuuKho = new decimal(0), TyleTTDB = new decimal(0), ThueTTDB = new decimal(0), TyleNK = new decimal(0), ThueNK = new decimal(0), LuongKM = new decimal(0);
 
-                        Gia_Mua = (decimal)CommonFunctions.Parse(drChange["Gia_Mua"].ToString(), 3);
-                        Don_Gia = (decimal)CommonFunctions.Parse(drChange["Don_Gia"].ToString(), 3);
-                        CKhau = (decimal)CommonFunctions.Parse(drChange["CKhau"].ToString(), 3);
-                        So_Luong = (decimal)CommonFunctions.Parse(drChange["So_Luong"].ToString(), 3);
-                        Thanh_Tien = (decimal)CommonFunctions.Parse(drChange["Thanh_Tien"].ToString(), 3);
-                        tygia = (decimal)CommonFunctions.Parse(drChange["Tygia"].ToString(), 3);
-                        tien_usd = (decimal)CommonFunctions.Parse(drChange["Tien_USD"].ToString(), 3);
-                        Tien_CKhau = (decimal)CommonFunctions.Parse(drChange["Tien_CKhau"].ToString(), 3);
-                        TyleTTDB = (decimal)CommonFunctions.Parse(drChange["TyleTTDB"].ToString(), 3);
-                        TyleNK = (decimal)CommonFunctions.Parse(drChange["TyleNK"].ToString(), 3);
-                        ThueTTDB = (decimal)CommonFunctions.Parse(drChange["ThueTTDB"].ToString(), 3);
-                        ThueNK = (decimal)CommonFunctions.Parse(drChange["ThueNK"].ToString(), 3);
-                        LuongKM = (decimal)CommonFunctions.Parse(drChange["Luong_KM"].ToString(), 3);
+                        Gia_Mua = (decimal)CommonFunctions.Parse(drChange["Gia_Mua"].ToString(), DataType.decimalType);
+                        Don_Gia = (decimal)CommonFunctions.Parse(drChange["Don_Gia"].ToString(), DataType.decimalType);
+                        CKhau = (decimal)CommonFunctions.Parse(drChange["CKhau"].ToString(), DataType.decimalType);
+                        So_Luong = (decimal)CommonFunctions.Parse(drChange["So_Luong"].ToString(), DataType.decimalType);
+                        Thanh_Tien = (decimal)CommonFunctions.Parse(drChange["Thanh_Tien"].ToString(), DataType.decimalType);
+                        tygia = (decimal)CommonFunctions.Parse(drChange["Tygia"].ToString(), DataType.decimalType);
+                        tien_usd = (decimal)CommonFunctions.Parse(drChange["Tien_USD"].ToString(), DataType.decimalType);
+                        Tien_CKhau = (decimal)CommonFunctions.Parse(drChange["Tien_CKhau"].ToString(), DataType.decimalType);
+                        TyleTTDB = (decimal)CommonFunctions.Parse(drChange["TyleTTDB"].ToString(), DataType.decimalType);
+                        TyleNK = (decimal)CommonFunctions.Parse(drChange["TyleNK"].ToString(), DataType.decimalType);
+                        ThueTTDB = (decimal)CommonFunctions.Parse(drChange["ThueTTDB"].ToString(), DataType.decimalType);
+                        ThueNK = (decimal)CommonFunctions.Parse(drChange["ThueNK"].ToString(), DataType.decimalType);
+                        LuongKM = (decimal)CommonFunctions.Parse(drChange["Luong_KM"].ToString(), DataType.decimalType);
 
                         //#2 - co the sua thue cua 1 vat tu
                         if (e.Column.FieldName == "So_Luong")
@@ -404,7 +405,7 @@ namespace MIVAVEL.View
                             // whole percent, so a typed tax that gives a fractional rate is stored
                             // with its rate rounded. A zero price or quantity makes the division
                             // throw.
-                            ThueNK = (decimal)CommonFunctions.Parse(e.Value.ToString(), 3);
+                            ThueNK = (decimal)CommonFunctions.Parse(e.Value.ToString(), DataType.decimalType);
                             CKhau = Tien_CKhau / (So_Luong == 0 ? 1 : So_Luong) / Gia_Mua * 100;
                             TyleNK = Math.Round((ThueNK / (Gia_Mua * So_Luong)) * 100, 0);
                             ThueTTDB = (Gia_Mua * So_Luong + ThueNK) * TyleTTDB / 100;
@@ -444,7 +445,7 @@ namespace MIVAVEL.View
                         {
                             // The excise rate is back-solved against its base (goods plus import
                             // tax) and is not rounded, unlike TyleNK above.
-                            ThueTTDB = (decimal)CommonFunctions.Parse(e.Value.ToString(), 3);
+                            ThueTTDB = (decimal)CommonFunctions.Parse(e.Value.ToString(), DataType.decimalType);
                             CKhau = Tien_CKhau / (So_Luong == 0 ? 1 : So_Luong) / Gia_Mua * 100;
                             TyleTTDB = ThueTTDB / (Gia_Mua * So_Luong + ThueNK) * 100;
 
@@ -553,7 +554,7 @@ namespace MIVAVEL.View
                             // A positive promotional quantity creates or updates a companion line
                             // whose code is the item code plus "_KM". Zero or a negative value
                             // deletes that companion line.
-                            LuongKM = (decimal)CommonFunctions.Parse(e.Value.ToString(), 3);
+                            LuongKM = (decimal)CommonFunctions.Parse(e.Value.ToString(), DataType.decimalType);
                             //Tạo mã giống mã hàng nhập thêm 1 mã. ví du: mã hàng la X xử lý X_KM.
                             if (LuongKM > 0)
                             {
@@ -593,7 +594,7 @@ namespace MIVAVEL.View
             }
             catch (Exception exception)
             {
-                CommonFunctions.thongBao(exception.Message, 0);
+                CommonFunctions.thongBao(exception.Message, NOTIFY.LOI);
             }
         }
 
@@ -681,7 +682,7 @@ namespace MIVAVEL.View
             }
             catch (Exception exc)
             {
-                CommonFunctions.thongBao(exc.Message, 0);
+                CommonFunctions.thongBao(exc.Message, NOTIFY.LOI);
             }
         }
     }

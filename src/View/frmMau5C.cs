@@ -50,7 +50,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -77,7 +77,7 @@ namespace MIVAVEL.View
                 if (kieu != 2)
                 {
                     DataRow ct = ctgs_bll.loadRowbyLoai(loai, conn);
-                    int stt = ct == null ? 0 : (int)CommonFunctions.Parse(ct["STT"].ToString(), 0);
+                    int stt = ct == null ? 0 : (int)CommonFunctions.Parse(ct["STT"].ToString(), DataType.intType);
                     vattu.Don_gia = bang5ct_bll.tinhGiaBinhQuan(bangtk.So_tk, Ma_VT, bangtk.Mau, ID, stt, ngayGS, conn);
                     vattu.Phithue = 0;
                 }
@@ -88,7 +88,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 

@@ -50,7 +50,7 @@ namespace MIVAVEL.View
                 if (r["Ngoai_te"].ToString() == ngoaite && d <= NgayGS && d >= ngay)
                 {
                     ngay = d;
-                    tygia = (decimal)CommonFunctions.Parse(r["Ty_gia"].ToString(), 3);
+                    tygia = (decimal)CommonFunctions.Parse(r["Ty_gia"].ToString(), DataType.decimalType);
                 }
             }
             return tygia;
@@ -74,9 +74,9 @@ namespace MIVAVEL.View
             {
                 DataRow r = gvwCT.GetDataRow(e.RowHandle);
                 string gtri = e.Value == null ? "" : e.Value.ToString();
-                decimal Ty_gia = (decimal)CommonFunctions.Parse(r["Ty_gia"].ToString(), 3);
-                decimal So_luong = (decimal)CommonFunctions.Parse(r["So_luong"].ToString(), 3);
-                decimal Thanh_tien = (decimal)CommonFunctions.Parse(r["Thanh_tien"].ToString(), 3);
+                decimal Ty_gia = (decimal)CommonFunctions.Parse(r["Ty_gia"].ToString(), DataType.decimalType);
+                decimal So_luong = (decimal)CommonFunctions.Parse(r["So_luong"].ToString(), DataType.decimalType);
+                decimal Thanh_tien = (decimal)CommonFunctions.Parse(r["Thanh_tien"].ToString(), DataType.decimalType);
                 if (e.Column.FieldName == "Ngoai_te")
                     Ty_gia = layTygia(gtri);
                 if (e.Column.FieldName == "Thanh_tien")
@@ -96,7 +96,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
     }

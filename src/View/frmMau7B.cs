@@ -62,7 +62,7 @@ namespace MIVAVEL.View
         /// </summary>
         protected virtual decimal giaTS(DataRow ts, string ma_ts, string so_tk, int id)
         {
-            return (decimal)CommonFunctions.Parse(ts["Don_Gia"].ToString(), 3);
+            return (decimal)CommonFunctions.Parse(ts["Don_Gia"].ToString(), DataType.decimalType);
         }
 
         /// <summary>
@@ -76,9 +76,9 @@ namespace MIVAVEL.View
                 DataRow r = gvwCT.GetDataRow(e.RowHandle);
                 string gtri = e.Value == null ? "" : e.Value.ToString();
                 string Ten_VT = r["Ten_VT"].ToString(), SO_TK = r["SO_TK"].ToString();
-                decimal So_luong = (decimal)CommonFunctions.Parse(r["So_Luong"].ToString(), 3);
-                decimal Don_gia = (decimal)CommonFunctions.Parse(r["Don_Gia"].ToString(), 3);
-                decimal Thanh_tien = (decimal)CommonFunctions.Parse(r["Thanh_Tien"].ToString(), 3);
+                decimal So_luong = (decimal)CommonFunctions.Parse(r["So_Luong"].ToString(), DataType.decimalType);
+                decimal Don_gia = (decimal)CommonFunctions.Parse(r["Don_Gia"].ToString(), DataType.decimalType);
+                decimal Thanh_tien = (decimal)CommonFunctions.Parse(r["Thanh_Tien"].ToString(), DataType.decimalType);
                 if (e.Column.FieldName == "Ma_VT")
                 {
                     foreach (DataRow ts in dtTS.Select("Ma_VT = '" + gtri.Replace("'", "''") + "'"))
@@ -86,7 +86,7 @@ namespace MIVAVEL.View
                         Ten_VT = ts["Ten_VT"].ToString();
                         if (ts["TaiKhoan"].ToString() != "") SO_TK = ts["TaiKhoan"].ToString();
                         if (So_luong == 0) So_luong = 1;
-                        decimal gia = giaTS(ts, gtri, SO_TK, (int)CommonFunctions.Parse(r["ID"].ToString(), 0));
+                        decimal gia = giaTS(ts, gtri, SO_TK, (int)CommonFunctions.Parse(r["ID"].ToString(), DataType.intType));
                         if (theoGiaTri) Thanh_tien = gia; else Don_gia = gia;
                     }
                 }
@@ -109,7 +109,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
     }

@@ -21,7 +21,7 @@ namespace MIVAVEL.View
 
         protected override decimal giaTS(DataRow ts, string ma_ts, string so_tk, int id)
         {
-            return bangtk.So_tk.StartsWith("214") ? (decimal)CommonFunctions.Parse(ts["KHThang"].ToString(), 3)
+            return bangtk.So_tk.StartsWith("214") ? (decimal)CommonFunctions.Parse(ts["KHThang"].ToString(), DataType.decimalType)
                 : tscd_dal.getMAX_NGGIA(ma_ts, so_tk, bangCT.NGAYGS, id, conn);
         }
     }

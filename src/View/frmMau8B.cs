@@ -7,6 +7,7 @@ using System.Data.SqlClient;
 using MIVAVEL.Bean;
 using System.Resources;
 using MIVAVEL.Dal;
+using MIVAVEL.utilities;
 
 namespace MIVAVEL.View
 {
@@ -54,7 +55,7 @@ namespace MIVAVEL.View
             {
                 if (quyenlv > 2)
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_login_quyen"), 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_login_quyen"), NOTIFY.LOI);
                 }
                 else
                     sbtnThem_Click(null, null);
@@ -63,7 +64,7 @@ namespace MIVAVEL.View
             {
                 if (quyenlv > 2)
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_login_quyen"), 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_login_quyen"), NOTIFY.LOI);
                 }
                 else if (!mLock)
                     sbtnSua_Click(null, null);
@@ -72,7 +73,7 @@ namespace MIVAVEL.View
             {
                 if (quyenlv > 1)
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_login_quyen"), 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_login_quyen"), NOTIFY.LOI);
                 }
                 else
                     sbtnXoa_Click(null, null);
@@ -185,7 +186,7 @@ namespace MIVAVEL.View
             }
             catch (Exception er)
             {
-                CommonFunctions.thongBao(er.Message, 0);
+                CommonFunctions.thongBao(er.Message, NOTIFY.LOI);
             }
         }
 
@@ -216,7 +217,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
         /// <summary>
@@ -234,7 +235,7 @@ namespace MIVAVEL.View
                 string GhiGiam = r["DV_tinh"].ToString();
                 string MaCCDC = r["Ma_VT"].ToString();
                 string TenCCDC = r["Ten_VT"].ToString();
-                int ID1 = (int)CommonFunctions.Parse(r["ID"].ToString(), 0);
+                int ID1 = (int)CommonFunctions.Parse(r["ID"].ToString(), DataType.intType);
                 // NG and NG1 are read before any branch, so they use the database state from
                 // before this edit. That holds even when the Ma_VT branch below writes nothing.
                 NG = ccdc_bll.get_maxNGGia(MaCCDC, SO_TK, ID1, bangCT.NGAYGS, conn);
@@ -248,10 +249,10 @@ namespace MIVAVEL.View
                 }
                 else
                 {
-                    Don_gia = (decimal)CommonFunctions.Parse(r["Don_gia"].ToString(), 3);
-                    So_luong = (decimal)CommonFunctions.Parse(r["So_luong"].ToString(), 3);
-                    CPKhac = (decimal)CommonFunctions.Parse(r["CPKhac"].ToString(), 3);
-                    Thanh_tien = (decimal)CommonFunctions.Parse(r["Thanh_tien"].ToString(), 3);
+                    Don_gia = (decimal)CommonFunctions.Parse(r["Don_gia"].ToString(), DataType.decimalType);
+                    So_luong = (decimal)CommonFunctions.Parse(r["So_luong"].ToString(), DataType.decimalType);
+                    CPKhac = (decimal)CommonFunctions.Parse(r["CPKhac"].ToString(), DataType.decimalType);
+                    Thanh_tien = (decimal)CommonFunctions.Parse(r["Thanh_tien"].ToString(), DataType.decimalType);
                     // The unit is looked up by code or by name among public units and stored under
                     // its name. When no unit matches and the cell is not empty, frmDM_Input opens
                     // with the typed text.
@@ -330,7 +331,7 @@ namespace MIVAVEL.View
                     // extra cost as its whole amount, so Thanh_tien becomes CPKhac.
                     if (e.Column.FieldName == "CPKhac")
                     {
-                        if (r["Don_gia"].ToString() != "" && (decimal)CommonFunctions.Parse(r["Don_gia"].ToString(), 3) != 0)
+                        if (r["Don_gia"].ToString() != "" && (decimal)CommonFunctions.Parse(r["Don_gia"].ToString(), DataType.decimalType) != 0)
                         {
                             CPKhac = 0;
                         }
@@ -360,7 +361,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -386,7 +387,7 @@ namespace MIVAVEL.View
                 DataRow r2 = gvwCCDC.GetDataRow(gvwCCDC.FocusedRowHandle);
 
                 frmMau8C f = new frmMau8C(this,bangtk,loai, bangCT.NGAYGS, conn);
-                f.ID = (int)CommonFunctions.Parse(gvwCCDC.GetFocusedDataRow()["ID"].ToString(), 0);
+                f.ID = (int)CommonFunctions.Parse(gvwCCDC.GetFocusedDataRow()["ID"].ToString(), DataType.intType);
                 
                 f.ShowDialog();
 
@@ -399,7 +400,7 @@ namespace MIVAVEL.View
 
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
         /// <summary>
@@ -457,7 +458,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -562,10 +563,10 @@ namespace MIVAVEL.View
                                 string Ma_vt = r["Ma_vt"].ToString();
                                 string Ten_vt = r["Ten_vt"].ToString();
                                 string DV_tinh = r["DV_tinh"].ToString();
-                                decimal Don_Gia = (decimal)CommonFunctions.Parse(r["Don_Gia"].ToString(), 3);
-                                decimal So_Luong = (decimal)CommonFunctions.Parse(r["So_Luong"].ToString(), 3);
-                                int ID = (int)CommonFunctions.Parse(r["ID"].ToString(), 0);
-                                int Loai = (int)CommonFunctions.Parse(r["Loai"].ToString(), 0);
+                                decimal Don_Gia = (decimal)CommonFunctions.Parse(r["Don_Gia"].ToString(), DataType.decimalType);
+                                decimal So_Luong = (decimal)CommonFunctions.Parse(r["So_Luong"].ToString(), DataType.decimalType);
+                                int ID = (int)CommonFunctions.Parse(r["ID"].ToString(), DataType.intType);
+                                int Loai = (int)CommonFunctions.Parse(r["Loai"].ToString(), DataType.intType);
                                 if (!vt_bll.checkRowVattu(bangCT.LOAI, Ma_vt, conn))
                                 {
                                     vt_bll.insertRow(Ma_vt, Ten_vt, bangCT.LOAI, DV_tinh, Don_Gia, So_Luong, 0, 0, conn);
@@ -578,7 +579,7 @@ namespace MIVAVEL.View
             }
             catch (Exception er)
             {
-                CommonFunctions.thongBao(er.Message, 0);
+                CommonFunctions.thongBao(er.Message, NOTIFY.LOI);
             }
         }
 
@@ -621,7 +622,7 @@ namespace MIVAVEL.View
 
                 catch (Exception ex)
                 {
-                    CommonFunctions.thongBao(ex.Message, 0);
+                    CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 }
             }
         }
@@ -704,16 +705,16 @@ namespace MIVAVEL.View
 
         private void sbtnSave_Click(object sender, EventArgs e)
         {
-            if (CommonFunctions.thongBao(BienTc.rm.GetString("lblLayout_Save"), 2) == DialogResult.Yes)
+            if (CommonFunctions.thongBao(BienTc.rm.GetString("lblLayout_Save"), (int)MessageQuestion.YesNo) == DialogResult.Yes)
                 gvwCCDC.SaveLayoutToXml(BienTc.layout_dir + @"\" + Ten_BC);
         }
 
         private void sbtnReset_Click(object sender, EventArgs e)
         {
-            if (CommonFunctions.thongBao(BienTc.rm.GetString("lblLayout_Reset"), 2) == DialogResult.Yes)
+            if (CommonFunctions.thongBao(BienTc.rm.GetString("lblLayout_Reset"), (int)MessageQuestion.YesNo) == DialogResult.Yes)
             {
                 MIVAVEL.utilities.Config.rep_delete(Ten_BC);
-                CommonFunctions.thongBao(BienTc.rm.GetString("lblLayout_Load"), 1);
+                CommonFunctions.thongBao(BienTc.rm.GetString("lblLayout_Load"), NOTIFY.MACDINH);
             }
         }
     }

@@ -77,7 +77,7 @@ namespace MIVAVEL.View
             {
                 if (quyenlv > 2)
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_login_quyen"), 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_login_quyen"), NOTIFY.LOI);
                 }
                 else
                 {
@@ -153,7 +153,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
         //load danh sach nvt theo nhom
@@ -172,7 +172,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
         private void sbtnThem_Click(object sender, EventArgs e)
@@ -181,7 +181,7 @@ namespace MIVAVEL.View
             // been picked.
             if (this.manhom == "")
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_loichonnhom"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_loichonnhom"), NOTIFY.LOI);
                 return;
             }
 
@@ -214,7 +214,7 @@ namespace MIVAVEL.View
                 string loai = datarow["Loai"].ToString();
                 // Tyle is read with the same Parse helper as Don_Gia below, passing 3 as the
                 // second argument, so both values go through one conversion.
-                decimal tyle = CommonFunctions.Parse(datarow["Tyle"].ToString(), 3);
+                decimal tyle = CommonFunctions.Parse(datarow["Tyle"].ToString(), DataType.decimalType);
 
                 // Remaining value, allocation date and allocation quantity are all looked up for
                 // the same item, ledger account, ID and posting date, so they describe one
@@ -234,7 +234,7 @@ namespace MIVAVEL.View
                 }
                 else
                 {
-                    donGia = CommonFunctions.Parse(datarow["Don_Gia"].ToString(), 3);
+                    donGia = CommonFunctions.Parse(datarow["Don_Gia"].ToString(), DataType.decimalType);
                 }
                 // Tyle is a percentage, so the share for this period is remaining value × Tyle /
                 // 100. What is left after it is written as remaining value minus that share. For
@@ -249,7 +249,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 

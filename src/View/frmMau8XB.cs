@@ -69,7 +69,7 @@ namespace MIVAVEL.View
             try
             {
                 DataRow r = gvwCT.GetDataRow(e.RowHandle);
-                int ID = (int)CommonFunctions.Parse(r["ID"].ToString(), 0);
+                int ID = (int)CommonFunctions.Parse(r["ID"].ToString(), DataType.intType);
                 string gtri = e.Value == null ? "" : e.Value.ToString();
                 if (e.Column.FieldName == "Ma_VT")
                 {
@@ -88,15 +88,15 @@ namespace MIVAVEL.View
                 }
                 else if (e.Column.FieldName == "So_Luong" || e.Column.FieldName == "Don_Gia" || e.Column.FieldName == "Thanh_Tien")
                 {
-                    decimal So_luong = (decimal)CommonFunctions.Parse(r["So_Luong"].ToString(), 3);
-                    decimal Don_gia = (decimal)CommonFunctions.Parse(r["Don_Gia"].ToString(), 3);
-                    decimal Thanh_tien = (decimal)CommonFunctions.Parse(r["Thanh_Tien"].ToString(), 3);
+                    decimal So_luong = (decimal)CommonFunctions.Parse(r["So_Luong"].ToString(), DataType.decimalType);
+                    decimal Don_gia = (decimal)CommonFunctions.Parse(r["Don_Gia"].ToString(), DataType.decimalType);
+                    decimal Thanh_tien = (decimal)CommonFunctions.Parse(r["Thanh_Tien"].ToString(), DataType.decimalType);
                     if (e.Column.FieldName == "Thanh_Tien")
                         Don_gia = So_luong != 0 ? Thanh_tien / So_luong : Thanh_tien;
                     else
                         Thanh_tien = So_luong * Don_gia;
-                    decimal NGGia = (decimal)CommonFunctions.Parse(r["NGGia"].ToString(), 3);
-                    decimal CPKhac = (decimal)CommonFunctions.Parse(r["CPKhac"].ToString(), 3);
+                    decimal NGGia = (decimal)CommonFunctions.Parse(r["NGGia"].ToString(), DataType.decimalType);
+                    decimal CPKhac = (decimal)CommonFunctions.Parse(r["CPKhac"].ToString(), DataType.decimalType);
                     decimal GTCon = ccdc_bll.Load_GTconlai(r["Ma_VT"].ToString(), bangCT.TK_NO, bangtk.So_tk, ID, bangCT.NGAYGS, conn) - Thanh_tien;
                     ccdc_bll.updateRow(Don_gia, So_luong, Thanh_tien, NGGia, CPKhac, ID, GTCon, bangCT.TK_NO, conn);
                 }
@@ -109,7 +109,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -120,13 +120,13 @@ namespace MIVAVEL.View
                 DataRow r = gvwCT.GetFocusedDataRow();
                 if (r == null) return;
                 frmMau8C f = new frmMau8C(this, bangtk, bangCT.TK_NO, loai, bangCT.NGAYGS, conn);
-                f.ID = (int)CommonFunctions.Parse(r["ID"].ToString(), 0);
+                f.ID = (int)CommonFunctions.Parse(r["ID"].ToString(), DataType.intType);
                 f.ShowDialog();
                 loadData2Gridview();
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
     }

@@ -105,7 +105,7 @@ namespace MIVAVEL.View
             }
             catch (Exception er)
             {
-                CommonFunctions.thongBao(er.Message, 0);
+                CommonFunctions.thongBao(er.Message, NOTIFY.LOI);
             }
         }
 
@@ -126,7 +126,7 @@ namespace MIVAVEL.View
             Tongtien = 0;
             foreach (DataRow r in dt.Rows)
             {
-                Tongtien += (decimal)CommonFunctions.Parse(r["Thanh_Tien"].ToString(), 3);
+                Tongtien += (decimal)CommonFunctions.Parse(r["Thanh_Tien"].ToString(), DataType.decimalType);
             }
             lblTongtien.Text = Tongtien.ToString("#,##0");
         }
@@ -195,7 +195,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -212,7 +212,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -225,7 +225,7 @@ namespace MIVAVEL.View
             }
             catch (Exception er)
             {
-                CommonFunctions.thongBao(er.Message, 0);
+                CommonFunctions.thongBao(er.Message, NOTIFY.LOI);
             }
         }
 

@@ -39,7 +39,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
             cbThang.SelectedIndex = (BienTc.mThang >= 1 && BienTc.mThang <= 12 ? BienTc.mThang : DateTime.Today.Month) - 1;
         }
@@ -53,7 +53,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -72,7 +72,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -84,7 +84,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -99,14 +99,14 @@ namespace MIVAVEL.View
             if (r == null || !DanhMucLuoi.sua(gvwBL, e, "BangLuong", loadData, conn)) return;
             try
             {
-                nhanvien_bll.tinhDong((int)CommonFunctions.Parse(r["ID"].ToString(), 0), conn);
+                nhanvien_bll.tinhDong((int)CommonFunctions.Parse(r["ID"].ToString(), DataType.intType), conn);
                 int dong = e.RowHandle;
                 loadData();
                 gvwBL.FocusedRowHandle = dong;
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
     }

@@ -36,7 +36,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
             loadData();
         }
@@ -50,7 +50,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -61,7 +61,7 @@ namespace MIVAVEL.View
             string[] cot = { "Ngay", "DM", "M1", "M2", "M3", "M4", "M5", "M6", "M7", "isPublic" };
             object[] gtri = new object[cot.Length];
             gtri[0] = new DateTime(BienTc.namLamViec, 1, 1);
-            for (int i = 1; i < cot.Length - 1; i++) gtri[i] = r == null ? 0m : (decimal)CommonFunctions.Parse(r[cot[i]].ToString(), 3);
+            for (int i = 1; i < cot.Length - 1; i++) gtri[i] = r == null ? 0m : (decimal)CommonFunctions.Parse(r[cot[i]].ToString(), DataType.decimalType);
             gtri[cot.Length - 1] = true;
             DanhMucLuoi.them(this, gvwTNCN, "SCfg_TNCN", cot, gtri, colTNCN_Ngay, loadData, conn);
         }

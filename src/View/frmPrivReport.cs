@@ -38,7 +38,7 @@ namespace MIVAVEL.View
             string rp = giaTri(lueRP);
             if (rp == "")
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chonTKDT"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chonTKDT"), NOTIFY.LOI);
                 return null;
             }
             SqlCommand comm = new SqlCommand("SELECT Rp_name, Cot_Value FROM CM_RP WHERE RP_ID = @RP_ID AND isPublic = 1 AND X = 1 AND Rp_name IN (SELECT So_TK FROM BangTK WHERE isPublic = 1) ORDER BY ID", conn);

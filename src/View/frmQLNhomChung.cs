@@ -47,7 +47,7 @@ namespace MIVAVEL.View
         protected override void ghi(DataRow r, CellValueChangedEventArgs e)
         {
             if (e.Column.FieldName == "Ketthuc")
-                CommonFunctions.updateRowValue("DMCHUNG", "Ketthuc", "WHERE ID = " + (int)CommonFunctions.Parse(r["ID"].ToString(), 0), e.Value, conn);
+                CommonFunctions.updateRowValue("DMCHUNG", "Ketthuc", "WHERE ID = " + (int)CommonFunctions.Parse(r["ID"].ToString(), DataType.intType), e.Value, conn);
             else
                 base.ghi(r, e);
         }

@@ -7,6 +7,7 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using System.ComponentModel;
+using MIVAVEL.Bean;
 
 
 
@@ -143,7 +144,7 @@ namespace MIVAVEL.View
                     }
                     // An ID that does not parse becomes 0, so the UPDATE targets ID=0 for that
                     // row.
-                    int id = (int)CommonFunctions.Parse(dataSourceData.Rows[i]["ID"].ToString(), 0);
+                    int id = (int)CommonFunctions.Parse(dataSourceData.Rows[i]["ID"].ToString(), DataType.intType);
                     // The table name comes from MauDich, so it cannot be a parameter; closing
                     // brackets are doubled so the name stays inside one bracketed identifier. The
                     // group code and row ID go in as parameters.

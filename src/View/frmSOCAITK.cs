@@ -54,7 +54,7 @@ namespace MIVAVEL.View
         {
             if (lueTK.EditValue == null || lueTK.EditValue.ToString() == "")
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chonTK"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chonTK"), NOTIFY.LOI);
                 return null;
             }
             return baoCao(lueTK.EditValue.ToString());

@@ -48,7 +48,7 @@ namespace MIVAVEL.View
             string tk = giaTri(lueTK), sp = giaTri(lueSP);
             if (tk == "" || sp == "")
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chonTKDT"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chonTKDT"), NOTIFY.LOI);
                 return null;
             }
             DataTable dt = frmSOCTDT.soChiTiet(tk, sp, tuNgay, denNgay, conn);

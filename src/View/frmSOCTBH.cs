@@ -42,7 +42,7 @@ namespace MIVAVEL.View
             string tk = giaTri(lueTK);
             if (tk == "")
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chonTKDT"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chonTKDT"), NOTIFY.LOI);
                 return null;
             }
             dsReport ds = new Report_BLL().reportCTDT(new dsReport(), tk, tuNgay, denNgay, conn);

@@ -54,7 +54,7 @@ namespace MIVAVEL.View
             string tk = giaTri(lueTK), ma = giaTri(lueCC);
             if (tk == "" || ma == "")
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chonTKDT"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chonTKDT"), NOTIFY.LOI);
                 return null;
             }
             CCDC_BLL cc = new CCDC_BLL();

@@ -60,7 +60,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -115,7 +115,7 @@ namespace MIVAVEL.View
             string tk = giaTri(lueTK), madt = giaTri(lueDT);
             if (tk == "" || madt == "")
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chonTKDT"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chonTKDT"), NOTIFY.LOI);
                 return null;
             }
             DataTable dt = soChiTiet(tk, madt, tuNgay, denNgay, conn);

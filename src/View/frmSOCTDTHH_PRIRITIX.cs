@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using DevExpress.XtraEditors;
+using MIVAVEL.Bean;
 
 namespace MIVAVEL.View
 {
@@ -59,7 +60,7 @@ namespace MIVAVEL.View
                 {
                     // Only the S2c ledger uses the rate. The combo items use a decimal comma, e.g.
                     // "0,5", and the 3 is passed to the parser together with the text.
-                    c = (decimal)CommonFunctions.Parse(cboThueSuat.Text, 3);
+                    c = (decimal)CommonFunctions.Parse(cboThueSuat.Text, DataType.decimalType);
                     tungay = this.deTungay.DateTime;
                     denngay = this.deDenngay.DateTime;
                     loaiso = this.rdLoaiso.SelectedIndex;
@@ -141,14 +142,14 @@ namespace MIVAVEL.View
 
                 if (dauky.CompareTo(cuoiky) > 0)
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_month_invalid"), 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_month_invalid"), NOTIFY.LOI);
                     kt = false;
                 }
 
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
 
             return kt;

@@ -92,7 +92,7 @@ namespace MIVAVEL.View
             string madt = giaTri(lueDT);
             if (madt == "")
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chonTKDT"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chonTKDT"), NOTIFY.LOI);
                 return null;
             }
             decimal duKH, duNCC;

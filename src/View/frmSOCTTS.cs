@@ -73,7 +73,7 @@ namespace MIVAVEL.View
             string tk = giaTri(lueTK), ma = giaTri(lueTS);
             if (tk == "" || ma == "")
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chonTKDT"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chonTKDT"), NOTIFY.LOI);
                 return null;
             }
             SOTHTSCD_DAL dal = new SOTHTSCD_DAL();

@@ -53,7 +53,7 @@ namespace MIVAVEL.View
             string tk = giaTri(lueTK), tkcp = giaTri(lueTKCP), madt = giaTri(lueDT);
             if (tk == "" || tkcp == "" || madt == "")
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chonTKDT"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chonTKDT"), NOTIFY.LOI);
                 return null;
             }
             THXUATVT_DAL dal = new THXUATVT_DAL();

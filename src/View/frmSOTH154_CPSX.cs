@@ -39,7 +39,7 @@ namespace MIVAVEL.View
             string tk = giaTri(lueTK);
             if (tk == "")
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chonTKDT"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chonTKDT"), NOTIFY.LOI);
                 return null;
             }
             DataTable dt = frmSOTHDT.bangTongHop(tk, tuNgay, denNgay, conn);

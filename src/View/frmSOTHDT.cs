@@ -74,7 +74,7 @@ namespace MIVAVEL.View
             string tk = giaTri(lueTK);
             if (tk == "")
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("ChonTaiKhoan"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("ChonTaiKhoan"), NOTIFY.LOI);
                 return null;
             }
             DataTable dt = bangTongHop(tk, tuNgay, denNgay, conn);

@@ -121,7 +121,7 @@ namespace MIVAVEL.View
             string tk = giaTri(lueTK);
             if (tk == "")
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chonTKDT"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chonTKDT"), NOTIFY.LOI);
                 return null;
             }
             DataTable dt = bangNXT(tk, giaTri(lueNhom), tuNgay, denNgay, conn);

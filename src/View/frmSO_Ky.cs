@@ -67,7 +67,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -75,7 +75,7 @@ namespace MIVAVEL.View
         {
             if (tuNgay > denNgay)
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_month_invalid"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_month_invalid"), NOTIFY.LOI);
                 return;
             }
             Cursor = Cursors.WaitCursor;
@@ -88,7 +88,7 @@ namespace MIVAVEL.View
             catch (Exception ex)
             {
                 Cursor = Cursors.Default;
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 

@@ -55,10 +55,10 @@ namespace MIVAVEL.View
                 + " AND THANG_HT = " + thang + " ORDER BY NGAYGS, STT, LOAI", conn);
             if (danhLai)
                 foreach (DataRow r in dt.Rows)
-                    ctgs_bll.updateCTGS_SO_setNullSoCT((int)CommonFunctions.Parse(r["LOAI"].ToString(), 0), kieu, conn);
+                    ctgs_bll.updateCTGS_SO_setNullSoCT((int)CommonFunctions.Parse(r["LOAI"].ToString(), DataType.intType), kieu, conn);
             foreach (DataRow r in dt.Rows)
             {
-                int loai = (int)CommonFunctions.Parse(r["LOAI"].ToString(), 0);
+                int loai = (int)CommonFunctions.Parse(r["LOAI"].ToString(), DataType.intType);
                 if (kieu != 1 && r["TK_NO"].ToString().Trim() != "")
                     n += ctgs_bll.checkAutoDS(r["TK_NO"].ToString().Trim(), loai, "NO", BienTc.namLamViec, thang, conn);
                 if (kieu != 0 && r["TK_CO"].ToString().Trim() != "")
@@ -72,7 +72,7 @@ namespace MIVAVEL.View
             int tu = cbTuThang.SelectedIndex + 1, den = cbDenThang.SelectedIndex + 1;
             if (tu < 1 || den < tu)
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_month_invalid"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_month_invalid"), NOTIFY.LOI);
                 return;
             }
             try
@@ -81,19 +81,19 @@ namespace MIVAVEL.View
                 {
                     if (ctgs_bll.Mstatus(thang.ToString(), conn))
                     {
-                        CommonFunctions.thongBao(BienTc.rm.GetString("mLockTB01") + " " + thang + " " + BienTc.rm.GetString("mLockTB02"), 1);
+                        CommonFunctions.thongBao(BienTc.rm.GetString("mLockTB01") + " " + thang + " " + BienTc.rm.GetString("mLockTB02"), NOTIFY.MACDINH);
                         continue;
                     }
                     danhSo(thang, rgKieu.SelectedIndex, chkDanhlai.Checked);
                 }
                 App_LogDAO.InsertApp_Log("Cập nhật chứng từ phát sinh", "Đánh số chứng từ từ tháng " + tu + " đến tháng " + den + ", năm " + BienTc.namLamViec, "", "", "", "CẬP NHẬP CHỨNG TỪ PHÁT SINH", "SUA", conn);
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_ProgressBar_Done"), 1);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_ProgressBar_Done"), NOTIFY.MACDINH);
                 this.DialogResult = DialogResult.OK;
                 this.Close();
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 

@@ -53,7 +53,7 @@ namespace MIVAVEL.View
         {
             if (txtMST.Text.Trim() == "")
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("reg_chuaMST"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("reg_chuaMST"), NOTIFY.LOI);
                 return;
             }
             try
@@ -62,13 +62,13 @@ namespace MIVAVEL.View
                 App_LogDAO.InsertApp_Log("Đăng ký bản quyền", "Mã số thuế " + txtMST.Text.Trim() + (BienTc.lic == "DE" ? ": không được chấp nhận" : ": " + BienTc.lic), "", "", "frmSYS_First", "HỆ THỐNG", "DK", conn);
                 hienTrangthai();
                 if (BienTc.lic == "DE")
-                    CommonFunctions.thongBao(BienTc.rm.GetString("reg_tuchoi"), 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("reg_tuchoi"), NOTIFY.LOI);
                 else
-                    CommonFunctions.thongBao(BienTc.rm.GetString("reg_daDK"), 1);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("reg_daDK"), NOTIFY.MACDINH);
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 

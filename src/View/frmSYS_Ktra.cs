@@ -70,12 +70,12 @@ namespace MIVAVEL.View
                 new SqlDataAdapter(cmd).Fill(ct);
                 foreach (DataRow c in ct.Rows)
                 {
-                    DateTime ngay = (DateTime)CommonFunctions.Parse(c["NGAYCT"].ToString(), 4);
+                    DateTime ngay = (DateTime)CommonFunctions.Parse(c["NGAYCT"].ToString(), CommonFunctions.IS_DATE);
                     string nd = string.Format(BienTc.rm.GetString("ktra_nd" + loi), c["SOCT"], ngay.ToString("dd/MM/yyyy"), c["NOI_DUNG"], tk);
                     SqlCommand ins = new SqlCommand("INSERT INTO [" + bang.Replace("]", "]]") + "] (STT, NOI_DUNG, LOAI, LOI, SO_TK, CHK) VALUES (@STT, @NOI_DUNG, @LOAI, @LOI, @SO_TK, 0)", conn);
                     ins.Parameters.AddWithValue("@STT", ++stt);
                     ins.Parameters.AddWithValue("@NOI_DUNG", nd);
-                    ins.Parameters.AddWithValue("@LOAI", (int)CommonFunctions.Parse(c["LOAI"].ToString(), 0));
+                    ins.Parameters.AddWithValue("@LOAI", (int)CommonFunctions.Parse(c["LOAI"].ToString(), DataType.intType));
                     ins.Parameters.AddWithValue("@LOI", loi);
                     ins.Parameters.AddWithValue("@SO_TK", tk);
                     ins.ExecuteNonQuery();
@@ -96,7 +96,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 

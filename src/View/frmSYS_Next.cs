@@ -258,7 +258,7 @@ namespace MIVAVEL.View
                             CommonFunctions.openConn(conn_dich);
                             command.CommandTimeout = 0;
                             object ob = command.ExecuteScalar();
-                            int _id = (int)CommonFunctions.Parse(ob.ToString(), 0);
+                            int _id = (int)CommonFunctions.Parse(ob.ToString(), DataType.intType);
                             command = new SqlCommand("Delete DONVI Where ID <> @ID", conn_dich);
                             command.Parameters.AddWithValue("@ID", _id);
                             CommonFunctions.openConn(conn_dich);
@@ -270,7 +270,7 @@ namespace MIVAVEL.View
                     // new database always rebuilds it.
                     if (isDBExist)
                     {
-                        if (DialogResult.Yes == CommonFunctions.thongBao("Có làm lại bảng CDFS hay không?", 2))
+                        if (DialogResult.Yes == CommonFunctions.thongBao("Có làm lại bảng CDFS hay không?", (int)MessageQuestion.YesNo))
                         {
                             Config.Errlog("Chuyen so du", "Tao bang CDFS");
                             MIMETO_FNC.createTableCDFS(tuNgay, denNgay, BienTc.namLamViec, conn_nguon);
@@ -306,12 +306,12 @@ namespace MIVAVEL.View
                             object ob = CommonFunctions.getCellValue("CDFS", "CK_NO", " Where SO_TK =N'" + SqlLiteral(sotk) + "'", conn);
                             if (ob != null)
                             {
-                                Tien_No = (decimal)CommonFunctions.Parse(ob.ToString(), 3);
+                                Tien_No = (decimal)CommonFunctions.Parse(ob.ToString(), DataType.decimalType);
                             }
                             ob = CommonFunctions.getCellValue("CDFS", "CK_CO", " Where SO_TK =N'" + SqlLiteral(sotk) + "'", conn);
                             if (ob != null)
                             {
-                                Tien_Co = (decimal)CommonFunctions.Parse(ob.ToString(), 3);
+                                Tien_Co = (decimal)CommonFunctions.Parse(ob.ToString(), DataType.decimalType);
                             }
                             // The first character of the detail table name picks the handling, so
                             // getTableName must return a non-empty string here.
@@ -432,8 +432,8 @@ namespace MIVAVEL.View
                                             string ma_dt = drow["MA_DT"].ToString();
                                             string ten_dt = drow["TEN_DT"].ToString();
                                             string ma_nhom = drow["MA_NHOM"].ToString();
-                                            Tien_No = (decimal)CommonFunctions.Parse(drow["DUCK_NO"].ToString(), 3);
-                                            Tien_Co = (decimal)CommonFunctions.Parse(drow["DUCK_CO"].ToString(), 3);
+                                            Tien_No = (decimal)CommonFunctions.Parse(drow["DUCK_NO"].ToString(), DataType.decimalType);
+                                            Tien_Co = (decimal)CommonFunctions.Parse(drow["DUCK_CO"].ToString(), DataType.decimalType);
                                             if (!CommonFunctions.checkExistRow(mau, " Where Ma_dt=N'" + SqlLiteral(ma_dt) + "'", conn_dich))
                                             {
                                                 if (Tien_No - Tien_Co > 0)
@@ -563,9 +563,9 @@ namespace MIVAVEL.View
                     foreach (DataRow dr in _ds.BangkeCNO_HD.Rows)
                     {
                         decimal _tienTT = 0;
-                        decimal _tien = (decimal)CommonFunctions.Parse(dr["THANH_TIEN"].ToString(), 3);
-                        int _id = (int)CommonFunctions.Parse(dr["ID_REC"].ToString(), 0);
-                        int _loai = (int)CommonFunctions.Parse(dr["LOAI"].ToString(), 0);
+                        decimal _tien = (decimal)CommonFunctions.Parse(dr["THANH_TIEN"].ToString(), DataType.decimalType);
+                        int _id = (int)CommonFunctions.Parse(dr["ID_REC"].ToString(), DataType.intType);
+                        int _loai = (int)CommonFunctions.Parse(dr["LOAI"].ToString(), DataType.intType);
                         decimal _tienThue = 0;
                         // Payments are summed by the invoice's Loai from the old year's
                         // Payments_log, which the new database has already emptied.
@@ -574,7 +574,7 @@ namespace MIVAVEL.View
                         object o = sqlcmd.ExecuteScalar();
                         if (o != null)
                         {
-                            _tienTT = (decimal)CommonFunctions.Parse(o.ToString(), 3);
+                            _tienTT = (decimal)CommonFunctions.Parse(o.ToString(), DataType.decimalType);
                         }
                         if (_id > 0)
                         {
@@ -583,7 +583,7 @@ namespace MIVAVEL.View
                             o = sqlcmd.ExecuteScalar();
                             if (o != null)
                             {
-                                _tienThue = (decimal)CommonFunctions.Parse(o.ToString(), 3);
+                                _tienThue = (decimal)CommonFunctions.Parse(o.ToString(), DataType.decimalType);
                                 // THANH_TIEN is rewritten to include VAT, so the TTIEN read below
                                 // already contains the tax.
                                 dr["THANH_TIEN"] = _tien + _tienThue;
@@ -594,18 +594,18 @@ namespace MIVAVEL.View
                         // carried forward. The VAT part is only added when ID_REC is positive.
                         dr["CNO"] = _tien + _tienThue - _tienTT;
                         string So_hd = dr["SO_HD"].ToString();
-                        DateTime Ngay = (DateTime)CommonFunctions.Parse(dr["NGAY"].ToString(), 4);
+                        DateTime Ngay = (DateTime)CommonFunctions.Parse(dr["NGAY"].ToString(), CommonFunctions.IS_DATE);
                         string Ma_dt = dr["MA_DT"].ToString();
                         string Ten_dt = dr["TEN_DT"].ToString();
-                        decimal TTIEN = (decimal)CommonFunctions.Parse(dr["THANH_TIEN"].ToString(), 3);
-                        decimal CNO = (decimal)CommonFunctions.Parse(dr["CNO"].ToString(), 3);
-                        DateTime Hantt = (DateTime)CommonFunctions.Parse(dr["HANTT"].ToString(), 4);
+                        decimal TTIEN = (decimal)CommonFunctions.Parse(dr["THANH_TIEN"].ToString(), DataType.decimalType);
+                        decimal CNO = (decimal)CommonFunctions.Parse(dr["CNO"].ToString(), DataType.decimalType);
+                        DateTime Hantt = (DateTime)CommonFunctions.Parse(dr["HANTT"].ToString(), CommonFunctions.IS_DATE);
                         String GhiChu = dr["GHICHU"].ToString();
                         string mst = dr["MST"].ToString();
                         string noi_dung = dr["NOI_DUNG"].ToString();
                         string nhom = dr["NHOM"].ToString();
-                        decimal TienNT = (decimal)CommonFunctions.Parse(dr["TIEN_NT"].ToString(), 3);
-                        decimal Ty_Gia = (decimal)CommonFunctions.Parse(dr["TY_GIA"].ToString(), 3);
+                        decimal TienNT = (decimal)CommonFunctions.Parse(dr["TIEN_NT"].ToString(), DataType.decimalType);
+                        decimal Ty_Gia = (decimal)CommonFunctions.Parse(dr["TY_GIA"].ToString(), DataType.decimalType);
                         string Ten_NV = dr["TEN_NV"].ToString();
                         string Bill_no = dr["BILL_NO"].ToString();
                         // Only rows with a positive remainder are carried. Fully paid and overpaid
@@ -636,7 +636,7 @@ namespace MIVAVEL.View
                     lblKetThuc.Appearance.ForeColor = Color.Blue;
                     // The completion message is shown before the description and database list are
                     // updated, and any error in that last block is ignored.
-                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_chuyenCSDL"), 1);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_chuyenCSDL"), NOTIFY.MACDINH);
                     try
                     {
                         CommonFunctions.openConn(conn_dich);
@@ -665,7 +665,7 @@ namespace MIVAVEL.View
                 }
                 catch (Exception ex)
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_chuyenCSDL_error") + ex.Message + ")", 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_chuyenCSDL_error") + ex.Message + ")", NOTIFY.LOI);
                 }
                 finally
                 {
@@ -675,7 +675,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chuyenCSDL_error") + ex.Message + ")", 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chuyenCSDL_error") + ex.Message + ")", NOTIFY.LOI);
                 marqueeProgressBarControl1.Properties.Stopped = true;
             }
             finally
@@ -790,9 +790,9 @@ namespace MIVAVEL.View
                     {
                         decimal So_Luong = 0;
                         decimal Don_Gia = 0, CKhau = 0;
-                        So_Luong = (decimal)CommonFunctions.Parse(dtr["luongTon"].ToString(), 3);
-                        Don_Gia = (decimal)CommonFunctions.Parse(dtr["Don_Gia"].ToString(), 3);
-                        CKhau = (decimal)CommonFunctions.Parse(dtr["CKhau"].ToString(), 3);
+                        So_Luong = (decimal)CommonFunctions.Parse(dtr["luongTon"].ToString(), DataType.decimalType);
+                        Don_Gia = (decimal)CommonFunctions.Parse(dtr["Don_Gia"].ToString(), DataType.decimalType);
+                        CKhau = (decimal)CommonFunctions.Parse(dtr["CKhau"].ToString(), DataType.decimalType);
                         sql = new SqlCommand("Insert into [dbo].[" + view_table + "] (Ma_VT,Gia,So_lg,TTien,CKhau,isPublic) VALUES (@Ma,@Gia,@Luong,@Tien,@Ckhau,1)", conn_dich);
                         sql.Parameters.AddWithValue("@Luong", So_Luong);
                         sql.Parameters.AddWithValue("@Gia", Don_Gia);
@@ -844,8 +844,8 @@ namespace MIVAVEL.View
                     try
                     {
                         string Ma_VT = dr["Ma_VT"].ToString();
-                        decimal So_Luong = (decimal)CommonFunctions.Parse(dr["Ck_luong"].ToString(), 3);
-                        decimal Tien = (decimal)CommonFunctions.Parse(dr["Ck_Tien"].ToString(), 3);
+                        decimal So_Luong = (decimal)CommonFunctions.Parse(dr["Ck_luong"].ToString(), DataType.decimalType);
+                        decimal Tien = (decimal)CommonFunctions.Parse(dr["Ck_Tien"].ToString(), DataType.decimalType);
                         // Unit price is closing value over closing quantity, for example 600,000 /
                         // 40 = 15,000. A row that fails is skipped by the empty catch.
                         decimal Don_Gia = Tien / So_Luong;
@@ -862,7 +862,7 @@ namespace MIVAVEL.View
                 }
                 // The user is asked once per account whether items with no Gia row are removed
                 // from the new stock table.
-                if (CommonFunctions.thongBao("Bạn có muốn xóa bỏ các mặt hàng không còn lượng tồn kho của tìa khoản " + so_tk + " không?", 2) == DialogResult.Yes)
+                if (CommonFunctions.thongBao("Bạn có muốn xóa bỏ các mặt hàng không còn lượng tồn kho của tìa khoản " + so_tk + " không?", (int)MessageQuestion.YesNo) == DialogResult.Yes)
                 {
                     sql = new SqlCommand("DELETE [" + mau + "] WHERE Ma_VT NOT IN (SELECT MA_VT FROM [" + view_table + "])", conn_dich);
                     sql.ExecuteNonQuery();
@@ -920,8 +920,8 @@ namespace MIVAVEL.View
                         try
                         {
                             string Ma_VT = dr["Ma_VT"].ToString();
-                            decimal So_Luong = (decimal)CommonFunctions.Parse(dr["Ck_luong"].ToString(), 3);
-                            decimal Tien = (decimal)CommonFunctions.Parse(dr["Ck_Tien"].ToString(), 3);
+                            decimal So_Luong = (decimal)CommonFunctions.Parse(dr["Ck_luong"].ToString(), DataType.decimalType);
+                            decimal Tien = (decimal)CommonFunctions.Parse(dr["Ck_Tien"].ToString(), DataType.decimalType);
                             decimal Don_Gia = 0;
                             // With zero quantity the whole value becomes the unit price.
                             if (So_Luong != 0)
@@ -943,7 +943,7 @@ namespace MIVAVEL.View
                         {
                         }
                     }
-                    if (CommonFunctions.thongBao("Bạn có muốn xóa bỏ các mặt hàng không còn lượng tồn kho của tìa khoản " + so_tk + " không?", 2) == DialogResult.Yes)
+                    if (CommonFunctions.thongBao("Bạn có muốn xóa bỏ các mặt hàng không còn lượng tồn kho của tìa khoản " + so_tk + " không?", (int)MessageQuestion.YesNo) == DialogResult.Yes)
                     {
                         sql = new SqlCommand("DELETE [" + mau + "] WHERE Ma_VT NOT IN (SELECT MA_VT FROM [" + view_table + "])", conn_dich);
                         sql.ExecuteNonQuery();
@@ -1061,17 +1061,17 @@ namespace MIVAVEL.View
                         tk = drow["Ma_VT"].ToString();
                         string tai_khoan_te = drow["TK"].ToString();
                         string lido = drow["Lidogiam"].ToString();
-                        decimal So_luong = (decimal)CommonFunctions.Parse(drow["So_luong"].ToString(), 3);
-                        decimal tien = (decimal)CommonFunctions.Parse(drow["Thanh_tien"].ToString(), 3);
+                        decimal So_luong = (decimal)CommonFunctions.Parse(drow["So_luong"].ToString(), DataType.decimalType);
+                        decimal tien = (decimal)CommonFunctions.Parse(drow["Thanh_tien"].ToString(), DataType.decimalType);
                         // A zero quantity divides by 1, so the price equals the value.
                         decimal Don_gia = tien / ((So_luong != 0) ? So_luong : 1);
-                        decimal CPKhac = (decimal)CommonFunctions.Parse(drow["CPKhac"].ToString(), 3);
-                        decimal LKnam = (decimal)CommonFunctions.Parse(drow["LKNam"].ToString(), 3);
-                        decimal GTCon = (decimal)CommonFunctions.Parse(drow["GTCon"].ToString(), 3);
+                        decimal CPKhac = (decimal)CommonFunctions.Parse(drow["CPKhac"].ToString(), DataType.decimalType);
+                        decimal LKnam = (decimal)CommonFunctions.Parse(drow["LKNam"].ToString(), DataType.decimalType);
+                        decimal GTCon = (decimal)CommonFunctions.Parse(drow["GTCon"].ToString(), DataType.decimalType);
                         bool Giam = false;
                         if (drow["Giam"] != DBNull.Value)
                         {
-                            Giam = (bool)CommonFunctions.Parse(drow["Giam"].ToString(), 5);
+                            Giam = (bool)CommonFunctions.Parse(drow["Giam"].ToString(), DataType.BoolType);
                         }
                         SqlCommand sql = new SqlCommand("Update [dbo].[" + mau + "] SET So_luong =@Luong, Don_gia =@Gia, CPKhac =@CPKhac, Thanh_Tien =@Tien," +
                                                     "LKNam=@LKNam,GTCon=@GTCon,Giam=@Giam,Lidogiam=@Lidogiam Where Ma_VT =@ma and TK =@tk", conn_dich);
@@ -1089,7 +1089,7 @@ namespace MIVAVEL.View
                     }
                     catch (Exception ex)
                     {
-                        CommonFunctions.thongBao(BienTc.rm.GetString("sys_chuyenCSDL_error") + ex.Message + "). Tài khoản: " + so_tk + ", Mã TSCD:" + tk, 0);
+                        CommonFunctions.thongBao(BienTc.rm.GetString("sys_chuyenCSDL_error") + ex.Message + "). Tài khoản: " + so_tk + ", Mã TSCD:" + tk, NOTIFY.LOI);
                     }
                 }
                 // Assets with Giam = 1 are removed only after all updates, so their final values
@@ -1121,7 +1121,7 @@ namespace MIVAVEL.View
                     dr_THCCDC["Ma_VT"] = tk;
                     string noisd = dal.get_noisd(tk, so_tk, 8, denNgay, conn_goc);
                     decimal NGGia = bln_ccdc.get_maxNGGia(tk, so_tk, 0, denNgay, conn_goc);
-                    decimal GTK = (decimal)CommonFunctions.Parse(ccrow["GTCK"].ToString(), 3);
+                    decimal GTK = (decimal)CommonFunctions.Parse(ccrow["GTCK"].ToString(), DataType.decimalType);
                     dr_THCCDC["NGGia"] = NGGia;
                     DataTable dtGT = new DataTable();
                     dtGT = bln_ccdc.load_GTCK(so_tk, tk, tuNgay, denNgay, conn_goc);
@@ -1132,8 +1132,8 @@ namespace MIVAVEL.View
                         foreach (DataRow dr in dtGT.Rows)
                         {
                             // When several rows come back, the last one sets So_thang and LKT.
-                            i = (int)CommonFunctions.Parse(dr["So_thang"].ToString(), 0);
-                            LKT = (decimal)CommonFunctions.Parse(dr["LKT"].ToString(), 3);
+                            i = (int)CommonFunctions.Parse(dr["So_thang"].ToString(), DataType.intType);
+                            LKT = (decimal)CommonFunctions.Parse(dr["LKT"].ToString(), DataType.decimalType);
                             dr_THCCDC["LKThang"] = dr["LKT"];
                         }
                     }
@@ -1154,7 +1154,7 @@ namespace MIVAVEL.View
                         {
                             // LKNam adds this year's closing value GTCK to the accumulated amount
                             // LKN.
-                            dr_THCCDC["LKNam"] = GTK + (decimal)CommonFunctions.Parse(dr["LKN"].ToString(), 3);
+                            dr_THCCDC["LKNam"] = GTK + (decimal)CommonFunctions.Parse(dr["LKN"].ToString(), DataType.decimalType);
                         }
                     }
 
@@ -1169,10 +1169,10 @@ namespace MIVAVEL.View
                     try
                     {
                         tk = drow["Ma_VT"].ToString();
-                        decimal Ton_DK = (decimal)CommonFunctions.Parse(drow["Ton_DK"].ToString(), 3);
-                        decimal LKNam = (decimal)CommonFunctions.Parse(drow["LKNam"].ToString(), 3);
-                        decimal GTCon = (decimal)CommonFunctions.Parse(drow["GTCon"].ToString(), 3);
-                        decimal NGGia = (decimal)CommonFunctions.Parse(drow["NGGia"].ToString(), 3);
+                        decimal Ton_DK = (decimal)CommonFunctions.Parse(drow["Ton_DK"].ToString(), DataType.decimalType);
+                        decimal LKNam = (decimal)CommonFunctions.Parse(drow["LKNam"].ToString(), DataType.decimalType);
+                        decimal GTCon = (decimal)CommonFunctions.Parse(drow["GTCon"].ToString(), DataType.decimalType);
+                        decimal NGGia = (decimal)CommonFunctions.Parse(drow["NGGia"].ToString(), DataType.decimalType);
                         decimal gia = 0;
                         if (Ton_DK == 0)
                         {
@@ -1197,7 +1197,7 @@ namespace MIVAVEL.View
                     }
                     catch (Exception ex)
                     {
-                        CommonFunctions.thongBao(BienTc.rm.GetString("sys_chuyenCSDL_error") + ex.Message + "). Tài khoản: " + so_tk + ", Mã CCDC:" + tk, 0);
+                        CommonFunctions.thongBao(BienTc.rm.GetString("sys_chuyenCSDL_error") + ex.Message + "). Tài khoản: " + so_tk + ", Mã CCDC:" + tk, NOTIFY.LOI);
                     }
                 }
             }
@@ -1255,9 +1255,9 @@ namespace MIVAVEL.View
 
                         ElrorexExcel ae = new ElrorexExcel();
                         int s_col = ae.convertStringToColumn(start_cell.Substring(0, 1));
-                        int s_row = (int)CommonFunctions.Parse(start_cell.Substring(1, start_cell.Length - 1), 0);
+                        int s_row = (int)CommonFunctions.Parse(start_cell.Substring(1, start_cell.Length - 1), DataType.intType);
                         int e_col = ae.convertStringToColumn(end_cell.Substring(0, 1));
-                        int e_row = (int)CommonFunctions.Parse(end_cell.Substring(1, end_cell.Length - 1), 0);
+                        int e_row = (int)CommonFunctions.Parse(end_cell.Substring(1, end_cell.Length - 1), DataType.intType);
                         xlApp = new Microsoft.Office.Interop.Excel.Application();
                         wb = xlApp.Workbooks.Open(m_str_filename, miss, miss, miss, miss, miss, miss, miss, miss, miss, miss, miss, miss, miss, miss);
                         sheet = (Microsoft.Office.Interop.Excel.Worksheet)wb.Worksheets[1];
@@ -1342,14 +1342,14 @@ namespace MIVAVEL.View
                 }
                 else
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_filebc") + " (" + report_path + ")", 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_filebc") + " (" + report_path + ")", NOTIFY.LOI);
                     error = true;
                     return;
                 }
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 error = true;
                 sheet = null;
                 wb = null;
@@ -1410,9 +1410,9 @@ namespace MIVAVEL.View
                     {
                         ElrorexExcel ae = new ElrorexExcel();
                         int s_col = ae.convertStringToColumn(start_cell.Substring(0, 1));
-                        int s_row = (int)CommonFunctions.Parse(start_cell.Substring(1, start_cell.Length - 1), 0);
+                        int s_row = (int)CommonFunctions.Parse(start_cell.Substring(1, start_cell.Length - 1), DataType.intType);
                         int e_col = ae.convertStringToColumn(end_cell.Substring(0, 1));
-                        int e_row = (int)CommonFunctions.Parse(end_cell.Substring(1, end_cell.Length - 1), 0);
+                        int e_row = (int)CommonFunctions.Parse(end_cell.Substring(1, end_cell.Length - 1), DataType.intType);
                         xlApp = new Microsoft.Office.Interop.Excel.Application();
                         wb = xlApp.Workbooks.Open(m_str_filename, miss, miss, miss, miss, miss, miss, miss, miss, miss, miss, miss, miss, miss, miss);
                         sheet = (Microsoft.Office.Interop.Excel.Worksheet)wb.Worksheets[1];
@@ -1491,14 +1491,14 @@ namespace MIVAVEL.View
                 }
                 else
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_filebc") + " (" + report_path + ")", 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_filebc") + " (" + report_path + ")", NOTIFY.LOI);
                     error = true;
                     return;
                 }
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
             finally
             {
@@ -1538,9 +1538,9 @@ namespace MIVAVEL.View
                 {
                     CommonFunctions.openConn(conn_goc);
                     string ngoai_te = dr["Ngoai_te"].ToString();
-                    decimal So_luong = (decimal)CommonFunctions.Parse(dr["So_luong"].ToString(), 3);
-                    decimal Ty_gia = (decimal)CommonFunctions.Parse(dr["Ty_gia"].ToString(), 3);
-                    decimal Thanh_tien = (decimal)CommonFunctions.Parse(dr["Thanh_tien"].ToString(), 3);
+                    decimal So_luong = (decimal)CommonFunctions.Parse(dr["So_luong"].ToString(), DataType.decimalType);
+                    decimal Ty_gia = (decimal)CommonFunctions.Parse(dr["Ty_gia"].ToString(), DataType.decimalType);
+                    decimal Thanh_tien = (decimal)CommonFunctions.Parse(dr["Thanh_tien"].ToString(), DataType.decimalType);
                     // Movements are applied only to currencies with a name and a positive amount.
                     // Other rows are stored as grouped.
                     if (ngoai_te.Length > 0 && Thanh_tien > 0)
@@ -1556,13 +1556,13 @@ namespace MIVAVEL.View
                                 // credit 300 and debit 500 give 1,200 on 11x.
                                 if (so_tk.StartsWith("11"))
                                 {
-                                    So_luong = So_luong - (decimal)CommonFunctions.Parse(drow["So_lg"].ToString(), 3);
-                                    Thanh_tien = Thanh_tien - (decimal)CommonFunctions.Parse(drow["Thanh_tien"].ToString(), 3);
+                                    So_luong = So_luong - (decimal)CommonFunctions.Parse(drow["So_lg"].ToString(), DataType.decimalType);
+                                    Thanh_tien = Thanh_tien - (decimal)CommonFunctions.Parse(drow["Thanh_tien"].ToString(), DataType.decimalType);
                                 }
                                 else
                                 {
-                                    So_luong = So_luong + (decimal)CommonFunctions.Parse(drow["So_lg"].ToString(), 3);
-                                    Thanh_tien = Thanh_tien + (decimal)CommonFunctions.Parse(drow["Thanh_tien"].ToString(), 3);
+                                    So_luong = So_luong + (decimal)CommonFunctions.Parse(drow["So_lg"].ToString(), DataType.decimalType);
+                                    Thanh_tien = Thanh_tien + (decimal)CommonFunctions.Parse(drow["Thanh_tien"].ToString(), DataType.decimalType);
                                 }
                             }
                         }
@@ -1573,13 +1573,13 @@ namespace MIVAVEL.View
                             {
                                 if (so_tk.StartsWith("11"))
                                 {
-                                    So_luong = So_luong + (decimal)CommonFunctions.Parse(drow["So_lg"].ToString(), 3);
-                                    Thanh_tien = Thanh_tien + (decimal)CommonFunctions.Parse(drow["Thanh_tien"].ToString(), 3);
+                                    So_luong = So_luong + (decimal)CommonFunctions.Parse(drow["So_lg"].ToString(), DataType.decimalType);
+                                    Thanh_tien = Thanh_tien + (decimal)CommonFunctions.Parse(drow["Thanh_tien"].ToString(), DataType.decimalType);
                                 }
                                 else
                                 {
-                                    So_luong = So_luong - (decimal)CommonFunctions.Parse(drow["So_lg"].ToString(), 3);
-                                    Thanh_tien = Thanh_tien - (decimal)CommonFunctions.Parse(drow["Thanh_tien"].ToString(), 3);
+                                    So_luong = So_luong - (decimal)CommonFunctions.Parse(drow["So_lg"].ToString(), DataType.decimalType);
+                                    Thanh_tien = Thanh_tien - (decimal)CommonFunctions.Parse(drow["Thanh_tien"].ToString(), DataType.decimalType);
                                 }
                             }
                         }
@@ -1633,13 +1633,13 @@ namespace MIVAVEL.View
                         {
                             if (so_tk.StartsWith("11"))
                             {
-                                So_luong = So_luong - (decimal)CommonFunctions.Parse(drow["So_lg"].ToString(), 3);
-                                Thanh_tien = Thanh_tien - (decimal)CommonFunctions.Parse(drow["Thanh_tien"].ToString(), 3);
+                                So_luong = So_luong - (decimal)CommonFunctions.Parse(drow["So_lg"].ToString(), DataType.decimalType);
+                                Thanh_tien = Thanh_tien - (decimal)CommonFunctions.Parse(drow["Thanh_tien"].ToString(), DataType.decimalType);
                             }
                             else
                             {
-                                So_luong = So_luong + (decimal)CommonFunctions.Parse(drow["So_lg"].ToString(), 3);
-                                Thanh_tien = Thanh_tien + (decimal)CommonFunctions.Parse(drow["Thanh_tien"].ToString(), 3);
+                                So_luong = So_luong + (decimal)CommonFunctions.Parse(drow["So_lg"].ToString(), DataType.decimalType);
+                                Thanh_tien = Thanh_tien + (decimal)CommonFunctions.Parse(drow["Thanh_tien"].ToString(), DataType.decimalType);
                             }
                         }
                     }
@@ -1650,13 +1650,13 @@ namespace MIVAVEL.View
                         {
                             if (so_tk.StartsWith("11"))
                             {
-                                So_luong = So_luong + (decimal)CommonFunctions.Parse(drow["So_lg"].ToString(), 3);
-                                Thanh_tien = Thanh_tien + (decimal)CommonFunctions.Parse(drow["Thanh_tien"].ToString(), 3);
+                                So_luong = So_luong + (decimal)CommonFunctions.Parse(drow["So_lg"].ToString(), DataType.decimalType);
+                                Thanh_tien = Thanh_tien + (decimal)CommonFunctions.Parse(drow["Thanh_tien"].ToString(), DataType.decimalType);
                             }
                             else
                             {
-                                So_luong = So_luong - (decimal)CommonFunctions.Parse(drow["So_lg"].ToString(), 3);
-                                Thanh_tien = Thanh_tien - (decimal)CommonFunctions.Parse(drow["Thanh_tien"].ToString(), 3);
+                                So_luong = So_luong - (decimal)CommonFunctions.Parse(drow["So_lg"].ToString(), DataType.decimalType);
+                                Thanh_tien = Thanh_tien - (decimal)CommonFunctions.Parse(drow["Thanh_tien"].ToString(), DataType.decimalType);
                             }
                         }
                     }
@@ -1698,9 +1698,9 @@ namespace MIVAVEL.View
             {
                 CommonFunctions.openConn(conn_goc);
                 string ngoai_te = dr["Ngoai_te"].ToString();
-                decimal So_luong = (decimal)CommonFunctions.Parse(dr["So_luong"].ToString(), 3);
-                decimal Ty_gia = (decimal)CommonFunctions.Parse(dr["Ty_gia"].ToString(), 3);
-                decimal Thanh_tien = (decimal)CommonFunctions.Parse(dr["Thanh_tien"].ToString(), 3);
+                decimal So_luong = (decimal)CommonFunctions.Parse(dr["So_luong"].ToString(), DataType.decimalType);
+                decimal Ty_gia = (decimal)CommonFunctions.Parse(dr["Ty_gia"].ToString(), DataType.decimalType);
+                decimal Thanh_tien = (decimal)CommonFunctions.Parse(dr["Thanh_tien"].ToString(), DataType.decimalType);
                 // Rows with an empty currency code are not copied.
                 if (ngoai_te.Length > 0)
                 {

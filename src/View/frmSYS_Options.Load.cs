@@ -67,7 +67,7 @@ namespace MIVAVEL.View
             {
                 // A format string that .NET rejects throws FormatException and lands here. Labels
                 // already set before the throw keep their new text.
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_invalid"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_invalid"), NOTIFY.LOI);
             }
         }
 
@@ -102,8 +102,8 @@ namespace MIVAVEL.View
             // The backup settings live in one Repcfg row. Start_Cell holds the rgBackup index,
             // Title_Cell the rgKieuBK index and End_Cell the time text. Text that does not parse
             // falls back to index 0.
-            BienTc.Loai_BK = (int)CommonFunctions.Parse(rep.Start_Cell, 0);
-            BienTc.Kieu_BK = (int)CommonFunctions.Parse(rep.Title_Cell, 0);
+            BienTc.Loai_BK = (int)CommonFunctions.Parse(rep.Start_Cell, DataType.intType);
+            BienTc.Kieu_BK = (int)CommonFunctions.Parse(rep.Title_Cell, DataType.intType);
             BienTc.Gio_BK = rep.End_Cell;
             // Only an empty time gets the 17:00 default. A stored time is kept as it is.
             if (BienTc.Gio_BK == "") BienTc.Gio_BK = "17:00";
@@ -118,7 +118,7 @@ namespace MIVAVEL.View
             rep = repbll.LoadRepcfgByRp_name_ByPCname("Docso_bill", conn);
             // Start_Cell of the Docso_bill row is the rgDocbill index, 0 or 1, with 0 when it does
             // not parse.
-            BienTc.Loai_Docso = (int)CommonFunctions.Parse(rep.Start_Cell, 0);
+            BienTc.Loai_Docso = (int)CommonFunctions.Parse(rep.Start_Cell, DataType.intType);
             rgDocbill.SelectedIndex = BienTc.Loai_Docso;
 
             // isLoad stays true while the tax list and radio groups are filled, and is cleared
@@ -347,7 +347,7 @@ namespace MIVAVEL.View
             {
                 // Any failure, including a missing row or null Path, is only shown. fldr then
                 // keeps its earlier value.
-                CommonFunctions.thongBao(requestEx.Message, 0);
+                CommonFunctions.thongBao(requestEx.Message, NOTIFY.LOI);
             }
         }
 
@@ -365,31 +365,31 @@ namespace MIVAVEL.View
             {
                 if (txtMST_DL.Text.Trim().Equals(""))
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_no_mst"), 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_no_mst"), NOTIFY.LOI);
                     txtMST_DL.Focus();
                     valid = false;
                 }
                 if (txtTen_DL.Text.Trim().Equals(""))
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_no_dlthue"), 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_no_dlthue"), NOTIFY.LOI);
                     txtTen_DL.Focus();
                     valid = false;
                 }
                 if (txtQH_DL.Text.Trim().Equals(""))
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_no_qhdly"), 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_no_qhdly"), NOTIFY.LOI);
                     txtQH_DL.Focus();
                     valid = false;
                 }
                 if (txtTP_DL.Text.Trim().Equals(""))
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_no_tinhdly"), 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_no_tinhdly"), NOTIFY.LOI);
                     txtTP_DL.Focus();
                     valid = false;
                 }
                 if (txtDC_DL.Text.Trim().Equals(""))
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_no_dcdly"), 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_no_dcdly"), NOTIFY.LOI);
                     txtDC_DL.Focus();
                     valid = false;
                 }
@@ -398,7 +398,7 @@ namespace MIVAVEL.View
 
             if (txtTenSD.Text.Trim().Equals(""))
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_no_tendv"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_no_tendv"), NOTIFY.LOI);
                 txtTenSD.Focus();
                 valid = false;
 

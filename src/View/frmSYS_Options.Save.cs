@@ -9,6 +9,7 @@ using System.Text;
 using System.Security.Cryptography;
 using System.Data;
 using LordaBex;
+using MIVAVEL.utilities;
 
 namespace MIVAVEL.View
 {
@@ -154,7 +155,7 @@ namespace MIVAVEL.View
                 // the folder is already there.
                 if (!Directory.Exists(path1))
                 {
-                    if (CommonFunctions.thongBao(BienTc.rm.GetString("sys_update_htkk"), 2) == DialogResult.Yes)
+                    if (CommonFunctions.thongBao(BienTc.rm.GetString("sys_update_htkk"), (int)MessageQuestion.YesNo) == DialogResult.Yes)
                     {
                         Directory.CreateDirectory(path1);
                         MIVAVEL.utilities.ModHTKK htkk = new MIVAVEL.utilities.ModHTKK();
@@ -194,7 +195,7 @@ namespace MIVAVEL.View
             string macode = "chkHienSD";
             repcfg_bll.Repcfg_Save(macode, hienSD.ToString(), hienSD.ToString(), hh1540.ToString(), hienSD.ToString(), conn);
 
-            CommonFunctions.thongBao(BienTc.rm.GetString("sys_update_login"), 1);
+            CommonFunctions.thongBao(BienTc.rm.GetString("sys_update_login"), NOTIFY.MACDINH);
             this.Close();
         }
         #region cap nhat lai thong tin cua doanh nghiep
@@ -321,7 +322,7 @@ namespace MIVAVEL.View
             congty.Email = txtEmail.Text;
             congty.MST = txtMST_DV.Text;
             congty.Fax = txtFax.Text;
-            congty.Nam_tc = (int)CommonFunctions.Parse(txtNamTC.Text, 0);
+            congty.Nam_tc = (int)CommonFunctions.Parse(txtNamTC.Text, DataType.intType);
             congty.NgayBD = txtNgayBD.Text;
             congty.GiamDoc = txtNguoiky.Text;
             congty.TK = txtSTK.Text;
@@ -584,7 +585,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
         private void txtDongia_KeyPress(object sender, KeyPressEventArgs e)

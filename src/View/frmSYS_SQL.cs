@@ -57,7 +57,7 @@ namespace MIVAVEL.View
             catch (Exception ex)
             {
                 lblKetqua.Text = ex.Message;
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 

@@ -49,7 +49,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -69,7 +69,7 @@ namespace MIVAVEL.View
             {
                 if (bangtk_bll.existedSOTK(sotk, conn))
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_invalid"), 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_invalid"), NOTIFY.LOI);
                     return;
                 }
                 // Its parent: the longest account number it starts with (none for a new first-level account)
@@ -79,7 +79,7 @@ namespace MIVAVEL.View
                     string so = dr["SO_TK"].ToString().Trim();
                     if (so.Length < sotk.Length && sotk.StartsWith(so) && (cha == null || so.Length > cha["SO_TK"].ToString().Trim().Length)) cha = dr;
                 }
-                int idCha = cha == null ? 0 : (int)CommonFunctions.Parse(cha["ID"].ToString(), 0);
+                int idCha = cha == null ? 0 : (int)CommonFunctions.Parse(cha["ID"].ToString(), DataType.intType);
                 BangTK tk = new BangTK();
                 tk.So_tk = sotk;
                 tk.Tentk_tv = cha == null ? "" : cha["TenTK_TV"].ToString();
@@ -89,8 +89,8 @@ namespace MIVAVEL.View
                 // The first sub-account carries on its parent's balance
                 if (cha != null && !bangtk_bll.haveChildren(idCha, conn))
                 {
-                    tk.Du_no = (decimal)CommonFunctions.Parse(cha["Du_no"].ToString(), 3);
-                    tk.Du_co = (decimal)CommonFunctions.Parse(cha["Du_co"].ToString(), 3);
+                    tk.Du_no = (decimal)CommonFunctions.Parse(cha["Du_no"].ToString(), DataType.decimalType);
+                    tk.Du_co = (decimal)CommonFunctions.Parse(cha["Du_co"].ToString(), DataType.decimalType);
                 }
                 bangtk_bll.insert2BangTK(tk, idCha, conn);
                 // Two-sided like its parent
@@ -103,7 +103,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -115,20 +115,20 @@ namespace MIVAVEL.View
             try
             {
                 // Only an account with neither sub-accounts nor entries goes
-                if (bangtk_bll.haveChildren((int)CommonFunctions.Parse(r["ID"].ToString(), 0), conn) || bangtk_bll.checkHachtoan(sotk, conn))
+                if (bangtk_bll.haveChildren((int)CommonFunctions.Parse(r["ID"].ToString(), DataType.intType), conn) || bangtk_bll.checkHachtoan(sotk, conn))
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("frmSYS_SoDuTree_KoXoa"), 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("frmSYS_SoDuTree_KoXoa"), NOTIFY.LOI);
                     return;
                 }
-                if (CommonFunctions.thongBao(BienTc.rm.GetString("sys_delete"), 2) != DialogResult.Yes) return;
-                bangtk_bll.delete2BangTK((int)CommonFunctions.Parse(r["ID"].ToString(), 0), false, false, conn);
+                if (CommonFunctions.thongBao(BienTc.rm.GetString("sys_delete"), (int)MessageQuestion.YesNo) != DialogResult.Yes) return;
+                bangtk_bll.delete2BangTK((int)CommonFunctions.Parse(r["ID"].ToString(), DataType.intType), false, false, conn);
                 bangtk_bll.upDuDK(conn);
                 App_LogDAO.InsertApp_Log(this.Text, "Xóa tài khoản " + sotk, "", "", "", "DANH MỤC", "XOA", conn);
                 loadData();
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -143,7 +143,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -154,9 +154,9 @@ namespace MIVAVEL.View
             string sotk = r["SO_TK"].ToString();
             try
             {
-                if (CommonFunctions.laymau(sotk, conn) != 1 || bangtk_bll.haveChildren((int)CommonFunctions.Parse(r["ID"].ToString(), 0), conn))
+                if (CommonFunctions.laymau(sotk, conn) != 1 || bangtk_bll.haveChildren((int)CommonFunctions.Parse(r["ID"].ToString(), DataType.intType), conn))
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_invalid"), 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_invalid"), NOTIFY.LOI);
                     return;
                 }
                 int chon = cbChitiet.SelectedIndex + 2;
@@ -166,7 +166,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -191,12 +191,12 @@ namespace MIVAVEL.View
                 if (e.Column.FieldName == "TenTK_TV" || e.Column.FieldName == "TenTK_TA")
                 {
                     BangTK tk = new BangTK();
-                    tk.Id = (int)CommonFunctions.Parse(r["ID"].ToString(), 0);
+                    tk.Id = (int)CommonFunctions.Parse(r["ID"].ToString(), DataType.intType);
                     tk.So_tk = sotk;
                     tk.Tentk_tv = r["TenTK_TV"].ToString();
                     tk.Tentk_ta = r["TenTK_TA"].ToString();
-                    tk.Du_no = (decimal)CommonFunctions.Parse(r["Du_no"].ToString(), 3);
-                    tk.Du_co = (decimal)CommonFunctions.Parse(r["Du_co"].ToString(), 3);
+                    tk.Du_no = (decimal)CommonFunctions.Parse(r["Du_no"].ToString(), DataType.decimalType);
+                    tk.Du_co = (decimal)CommonFunctions.Parse(r["Du_co"].ToString(), DataType.decimalType);
                     tk.Ct = r["CT"].ToString();
                     tk.Mau = r["Mau"].ToString();
                     bangtk_bll.update2BangTK(tk, conn);
@@ -204,13 +204,13 @@ namespace MIVAVEL.View
                 else
                 {
                     // A parent's balance is the sum of its sub-accounts
-                    if (e.Column.FieldName != "isLuongtinh" && bangtk_bll.haveChildren((int)CommonFunctions.Parse(r["ID"].ToString(), 0), conn))
+                    if (e.Column.FieldName != "isLuongtinh" && bangtk_bll.haveChildren((int)CommonFunctions.Parse(r["ID"].ToString(), DataType.intType), conn))
                     {
-                        CommonFunctions.thongBao(BienTc.rm.GetString("frmSYS_SoDuTree_TKCha"), 0);
+                        CommonFunctions.thongBao(BienTc.rm.GetString("frmSYS_SoDuTree_TKCha"), NOTIFY.LOI);
                         napLai(sotk);
                         return;
                     }
-                    bangtk_bll.updateSodu(sotk, (decimal)CommonFunctions.Parse(r["Du_no"].ToString(), 3), (decimal)CommonFunctions.Parse(r["Du_co"].ToString(), 3),
+                    bangtk_bll.updateSodu(sotk, (decimal)CommonFunctions.Parse(r["Du_no"].ToString(), DataType.decimalType), (decimal)CommonFunctions.Parse(r["Du_co"].ToString(), DataType.decimalType),
                         r["isLuongtinh"] != DBNull.Value && (bool)r["isLuongtinh"], conn);
                     bangtk_bll.upDuDK(conn);
                     napLai(sotk);
@@ -221,7 +221,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 napLai(sotk);
             }
         }

@@ -46,12 +46,12 @@ namespace MIVAVEL.View
             string ten = txtTen.Text.Trim();
             if (ten == "" || ten.IndexOfAny(new[] { '[', ']', '\'', ' ', '\\', '/' }) >= 0)
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_dbname_error"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_dbname_error"), NOTIFY.LOI);
                 return;
             }
             if (deTu.DateTime > deDen.DateTime)
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_month_invalid"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_month_invalid"), NOTIFY.LOI);
                 return;
             }
             Cursor = Cursors.WaitCursor;
@@ -59,7 +59,7 @@ namespace MIVAVEL.View
             {
                 if (Config.check_DB(ten, conn))
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("resdb_db_exit") + " (" + ten + ")", 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("resdb_db_exit") + " (" + ten + ")", NOTIFY.LOI);
                     return;
                 }
                 string thumuc = Path.Combine(BienTc.LorreTo_dir, "DATABASE");
@@ -91,13 +91,13 @@ namespace MIVAVEL.View
                 ds.Rows.Add(r);
                 xmlTools.CreateXML_DB(BienTc.dbs_xml_file, ds);
                 App_LogDAO.InsertApp_Log("Tách dữ liệu", "Tạo " + ten + " với chứng từ từ " + deTu.DateTime.ToString("dd/MM/yyyy") + " đến " + deDen.DateTime.ToString("dd/MM/yyyy"), "", "", "frmTAX", "HỆ THỐNG", "TD", conn);
-                CommonFunctions.thongBao(BienTc.rm.GetString("tach_xong") + " " + txtMota.Text.Trim(), 1);
+                CommonFunctions.thongBao(BienTc.rm.GetString("tach_xong") + " " + txtMota.Text.Trim(), NOTIFY.MACDINH);
                 Close();
             }
             catch (Exception ex)
             {
                 Config.Errlog("frmTAX", ex.Message);
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_ht_loi") + ": " + ex.Message, 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_ht_loi") + ": " + ex.Message, NOTIFY.LOI);
             }
             finally
             {

@@ -48,7 +48,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
             loadData();
         }
@@ -66,7 +66,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -75,7 +75,7 @@ namespace MIVAVEL.View
             string sotk = lueTK.EditValue == null ? "" : lueTK.EditValue.ToString();
             if (sotk == "")
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chonTK"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_chonTK"), NOTIFY.LOI);
                 return;
             }
             try
@@ -92,7 +92,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -118,11 +118,11 @@ namespace MIVAVEL.View
                 int n = 0;
                 foreach (DataRow r in ((DataTable)gcDM.DataSource).Rows) n += dongBo(r["SO_TK"].ToString());
                 App_LogDAO.InsertApp_Log(this.Text, "Đồng bộ " + n + " đối tượng", "", "", "", "DANH MỤC", "TD", conn);
-                CommonFunctions.thongBao(BienTc.rm.GetString("sys_ProgressBar_Done"), 1);
+                CommonFunctions.thongBao(BienTc.rm.GetString("sys_ProgressBar_Done"), NOTIFY.MACDINH);
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 

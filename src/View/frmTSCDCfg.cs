@@ -40,7 +40,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
             loadData();
         }
@@ -89,14 +89,14 @@ namespace MIVAVEL.View
                 }
                 if (r["NgayBD"] == DBNull.Value || r["NgayKT"] == DBNull.Value) return;
                 // Value spread evenly over the months of the schedule
-                decimal giatri = (decimal)CommonFunctions.Parse(vt[loai == 0 && vt["GTCon"] != DBNull.Value ? "GTCon" : "Thanh_tien"].ToString(), 3);
+                decimal giatri = (decimal)CommonFunctions.Parse(vt[loai == 0 && vt["GTCon"] != DBNull.Value ? "GTCon" : "Thanh_tien"].ToString(), DataType.decimalType);
                 int thang = DateTimeCalc.GetMonthsBetween((DateTime)r["NgayBD"], (DateTime)r["NgayKT"], conn);
                 if (thang > 0 && giatri > 0)
                     gvwDM.SetRowCellValue(e.RowHandle, "KHThang", Math.Round(giatri / thang, 0));
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 

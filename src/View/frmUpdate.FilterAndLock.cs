@@ -37,7 +37,7 @@ namespace MIVAVEL.View
                 int focusedRowHandle = this.gvwCTGS.FocusedRowHandle;
                 int topRowIndex = this.gvwCTGS.TopRowIndex;
                 DataRow dataRow = this.gvwCTGS.GetDataRow(this.gvwCTGS.FocusedRowHandle);
-                this.ID_loai = (int) CommonFunctions.Parse(dataRow["LOAI"].ToString(), 0);
+                this.ID_loai = (int) CommonFunctions.Parse(dataRow["LOAI"].ToString(), DataType.intType);
                 if (dataRow != null)
                 {
                     int num3 = this.gvwCTGS.FocusedRowHandle;
@@ -102,7 +102,7 @@ namespace MIVAVEL.View
             try
             {
                 this.txtUname.Caption = this.gvwCTGS.GetFocusedDataRow()["mUser"].ToString();
-                this.ID_loai = (int) CommonFunctions.Parse(this.gvwCTGS.GetFocusedDataRow()["LOAI"].ToString(), 0);
+                this.ID_loai = (int) CommonFunctions.Parse(this.gvwCTGS.GetFocusedDataRow()["LOAI"].ToString(), DataType.intType);
                 if (this.gvwCTGS.GetFocusedDataRow() != null)
                 {
                     this.bangCTGS.LOAI = this.ID_loai;
@@ -124,7 +124,7 @@ namespace MIVAVEL.View
                 if (!this.isLoadFocus)
                 {
                     this.ID_loai = e.FocusedRowHandle;
-                    this.idLoaiLastFocus = (int) CommonFunctions.Parse(this.gvwCTGS.GetFocusedDataRow()["LOAI"].ToString(), 0);
+                    this.idLoaiLastFocus = (int) CommonFunctions.Parse(this.gvwCTGS.GetFocusedDataRow()["LOAI"].ToString(), DataType.intType);
                 }
             }
             catch
@@ -331,7 +331,7 @@ namespace MIVAVEL.View
             {
                 this.columnName = this.gvwCTGS.FocusedColumn.FieldName;
                 this.colFocus = this.gvwCTGS.FocusedColumn.AbsoluteIndex;
-                this.ID_loai = (int) CommonFunctions.Parse(this.gvwCTGS.GetFocusedDataRow()["LOAI"].ToString(), 0);
+                this.ID_loai = (int) CommonFunctions.Parse(this.gvwCTGS.GetFocusedDataRow()["LOAI"].ToString(), DataType.intType);
             }
             catch
             {
@@ -481,7 +481,7 @@ namespace MIVAVEL.View
             try 
             {
                 DataRow dataRow = this.gvwCTGS.GetFocusedDataRow();
-                int loai = (int) CommonFunctions.Parse(dataRow["Loai"].ToString(), 0);
+                int loai = (int) CommonFunctions.Parse(dataRow["Loai"].ToString(), DataType.intType);
                 // The handle is captured before the dialog and the reload. Layindexhang then maps
                 // it against the new RowCount so MoveBy stays within range.
                 int num2 = this.gvwCTGS.LocateByValue("LOAI", loai, new OperationCompleted[0]);
@@ -523,7 +523,7 @@ namespace MIVAVEL.View
             bounds.Inflate(-2, 0);
             // The footer text is parsed with the value 3 passed to Parse, then formatted again
             // with the amount format, so the footer matches the TIEN column display.
-            e.Appearance.DrawString(e.Cache, CommonFunctions.formatNumber((decimal) CommonFunctions.Parse(e.Info.DisplayText,3), FF.Thanhtien_dd), bounds);
+            e.Appearance.DrawString(e.Cache, CommonFunctions.formatNumber((decimal) CommonFunctions.Parse(e.Info.DisplayText,DataType.decimalType), FF.Thanhtien_dd), bounds);
             e.Handled = true;
         }
 
@@ -664,8 +664,8 @@ namespace MIVAVEL.View
                     str3 = str + "/" + str4;
                 }
                 // Invoice numbers that cannot be parsed become 0.
-                num = (int) CommonFunctions.Parse(ghd.TuSoHD, 0);
-                iDenSo = (int) CommonFunctions.Parse(ghd.DenSoHD, 0);
+                num = (int) CommonFunctions.Parse(ghd.TuSoHD, DataType.intType);
+                iDenSo = (int) CommonFunctions.Parse(ghd.DenSoHD, DataType.intType);
                 this.hoadondt = this.hddt.loadHDDT(this.conn);
                 string partnerGUID = this.hoadondt.PartnerGUID.ToString();
                 this.eIn_msg = this.ehoadon_bll.DongboHD(num, iDenSo, str3, khieu, partnerGUID, this.chitiet_HD, this.conn);

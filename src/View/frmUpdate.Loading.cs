@@ -145,7 +145,7 @@ namespace MIVAVEL.View
             DataRow drCurrent = gvwCTGS.GetFocusedDataRow();
             // LOAI is the key for every update, log entry and relocate below. An unparsable value
             // becomes 0.
-            ID_loai = (int)CommonFunctions.Parse(drCurrent["LOAI"].ToString(), 0);
+            ID_loai = (int)CommonFunctions.Parse(drCurrent["LOAI"].ToString(), DataType.intType);
             bool flag = false;
             // Columns listed in isAllowEditcol can always be edited. Any other column is editable
             // only when the e-invoice check allows it for this entry.
@@ -177,7 +177,7 @@ namespace MIVAVEL.View
                     string mUserthaotac = drCurrent["mUser"].ToString().Trim().ToUpper();
                     string matkcothaotac = drCurrent["TK_CO"].ToString().Trim();
                     // The row's NGAYCT is the date used for the cash balance check on TIEN edits.
-                    DateTime ngayGS = (DateTime)CommonFunctions.Parse(drCurrent["NGAYCT"].ToString(), 4);
+                    DateTime ngayGS = (DateTime)CommonFunctions.Parse(drCurrent["NGAYCT"].ToString(), CommonFunctions.IS_DATE);
                     bool permisions = ctgs_bll.isQuyensua(mUserthaotac, "frmUpdate", conn);
                     // kiem tra quyen sua cua nguoi thao tac
                     if (!permisions && this.quyenlv > 0 && !mUserthaotac.Equals(BienTc.username.ToUpper()))
@@ -186,7 +186,7 @@ namespace MIVAVEL.View
                         // right on this form, the current user's quyenlv is above 0, and the row
                         // belongs to another user. Users with quyenlv 0 and row owners always
                         // pass.
-                        CommonFunctions.thongBao(BienTc.rm.GetString("sys_edit_error"), 1);
+                        CommonFunctions.thongBao(BienTc.rm.GetString("sys_edit_error"), NOTIFY.MACDINH);
                         // Reloading discards the rejected value from the grid, because the
                         // database was never written.
                         this.loadCTGS_HieuLuc();
@@ -232,7 +232,7 @@ namespace MIVAVEL.View
                             {
                                 // The new date is read back from the row after the edit, not from
                                 // e.Value.
-                                DateTime ngayCT2 = (DateTime)CommonFunctions.Parse(gvwCTGS.GetFocusedDataRow()["NGAYGS"].ToString(), 4);
+                                DateTime ngayCT2 = (DateTime)CommonFunctions.Parse(gvwCTGS.GetFocusedDataRow()["NGAYGS"].ToString(), CommonFunctions.IS_DATE);
                                 // Posting dates must stay inside the working year. Any other year
                                 // is rejected and the old date comes back on reload.
                                 if (ngayCT2.Year != BienTc.namLamViec)
@@ -259,7 +259,7 @@ namespace MIVAVEL.View
                                     if (ngayCT2.Month != BienTc.mThang)
                                     {
                                         // Kiểm tra tháng thay đổi có yêu cầu thay đổi hay không
-                                        if (CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_changedate") + ngayCT2.Month + BienTc.rm.GetString("frmUpdate_changedate2"), 2) == DialogResult.Yes)
+                                        if (CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_changedate") + ngayCT2.Month + BienTc.rm.GetString("frmUpdate_changedate2"), (int)MessageQuestion.YesNo) == DialogResult.Yes)
                                         {
                                             // Mstatus returning true means the target month is
                                             // locked, so nothing is written.
@@ -333,7 +333,7 @@ namespace MIVAVEL.View
                                     // A document date edit only writes NGAYCT. The grid is not
                                     // reloaded, because this column does not change which rows are
                                     // shown.
-                                    DateTime ngayCT2 = (DateTime)CommonFunctions.Parse(e.Value.ToString().Trim(), 4);
+                                    DateTime ngayCT2 = (DateTime)CommonFunctions.Parse(e.Value.ToString().Trim(), CommonFunctions.IS_DATE);
                                     CommonFunctions.updateRowValue("CTGHISO", e.Column.FieldName, "WHERE LOAI = " + ID_loai.ToString(), ngayCT2, conn);
                                     _rowHandle = gvwCTGS.LocateByValue("LOAI", ID_loai);
                                     if (gvwCTGS.RowCount > 0)
@@ -379,7 +379,7 @@ namespace MIVAVEL.View
                                                     {
                                                         if (ctgs_bll.exit_chitiet(ID_loai, m_mau1, conn))
                                                         {
-                                                            if (CommonFunctions.thongBao(BienTc.rm.GetString("ctgs_thayct"), 2) == DialogResult.Yes)
+                                                            if (CommonFunctions.thongBao(BienTc.rm.GetString("ctgs_thayct"), (int)MessageQuestion.YesNo) == DialogResult.Yes)
                                                             {
                                                                 ctgs_bll.drop_chitiet(ID_loai, m_mau1, conn);
                                                                 App_LogDAO.InsertApp_Log("Cập nhật chứng từ phát sinh", "Xóa chi tiết chứng từ số CT Có:" + bangCTGS.SOCT + ", số CT Nợ:" + bangCTGS.SOCT2 + ", ngày CT:" + bangCTGS.NGAYCT.ToString("dd/MM/yyyy") + "  do thay đổi số tài khoản hoạch toán " + e.Column.Caption + " của: " + thongTin, gtricu, gtriMoi, ID_loai.ToString(), "CẬP NHẬP CHỨNG TỪ PHÁT SINH", "SUA", conn);
@@ -443,7 +443,7 @@ namespace MIVAVEL.View
                                                     {
                                                         if (ctgs_bll.exit_chitiet(ID_loai, m_mau1, conn))
                                                         {
-                                                            if (CommonFunctions.thongBao(BienTc.rm.GetString("ctgs_thayct"), 2) == DialogResult.Yes)
+                                                            if (CommonFunctions.thongBao(BienTc.rm.GetString("ctgs_thayct"), (int)MessageQuestion.YesNo) == DialogResult.Yes)
                                                             {
                                                                 ctgs_bll.drop_chitiet(ID_loai, m_mau1, conn);
                                                                 App_LogDAO.InsertApp_Log("Cập nhật chứng từ phát sinh", "Xóa chi tiết chứng từ số CT Có:" + bangCTGS.SOCT + ", số CT Nợ:" + bangCTGS.SOCT2 + ", ngày CT:" + bangCTGS.NGAYCT.ToString("dd/MM/yyyy") + "  do thay đổi số tài khoản hoạch toán " + e.Column.Caption + " của: " + thongTin, gtricu, gtriMoi, ID_loai.ToString(), "CẬP NHẬP CHỨNG TỪ PHÁT SINH", "SUA", conn);
@@ -483,7 +483,7 @@ namespace MIVAVEL.View
                                     }
                                     else if (e.Column.FieldName == "TIEN")
                                     {
-                                        decimal tien = (decimal)CommonFunctions.Parse(e.Value.ToString(), 3);
+                                        decimal tien = (decimal)CommonFunctions.Parse(e.Value.ToString(), DataType.decimalType);
                                         // The cash limit applies only when the credit account
                                         // starts with 111 and fund tracking is switched on.
                                         if (matkcothaotac.StartsWith("111") && BienTc.isTheodoiQuy)

@@ -10,6 +10,7 @@ using DevExpress.XtraGrid.Views.BandedGrid;
 using MIVAVEL.Bean;
 using DevExpress.XtraBars;
 using MIVAVEL.Dal;
+using MIVAVEL.utilities;
 
 namespace MIVAVEL.View
 {
@@ -47,7 +48,7 @@ namespace MIVAVEL.View
                 {
                     if (chkKhoiphuc.Checked == true)
                     {
-                        if (MIVAVEL.Dal.CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_khoiphuc"), 2) == System.Windows.Forms.DialogResult.Yes)
+                        if (MIVAVEL.Dal.CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_khoiphuc"), (int)MessageQuestion.YesNo) == System.Windows.Forms.DialogResult.Yes)
                         {
                             try
                             {
@@ -58,7 +59,7 @@ namespace MIVAVEL.View
                                 fr = gvwCTGS.GetFocusedDataRow();
                                 MIVAVEL.Dal.CommonFunctions.openConn(conn);
                                 // A LOAI value that does not parse becomes 0.
-                                int sloai = (int)MIVAVEL.Dal.CommonFunctions.Parse(fr["LOAI"].ToString(), 0);
+                                int sloai = (int)MIVAVEL.Dal.CommonFunctions.Parse(fr["LOAI"].ToString(), DataType.intType);
                                 // Built before the call below because that call changes the data
                                 // behind the focused row.
                                 string ttct4 = "Chứng từ: STT " + fr["STT"].ToString() + " Ngày: " + fr["NgayGS"].ToString() + " Nội dung: " + fr["Noi_dung"].ToString();
@@ -80,7 +81,7 @@ namespace MIVAVEL.View
                             }
                             catch (Exception ex)
                             {
-                                MIVAVEL.Dal.CommonFunctions.thongBao(ex.Message.ToString(), 0);
+                                MIVAVEL.Dal.CommonFunctions.thongBao(ex.Message.ToString(), NOTIFY.LOI);
                             }
                         }
                     }
@@ -90,7 +91,7 @@ namespace MIVAVEL.View
                         // rejected here.
                         if (BienTc.mThang < 1)
                         {
-                            MIVAVEL.Dal.CommonFunctions.thongBao("Bạn phải chọn tháng hạch toán trước!", 0);
+                            MIVAVEL.Dal.CommonFunctions.thongBao("Bạn phải chọn tháng hạch toán trước!", NOTIFY.LOI);
                             return;
                         }
                         //demo hiem che so dong nhap
@@ -99,7 +100,7 @@ namespace MIVAVEL.View
                             // With licence "DE", insertion stops once sobg is above 201.
                             if (sobg > 201)
                             {
-                                MIVAVEL.Dal.CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_demo"), 1);
+                                MIVAVEL.Dal.CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_demo"), NOTIFY.MACDINH);
                                 return;
                             }
                         }
@@ -153,12 +154,12 @@ namespace MIVAVEL.View
                 }
                 catch (System.Exception ex)
                 {
-                    MIVAVEL.Dal.CommonFunctions.thongBao(ex.Message, 0);
+                    MIVAVEL.Dal.CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
                 }
             }
             else
             {
-                MIVAVEL.Dal.CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_lock"), 1);
+                MIVAVEL.Dal.CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_lock"), NOTIFY.MACDINH);
             }
         }
 
@@ -195,7 +196,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                MIVAVEL.Dal.CommonFunctions.thongBao(ex.Message, 0);
+                MIVAVEL.Dal.CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -215,7 +216,7 @@ namespace MIVAVEL.View
             {
                 DataRow dr = gvwCTGS.GetDataRow(gvwCTGS.FocusedRowHandle);
                 // An unparseable LOAI gives 0, so the update then targets LOAI 0.
-                int rLoai = Convert.ToInt32(MIVAVEL.Dal.CommonFunctions.Parse(dr["LOAI"].ToString(), 0).ToString());
+                int rLoai = Convert.ToInt32(MIVAVEL.Dal.CommonFunctions.Parse(dr["LOAI"].ToString(), DataType.intType).ToString());
                 if (dr["CTGS_SO"].Equals(true))
                 {
                     ctgs_bll.updateCTGS_SOcheck(false, rLoai, conn);
@@ -228,7 +229,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                MIVAVEL.Dal.CommonFunctions.thongBao(ex.Message, 0);
+                MIVAVEL.Dal.CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -280,7 +281,7 @@ namespace MIVAVEL.View
                     }
                     else
                     {
-                        MIVAVEL.Dal.CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_noquyen"), 0);
+                        MIVAVEL.Dal.CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_noquyen"), NOTIFY.LOI);
                     }
                 }
                 else
@@ -384,7 +385,7 @@ namespace MIVAVEL.View
                     {
                         frmPickTK frm_pickTK = new frmPickTK(conn);
                         frm_pickTK.sotk = tk;
-                        frm_pickTK.loai = (int)CommonFunctions.Parse(gvwCTGS.GetFocusedDataRow()["LOAI"].ToString(), 0);
+                        frm_pickTK.loai = (int)CommonFunctions.Parse(gvwCTGS.GetFocusedDataRow()["LOAI"].ToString(), DataType.intType);
 
                         frm_pickTK.columnName = NO_CO;
                         frm_pickTK.focusRow = gvwCTGS.FocusedRowHandle;
@@ -443,7 +444,7 @@ namespace MIVAVEL.View
                                 bangtk.Mau = bangtk_bll.laymaubySotk(tk, conn);
                                 // Parse mode 4 is cast to DateTime, so NGAYGS must parse as a date
                                 // here.
-                                bangCTGS.NGAYGS = (DateTime)CommonFunctions.Parse(gvwCTGS.GetFocusedDataRow()["NGAYGS"].ToString(), 4);
+                                bangCTGS.NGAYGS = (DateTime)CommonFunctions.Parse(gvwCTGS.GetFocusedDataRow()["NGAYGS"].ToString(), CommonFunctions.IS_DATE);
                                 frmMau4B.Ngay = bangCTGS.NGAYGS;
                                 frmMau4B.rowUpdate = gvwCTGS.FocusedRowHandle;
                                 frmMau4B._sua = isEdit;
@@ -460,7 +461,7 @@ namespace MIVAVEL.View
                                     frmMau5B.mLock = mLock;
                                     bangtk.Mau = bangtk_bll.laymaubySotk(tk, conn);
                                     frmMau5B.loai = bangCTGS.LOAI;
-                                    frmMau5B.ngayGS = (DateTime)CommonFunctions.Parse(gvwCTGS.GetFocusedDataRow()["NGAYGS"].ToString(), 4);
+                                    frmMau5B.ngayGS = (DateTime)CommonFunctions.Parse(gvwCTGS.GetFocusedDataRow()["NGAYGS"].ToString(), CommonFunctions.IS_DATE);
                                     frmMau5B._sua = isEdit;
                                     frmMau5B.ShowDialog();
                                 }
@@ -472,8 +473,8 @@ namespace MIVAVEL.View
                                     frmMau5XB.mLock = mLock;
                                     frmMau5XB._chkKPhuc = chkKhoiphuc.Checked;
                                     bangtk.Mau = bangtk_bll.laymaubySotk(bangtk.So_tk, conn);
-                                    frmMau5XB.ngayGS = (DateTime)CommonFunctions.Parse(gvwCTGS.GetFocusedDataRow()["NGAYGS"].ToString(), 4);
-                                    frmMau5XB.ngayCT = (DateTime)CommonFunctions.Parse(gvwCTGS.GetFocusedDataRow()["NGAYCT"].ToString(), 4);
+                                    frmMau5XB.ngayGS = (DateTime)CommonFunctions.Parse(gvwCTGS.GetFocusedDataRow()["NGAYGS"].ToString(), CommonFunctions.IS_DATE);
+                                    frmMau5XB.ngayCT = (DateTime)CommonFunctions.Parse(gvwCTGS.GetFocusedDataRow()["NGAYCT"].ToString(), CommonFunctions.IS_DATE);
                                     frmMau5XB._sua = isEdit;
                                     frmMau5XB.loai = bangCTGS.LOAI;
                                     frmMau5XB.ShowDialog();
@@ -599,7 +600,7 @@ namespace MIVAVEL.View
                             // A template number above 9 has no form, and an error message is
                             // shown.
                             default:
-                                CommonFunctions.thongBao(BienTc.rm.GetString("sys_ht_loi"), 0);
+                                CommonFunctions.thongBao(BienTc.rm.GetString("sys_ht_loi"), NOTIFY.LOI);
                                 break;
                         }
 
@@ -608,7 +609,7 @@ namespace MIVAVEL.View
                 }
                 else
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_tkloi"), 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_tkloi"), NOTIFY.LOI);
                     // gtricu is the value to restore. LOAI from the row is placed straight into
                     // the WHERE text.
                     CommonFunctions.updateRowValue("CTGHISO", fieldName, "WHERE LOAI = " + gvwCTGS.GetFocusedDataRow()["LOAI"].ToString(), gtricu, conn);
@@ -718,7 +719,7 @@ namespace MIVAVEL.View
             catch (Exception ex)
             {
                 isLoad = false;
-                MIVAVEL.Dal.CommonFunctions.thongBao(ex.Message, 0);
+                MIVAVEL.Dal.CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
 
         }

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using MIVAVEL.Bean;
 using MIVAVEL.Dal;
 using DevExpress.XtraBars;
+using MIVAVEL.utilities;
 
 namespace MIVAVEL.View
 {
@@ -79,7 +80,7 @@ namespace MIVAVEL.View
                                 }
                                 catch
                                 {
-                                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_del_chondong"), 1);
+                                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_del_chondong"), NOTIFY.MACDINH);
                                 }
                             }
                         }
@@ -97,7 +98,7 @@ namespace MIVAVEL.View
                                         // delete any line.
                                         if (quyenlv > 0 && BienTc.username != mUser)
                                         {
-                                            CommonFunctions.thongBao(BienTc.rm.GetString("sys_del_error"), 0);
+                                            CommonFunctions.thongBao(BienTc.rm.GetString("sys_del_error"), NOTIFY.LOI);
                                         }
                                         else
                                         {
@@ -203,7 +204,7 @@ namespace MIVAVEL.View
                                 }
                                 catch
                                 {
-                                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_del_chondong"), 1);
+                                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_del_chondong"), NOTIFY.MACDINH);
                                 }
 
                             }
@@ -211,7 +212,7 @@ namespace MIVAVEL.View
                     }
                     else
                     {
-                        CommonFunctions.thongBao("Hóa đơn đã được đẩy lên Ehoadon không thể xóa được.", 2);
+                        CommonFunctions.thongBao("Hóa đơn đã được đẩy lên Ehoadon không thể xóa được.", (int)MessageQuestion.YesNo);
                     }
 
                 }
@@ -222,7 +223,7 @@ namespace MIVAVEL.View
             else
             {
                 // The form is locked, so no deletion or e-invoice call is attempted.
-                CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_lock"), 1);
+                CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_lock"), NOTIFY.MACDINH);
             }
         }
 
@@ -303,7 +304,7 @@ namespace MIVAVEL.View
                 // every row.
                 if (gvwCTGS.FocusedColumn.FieldName == "SOCT")
                 {
-                    if (CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_del_CTNO"), 2) ==
+                    if (CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_del_CTNO"), (int)MessageQuestion.YesNo) ==
                         System.Windows.Forms.DialogResult.Yes)
                     {
                         // This walks every row bound to the grid's data source, not just the
@@ -329,7 +330,7 @@ namespace MIVAVEL.View
                 }
                     else if (gvwCTGS.FocusedColumn.FieldName == "SOCT2")
                 {
-                    if (CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_del_CTCO"), 2) ==
+                    if (CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_del_CTCO"), (int)MessageQuestion.YesNo) ==
                         System.Windows.Forms.DialogResult.Yes)
                     {
                         DataTable dttbl = (DataTable) gcUpdateTK.DataSource;
@@ -351,7 +352,7 @@ namespace MIVAVEL.View
                 }
                 else
                 {
-                    if (CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_del_SOCT"), 2) ==
+                    if (CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_del_SOCT"), (int)MessageQuestion.YesNo) ==
                         System.Windows.Forms.DialogResult.Yes)
                     {
                         DataTable dttbl = (DataTable) gcUpdateTK.DataSource;
@@ -376,7 +377,7 @@ namespace MIVAVEL.View
             {
                 // Only this handler reports the exception text. Rows already cleared before the
                 // error stay cleared.
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -396,7 +397,7 @@ namespace MIVAVEL.View
                 // entries exist.
                 if (BienTc.lic.Equals("DE") && so_gs > 201)
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_demo"), 1);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_demo"), NOTIFY.MACDINH);
                 }
                 else
                 {
@@ -479,7 +480,7 @@ namespace MIVAVEL.View
                 int so_gs = ctgs_bll.laysoGS(conn);
                 if (BienTc.lic.Equals("DE") && so_gs > 201)
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_demo"), 1);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_demo"), NOTIFY.MACDINH);
                 }
                 else
                 {
@@ -695,17 +696,17 @@ namespace MIVAVEL.View
                     }
                     else
                     {
-                        CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_prn_error"), 0);
+                        CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_prn_error"), NOTIFY.LOI);
                     }
                 }
                 else
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_select_TK"), 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_select_TK"), NOTIFY.LOI);
                 }
             }
             catch
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_select_TK"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_select_TK"), NOTIFY.LOI);
             }
         }
 
@@ -798,7 +799,7 @@ namespace MIVAVEL.View
                 }
                 else
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_input_tk"), 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_input_tk"), NOTIFY.LOI);
                 }
             }
             catch

@@ -249,7 +249,7 @@ namespace MIVAVEL.View
                     // An entry such as "Tháng 7" is stripped to "7" and parsed; the default 0 is
                     // returned if the text is not a number.
                     st = st.Replace("Tháng", "").Trim();
-                    thang = (CommonFunctions.Parse(st, 0));
+                    thang = (CommonFunctions.Parse(st, DataType.intType));
                 }
             }
             catch
@@ -486,7 +486,7 @@ namespace MIVAVEL.View
                 // in this chain is never reached because this one matches first.
                 if (quyenlv > 2)
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_login_quyen"), 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_login_quyen"), NOTIFY.LOI);
                 }
                 else
                     repCal_ButtonClick(null, null);
@@ -508,11 +508,11 @@ namespace MIVAVEL.View
                     if (!isLock)
                         markData();
                     else
-                        CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_lock"), 1);
+                        CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_lock"), NOTIFY.MACDINH);
                 }
                 else
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_lock"), 1);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_lock"), NOTIFY.MACDINH);
                 }
             }
             else if (keyData == (Keys.R | Keys.Control))
@@ -532,7 +532,7 @@ namespace MIVAVEL.View
                 }
                 else
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_lock"), 1);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_lock"), NOTIFY.MACDINH);
                 }
             }
 
@@ -543,11 +543,11 @@ namespace MIVAVEL.View
                     if (!isLock)
                         markAllData();
                     else
-                        CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_lock"), 1);
+                        CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_lock"), NOTIFY.MACDINH);
                 }
                 else
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_lock"), 1);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_lock"), NOTIFY.MACDINH);
                 }
             }
             else if (keyData == (Keys.K | Keys.Control))
@@ -556,19 +556,19 @@ namespace MIVAVEL.View
                 {
                     if (quyenlv > 2)
                     {
-                        CommonFunctions.thongBao(BienTc.rm.GetString("sys_login_quyen"), 0);
+                        CommonFunctions.thongBao(BienTc.rm.GetString("sys_login_quyen"), NOTIFY.LOI);
                     }
                     else
                     {
                         if (!isLock)
                             copyToNewRow();
                         else
-                            CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_lock"), 1);
+                            CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_lock"), NOTIFY.MACDINH);
                     }
                 }
                 else
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_lock"), 1);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_lock"), NOTIFY.MACDINH);
                 }
             }
             else if (keyData == (Keys.D | Keys.Control))
@@ -577,19 +577,19 @@ namespace MIVAVEL.View
                 {
                     if (quyenlv > 2)
                     {
-                        CommonFunctions.thongBao(BienTc.rm.GetString("sys_login_quyen"), 0);
+                        CommonFunctions.thongBao(BienTc.rm.GetString("sys_login_quyen"), NOTIFY.LOI);
                     }
                     else
                     {
                         if (!isLock)
                             copyAllToNewRow();
                         else
-                            CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_lock"), 1);
+                            CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_lock"), NOTIFY.MACDINH);
                     }
                 }
                 else
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_lock"), 1);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_lock"), NOTIFY.MACDINH);
                 }
             }
             else if (keyData == (Keys.S | Keys.Control))
@@ -608,18 +608,18 @@ namespace MIVAVEL.View
                 if (!mLock)
                 {
                     if (quyenlv > 2)
-                        CommonFunctions.thongBao(BienTc.rm.GetString("sys_login_quyen"), 0);
+                        CommonFunctions.thongBao(BienTc.rm.GetString("sys_login_quyen"), NOTIFY.LOI);
                     else
                     {
                         if (!isLock)
                             Themmoi();
                         else
-                            CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_lock"), 1);
+                            CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_lock"), NOTIFY.MACDINH);
                     }
                 }
                 else
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_lock"), 1);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_lock"), NOTIFY.MACDINH);
                 }
             }
 
@@ -660,7 +660,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
         //lock

@@ -56,24 +56,24 @@ namespace MIVAVEL.View
         {
             if (txtMoi.Text == "" || txtMoi.Text != txtNhaplai.Text)
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("user_pass_khongkhop"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("user_pass_khongkhop"), NOTIFY.LOI);
                 return;
             }
             try
             {
                 if (!doiMatkhau(BienTc.username, txtCu.Text, txtMoi.Text, conn))
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("user_pass_sai"), 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("user_pass_sai"), NOTIFY.LOI);
                     txtCu.Text = "";
                     txtCu.Focus();
                     return;
                 }
-                CommonFunctions.thongBao(BienTc.rm.GetString("user_pass_xong"), 1);
+                CommonFunctions.thongBao(BienTc.rm.GetString("user_pass_xong"), NOTIFY.MACDINH);
                 Close();
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 

@@ -9,6 +9,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using MIVAVEL.Bean;
 using MIVAVEL.Dal;
+using MIVAVEL.utilities;
 
 namespace MIVAVEL.View
 {
@@ -45,7 +46,7 @@ namespace MIVAVEL.View
             {
                 if (!user_bll.check_admin(BienTc.username, conn))
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_login_quyen"), 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_login_quyen"), NOTIFY.LOI);
                     Close();
                     return;
                 }
@@ -61,7 +62,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -106,7 +107,7 @@ namespace MIVAVEL.View
             {
                 txtUname.Text = ru["Uname"].ToString();
                 txtFullname.Text = ru["Fullname"].ToString();
-                lueCap.EditValue = (int)CommonFunctions.Parse(ru["Supervisor"].ToString(), 0);
+                lueCap.EditValue = (int)CommonFunctions.Parse(ru["Supervisor"].ToString(), DataType.intType);
                 txtPass.Text = "";
             }
             dtQuyen = dsMuc();
@@ -115,7 +116,7 @@ namespace MIVAVEL.View
                 foreach (DataRow q in quyen_bll.getURquyenALL(us, conn).Rows)
                 {
                     DataRow[] f = dtQuyen.Select("IID = '" + q["IID"].ToString().Replace("'", "''") + "'");
-                    if (f.Length > 0) f[0]["UR"] = (int)CommonFunctions.Parse(q["UR"].ToString(), 0);
+                    if (f.Length > 0) f[0]["UR"] = (int)CommonFunctions.Parse(q["UR"].ToString(), DataType.intType);
                 }
                 foreach (DataRow r in dtQuyen.Rows)
                 {
@@ -175,7 +176,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -187,12 +188,12 @@ namespace MIVAVEL.View
         private void luuQuyen(string us)
         {
             if (us == "") return;
-            int idUser = (int)CommonFunctions.Parse(gvUser.GetFocusedDataRow()["ID"].ToString(), 0);
+            int idUser = (int)CommonFunctions.Parse(gvUser.GetFocusedDataRow()["ID"].ToString(), DataType.intType);
             quyen_bll.deleteURquyen(us, conn);
             phanquyen_dal.deletePhanQuyen(idUser, conn);
             foreach (DataRow r in dtQuyen.Rows)
             {
-                int ur = (int)CommonFunctions.Parse(r["UR"].ToString(), 0);
+                int ur = (int)CommonFunctions.Parse(r["UR"].ToString(), DataType.intType);
                 if (ur <= 0) continue;
                 int id = quyen_bll.insertURquyen(us, r["IName"].ToString(), r["IID"].ToString(), r["Nhom"].ToString(), ur, conn);
                 phanquyen_dal.InsertPhanQuyen(id, idUser.ToString(), ur == 0, ur <= 2, ur <= 2, ur <= 2, ur <= 3, ur > 3, conn);
@@ -205,24 +206,24 @@ namespace MIVAVEL.View
             string us = txtUname.Text.Trim().ToUpper();
             if (us == "" || txtPass.Text == "")
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("user_thieu"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("user_thieu"), NOTIFY.LOI);
                 return;
             }
             try
             {
                 if (user_bll.loadUser(us, conn).Rows.Count > 0)
                 {
-                    CommonFunctions.thongBao(BienTc.rm.GetString("user_trung"), 0);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("user_trung"), NOTIFY.LOI);
                     return;
                 }
-                user_bll.insertUser(us, CommonFunctions.Encrypt(txtPass.Text, BienTc.encryptString, true), txtFullname.Text.Trim(), (int)CommonFunctions.Parse((lueCap.EditValue ?? 2).ToString(), 0), conn);
+                user_bll.insertUser(us, CommonFunctions.Encrypt(txtPass.Text, BienTc.encryptString, true), txtFullname.Text.Trim(), (int)CommonFunctions.Parse((lueCap.EditValue ?? 2).ToString(), DataType.intType), conn);
                 App_LogDAO.InsertApp_Log("Người sử dụng", "Thêm người sử dụng " + us, "", txtFullname.Text.Trim(), "frmUser_List", "HỆ THỐNG", "THEM", conn);
                 napUser();
                 gvUser.FocusedRowHandle = gvUser.LocateByValue("Uname", us);
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -232,7 +233,7 @@ namespace MIVAVEL.View
             if (us == "") return;
             try
             {
-                user_bll.updateUser(us, txtFullname.Text.Trim(), (int)CommonFunctions.Parse((lueCap.EditValue ?? 2).ToString(), 0), conn);
+                user_bll.updateUser(us, txtFullname.Text.Trim(), (int)CommonFunctions.Parse((lueCap.EditValue ?? 2).ToString(), DataType.intType), conn);
                 if (txtPass.Text != "") user_bll.updatePass(us, CommonFunctions.Encrypt(txtPass.Text, BienTc.encryptString, true), conn);
                 App_LogDAO.InsertApp_Log("Người sử dụng", "Sửa người sử dụng " + us, "", txtFullname.Text.Trim(), "frmUser_List", "HỆ THỐNG", "SUA", conn);
                 int h = gvUser.FocusedRowHandle;
@@ -241,7 +242,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -251,20 +252,20 @@ namespace MIVAVEL.View
             if (us == "") return;
             if (us.Equals(BienTc.username, StringComparison.OrdinalIgnoreCase))
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("user_xoa_minh"), 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("user_xoa_minh"), NOTIFY.LOI);
                 return;
             }
-            if (CommonFunctions.thongBao(BienTc.rm.GetString("sys_delete"), 2) != DialogResult.Yes) return;
+            if (CommonFunctions.thongBao(BienTc.rm.GetString("sys_delete"), (int)MessageQuestion.YesNo) != DialogResult.Yes) return;
             try
             {
-                phanquyen_dal.deletePhanQuyen((int)CommonFunctions.Parse(gvUser.GetFocusedDataRow()["ID"].ToString(), 0), conn);
+                phanquyen_dal.deletePhanQuyen((int)CommonFunctions.Parse(gvUser.GetFocusedDataRow()["ID"].ToString(), DataType.intType), conn);
                 user_bll.deleteUser(us, conn);
                 App_LogDAO.InsertApp_Log("Người sử dụng", "Xóa người sử dụng " + us, "", "", "frmUser_List", "HỆ THỐNG", "XOA", conn);
                 napUser();
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -284,7 +285,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 

@@ -35,7 +35,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -70,11 +70,11 @@ namespace MIVAVEL.View
                     HTKK_133_bean mua = new ModHTKK().Ghi_02_GTGT2015_xml(conn, tu, den, quy ? 1 : 0, ky, "133", "", txtThumuc.Text.Trim(), "", ky, 0, 0, "");
                     kq = Environment.NewLine + CommonFunctions.formatNumber(mua.DS_Mua, "###,##0") + " / " + CommonFunctions.formatNumber(mua.Thue_Mua, "###,##0");
                 }
-                CommonFunctions.thongBao(BienTc.rm.GetString("htkk_daghi") + " " + txtThumuc.Text.Trim() + kq, 1);
+                CommonFunctions.thongBao(BienTc.rm.GetString("htkk_daghi") + " " + txtThumuc.Text.Trim() + kq, NOTIFY.MACDINH);
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
             finally
             {

@@ -32,7 +32,7 @@ namespace MIVAVEL.View
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
         }
 
@@ -57,12 +57,12 @@ namespace MIVAVEL.View
                 Cursor = Cursors.WaitCursor;
                 int ky = cboKy.SelectedIndex + 1;
                 string kyBC = (rgLoaiKy.SelectedIndex == 1 ? BienTc.rm.GetString("rgTheoquy") : BienTc.rm.GetString("rgTheothang")) + " " + ky.ToString("00") + "/" + BienTc.namLamViec;
-                new frmBAOCAO(new rptTokhai_PRIRITIX((int)CommonFunctions.Parse(txtLanKK.Text, 0), tuNgay(rgLoaiKy, cboKy), denNgay(rgLoaiKy, cboKy),
-                    (decimal)CommonFunctions.Parse(txtHoan.Text, 3), (decimal)CommonFunctions.Parse(txtThueVL.Text, 3), rgLoaiKy.SelectedIndex, kyBC, conn)).ShowDialog();
+                new frmBAOCAO(new rptTokhai_PRIRITIX((int)CommonFunctions.Parse(txtLanKK.Text, DataType.intType), tuNgay(rgLoaiKy, cboKy), denNgay(rgLoaiKy, cboKy),
+                    (decimal)CommonFunctions.Parse(txtHoan.Text, DataType.decimalType), (decimal)CommonFunctions.Parse(txtThueVL.Text, DataType.decimalType), rgLoaiKy.SelectedIndex, kyBC, conn)).ShowDialog();
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0);
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI);
             }
             finally
             {

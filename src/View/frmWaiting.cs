@@ -71,7 +71,7 @@ namespace MIVAVEL.View
             catch (Exception ex)
             {
                 Config.Errlog("frmWaiting", ex.Message);
-                CommonFunctions.thongBao(BienTc.rm.GetString("frmWaiting_ketnoi") + " " + BienTc.Srvname + " (" + BienTc.Fini + "): " + ex.Message, 0);
+                CommonFunctions.thongBao(BienTc.rm.GetString("frmWaiting_ketnoi") + " " + BienTc.Srvname + " (" + BienTc.Fini + "): " + ex.Message, NOTIFY.LOI);
                 Application.Exit();
                 return;
             }

@@ -89,7 +89,7 @@ namespace MIVAVEL.View
             // The message and the closing go back to the window's own thread.
             ui.Post(delegate
             {
-                if (loi != "") CommonFunctions.thongBao(loi, 0);
+                if (loi != "") CommonFunctions.thongBao(loi, NOTIFY.LOI);
                 this.Close();
             }, null);
         }

@@ -187,11 +187,11 @@ namespace MIVAVEL.View
                     foreach (DataRow dr in dt.Rows)
                     {
                         string IName = dr["IName"].ToString(), INameE = dr["INameE"].ToString(), IID = dr["IID"].ToString();
-                        bool AD = (bool)CommonFunctions.Parse(dr["AD"].ToString(), 5);
-                        bool NX = (bool)CommonFunctions.Parse(dr["NX"].ToString(), 5);
-                        bool CN = (bool)CommonFunctions.Parse(dr["CN"].ToString(), 5);
-                        bool CX = (bool)CommonFunctions.Parse(dr["CX"].ToString(), 5);
-                        int UR = (int)CommonFunctions.Parse(dr["UR"].ToString(), 0);
+                        bool AD = (bool)CommonFunctions.Parse(dr["AD"].ToString(), DataType.BoolType);
+                        bool NX = (bool)CommonFunctions.Parse(dr["NX"].ToString(), DataType.BoolType);
+                        bool CN = (bool)CommonFunctions.Parse(dr["CN"].ToString(), DataType.BoolType);
+                        bool CX = (bool)CommonFunctions.Parse(dr["CX"].ToString(), DataType.BoolType);
+                        int UR = (int)CommonFunctions.Parse(dr["UR"].ToString(), DataType.intType);
                         string Ghichu = dr["Ghichu"].ToString(), GhichuE = dr["GhichuE"].ToString(), Nhom = dr["Nhom"].ToString();
                         // Skips an IID that already exists for the target, so duplicate rows for
                         // the same item in the source produce only one row.
@@ -307,7 +307,7 @@ namespace MIVAVEL.View
                     foreach (DataRow dr in dtCDKT.Rows)
                     {                        
                         string SO_TK = dr["SO_TK"].ToString();
-                        int ID = (int)CommonFunctions.Parse(dr["ID"].ToString(), 0);                        
+                        int ID = (int)CommonFunctions.Parse(dr["ID"].ToString(), DataType.intType);                        
                         bool isLuongtinhCachtinh = false;
                         bool isLuongtinhCachtinh_554 = false;
                         // For accounts kept with both a debit and a credit balance (133, 333, 331,
@@ -472,7 +472,7 @@ namespace MIVAVEL.View
                     App_LogDAO.InsertApp_Log("Cập nhật chứng từ phát sinh", "Đánh lại số thứ tự các chứng từ năm: " + BienTc.namLamViec, "", "", "", "CẬP NHẬP CHỨNG TỪ PHÁT SINH", "SUA", conn);
                     // Called from the worker thread, so the message box may open behind this form
                     // or on a thread with no owner window.
-                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_reindex_item"), 1);
+                    CommonFunctions.thongBao(BienTc.rm.GetString("sys_reindex_item"), NOTIFY.MACDINH);
                 }
             }
             else if (Kieu == 14)

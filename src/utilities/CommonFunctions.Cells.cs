@@ -1,6 +1,7 @@
 using System;
 using System.Globalization;
 using Microsoft.Office.Interop.Excel;
+using MIVAVEL.Bean;
 
 namespace MIVAVEL.utilities
 {
@@ -28,7 +29,7 @@ namespace MIVAVEL.utilities
         {
             string o = tenCot(cot) + hang.ToString(CultureInfo.InvariantCulture);
             object v = xlSheet.get_Range(o, o).Value2;
-            decimal d = v is double ? (decimal)(double)v : (decimal)Parse(v == null ? "" : v.ToString(), 3);
+            decimal d = v is double ? (decimal)(double)v : (decimal)Parse(v == null ? "" : v.ToString(), DataType.decimalType);
             return Math.Round(d, 0, MidpointRounding.AwayFromZero).ToString(CultureInfo.InvariantCulture);
         }
     }

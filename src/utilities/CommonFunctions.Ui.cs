@@ -128,7 +128,7 @@ namespace MIVAVEL.utilities
             string path = Path.Combine(dir, prefix + "_" + BienTc.dbName + "_" + hau + ".bak");
             BackUp(BienTc.dbName, path, conn);
             Config.Errlog("autoBackUp", path);
-            if (isThongbao) thongBao(path, 1);
+            if (isThongbao) thongBao(path, NOTIFY.MACDINH);
         }
 
         /// <summary>An image from its stored bytes (the company logo); null when there are none.</summary>

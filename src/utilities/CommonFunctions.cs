@@ -115,7 +115,7 @@ namespace MIVAVEL.utilities
                 openConn(conn);
                 SqlCommand cmd = new SqlCommand("SELECT COUNT(*) FROM sys.tables WHERE name = @name", conn);
                 cmd.Parameters.AddWithValue("@name", tableName);
-                return (int)Parse(cmd.ExecuteScalar().ToString(), 0) > 0;
+                return (int)Parse(cmd.ExecuteScalar().ToString(), DataType.intType) > 0;
             }
             catch (Exception)
             {
@@ -215,7 +215,7 @@ namespace MIVAVEL.utilities
                 }
                 cmd.CommandText = "INSERT INTO " + Q(table) + "(" + cot + ") VALUES(" + gt + ") SELECT @@IDENTITY";
                 object o = cmd.ExecuteScalar();
-                return o == null ? 0 : (int)Parse(o.ToString(), 0);
+                return o == null ? 0 : (int)Parse(o.ToString(), DataType.intType);
             }
             catch (Exception)
             {
@@ -226,14 +226,14 @@ namespace MIVAVEL.utilities
         public static bool checkExistRow(string table, string where, SqlConnection conn)
         {
             object o = ExecuteScalar("SELECT COUNT(*) FROM " + Q(table) + " " + where, conn);
-            return (int)Parse(o == null ? "" : o.ToString(), 0) > 0;
+            return (int)Parse(o == null ? "" : o.ToString(), DataType.intType) > 0;
         }
 
         /// <summary>The column (an id) of the first row the where clause selects, 0 when none.</summary>
         public static int checkExistID(string table, string where, string column, SqlConnection conn)
         {
             object o = getCellValue(table, column, where, conn);
-            return o == null ? 0 : (int)Parse(o.ToString(), 0);
+            return o == null ? 0 : (int)Parse(o.ToString(), DataType.intType);
         }
 
         /// <summary>The public rows whose column equals the value.</summary>
@@ -267,7 +267,7 @@ namespace MIVAVEL.utilities
         public static decimal tinhTong(string table, string column, string where, SqlConnection conn)
         {
             object o = ExecuteScalar("SELECT SUM(" + Q(column) + ") FROM " + Q(table) + " " + where, conn);
-            return o == null ? 0 : (decimal)Parse(o.ToString(), 3);
+            return o == null ? 0 : (decimal)Parse(o.ToString(), DataType.decimalType);
         }
 
         /// <summary>
@@ -313,7 +313,7 @@ namespace MIVAVEL.utilities
         public static int LayStt(string table, string column, SqlConnection conn)
         {
             object o = ExecuteScalar("SELECT MAX(" + Q(column) + ") FROM " + Q(table), conn);
-            return (int)Parse(o == null ? "" : o.ToString(), 0) + 1;
+            return (int)Parse(o == null ? "" : o.ToString(), DataType.intType) + 1;
         }
 
         /// <summary>
@@ -339,7 +339,7 @@ namespace MIVAVEL.utilities
                 foreach (DataRow dr in dt.Rows)
                 {
                     if (dr["STT"] == DBNull.Value) continue;
-                    int cu = (int)Parse(dr["STT"].ToString(), 0);
+                    int cu = (int)Parse(dr["STT"].ToString(), DataType.intType);
                     n++;
                     cmd = new SqlCommand("UPDATE CTGHISO SET STT = @moi WHERE NamCT = @nam AND STT = @cu", conn);
                     cmd.Parameters.AddWithValue("@moi", n);
@@ -407,7 +407,7 @@ namespace MIVAVEL.utilities
             {
                 DataRow dr = dt.Rows[0];
                 Func<string, string> doc = c => dt.Columns.Contains(c) ? dr[c].ToString() : "";
-                ma.DoLon = (int)Parse(doc("dolon"), 0);
+                ma.DoLon = (int)Parse(doc("dolon"), DataType.intType);
                 ma.Dongia_dd = doc("dongia_dd");
                 ma.Soluong_dd = doc("soluong_dd");
                 ma.Thanhtien_dd = doc("thanhtien_dd");
@@ -453,7 +453,7 @@ namespace MIVAVEL.utilities
                 case 5:
                     bool b;
                     if (bool.TryParse(s, out b)) return b;
-                    return (int)Parse(s, 0) != 0;
+                    return (int)Parse(s, DataType.intType) != 0;
                 default:
                     return s;
             }

@@ -5,6 +5,7 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 using Lic_Kty;
+using MIVAVEL.Bean;
 
 namespace MIVAVEL.utilities
 {
@@ -44,7 +45,7 @@ namespace MIVAVEL.utilities
                 cmd.Parameters.AddWithValue("@Uname", (username ?? "").ToUpper());
                 cmd.Parameters.AddWithValue("@IID", iid);
                 object o = cmd.ExecuteScalar();
-                return o == null ? 0 : (int)CommonFunctions.Parse(o.ToString(), 0);
+                return o == null ? 0 : (int)CommonFunctions.Parse(o.ToString(), DataType.intType);
             }
             catch (Exception)
             {
@@ -85,7 +86,7 @@ namespace MIVAVEL.utilities
                 CommonFunctions.openConn(conn);
                 SqlCommand cmd = new SqlCommand("SELECT COUNT(*) FROM sys.databases WHERE name = @name", conn);
                 cmd.Parameters.AddWithValue("@name", dbName);
-                return (int)CommonFunctions.Parse(cmd.ExecuteScalar().ToString(), 0) > 0;
+                return (int)CommonFunctions.Parse(cmd.ExecuteScalar().ToString(), DataType.intType) > 0;
             }
             catch (Exception)
             {
@@ -158,7 +159,7 @@ namespace MIVAVEL.utilities
             {
                 if (!CommonFunctions.TableExisted("tblHoaDonDT", conn)) return false;
                 object o = CommonFunctions.getCellValue("tblHoaDonDT", "isDongBo", "WHERE isPublic = 1", conn);
-                return o != null && (bool)CommonFunctions.Parse(o.ToString(), 5);
+                return o != null && (bool)CommonFunctions.Parse(o.ToString(), DataType.BoolType);
             }
             catch (Exception)
             {

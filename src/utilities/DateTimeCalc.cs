@@ -1,5 +1,6 @@
 using System;
 using System.Data.SqlClient;
+using MIVAVEL.Bean;
 
 namespace MIVAVEL.utilities
 {
@@ -28,7 +29,7 @@ namespace MIVAVEL.utilities
             {
                 // DATEDIFF counts month boundaries crossed, so plus one gives an inclusive count:
                 // Jan 31 to Feb 1 yields 2. Unparseable text falls back to 0.
-                result =  Convert.ToInt32(CommonFunctions.Parse(val.ToString(), 0));
+                result =  Convert.ToInt32(CommonFunctions.Parse(val.ToString(), DataType.intType));
             }
 
             return result;

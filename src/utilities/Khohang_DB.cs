@@ -35,7 +35,7 @@ namespace MIVAVEL.utilities
             Object o = Lcmd_chk.ExecuteScalar();
             if (o != null)
             {
-                int c = (int)CommonFunctions.Parse(o.ToString(),0);
+                int c = (int)CommonFunctions.Parse(o.ToString(),DataType.intType);
                 if (c > 1)
                 {
                     result = true;
@@ -210,7 +210,7 @@ namespace MIVAVEL.utilities
                 if (nd.Rows.Count > 0)
                 {
                     SoCTDG = nd.Rows[0]["SOCT2"].ToString();
-                    Ngaygiao = (int)CommonFunctions.Parse(nd.Rows[0]["STT"].ToString(), 0);
+                    Ngaygiao = (int)CommonFunctions.Parse(nd.Rows[0]["STT"].ToString(), DataType.intType);
                     DT_DT = nd.Rows[0]["DOITUONG"].ToString();
                     DT_DT2 = nd.Rows[0]["DOITUONG2"].ToString();
                     DT_NH = nd.Rows[0]["NHang"].ToString();
@@ -251,7 +251,7 @@ namespace MIVAVEL.utilities
                     int Thang_goc = 0;
                     if (dr["Level"] != DBNull.Value)
                     {
-                        Thang_goc = (int)CommonFunctions.Parse(dr["Level"].ToString(),0);
+                        Thang_goc = (int)CommonFunctions.Parse(dr["Level"].ToString(),DataType.intType);
                     }
                     sql = dr["Comment"].ToString();
                     // Only rows with a positive Level are posted. The query already requires this,
@@ -396,7 +396,7 @@ namespace MIVAVEL.utilities
                                 // visible lines. It is only the starting TIEN on insert; the total
                                 // is recomputed from the posted lines further down.
                                 sSQL = "SELECT Sum(VATTU.THANH_TIEN) AS TIEN FROM CTGHISO INNER JOIN VATTU ON CTGHISO.LOAI = VATTU.LOAI WHERE CTGHISO.isPublic=1 AND VATTU.isPublic=1 AND CTGHISO.LOAI =" + idrec;
-                                gt = sSQL.Trim().Equals("") ? 0 : (decimal)CommonFunctions.Parse(CommonFunctions.ExecuteScalar(sSQL, conn).ToString(), 3);
+                                gt = sSQL.Trim().Equals("") ? 0 : (decimal)CommonFunctions.Parse(CommonFunctions.ExecuteScalar(sSQL, conn).ToString(), DataType.decimalType);
                                 sSQL = "SELECT COUNT(*) FROM CTGHISO INNER JOIN VATTU ON CTGHISO.LOAI = VATTU.LOAI WHERE CTGHISO.isPublic=1 AND VATTU.isPublic=1 AND CTGHISO.LOAI =" + idrec;
                             }
                             else
@@ -406,13 +406,13 @@ namespace MIVAVEL.utilities
                                 // any other value selects the debit side.
                                 sSQL = "SELECT Sum(VATTU.THANH_TIEN) AS TIEN FROM CTGHISO INNER JOIN VATTU ON CTGHISO.LOAI = VATTU.LOAI WHERE CTGHISO.isPublic=1 AND VATTU.isPublic=1 AND " + condition + " AND " + (LoaiGV.ToUpper().Equals("CO") ? "CTGHISO.TK_CO" : "CTGHISO.TK_NO") + " =@TKNoLead " + (Thang_goc.Equals(1) ? " AND CTGHISO.SOCT2 =@SoCTDG" : "") + (isTypeUpdate > 0 ? " AND mUser =@mUser" : "");
                                 CommonFunctions.openConn(conn);
-                                gt = sSQL.Trim().Equals("") ? 0 : (decimal)CommonFunctions.Parse(createCommand(sSQL, conn, "@TKNoLead", TKNoLead, "@SoCTDG", SoCTDG, "@mUser", BienTc.username).ExecuteScalar().ToString(), 3);
+                                gt = sSQL.Trim().Equals("") ? 0 : (decimal)CommonFunctions.Parse(createCommand(sSQL, conn, "@TKNoLead", TKNoLead, "@SoCTDG", SoCTDG, "@mUser", BienTc.username).ExecuteScalar().ToString(), DataType.decimalType);
                                 sSQL = "SELECT COUNT(*) FROM CTGHISO INNER JOIN VATTU ON CTGHISO.LOAI = VATTU.LOAI WHERE CTGHISO.isPublic=1 AND VATTU.isPublic=1 AND " + condition + " AND " + (LoaiGV.ToUpper().Equals("CO") ? "CTGHISO.TK_CO" : "CTGHISO.TK_NO") + " =@TKNoLead " + (Thang_goc.Equals(1) ? " AND CTGHISO.SOCT2 =@SoCTDG" : "") + (isTypeUpdate > 0 ? " AND mUser =@mUser" : "");
                             }
                             CommonFunctions.openConn(conn);
                             // This counts the qualifying lines. With none, nothing is posted for
                             // this BTXK row and the hidden old voucher stays hidden.
-                            int check_exist_vt = sSQL.Trim().Equals("") ? 0 : (int)CommonFunctions.Parse(createCommand(sSQL, conn, "@TKNoLead", TKNoLead, "@SoCTDG", SoCTDG, "@mUser", BienTc.username).ExecuteScalar().ToString(), 0);
+                            int check_exist_vt = sSQL.Trim().Equals("") ? 0 : (int)CommonFunctions.Parse(createCommand(sSQL, conn, "@TKNoLead", TKNoLead, "@SoCTDG", SoCTDG, "@mUser", BienTc.username).ExecuteScalar().ToString(), DataType.intType);
 
                             //Nếu có số tiền
                             if (check_exist_vt > 0)
@@ -421,7 +421,7 @@ namespace MIVAVEL.utilities
                                 Object o_kh = createCommand("Select top 1 LOAI From CTGHISO Where ID_AUTO = @ID_AUTO And TK_NO = @TK_NO AND TK_CO =@TK_CO", conn, "@ID_AUTO", "XK-" + IDAUTO1, "@TK_NO", TK_DP, "@TK_CO", TK_NO).ExecuteScalar();
                                 // Both a missing row and a NULL become 0, which means "insert a
                                 // new header".
-                                kh = (o_kh == null || o_kh == DBNull.Value) ? 0 : (int)CommonFunctions.Parse(o_kh.ToString(), 0);
+                                kh = (o_kh == null || o_kh == DBNull.Value) ? 0 : (int)CommonFunctions.Parse(o_kh.ToString(), DataType.intType);
                                 if (kh <= 0)
                                 {
                                     NGiao = Ngaygiao;
@@ -460,7 +460,7 @@ namespace MIVAVEL.utilities
                                     Lcmd_GD.Parameters.AddWithValue("@DIACHI2", DT_DC2);
                                     Lcmd_GD.Parameters.AddWithValue("@MA_CTCO", DT_MA_CTCO);
                                     Lcmd_GD.Parameters.AddWithValue("@TEN_CTCO", DT_TEN_CTCO);
-                                    kh = (int)CommonFunctions.Parse(Lcmd_GD.ExecuteScalar().ToString(), 0);
+                                    kh = (int)CommonFunctions.Parse(Lcmd_GD.ExecuteScalar().ToString(), DataType.intType);
                                     // This is called for the credit account with the new Loai
                                     // after each insert.
                                     gs_BLL.checkAutoDS(TK_NO, kh, "CO", BienTc.namLamViec, ngayct.Month, conn);
@@ -484,7 +484,7 @@ namespace MIVAVEL.utilities
                                     Object o = CommonFunctions.getCellValue("CTGHISO", "STT", " Where Loai =" + kh, conn);
                                     if (o != null)
                                     {
-                                        NGiao = (int)CommonFunctions.Parse(o.ToString(),0);
+                                        NGiao = (int)CommonFunctions.Parse(o.ToString(),DataType.intType);
                                     }
                                 }
                                 if (kh > 0)
@@ -542,11 +542,11 @@ namespace MIVAVEL.utilities
                                             foreach (DataRow dr_btt2 in dt_btt2.Rows)
                                             {//Duyệt qua danh mục tương ứng của hàng bị bù trừ
                                                 string ten_vt = dr_btt2["Ten_vt"].ToString();
-                                                Decimal phithue = (decimal)CommonFunctions.Parse(dr_btt2["Phithue"].ToString(), 3);
+                                                Decimal phithue = (decimal)CommonFunctions.Parse(dr_btt2["Phithue"].ToString(), DataType.decimalType);
                                                 string dvt = dr_btt2["DV_Tinh"].ToString();
-                                                Decimal LuongTH = (decimal)CommonFunctions.Parse(dr_btt["Luong"].ToString(), 3);
-                                                Decimal TienTH = (decimal)CommonFunctions.Parse(dr_btt["Tien"].ToString(), 3);
-                                                Decimal LuongTHKM = (decimal)CommonFunctions.Parse(dr_btt["KM"].ToString(), 3);
+                                                Decimal LuongTH = (decimal)CommonFunctions.Parse(dr_btt["Luong"].ToString(), DataType.decimalType);
+                                                Decimal TienTH = (decimal)CommonFunctions.Parse(dr_btt["Tien"].ToString(), DataType.decimalType);
+                                                Decimal LuongTHKM = (decimal)CommonFunctions.Parse(dr_btt["KM"].ToString(), DataType.decimalType);
 
                                                 // This is the unit cost of the source line. A zero
                                                 // quantity gives a price of 0 instead of a
@@ -630,7 +630,7 @@ namespace MIVAVEL.utilities
                                                                 // In price-based costing, the source line's XID is
                                                                 // passed as the purchase price filter. A non-numeric
                                                                 // or zero value makes every price row eligible.
-                                                                Decimal _XID = (decimal)CommonFunctions.Parse(ldg_XID, 3);
+                                                                Decimal _XID = (decimal)CommonFunctions.Parse(ldg_XID, DataType.decimalType);
                                                                 dtNXT = do_NXT_Gianhap(tempTable, Kho_dich, mavt_dm, 0, _XID, ngayct, conn);
                                                             }
                                                         }
@@ -651,12 +651,12 @@ namespace MIVAVEL.utilities
                                                                 Muc = "";
                                                                 if (luongBTT > 0)
                                                                 {
-                                                                    Decimal luongton = (decimal)CommonFunctions.Parse(dr3["Luongton"].ToString(), 3);
+                                                                    Decimal luongton = (decimal)CommonFunctions.Parse(dr3["Luongton"].ToString(), DataType.decimalType);
                                                                     Decimal CKhau = 0;
-                                                                    Decimal giaxuat = Math.Round((decimal)CommonFunctions.Parse(dr3["Don_Gia"].ToString(), 3), 8);
+                                                                    Decimal giaxuat = Math.Round((decimal)CommonFunctions.Parse(dr3["Don_Gia"].ToString(), DataType.decimalType), 8);
                                                                     if (dr3["Han"] != DBNull.Value)
                                                                     {
-                                                                        Hansd = (System.DateTime)CommonFunctions.Parse(dr3["Han"].ToString(),4);
+                                                                        Hansd = (System.DateTime)CommonFunctions.Parse(dr3["Han"].ToString(),CommonFunctions.IS_DATE);
                                                                     }
                                                                     Muc = dr3["Lo"].ToString();
                                                                     string XID = dr3["XID"].ToString();
@@ -714,9 +714,9 @@ namespace MIVAVEL.utilities
                                                             {
                                                                 if (luongBTT > 0)
                                                                 {
-                                                                    Decimal luongton = (decimal)CommonFunctions.Parse(dr3["Luongton"].ToString(), 3);
+                                                                    Decimal luongton = (decimal)CommonFunctions.Parse(dr3["Luongton"].ToString(), DataType.decimalType);
                                                                     Decimal CKhau = 0;
-                                                                    Decimal giaxuat = Math.Round((decimal)CommonFunctions.Parse(dr3["Don_Gia"].ToString(), 3), 8);
+                                                                    Decimal giaxuat = Math.Round((decimal)CommonFunctions.Parse(dr3["Don_Gia"].ToString(), DataType.decimalType), 8);
 
                                                                     string XID = dr3["XID"].ToString();
                                                                     giaxuat = giaxuat * heso;
@@ -755,8 +755,8 @@ namespace MIVAVEL.utilities
                                     }
                                     // Totals are read back from the posted lines rather than taken
                                     // from gt, so the header matches what was actually issued.
-                                    Decimal num_tientemp = (decimal)CommonFunctions.Parse(CommonFunctions.ExecuteScalar("Select SUM(Thanh_Tien) From VATTU Where Loai =" + kh, conn).ToString(), 3);
-                                    Decimal num_luongtemp = (decimal)CommonFunctions.Parse(CommonFunctions.ExecuteScalar("Select SUM(So_luong) From VATTU Where Loai =" + kh, conn).ToString(), 3);
+                                    Decimal num_tientemp = (decimal)CommonFunctions.Parse(CommonFunctions.ExecuteScalar("Select SUM(Thanh_Tien) From VATTU Where Loai =" + kh, conn).ToString(), DataType.decimalType);
+                                    Decimal num_luongtemp = (decimal)CommonFunctions.Parse(CommonFunctions.ExecuteScalar("Select SUM(So_luong) From VATTU Where Loai =" + kh, conn).ToString(), DataType.decimalType);
                                     // A positive total updates the header amount and logs the
                                     // posting. A zero total with a positive quantity leaves the
                                     // voucher as it is.
@@ -858,7 +858,7 @@ namespace MIVAVEL.utilities
                     adap.Fill(dt);
                     foreach (DataRow dr in dt.Rows)
                     {
-                        kq = (decimal)CommonFunctions.Parse(dr["HeSo"].ToString(),3);
+                        kq = (decimal)CommonFunctions.Parse(dr["HeSo"].ToString(),DataType.decimalType);
                     }
                     if (kq == 0)
                     {
@@ -905,7 +905,7 @@ namespace MIVAVEL.utilities
                     dv_dich = o == null ? "" : o.ToString();
                     // 2. Lấy hệ số từng đơn vị chuyển đổi
                     o = createCommand("Select HeSo From [DMDVConv] Where isPublic =1 and DV_Goc =@DV_Goc AND DV_Dich =@DV_Dich", conn, "@DV_Goc", dv_goc, "@DV_Dich", dv_dich).ExecuteScalar();
-                    kq = o == null ? 0 : (decimal)CommonFunctions.Parse(o.ToString(),3);
+                    kq = o == null ? 0 : (decimal)CommonFunctions.Parse(o.ToString(),DataType.decimalType);
                     if (kq == 0)
                     {
                         kq = 1;
@@ -938,7 +938,7 @@ namespace MIVAVEL.utilities
                 SqlCommand Lcmd_ma_vt = new SqlCommand("Select Count(Ma_vt) From [" + tablename + "] Where Ma_vt =@Ma_vt", conn);
                 Lcmd_ma_vt.Parameters.AddWithValue("@Ma_vt", ma_vt ?? "");
                 CommonFunctions.openConn(conn);
-                count = (int)CommonFunctions.Parse(Lcmd_ma_vt.ExecuteScalar().ToString(),0);
+                count = (int)CommonFunctions.Parse(Lcmd_ma_vt.ExecuteScalar().ToString(),DataType.intType);
                 if (count > 0)
                 {
                     return true;
@@ -1008,7 +1008,7 @@ namespace MIVAVEL.utilities
                 Lcmd_ton.Parameters.AddWithValue("@Ma_vt", ma_vt ?? "");
                 Lcmd_ton.Parameters.AddWithValue("@TK", so_tk ?? "");
                 CommonFunctions.openConn(conn);
-                tonkho = (decimal)CommonFunctions.Parse(Lcmd_ton.ExecuteScalar().ToString(),3);
+                tonkho = (decimal)CommonFunctions.Parse(Lcmd_ton.ExecuteScalar().ToString(),DataType.decimalType);
                 return tonkho;
             }
             catch
@@ -1266,8 +1266,8 @@ namespace MIVAVEL.utilities
                 {
                     foreach (DataRow dr in dt_get.Rows)
                     {
-                        Decimal giadv = (decimal)CommonFunctions.Parse(dr["Don_gia"].ToString(), 3);
-                        Decimal luongton = (decimal)CommonFunctions.Parse(dr["luongTon"].ToString(), 3);
+                        Decimal giadv = (decimal)CommonFunctions.Parse(dr["Don_gia"].ToString(), DataType.decimalType);
+                        Decimal luongton = (decimal)CommonFunctions.Parse(dr["luongTon"].ToString(), DataType.decimalType);
                         insert_info = "INSERT INTO [" + table_nxt + "](Ma_VT,Ten_VT,luongNhap,luongXuat,luongTon,Don_Gia)" +
                                 " VALUES (@Ma_VT,@Ten_VT,@luongNhap,0,@luongTon,@Don_Gia)";
                         Lcmd_NXT = new SqlCommand(insert_info, conn);
@@ -1297,8 +1297,8 @@ namespace MIVAVEL.utilities
 
                 foreach (DataRow dr in dt_get.Rows)
                 {
-                    Decimal giadv = (decimal)CommonFunctions.Parse(dr["Don_Gia"].ToString(), 3);
-                    Decimal luong = (decimal)CommonFunctions.Parse(dr["Luong"].ToString(), 3);
+                    Decimal giadv = (decimal)CommonFunctions.Parse(dr["Don_Gia"].ToString(), DataType.decimalType);
+                    Decimal luong = (decimal)CommonFunctions.Parse(dr["Luong"].ToString(), DataType.decimalType);
                     
                     // A receipt at a price already in the table is added to that row. A new price
                     // gets a new row without an item code.
@@ -1329,8 +1329,8 @@ namespace MIVAVEL.utilities
                 foreach (DataRow dr in dt_get.Rows)
                 {
 
-                    Decimal giadv = (decimal)CommonFunctions.Parse(dr["Don_Gia"].ToString(), 3);
-                    Decimal luong = (decimal)CommonFunctions.Parse(dr["Luong"].ToString(), 3);
+                    Decimal giadv = (decimal)CommonFunctions.Parse(dr["Don_Gia"].ToString(), DataType.decimalType);
+                    Decimal luong = (decimal)CommonFunctions.Parse(dr["Luong"].ToString(), DataType.decimalType);
                     // Issues are matched by price. An issue at a price with no row updates
                     // nothing, so its quantity is not deducted.
                     insert_info = "UPDATE [" + table_nxt + "] SET luongXuat =luongXuat+ @luongXuat Where Don_gia=@Don_gia";
@@ -1466,10 +1466,10 @@ namespace MIVAVEL.utilities
                 {
                     foreach (DataRow dr in dt_get.Rows)
                     {
-                        Decimal giadv = (decimal)CommonFunctions.Parse(dr["Don_gia"].ToString(), 3);
-                        Decimal luongton = (decimal)CommonFunctions.Parse(dr["luongTon"].ToString(), 3);
-                        Decimal luongKM = (decimal)CommonFunctions.Parse(dr["Ton_KM"].ToString(), 3);
-                        int id = (int)CommonFunctions.Parse(dr["ID"].ToString(), 0);
+                        Decimal giadv = (decimal)CommonFunctions.Parse(dr["Don_gia"].ToString(), DataType.decimalType);
+                        Decimal luongton = (decimal)CommonFunctions.Parse(dr["luongTon"].ToString(), DataType.decimalType);
+                        Decimal luongKM = (decimal)CommonFunctions.Parse(dr["Ton_KM"].ToString(), DataType.decimalType);
+                        int id = (int)CommonFunctions.Parse(dr["ID"].ToString(), DataType.intType);
 
                         insert_info = "INSERT INTO [" + table_nxt + "](Ma_VT,Ten_VT,luongNhap,luongXuat,luongTon,XID,Don_Gia,Ton_KM)" +
                                 " VALUES (@Ma_VT,@Ten_VT,@luongNhap,0,@luongTon,@XID,@Don_Gia,@TonKM)";
@@ -1504,11 +1504,11 @@ namespace MIVAVEL.utilities
 
                 foreach (DataRow dr in dt_get.Rows)
                 {
-                    Decimal giadv = (decimal)CommonFunctions.Parse(dr["Don_Gia"].ToString(), 3);
-                    Decimal luong = (decimal)CommonFunctions.Parse(dr["Luong"].ToString(), 3);
-                    Decimal luongKM = (decimal)CommonFunctions.Parse(dr["Ton_KM"].ToString(), 3);
+                    Decimal giadv = (decimal)CommonFunctions.Parse(dr["Don_Gia"].ToString(), DataType.decimalType);
+                    Decimal luong = (decimal)CommonFunctions.Parse(dr["Luong"].ToString(), DataType.decimalType);
+                    Decimal luongKM = (decimal)CommonFunctions.Parse(dr["Ton_KM"].ToString(), DataType.decimalType);
                     string XID = dr["ID"].ToString();
-                    DateTime NgayCT = (DateTime)CommonFunctions.Parse(dr["NGAYCT"].ToString(), 4);
+                    DateTime NgayCT = (DateTime)CommonFunctions.Parse(dr["NGAYCT"].ToString(), CommonFunctions.IS_DATE);
                     string SOCT = dr["SOCT"].ToString();
                     insert_info = "INSERT INTO [" + table_nxt + "](SOCT,NGAYCT,Ten_VT,luongNhap,luongXuat,luongTon,XID,Don_Gia, Ton_KM)" +
                                " VALUES (@SOCT,@NGAYCT,@Ten_VT,@luongNhap,0,0,@XID,@Don_Gia,@TonKM)";
@@ -1537,8 +1537,8 @@ namespace MIVAVEL.utilities
                 foreach (DataRow dr in dt_get.Rows)
                 {
 
-                    Decimal luong = (decimal)CommonFunctions.Parse(dr["Luong"].ToString(), 3);
-                    Decimal luongKM = (decimal)CommonFunctions.Parse(dr["Ton_KM"].ToString(), 3);
+                    Decimal luong = (decimal)CommonFunctions.Parse(dr["Luong"].ToString(), DataType.decimalType);
+                    Decimal luongKM = (decimal)CommonFunctions.Parse(dr["Ton_KM"].ToString(), DataType.decimalType);
                     string XID = dr["XID"].ToString();
                     // Promotional quantity issued is subtracted from Ton_KM on the same XID row.
                     insert_info = "UPDATE [" + table_nxt + "] SET luongXuat =luongXuat+@luongXuat,Ton_KM =Ton_KM  - @TonKM Where XID=@XID";
@@ -1653,10 +1653,10 @@ namespace MIVAVEL.utilities
                     {
                         foreach (DataRow dr in dt_get.Rows)
                         {
-                            Decimal giadv = (decimal)CommonFunctions.Parse(dr["Don_gia"].ToString(), 3);
-                            Decimal luongton = (decimal)CommonFunctions.Parse(dr["luongTon"].ToString(), 3);
-                            DateTime NgayCT = (DateTime)CommonFunctions.Parse(dr["NgayCT"].ToString(), 4);
-                            int id = (int)CommonFunctions.Parse(dr["ID"].ToString(), 0);
+                            Decimal giadv = (decimal)CommonFunctions.Parse(dr["Don_gia"].ToString(), DataType.decimalType);
+                            Decimal luongton = (decimal)CommonFunctions.Parse(dr["luongTon"].ToString(), DataType.decimalType);
+                            DateTime NgayCT = (DateTime)CommonFunctions.Parse(dr["NgayCT"].ToString(), CommonFunctions.IS_DATE);
+                            int id = (int)CommonFunctions.Parse(dr["ID"].ToString(), DataType.intType);
 
                             insert_info = "INSERT INTO [" + table_nxt + "](Ma_VT,Ten_VT,luongNhap,luongXuat,luongTon,XID,Don_Gia,NGAYCT)" +
                                     " VALUES (@Ma_VT,@Ten_VT,@luongNhap,0,@luongTon,@XID,@Don_Gia,@NGAYCT)";
@@ -1694,10 +1694,10 @@ namespace MIVAVEL.utilities
                     {
                         foreach (DataRow dr in dt_get.Rows)
                         {
-                            Decimal giadv = (decimal)CommonFunctions.Parse(dr["Don_Gia"].ToString(), 3);
-                            Decimal luong = (decimal)CommonFunctions.Parse(dr["Luong"].ToString(), 3);
+                            Decimal giadv = (decimal)CommonFunctions.Parse(dr["Don_Gia"].ToString(), DataType.decimalType);
+                            Decimal luong = (decimal)CommonFunctions.Parse(dr["Luong"].ToString(), DataType.decimalType);
                             string XID = dr["ID"].ToString();
-                            DateTime NgayCT = (DateTime)CommonFunctions.Parse(dr["NGAYCT"].ToString(), 4);
+                            DateTime NgayCT = (DateTime)CommonFunctions.Parse(dr["NGAYCT"].ToString(), CommonFunctions.IS_DATE);
                             string SOCT = dr["SOCT"].ToString();
                             insert_info = "INSERT INTO [" + table_nxt + "](SOCT,NGAYCT,Ten_VT,luongNhap,luongXuat,luongTon,XID,Don_Gia) VALUES (@SOCT,@NGAYCT,@Ten_VT,@luongNhap,0,0,@XID,@Don_Gia)";
 
@@ -1730,7 +1730,7 @@ namespace MIVAVEL.utilities
                         foreach (DataRow dr in dt_get.Rows)
                         {
 
-                            Decimal luong = (decimal)CommonFunctions.Parse(dr["Luong"].ToString(), 3);
+                            Decimal luong = (decimal)CommonFunctions.Parse(dr["Luong"].ToString(), DataType.decimalType);
                             string XID = dr["XID"].ToString();
                             insert_info = "UPDATE [" + table_nxt + "] SET luongXuat =luongXuat+@luongXuat Where XID=@XID";
                             Lcmd_NXT = new SqlCommand(insert_info, conn);
@@ -1798,9 +1798,9 @@ namespace MIVAVEL.utilities
                 {
                     foreach (DataRow dr in dt_giaban.Rows)
                     {
-                        Decimal giadv = (decimal)CommonFunctions.Parse(dr["Don_gia"].ToString(), 3);
-                        Decimal luongton = (decimal)CommonFunctions.Parse(dr["luongTon"].ToString(), 3);
-                        Decimal CKhau = (decimal)CommonFunctions.Parse(dr["CKhau"].ToString(), 3);
+                        Decimal giadv = (decimal)CommonFunctions.Parse(dr["Don_gia"].ToString(), DataType.decimalType);
+                        Decimal luongton = (decimal)CommonFunctions.Parse(dr["luongTon"].ToString(), DataType.decimalType);
+                        Decimal CKhau = (decimal)CommonFunctions.Parse(dr["CKhau"].ToString(), DataType.decimalType);
                         insert_info = "INSERT INTO [" + table_nxt + "](Ma_VT,Ten_VT,CKhau,luongNhap,luongXuat,luongTon,XID,Don_Gia)" +
                                 " VALUES (@Ma_VT,@Ten_VT,@CKhau,@luongNhap,0,@luongTon,@XID,@Don_Gia)";
                         Lcmd_NXT = new SqlCommand(insert_info, conn);
@@ -1829,9 +1829,9 @@ namespace MIVAVEL.utilities
                 {
                     foreach (DataRow dr in dt_nhap.Rows)
                     {
-                        Decimal giadv = (decimal)CommonFunctions.Parse(dr["Gia_Mua"].ToString(), 3);
-                        Decimal luong = (decimal)CommonFunctions.Parse(dr["Luong"].ToString(), 3);
-                        Decimal CKhau = (decimal)CommonFunctions.Parse(dr["CKhau"].ToString(), 3);
+                        Decimal giadv = (decimal)CommonFunctions.Parse(dr["Gia_Mua"].ToString(), DataType.decimalType);
+                        Decimal luong = (decimal)CommonFunctions.Parse(dr["Luong"].ToString(), DataType.decimalType);
+                        Decimal CKhau = (decimal)CommonFunctions.Parse(dr["CKhau"].ToString(), DataType.decimalType);
                         string XID = dr["ID"].ToString();
                         // A receipt at a price and discount already present is added to that row.
                         // Otherwise a new row is inserted under the receipt line's ID.
@@ -1866,9 +1866,9 @@ namespace MIVAVEL.utilities
                 {
                     foreach (DataRow dr in dt_xuat.Rows)
                     {
-                        Decimal giadv = (decimal)CommonFunctions.Parse(dr["Don_Gia"].ToString(), 3);
-                        Decimal luong = (decimal)CommonFunctions.Parse(dr["Luong"].ToString(), 3);
-                        Decimal CKhau = (decimal)CommonFunctions.Parse(dr["CKhau"].ToString(), 3);
+                        Decimal giadv = (decimal)CommonFunctions.Parse(dr["Don_Gia"].ToString(), DataType.decimalType);
+                        Decimal luong = (decimal)CommonFunctions.Parse(dr["Luong"].ToString(), DataType.decimalType);
+                        Decimal CKhau = (decimal)CommonFunctions.Parse(dr["CKhau"].ToString(), DataType.decimalType);
                         insert_info = "UPDATE [" + table_nxt + "] SET luongXuat =luongXuat + @luongXuat Where Don_gia=@Don_gia AND CKhau =@CKhau";
                         Lcmd_NXT = new SqlCommand(insert_info, conn);
                         Lcmd_NXT.Parameters.AddWithValue("@luongXuat", luong);
@@ -1926,10 +1926,10 @@ namespace MIVAVEL.utilities
                 {
                     foreach (DataRow dr in dt_get.Rows)
                     {
-                        Decimal giadv = (decimal)CommonFunctions.Parse(dr["Don_gia"].ToString(), 3);
-                        Decimal luongton = (decimal)CommonFunctions.Parse(dr["luongTon"].ToString(), 3);
-                        Decimal CKhau = (decimal)CommonFunctions.Parse(dr["CKhau"].ToString(), 3);
-                        int id = (int)CommonFunctions.Parse(dr["ID"].ToString(), 0);
+                        Decimal giadv = (decimal)CommonFunctions.Parse(dr["Don_gia"].ToString(), DataType.decimalType);
+                        Decimal luongton = (decimal)CommonFunctions.Parse(dr["luongTon"].ToString(), DataType.decimalType);
+                        Decimal CKhau = (decimal)CommonFunctions.Parse(dr["CKhau"].ToString(), DataType.decimalType);
+                        int id = (int)CommonFunctions.Parse(dr["ID"].ToString(), DataType.intType);
 
                         insert_info = "INSERT INTO [" + table_nxt + "](Ma_VT,Ten_VT,CKhau,luongNhap,luongXuat,luongTon,XID,Don_Gia)" +
                                 " VALUES (@Ma_VT,@Ten_VT,@CKhau,@luongNhap,0,@luongTon,@XID,@Don_Gia)";
@@ -1957,11 +1957,11 @@ namespace MIVAVEL.utilities
                 adap.Fill(dt_nhap);
                 foreach (DataRow dr in dt_nhap.Rows)
                 {
-                    Decimal giadv = (decimal)CommonFunctions.Parse(dr["Gia_Mua"].ToString(), 3);
-                    Decimal luong = (decimal)CommonFunctions.Parse(dr["Luong"].ToString(), 3);
-                    Decimal CKhau = (decimal)CommonFunctions.Parse(dr["CKhau"].ToString(), 3);
+                    Decimal giadv = (decimal)CommonFunctions.Parse(dr["Gia_Mua"].ToString(), DataType.decimalType);
+                    Decimal luong = (decimal)CommonFunctions.Parse(dr["Luong"].ToString(), DataType.decimalType);
+                    Decimal CKhau = (decimal)CommonFunctions.Parse(dr["CKhau"].ToString(), DataType.decimalType);
                     string XID = dr["ID"].ToString();
-                    DateTime NgayCT = (DateTime)CommonFunctions.Parse(dr["NGAYCT"].ToString(), 4);
+                    DateTime NgayCT = (DateTime)CommonFunctions.Parse(dr["NGAYCT"].ToString(), CommonFunctions.IS_DATE);
                     string SOCT = dr["SOCT"].ToString();
                     insert_info = "INSERT INTO [" + table_nxt + "](SOCT,NGAYCT,Ten_VT,luongNhap,luongXuat,luongTon,XID,Don_Gia,CKhau)" +
                                " VALUES (@SOCT,@NGAYCT,@Ten_VT,@luongNhap,0,0,@XID,@Don_Gia,@CKhau)";
@@ -1989,7 +1989,7 @@ namespace MIVAVEL.utilities
                 foreach (DataRow dr in dt_xuat.Rows)
                 {
 
-                    Decimal luong = (decimal)CommonFunctions.Parse(dr["Luong"].ToString(), 3);
+                    Decimal luong = (decimal)CommonFunctions.Parse(dr["Luong"].ToString(), DataType.decimalType);
                     string XID = dr["XID"].ToString();
                     insert_info = "UPDATE [" + table_nxt + "] SET luongXuat =luongXuat+@luongXuat Where XID=@XID";
                     Lcmd_NXT = new SqlCommand(insert_info, conn);
@@ -2052,10 +2052,10 @@ namespace MIVAVEL.utilities
                 {
                     foreach (DataRow dr in dt_get.Rows)
                     {
-                        Decimal giadv = (decimal)CommonFunctions.Parse(dr["Don_gia"].ToString(), 3);
-                        Decimal luongton = (decimal)CommonFunctions.Parse(dr["luongTon"].ToString(), 3);
-                        Decimal CKhau = (decimal)CommonFunctions.Parse(dr["CKhau"].ToString(), 3);
-                        int id = (int)CommonFunctions.Parse(dr["ID"].ToString(), 0);
+                        Decimal giadv = (decimal)CommonFunctions.Parse(dr["Don_gia"].ToString(), DataType.decimalType);
+                        Decimal luongton = (decimal)CommonFunctions.Parse(dr["luongTon"].ToString(), DataType.decimalType);
+                        Decimal CKhau = (decimal)CommonFunctions.Parse(dr["CKhau"].ToString(), DataType.decimalType);
+                        int id = (int)CommonFunctions.Parse(dr["ID"].ToString(), DataType.intType);
 
                         insert_info = "INSERT INTO [" + table_nxt + "](Ma_VT,Ten_VT,CKhau,luongNhap,luongXuat,luongTon,XID,Don_Gia)" +
                                 " VALUES (@Ma_VT,@Ten_VT,@CKhau,@luongNhap,0,@luongTon,@XID,@Don_Gia)";
@@ -2084,11 +2084,11 @@ namespace MIVAVEL.utilities
                 foreach (DataRow dr in dt_nhap.Rows)
                 {
 
-                    Decimal giadv = (decimal)CommonFunctions.Parse(dr["Gia_Mua"].ToString(), 3);
-                    Decimal luong = (decimal)CommonFunctions.Parse(dr["Luong"].ToString(), 3);
-                    Decimal CKhau = (decimal)CommonFunctions.Parse(dr["CKhau"].ToString(), 3);
+                    Decimal giadv = (decimal)CommonFunctions.Parse(dr["Gia_Mua"].ToString(), DataType.decimalType);
+                    Decimal luong = (decimal)CommonFunctions.Parse(dr["Luong"].ToString(), DataType.decimalType);
+                    Decimal CKhau = (decimal)CommonFunctions.Parse(dr["CKhau"].ToString(), DataType.decimalType);
                     string XID = dr["ID"].ToString();
-                    DateTime NgayCT = (DateTime)CommonFunctions.Parse(dr["NGAYCT"].ToString(), 4);
+                    DateTime NgayCT = (DateTime)CommonFunctions.Parse(dr["NGAYCT"].ToString(), CommonFunctions.IS_DATE);
                     string SOCT = dr["SOCT"].ToString();
                     insert_info = "INSERT INTO [" + table_nxt + "](SOCT,NGAYCT,Ten_VT,luongNhap,luongXuat,luongTon,XID,Don_Gia,CKhau)" +
                                " VALUES (@SOCT,@NGAYCT,@Ten_VT,@luongNhap,0,0,@XID,@Don_Gia,@CKhau)";
@@ -2116,7 +2116,7 @@ namespace MIVAVEL.utilities
                 foreach (DataRow dr in dt_xuat.Rows)
                 {
 
-                    Decimal luong = (decimal)CommonFunctions.Parse(dr["Luong"].ToString(), 3);
+                    Decimal luong = (decimal)CommonFunctions.Parse(dr["Luong"].ToString(), DataType.decimalType);
                     string XID = dr["XID"].ToString();
                     insert_info = "UPDATE [" + table_nxt + "] SET luongXuat =luongXuat+@luongXuat Where XID=@XID";
                     Lcmd_NXT = new SqlCommand(insert_info, conn);
@@ -2165,14 +2165,14 @@ namespace MIVAVEL.utilities
                     Lcmd_ton = new SqlCommand("Select sum(Ton_DK) from [" + Mau + "] Where Ma_VT =@Ma_VT and isPublic =1", conn);
                     Lcmd_ton.Parameters.AddWithValue("@Ma_VT", mavt);
                     o = Lcmd_ton.ExecuteScalar();
-                    lg_dau = (decimal)CommonFunctions.Parse(o.ToString(), 3);
+                    lg_dau = (decimal)CommonFunctions.Parse(o.ToString(), DataType.decimalType);
                 }
                 else
                 {
                     Lcmd_ton = new SqlCommand("Select sum(So_Lg) from [Gia" + sotk + "] Where Ma_VT =@Ma_VT and isPublic =1", conn);
                     Lcmd_ton.Parameters.AddWithValue("@Ma_VT", mavt);
                     o = Lcmd_ton.ExecuteScalar();
-                    lg_dau = (decimal)CommonFunctions.Parse(o.ToString(), 3);
+                    lg_dau = (decimal)CommonFunctions.Parse(o.ToString(), DataType.decimalType);
                 }
                 //Nhập
                 Lcmd_ton = new SqlCommand("SELECT SUM(VATTU.So_luong) as Luong\r\n                        FROM VATTU INNER JOIN CTGHISO ON VATTU.LOAI = CTGHISO.LOAI\r\n                        WHERE VATTU.isPublic = 1 and CTGHISO.isPublic = 1 and VATTU.Ma_VT =@Ma_VT\r\n                        and CTGHISO.TK_NO =@sotk AND convert(datetime,CTGHISO.NGAYGS,103) < convert(datetime,@ngayGS,103)", conn);
@@ -2180,7 +2180,7 @@ namespace MIVAVEL.utilities
                 Lcmd_ton.Parameters.AddWithValue("@sotk", sotk);
                 Lcmd_ton.Parameters.AddWithValue("@ngayGS", ngayGS.AddDays(1));
                 o = Lcmd_ton.ExecuteScalar();
-                lg_dau = lg_dau + (decimal)CommonFunctions.Parse(o.ToString(), 3);
+                lg_dau = lg_dau + (decimal)CommonFunctions.Parse(o.ToString(), DataType.decimalType);
 
                 //Lay Slg xuất
                 Lcmd_ton = new SqlCommand("SELECT SUM(VATTU.So_luong) as Luong\r\n                        FROM VATTU INNER JOIN CTGHISO ON VATTU.LOAI = CTGHISO.LOAI\r\n                        WHERE VATTU.isPublic = 1 and CTGHISO.isPublic = 1 and VATTU.Ma_VT =@Ma_VT and VATTU.ID =@ID\r\n                        and CTGHISO.TK_CO =@sotk AND convert(datetime,CTGHISO.NGAYGS,103) < convert(datetime,@ngayGS,103)", conn);
@@ -2189,7 +2189,7 @@ namespace MIVAVEL.utilities
                 Lcmd_ton.Parameters.AddWithValue("@ID", ID);
                 Lcmd_ton.Parameters.AddWithValue("@ngayGS", ngayGS.AddDays(1));
                 o = Lcmd_ton.ExecuteScalar();
-                lg_dau = lg_dau - (decimal)CommonFunctions.Parse(o.ToString(), 3);
+                lg_dau = lg_dau - (decimal)CommonFunctions.Parse(o.ToString(), DataType.decimalType);
 
                 return lg_dau;
             }
@@ -2208,7 +2208,7 @@ namespace MIVAVEL.utilities
                 SqlCommand Lcmd_vw = new SqlCommand("select top 1 Level from [" + tb_BTKXDM + "] Where isPublic =1 AND TKDC =@TKDC", conn);
                 Lcmd_vw.Parameters.AddWithValue("@TKDC", TKDC);
                 object Thang_goc = Lcmd_vw.ExecuteScalar();
-                if (Thang_goc != DBNull.Value) return (int)CommonFunctions.Parse(Thang_goc.ToString(),0);
+                if (Thang_goc != DBNull.Value) return (int)CommonFunctions.Parse(Thang_goc.ToString(),DataType.intType);
                 else return 0;
             }
             return 0;
@@ -2282,7 +2282,7 @@ namespace MIVAVEL.utilities
                 // partner type 6.
                 SqlCommand Lcmd_check = new SqlCommand("Select count(*) from AutoTK Where CTiet=N'GT' and isPublic =1 and LoaiDT =6 AND SO_TK =@SO_TK", conn);
                 Lcmd_check.Parameters.AddWithValue("@SO_TK", SO_TK);
-                int is_theodoi = (int)CommonFunctions.Parse(Lcmd_check.ExecuteScalar().ToString(),0);
+                int is_theodoi = (int)CommonFunctions.Parse(Lcmd_check.ExecuteScalar().ToString(),DataType.intType);
                 if (is_theodoi > 0)
                 {
                     // This query has no SO_TK filter, so it returns the SO_TK of any one active
@@ -2340,7 +2340,7 @@ namespace MIVAVEL.utilities
                 // count.
                 SqlCommand Lcmd = new SqlCommand("Select count(*) From CTGHISO Where datepart(month,ngayct) =@thang AND isPublic =1 and Left(ID_AUTO,3) ='NHT'", conn);
                 Lcmd.Parameters.AddWithValue("@thang", ngayct.Month);
-                int number = (int)CommonFunctions.Parse(Lcmd.ExecuteScalar().ToString(),0);
+                int number = (int)CommonFunctions.Parse(Lcmd.ExecuteScalar().ToString(),DataType.intType);
                 if (number > 0) return true;
                 else return false;
             }
@@ -2358,7 +2358,7 @@ namespace MIVAVEL.utilities
                 // Same month-only check, for "NHN" postings.
                 SqlCommand Lcmd = new SqlCommand("Select count(*) From CTGHISO Where datepart(month,ngayct) =@thang AND isPublic =1 and Left(ID_AUTO,3) ='NHN'", conn);
                 Lcmd.Parameters.AddWithValue("@thang", ngayct.Month);
-                int number = (int)CommonFunctions.Parse(Lcmd.ExecuteScalar().ToString(),0);
+                int number = (int)CommonFunctions.Parse(Lcmd.ExecuteScalar().ToString(),DataType.intType);
                 if (number > 0) return true;
                 else return false;
             }
@@ -2378,7 +2378,7 @@ namespace MIVAVEL.utilities
                 string madt = CommonFunctions.laymadt(tableName, "Ma_dt",Dodaima, conn);
                 SqlCommand Lcmd = new SqlCommand("insert into [" + tableName + "](ma_dt,ten_dt,du_no,du_co,ma_nhom) values(@madt,N'',0,0,N'') select @@IDENTITY", conn);
                 Lcmd.Parameters.AddWithValue("@madt", madt);
-                kq = (int)CommonFunctions.Parse(Lcmd.ExecuteScalar().ToString(),0);
+                kq = (int)CommonFunctions.Parse(Lcmd.ExecuteScalar().ToString(),DataType.intType);
             }
             catch (Exception ex)
             {

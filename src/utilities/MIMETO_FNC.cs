@@ -99,7 +99,7 @@ namespace MIVAVEL.utilities
                     // further down, a closing balance. Accounts starting with 5 to 9 keep 0 there
                     // and carry only period movements. An account code whose first character does
                     // not parse is handled as digit 0 and so falls in the first group.
-                    if ((int)CommonFunctions.Parse(d.Trim().Substring(0, 1),0) < 5)
+                    if ((int)CommonFunctions.Parse(d.Trim().Substring(0, 1),DataType.intType) < 5)
                     {
                         if (d.Length > 2)
                         {
@@ -167,7 +167,7 @@ namespace MIVAVEL.utilities
                     y_fsCo = y_FsNo;
 
                     // ket chuyen
-                    if ((int)CommonFunctions.Parse(dr["So_TK"].ToString().Trim().Substring(0, 1),0) < 5)
+                    if ((int)CommonFunctions.Parse(dr["So_TK"].ToString().Trim().Substring(0, 1),DataType.intType) < 5)
                     {
                         // isLuongtinh accounts read both closing sides directly. Other accounts
                         // derive a single closing balance from opening + debit − credit.
@@ -265,7 +265,7 @@ namespace MIVAVEL.utilities
             }
             catch (Exception exx)
             {
-                CommonFunctions.thongBao(exx.Message, 0);
+                CommonFunctions.thongBao(exx.Message, NOTIFY.LOI);
                 throw;
             }
         }
@@ -360,7 +360,7 @@ namespace MIVAVEL.utilities
                         cmd.Parameters.AddWithValue("@toDate", toDate.AddDays(1));
                         cmd.Parameters.AddWithValue("@Ma_nhom", ma_nhom);
 
-                        return (decimal)CommonFunctions.Parse(cmd.ExecuteScalar().ToString(),3);
+                        return (decimal)CommonFunctions.Parse(cmd.ExecuteScalar().ToString(),DataType.decimalType);
                     }
                     else
                         return (0.0m);
@@ -398,7 +398,7 @@ namespace MIVAVEL.utilities
                         cmd.Parameters.AddWithValue("@toDate", toDate.AddDays(1));
                         cmd.Parameters.AddWithValue("@Ma_nhom", ma_nhom);
 
-                        return (decimal)CommonFunctions.Parse(cmd.ExecuteScalar().ToString(),3);
+                        return (decimal)CommonFunctions.Parse(cmd.ExecuteScalar().ToString(),DataType.decimalType);
                     }
                     else
                         return (0.0m);
@@ -436,7 +436,7 @@ namespace MIVAVEL.utilities
                         cmd.Parameters.AddWithValue("@toDate", toDate.AddDays(1));
                         cmd.Parameters.AddWithValue("@Ma_nhom", ma_nhom);
 
-                        return (decimal)CommonFunctions.Parse(cmd.ExecuteScalar().ToString(),3);
+                        return (decimal)CommonFunctions.Parse(cmd.ExecuteScalar().ToString(),DataType.decimalType);
                     }
                     else
                         return (0.0m);
@@ -474,7 +474,7 @@ namespace MIVAVEL.utilities
                         cmd.Parameters.AddWithValue("@toDate", toDate.AddDays(1));
                         cmd.Parameters.AddWithValue("@Ma_nhom", ma_nhom);
 
-                        return (decimal)CommonFunctions.Parse(cmd.ExecuteScalar().ToString(),3);
+                        return (decimal)CommonFunctions.Parse(cmd.ExecuteScalar().ToString(),DataType.decimalType);
                     }
                     else
                         return (0.0m);
@@ -510,7 +510,7 @@ namespace MIVAVEL.utilities
                         cmd.Parameters.AddWithValue("@toDate", toDate.AddDays(1));
                         cmd.Parameters.AddWithValue("@Ma_nhom", ma_nhom);
 
-                        return (decimal)CommonFunctions.Parse(cmd.ExecuteScalar().ToString(),3);
+                        return (decimal)CommonFunctions.Parse(cmd.ExecuteScalar().ToString(),DataType.decimalType);
                     }
                     else
                         return (0.0m);
@@ -550,7 +550,7 @@ namespace MIVAVEL.utilities
                         cmd.Parameters.AddWithValue("@toDate", toDate.AddDays(1));
                         cmd.Parameters.AddWithValue("@Ma_nhom", ma_nhom);
 
-                        return (decimal)CommonFunctions.Parse(cmd.ExecuteScalar().ToString(),3);
+                        return (decimal)CommonFunctions.Parse(cmd.ExecuteScalar().ToString(),DataType.decimalType);
                     }
                     else
                         return (0.0m);
@@ -584,7 +584,7 @@ namespace MIVAVEL.utilities
                         cmd.Parameters.AddWithValue("@startDate", startDate);
                         cmd.Parameters.AddWithValue("@toDate", toDate.AddDays(1));
                         cmd.Parameters.AddWithValue("@Ma_nhom", ma_nhom);
-                        return (decimal)CommonFunctions.Parse(cmd.ExecuteScalar().ToString(),3);
+                        return (decimal)CommonFunctions.Parse(cmd.ExecuteScalar().ToString(),DataType.decimalType);
                     }
                     else
                         return (0.0m);
@@ -618,7 +618,7 @@ namespace MIVAVEL.utilities
                     cmd.Parameters.AddWithValue("@SO_TK", SOTK);
                     cmd.Parameters.AddWithValue("@Ma_dt", Ma_dt);
                     cmd.Parameters.AddWithValue("@Ma_CT", Ma_ct);
-                    result += (decimal)CommonFunctions.Parse(cmd.ExecuteScalar().ToString(),3);
+                    result += (decimal)CommonFunctions.Parse(cmd.ExecuteScalar().ToString(),DataType.decimalType);
 
                     CommonFunctions.openConn(conn);
                     cmd = new SqlCommand(@"SELECT SUM(isNull(Thanh_Tien,0)) FROM CHITIET_NTE WHERE SO_TK=@SO_TK AND Ma_dt =@Ma_dt 
@@ -626,7 +626,7 @@ namespace MIVAVEL.utilities
                     cmd.Parameters.AddWithValue("@SO_TK", SOTK);
                     cmd.Parameters.AddWithValue("@Ma_dt", Ma_dt);
                     cmd.Parameters.AddWithValue("@Ma_CT", Ma_ct);
-                    result -= (decimal)CommonFunctions.Parse(cmd.ExecuteScalar().ToString(),3);
+                    result -= (decimal)CommonFunctions.Parse(cmd.ExecuteScalar().ToString(),DataType.decimalType);
 
                     CommonFunctions.openConn(conn);
                     cmd = new SqlCommand(@"SELECT SUM(isNull(Tien,0)) FROM CTGHISO WHERE TK_NO=@SO_TK AND MA_CTNO =@Ma_dt 
@@ -636,7 +636,7 @@ namespace MIVAVEL.utilities
                     cmd.Parameters.AddWithValue("@Ma_dt", Ma_dt);
                     cmd.Parameters.AddWithValue("@toDate", toDate.AddDays(1));
                     cmd.Parameters.AddWithValue("@Ma_CT", Ma_ct);
-                    result += (decimal)CommonFunctions.Parse(cmd.ExecuteScalar().ToString(),3);
+                    result += (decimal)CommonFunctions.Parse(cmd.ExecuteScalar().ToString(),DataType.decimalType);
 
                     CommonFunctions.openConn(conn);
                     cmd = new SqlCommand(@"SELECT SUM(isNull(Tien,0)) FROM CTGHISO WHERE TK_CO=@SO_TK AND MA_CTCO =@Ma_dt 
@@ -646,7 +646,7 @@ namespace MIVAVEL.utilities
                     cmd.Parameters.AddWithValue("@Ma_dt", Ma_dt);
                     cmd.Parameters.AddWithValue("@toDate", toDate.AddDays(1));
                     cmd.Parameters.AddWithValue("@Ma_CT", Ma_ct);
-                    result -= (decimal)CommonFunctions.Parse(cmd.ExecuteScalar().ToString(),3);
+                    result -= (decimal)CommonFunctions.Parse(cmd.ExecuteScalar().ToString(),DataType.decimalType);
 
                     return result;
                 }
@@ -686,7 +686,7 @@ namespace MIVAVEL.utilities
                     cmd.Parameters.AddWithValue("@fromDate", fromDate);
                     cmd.Parameters.AddWithValue("@toDate", toDate.AddDays(1));
                     cmd.Parameters.AddWithValue("@Ma_CT", Ma_ct);
-                    result += (decimal)CommonFunctions.Parse(cmd.ExecuteScalar().ToString(),3);
+                    result += (decimal)CommonFunctions.Parse(cmd.ExecuteScalar().ToString(),DataType.decimalType);
 
                     return result;
                 }
@@ -726,7 +726,7 @@ namespace MIVAVEL.utilities
                     cmd.Parameters.AddWithValue("@fromDate", fromDate);
                     cmd.Parameters.AddWithValue("@toDate", toDate.AddDays(1));
                     cmd.Parameters.AddWithValue("@Ma_CT", Ma_ct);
-                    result += (decimal)CommonFunctions.Parse(cmd.ExecuteScalar().ToString(),3);
+                    result += (decimal)CommonFunctions.Parse(cmd.ExecuteScalar().ToString(),DataType.decimalType);
 
                     return result;
                 }
@@ -1116,7 +1116,7 @@ namespace MIVAVEL.utilities
                 }
                 sqlcmd.Parameters.AddWithValue("@SO_TK", SOTK);
 
-                return (decimal)CommonFunctions.Parse(sqlcmd.ExecuteScalar().ToString(),3);
+                return (decimal)CommonFunctions.Parse(sqlcmd.ExecuteScalar().ToString(),DataType.decimalType);
             }
             catch (Exception ex)
             {
@@ -1397,7 +1397,7 @@ namespace MIVAVEL.utilities
                     sqlcmd.Parameters.Add(orparam);
                     sqlcmd.ExecuteNonQuery();
 
-                    return (decimal)CommonFunctions.Parse(sqlcmd.Parameters["@SODU"].Value.ToString(),3);
+                    return (decimal)CommonFunctions.Parse(sqlcmd.Parameters["@SODU"].Value.ToString(),DataType.decimalType);
                 }
                 catch
                 {
@@ -1423,7 +1423,7 @@ namespace MIVAVEL.utilities
                 // The query returns a single row, so the loop just reads that one value.
                 foreach (DataRow dr in table.Rows)
                 {
-                    tong = (decimal)CommonFunctions.Parse(dr[0].ToString(),3);
+                    tong = (decimal)CommonFunctions.Parse(dr[0].ToString(),DataType.decimalType);
                 }
                 return tong;
             }
@@ -1450,7 +1450,7 @@ namespace MIVAVEL.utilities
                     sqlcmd.Parameters.Add(orparam);
                     sqlcmd.ExecuteNonQuery();
 
-                    decimal soDu = (decimal)CommonFunctions.Parse(sqlcmd.Parameters["@SODU"].Value.ToString(), 3);
+                    decimal soDu = (decimal)CommonFunctions.Parse(sqlcmd.Parameters["@SODU"].Value.ToString(), DataType.decimalType);
                     return soDu;
                 }
                 catch
@@ -1482,7 +1482,7 @@ namespace MIVAVEL.utilities
                     sqlcmd.Parameters.Add(orparam);
                     sqlcmd.ExecuteNonQuery();
 
-                    return (decimal)CommonFunctions.Parse(sqlcmd.Parameters["@SODU"].Value.ToString(), 3);
+                    return (decimal)CommonFunctions.Parse(sqlcmd.Parameters["@SODU"].Value.ToString(), DataType.decimalType);
                 }
                 catch
                 {
@@ -1811,13 +1811,13 @@ namespace MIVAVEL.utilities
                     obj = CommonFunctions.ExecuteScalar("Select Count(*) From " + QuoteName(table_Nguon) + " " + DK_nguon, conn);
                     if (obj != null)
                     {
-                        dem_Nguon = (int)CommonFunctions.Parse(obj.ToString(), 0);
+                        dem_Nguon = (int)CommonFunctions.Parse(obj.ToString(), DataType.intType);
 
                     }
                     obj = CommonFunctions.ExecuteScalar("Select Count(*) From [DSKH] " + dk_loai, conn);
                     if (obj != null)
                     {
-                        dem_khach = (int)CommonFunctions.Parse(obj.ToString(), 0);
+                        dem_khach = (int)CommonFunctions.Parse(obj.ToString(), DataType.intType);
                     }
                     if (dem_Nguon == dem_khach)
                     {

@@ -93,8 +93,8 @@ namespace MIVAVEL.utilities
           // The aggregate query returns one row, so the loop runs once. A month with no matching
           // lines gives NULL sums, whose text is empty, and the totals fall back to 0. The values
           // are parsed with 3 decimals.
-          Thue = (r[1].ToString().Equals("")) ? 0 : (decimal)CommonFunctions.Parse(r[1].ToString(), 3);
-          TienThue = (r[0].ToString().Equals("")) ? 0 : (decimal)CommonFunctions.Parse(r[0].ToString(), 3);
+          Thue = (r[1].ToString().Equals("")) ? 0 : (decimal)CommonFunctions.Parse(r[1].ToString(), DataType.decimalType);
+          TienThue = (r[0].ToString().Equals("")) ? 0 : (decimal)CommonFunctions.Parse(r[0].ToString(), DataType.decimalType);
         }
         
         // Row counters restart at the template's first detail row whatever the caller passed.

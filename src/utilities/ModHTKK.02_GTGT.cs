@@ -70,8 +70,8 @@ namespace MIVAVEL.utilities
                         // SUM over no rows returns NULL, which turns into an empty string here and
                         // is stored as 0. That zero is what later selects the blank-row layout for
                         // a category.
-                        e[k] = row[1].ToString().Equals("") ? 0 : (decimal)CommonFunctions.Parse(row[1].ToString(), 3);
-                        d[k] = row[0].ToString().Equals("") ? 0 : (decimal)CommonFunctions.Parse(row[0].ToString(), 3);
+                        e[k] = row[1].ToString().Equals("") ? 0 : (decimal)CommonFunctions.Parse(row[1].ToString(), DataType.decimalType);
+                        d[k] = row[0].ToString().Equals("") ? 0 : (decimal)CommonFunctions.Parse(row[0].ToString(), DataType.decimalType);
                     }
                 }
 
@@ -272,7 +272,7 @@ namespace MIVAVEL.utilities
                                     {
                                         // NGAY is re-read through Parse, then written as
                                         // dd/MM/yyyy regardless of the machine culture.
-                                        DateTime ngay = (DateTime)CommonFunctions.Parse(row["NGAY"].ToString(), 4);
+                                        DateTime ngay = (DateTime)CommonFunctions.Parse(row["NGAY"].ToString(), CommonFunctions.IS_DATE);
                                         h += "<Cells>\n";
 
                                         // FirstCell is "0" only on the first invoice of a section.
@@ -298,19 +298,19 @@ namespace MIVAVEL.utilities
                                         // Amounts are rounded to whole units with Math.Round's
                                         // default to-even rule. For example, 2.5 becomes 2 and 3.5
                                         // becomes 4.
-                                        h += "<Cell CellID=" + Nhaykep + "K_" + Hang + Nhaykep + " CellID2=" + Nhaykep + "AF_" + Hang2 + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Receive=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + Math.Round((decimal)CommonFunctions.Parse(row["GiaMua"].ToString(), 3), 0).ToString() + Nhaykep + " StatusID=" + Nhaykep + "0001" + Nhaykep + " />\n";
+                                        h += "<Cell CellID=" + Nhaykep + "K_" + Hang + Nhaykep + " CellID2=" + Nhaykep + "AF_" + Hang2 + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Receive=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + Math.Round((decimal)CommonFunctions.Parse(row["GiaMua"].ToString(), DataType.decimalType), 0).ToString() + Nhaykep + " StatusID=" + Nhaykep + "0001" + Nhaykep + " />\n";
 
-                                        h += "<Cell CellID=" + Nhaykep + "L_" + Hang + Nhaykep + " CellID2=" + Nhaykep + "AJ_" + Hang2 + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Receive=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + Math.Round((decimal)CommonFunctions.Parse(row["THUE_SUAT"].ToString(), 3), 0).ToString() + Nhaykep + " StatusID=" + Nhaykep + "0001" + Nhaykep + " />\n";
+                                        h += "<Cell CellID=" + Nhaykep + "L_" + Hang + Nhaykep + " CellID2=" + Nhaykep + "AJ_" + Hang2 + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Receive=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + Math.Round((decimal)CommonFunctions.Parse(row["THUE_SUAT"].ToString(), DataType.decimalType), 0).ToString() + Nhaykep + " StatusID=" + Nhaykep + "0001" + Nhaykep + " />\n";
 
-                                        h += "<Cell CellID=" + Nhaykep + "M_" + Hang + Nhaykep + " CellID2=" + Nhaykep + "AN_" + Hang2 + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Receive=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + Math.Round((decimal)CommonFunctions.Parse(row["THUE_VAT"].ToString(), 3), 0).ToString() + Nhaykep + " StatusID=" + Nhaykep + "0001" + Nhaykep + " />\n";
+                                        h += "<Cell CellID=" + Nhaykep + "M_" + Hang + Nhaykep + " CellID2=" + Nhaykep + "AN_" + Hang2 + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Receive=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + Math.Round((decimal)CommonFunctions.Parse(row["THUE_VAT"].ToString(), DataType.decimalType), 0).ToString() + Nhaykep + " StatusID=" + Nhaykep + "0001" + Nhaykep + " />\n";
                                         // A blank note writes an empty cell. A nonzero numeric
                                         // note is written rounded. Any other note is written as
                                         // text after passing through khukytu_dacbiet.
                                         if (!row["Ghichu"].ToString().Trim().Equals(""))
                                         {
-                                            if ((decimal)CommonFunctions.Parse(row["GHICHU"].ToString().Trim(), 3) != 0)
+                                            if ((decimal)CommonFunctions.Parse(row["GHICHU"].ToString().Trim(), DataType.decimalType) != 0)
                                             {
-                                                h += "<Cell CellID=" + Nhaykep + "N_" + Hang + Nhaykep + " CellID2=" + Nhaykep + "AR_" + Hang2 + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Receive=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + Math.Round((decimal)CommonFunctions.Parse(row["GHICHU"].ToString(), 3), 0).ToString() + Nhaykep + " StatusID=" + Nhaykep + "0001" + Nhaykep + " />\n";
+                                                h += "<Cell CellID=" + Nhaykep + "N_" + Hang + Nhaykep + " CellID2=" + Nhaykep + "AR_" + Hang2 + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Receive=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + Math.Round((decimal)CommonFunctions.Parse(row["GHICHU"].ToString(), DataType.decimalType), 0).ToString() + Nhaykep + " StatusID=" + Nhaykep + "0001" + Nhaykep + " />\n";
                                             }
                                             else
                                             {

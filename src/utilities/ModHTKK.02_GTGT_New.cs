@@ -75,8 +75,8 @@ namespace MIVAVEL.utilities
                     // the sums are NULL, ToString gives "", and the slot is set to 0.
                     foreach (DataRow r in dt.Rows)
                     {
-                        thue[Mau] = r[1].ToString().Equals("") ? 0 : (decimal)CommonFunctions.Parse(r[1].ToString(), 3);
-                        gia[Mau] = r[0].ToString().Equals("") ? 0 : (decimal)CommonFunctions.Parse(r[0].ToString(), 3);
+                        thue[Mau] = r[1].ToString().Equals("") ? 0 : (decimal)CommonFunctions.Parse(r[1].ToString(), DataType.decimalType);
+                        gia[Mau] = r[0].ToString().Equals("") ? 0 : (decimal)CommonFunctions.Parse(r[0].ToString(), DataType.decimalType);
                     }
                 }
                                                
@@ -197,7 +197,7 @@ namespace MIVAVEL.utilities
                             {
                                 // The date is re-parsed and written as dd/MM/yyyy, whatever format
                                 // the column is stored in.
-                                DateTime ngay = (DateTime)CommonFunctions.Parse(r["NGAY"].ToString(), 4);
+                                DateTime ngay = (DateTime)CommonFunctions.Parse(r["NGAY"].ToString(), CommonFunctions.IS_DATE);
 
                                 a += "<Cells>\n";
                                 tenfile = (dong == 0) ? "0" : "1";
@@ -215,16 +215,16 @@ namespace MIVAVEL.utilities
                                 // Amounts are rounded to whole units for the declaration.
                                 // Math.Round on decimal rounds half to even, so 2.5 becomes 2 and
                                 // 3.5 becomes 4.
-                                a += "<Cell CellID=" + Nhaykep + "K_" + Hang + Nhaykep + " CellID2=" + Nhaykep + "AF_" + Hang2 + Nhaykep + " Encode=" + Nhaykep + 1 + Nhaykep + " Receive=" + Nhaykep + 1 + Nhaykep + " Value=" + Nhaykep + Math.Round((decimal)CommonFunctions.Parse(r["GiaMua"].ToString(), 3), 0) + Nhaykep + " StatusID=" + Nhaykep + "0001" + Nhaykep + " />\n";// Giá trị hàng hóa.
-                                a += "<Cell CellID=" + Nhaykep + "L_" + Hang + Nhaykep + " CellID2=" + Nhaykep + "AJ_" + Hang2 + Nhaykep + " Encode=" + Nhaykep + 1 + Nhaykep + " Receive=" + Nhaykep + 1 + Nhaykep + " Value=" + Nhaykep + Math.Round((decimal)CommonFunctions.Parse(r["THUE_SUAT"].ToString(), 3), 0) + Nhaykep + " StatusID=" + Nhaykep + "0001" + Nhaykep + " />\n";// Thuế suất.
-                                a += "<Cell CellID=" + Nhaykep + "M_" + Hang + Nhaykep + " CellID2=" + Nhaykep + "AN_" + Hang2 + Nhaykep + " Encode=" + Nhaykep + 1 + Nhaykep + " Receive=" + Nhaykep + 1 + Nhaykep + " Value=" + Nhaykep + Math.Round((decimal)CommonFunctions.Parse(r["THUE_VAT"].ToString(), 3), 0) + Nhaykep + " StatusID=" + Nhaykep + "0001" + Nhaykep + " />\n";// Thuế giá trị gia tăng.
+                                a += "<Cell CellID=" + Nhaykep + "K_" + Hang + Nhaykep + " CellID2=" + Nhaykep + "AF_" + Hang2 + Nhaykep + " Encode=" + Nhaykep + 1 + Nhaykep + " Receive=" + Nhaykep + 1 + Nhaykep + " Value=" + Nhaykep + Math.Round((decimal)CommonFunctions.Parse(r["GiaMua"].ToString(), DataType.decimalType), 0) + Nhaykep + " StatusID=" + Nhaykep + "0001" + Nhaykep + " />\n";// Giá trị hàng hóa.
+                                a += "<Cell CellID=" + Nhaykep + "L_" + Hang + Nhaykep + " CellID2=" + Nhaykep + "AJ_" + Hang2 + Nhaykep + " Encode=" + Nhaykep + 1 + Nhaykep + " Receive=" + Nhaykep + 1 + Nhaykep + " Value=" + Nhaykep + Math.Round((decimal)CommonFunctions.Parse(r["THUE_SUAT"].ToString(), DataType.decimalType), 0) + Nhaykep + " StatusID=" + Nhaykep + "0001" + Nhaykep + " />\n";// Thuế suất.
+                                a += "<Cell CellID=" + Nhaykep + "M_" + Hang + Nhaykep + " CellID2=" + Nhaykep + "AN_" + Hang2 + Nhaykep + " Encode=" + Nhaykep + 1 + Nhaykep + " Receive=" + Nhaykep + 1 + Nhaykep + " Value=" + Nhaykep + Math.Round((decimal)CommonFunctions.Parse(r["THUE_VAT"].ToString(), DataType.decimalType), 0) + Nhaykep + " StatusID=" + Nhaykep + "0001" + Nhaykep + " />\n";// Thuế giá trị gia tăng.
 
                                 // A note that parses to a non-zero number is written as a rounded
                                 // whole number; any other non-blank note is written as escaped
                                 // text; a blank note gives an empty cell.
                                 if (!r["Ghichu"].ToString().Trim().Equals(""))
                                 {
-                                    if ((decimal)CommonFunctions.Parse(r["GHICHU"].ToString().Trim(), 3) != 0) { a += "<Cell CellID=" + Nhaykep + "N_" + Hang + Nhaykep + " CellID2=" + Nhaykep + "AR_" + Hang2 + Nhaykep + " Encode=" + Nhaykep + 1 + Nhaykep + " Receive=" + Nhaykep + 1 + Nhaykep + " Value=" + Nhaykep + Math.Round((decimal)CommonFunctions.Parse(r["GHICHU"].ToString(), 3), 0) + Nhaykep + " StatusID=" + Nhaykep + "0001" + Nhaykep + " />\n"; }// Ghi chú.
+                                    if ((decimal)CommonFunctions.Parse(r["GHICHU"].ToString().Trim(), DataType.decimalType) != 0) { a += "<Cell CellID=" + Nhaykep + "N_" + Hang + Nhaykep + " CellID2=" + Nhaykep + "AR_" + Hang2 + Nhaykep + " Encode=" + Nhaykep + 1 + Nhaykep + " Receive=" + Nhaykep + 1 + Nhaykep + " Value=" + Nhaykep + Math.Round((decimal)CommonFunctions.Parse(r["GHICHU"].ToString(), DataType.decimalType), 0) + Nhaykep + " StatusID=" + Nhaykep + "0001" + Nhaykep + " />\n"; }// Ghi chú.
                                     else { a += "<Cell CellID=" + Nhaykep + "N_" + Hang + Nhaykep + " CellID2=" + Nhaykep + "AR_" + Hang2 + Nhaykep + " Encode=" + Nhaykep + 1 + Nhaykep + " Receive=" + Nhaykep + 1 + Nhaykep + " Value=" + Nhaykep + khukytu_dacbiet(r["GHICHU"].ToString()) + Nhaykep + " StatusID=" + Nhaykep + "0001" + Nhaykep + " />\n"; }// Ghi chú.
                                 }
                                 else { a += "<Cell CellID=" + Nhaykep + "N_" + Hang + Nhaykep + " CellID2=" + Nhaykep + "AR_" + Hang2 + Nhaykep + " Encode=" + Nhaykep + 1 + Nhaykep + " Receive=" + Nhaykep + 1 + Nhaykep + " Value=" + Nhaykep + Nhaykep + " StatusID=" + Nhaykep + "0001" + Nhaykep + " />\n"; }// Ghi chú.

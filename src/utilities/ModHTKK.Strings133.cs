@@ -135,8 +135,8 @@ namespace MIVAVEL.utilities
                     string id = help + ct.Substring(2);
                     int hang = Hang + k;
                     s.Append(TaoO("H_" + dong, "P_" + dong, khukytu_dacbiet(CommonFunctions.getCell(xlSheet, cot, hang)), "0", phan + "/ThuyetMinh/" + ct, "50", null, null, "78001"));
-                    s.Append(TaoO("I_" + dong, "Z_" + dong, ((decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), 3)).ToString(), "16", phan + "/" + ky1 + "/" + ct, "", min, "999999999999999", id));
-                    s.Append(TaoO("J_" + dong, "AE_" + dong, ((decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), 3)).ToString(), "16", phan + "/" + ky2 + "/" + ct, "", min, "999999999999999", id));
+                    s.Append(TaoO("I_" + dong, "Z_" + dong, ((decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), DataType.decimalType)).ToString(), "16", phan + "/" + ky1 + "/" + ct, "", min, "999999999999999", id));
+                    s.Append(TaoO("J_" + dong, "AE_" + dong, ((decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), DataType.decimalType)).ToString(), "16", phan + "/" + ky2 + "/" + ct, "", min, "999999999999999", id));
                 }
                 int cuoi = dong - 1;
                 s.Append(TaoO("D_" + (cuoi + 3), "D_" + (cuoi + 3), "", "", phan + "/PhanKy/nguoiLapBieu", "50", "", "", ""));

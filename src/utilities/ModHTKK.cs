@@ -77,8 +77,8 @@ namespace MIVAVEL.utilities
                     // and the group's total is stored as 0.
                     foreach (DataRow rs in tbl.Rows)
                     {
-                        Thue_GTGT[b] = rs[1].ToString().Equals("") ? 0 : (decimal)CommonFunctions.Parse(rs[1].ToString(), 3);
-                        DS_Mua_HH[b] = rs[0].ToString().Equals("") ? 0 : (decimal)CommonFunctions.Parse(rs[0].ToString(), 3);
+                        Thue_GTGT[b] = rs[1].ToString().Equals("") ? 0 : (decimal)CommonFunctions.Parse(rs[1].ToString(), DataType.decimalType);
+                        DS_Mua_HH[b] = rs[0].ToString().Equals("") ? 0 : (decimal)CommonFunctions.Parse(rs[0].ToString(), DataType.decimalType);
                     }
                 }
 
@@ -261,7 +261,7 @@ namespace MIVAVEL.utilities
                             sda.Fill(tbl);
                             foreach (DataRow tb in tbl.Rows)
                             {
-                                DateTime Ngay = (DateTime)CommonFunctions.Parse(tb["NGAY"].ToString(), 4);
+                                DateTime Ngay = (DateTime)CommonFunctions.Parse(tb["NGAY"].ToString(), CommonFunctions.IS_DATE);
                                 s += "<Cells>\n";
                                 string first1 = "";
                                 first1 = (F == 0) ? "0" : "1";
@@ -281,20 +281,20 @@ namespace MIVAVEL.utilities
                                 //Mat hang
                                 s += "<Cell CellID=" + Nhaykep + "J_" + Hang + Nhaykep + " CellID2=" + Nhaykep + "AB_" + Hang2 + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Receive=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + khukytu_dacbiet(khukytu_dacbiet(tb["MAT_HANG"].ToString())) + Nhaykep + " StatusID=" + Nhaykep + "0001" + Nhaykep + " />\n";
                                 //-------Chi tieu [22]---------
-                                s += "<Cell CellID=" + Nhaykep + "K_" + Hang + Nhaykep + " CellID2=" + Nhaykep + "AF_" + Hang2 + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Receive=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + Math.Round((decimal)CommonFunctions.Parse(tb["GiaMua"].ToString(), 3)).ToString() + Nhaykep + " StatusID=" + Nhaykep + "0001" + Nhaykep + " />\n";
+                                s += "<Cell CellID=" + Nhaykep + "K_" + Hang + Nhaykep + " CellID2=" + Nhaykep + "AF_" + Hang2 + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Receive=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + Math.Round((decimal)CommonFunctions.Parse(tb["GiaMua"].ToString(), DataType.decimalType)).ToString() + Nhaykep + " StatusID=" + Nhaykep + "0001" + Nhaykep + " />\n";
                                 //-------Chi tieu [23]-------
-                                s += "<Cell CellID=" + Nhaykep + "L_" + Hang + Nhaykep + " CellID2=" + Nhaykep + "AJ_" + Hang2 + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Receive=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + Math.Round((decimal)CommonFunctions.Parse(tb["THUE_SUAT"].ToString(), 3)).ToString() + Nhaykep + " StatusID=" + Nhaykep + "0001" + Nhaykep + " />\n";
+                                s += "<Cell CellID=" + Nhaykep + "L_" + Hang + Nhaykep + " CellID2=" + Nhaykep + "AJ_" + Hang2 + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Receive=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + Math.Round((decimal)CommonFunctions.Parse(tb["THUE_SUAT"].ToString(), DataType.decimalType)).ToString() + Nhaykep + " StatusID=" + Nhaykep + "0001" + Nhaykep + " />\n";
                                 //-------Chi tieu [24]-------
-                                s += "<Cell CellID=" + Nhaykep + "M_" + Hang + Nhaykep + " CellID2=" + Nhaykep + "AN_" + Hang2 + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Receive=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + Math.Round((decimal)CommonFunctions.Parse(tb["THUE_VAT"].ToString(), 3)).ToString() + Nhaykep + " StatusID=" + Nhaykep + "0001" + Nhaykep + " />\n";
+                                s += "<Cell CellID=" + Nhaykep + "M_" + Hang + Nhaykep + " CellID2=" + Nhaykep + "AN_" + Hang2 + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Receive=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + Math.Round((decimal)CommonFunctions.Parse(tb["THUE_VAT"].ToString(), DataType.decimalType)).ToString() + Nhaykep + " StatusID=" + Nhaykep + "0001" + Nhaykep + " />\n";
                                 //--------Dieu chinh-----------
                                 if (!tb["Ghichu"].ToString().Trim().Equals(""))
                                 {
                                     // A note that parses to a nonzero number is written as a
                                     // rounded adjustment amount. Otherwise the note text itself is
                                     // written.
-                                    if ((decimal)CommonFunctions.Parse(tb["GHICHU"].ToString().Trim(), 3) != 0)
+                                    if ((decimal)CommonFunctions.Parse(tb["GHICHU"].ToString().Trim(), DataType.decimalType) != 0)
                                     {
-                                        s += "<Cell CellID=" + Nhaykep + "N_" + Hang + Nhaykep + " CellID2=" + Nhaykep + "AR_" + Hang2 + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Receive=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + Math.Round((decimal)CommonFunctions.Parse(tb["GHICHU"].ToString(), 3)).ToString() + Nhaykep + " StatusID=" + Nhaykep + "0001" + Nhaykep + " />\n";
+                                        s += "<Cell CellID=" + Nhaykep + "N_" + Hang + Nhaykep + " CellID2=" + Nhaykep + "AR_" + Hang2 + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Receive=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + Math.Round((decimal)CommonFunctions.Parse(tb["GHICHU"].ToString(), DataType.decimalType)).ToString() + Nhaykep + " StatusID=" + Nhaykep + "0001" + Nhaykep + " />\n";
                                     }
                                     else
                                     {

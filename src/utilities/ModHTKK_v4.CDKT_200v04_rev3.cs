@@ -1,6 +1,7 @@
 using System;
 using Microsoft.Office.Interop.Excel;
 using MIVAVEL.utilities;
+using MIVAVEL.Bean;
 namespace MIVAVEL.utilities {
     /// <summary>
     /// Builds one section of cell entries for the declaration form from a worksheet. The only state
@@ -71,7 +72,7 @@ namespace MIVAVEL.utilities {
                 // CommonFunctions.Parse with 3 and cast to decimal. Concatenating a decimal calls
                 // its ToString with the current culture, so the decimal separator in Value follows
                 // the machine's regional settings. Controltype 16 marks both amount cells.
-                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 // Year-end amounts go under SoCuoiNam, opening amounts under SoDauNam and notes
                 // under ThuyetMinh. Only the final segment, PC_ct, changes from row to row.
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + PC_ct + Nhaykep;
@@ -90,7 +91,7 @@ namespace MIVAVEL.utilities {
                 // Opening amount from column cot + 2, converted the same way as the year-end
                 // amount. In every row its MinValue and MaxValue equal the year-end limits of that
                 // row.
-                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep;
@@ -123,14 +124,14 @@ namespace MIVAVEL.utilities {
                 st = st + " />" + "\n";
                 // For ct110 the year-end cell reads column cot + 1 of row hang_chay + 1 and is
                 // named R_177.
-                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep;
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + HelpID + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep;
@@ -151,7 +152,7 @@ namespace MIVAVEL.utilities {
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + "781100" + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 // First row whose amounts carry MinValue 0. ct111 and ct112 take only zero or
@@ -160,7 +161,7 @@ namespace MIVAVEL.utilities {
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + HelpID + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "0" + Nhaykep;
@@ -181,14 +182,14 @@ namespace MIVAVEL.utilities {
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + "781100" + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "0" + Nhaykep;
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + HelpID + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "0" + Nhaykep;
@@ -210,7 +211,7 @@ namespace MIVAVEL.utilities {
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + "781100" + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 // ct120 is signed again, and ct121 to ct125 that follow return to MinValue 0.
@@ -218,7 +219,7 @@ namespace MIVAVEL.utilities {
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + HelpID + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep;
@@ -239,14 +240,14 @@ namespace MIVAVEL.utilities {
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + "781100" + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "0" + Nhaykep;
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + HelpID + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "0" + Nhaykep;
@@ -267,14 +268,14 @@ namespace MIVAVEL.utilities {
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + "781100" + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "0" + Nhaykep;
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + HelpID + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "0" + Nhaykep;
@@ -295,14 +296,14 @@ namespace MIVAVEL.utilities {
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + "781100" + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "0" + Nhaykep;
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + HelpID + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "0" + Nhaykep;
@@ -323,14 +324,14 @@ namespace MIVAVEL.utilities {
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + "781100" + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "0" + Nhaykep;
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "0" + Nhaykep;
@@ -351,14 +352,14 @@ namespace MIVAVEL.utilities {
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + "781100" + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "0" + Nhaykep;
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "0" + Nhaykep;
@@ -380,14 +381,14 @@ namespace MIVAVEL.utilities {
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + "781100" + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep;
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + HelpID + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep;
@@ -408,14 +409,14 @@ namespace MIVAVEL.utilities {
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + "781100" + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "0" + Nhaykep;
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + HelpID + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "0" + Nhaykep;
@@ -436,14 +437,14 @@ namespace MIVAVEL.utilities {
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + "781100" + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "0" + Nhaykep;
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + HelpID + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "0" + Nhaykep;
@@ -464,14 +465,14 @@ namespace MIVAVEL.utilities {
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + "781100" + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "0" + Nhaykep;
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + HelpID + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "0" + Nhaykep;
@@ -492,14 +493,14 @@ namespace MIVAVEL.utilities {
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + "781100" + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "0" + Nhaykep;
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + HelpID + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "0" + Nhaykep;
@@ -520,14 +521,14 @@ namespace MIVAVEL.utilities {
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + "781100" + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "0" + Nhaykep;
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + HelpID + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "0" + Nhaykep;
@@ -549,14 +550,14 @@ namespace MIVAVEL.utilities {
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + "781100" + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep;
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + HelpID + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep;
@@ -577,14 +578,14 @@ namespace MIVAVEL.utilities {
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + "781100" + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep;
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + HelpID + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep;
@@ -605,14 +606,14 @@ namespace MIVAVEL.utilities {
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + "781100" + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep;
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + HelpID + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep;
@@ -633,14 +634,14 @@ namespace MIVAVEL.utilities {
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + "781100" + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "0" + Nhaykep;
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + HelpID + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "0" + Nhaykep;
@@ -662,14 +663,14 @@ namespace MIVAVEL.utilities {
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + "781100" + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep;
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + HelpID + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep;
@@ -690,14 +691,14 @@ namespace MIVAVEL.utilities {
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + "781100" + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "0" + Nhaykep;
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + HelpID + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "0" + Nhaykep;
@@ -718,14 +719,14 @@ namespace MIVAVEL.utilities {
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + "781100" + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep;
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + HelpID + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep;
@@ -746,14 +747,14 @@ namespace MIVAVEL.utilities {
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + "781100" + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "0" + Nhaykep;
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + HelpID + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "0" + Nhaykep;
@@ -775,14 +776,14 @@ namespace MIVAVEL.utilities {
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + "781100" + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "R_" + Code + Nhaykep + " CellID2=" + Nhaykep + "R_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "0" + Nhaykep;
                 st = st + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep;
                 st = st + " HelpContextID=" + Nhaykep + HelpID + Nhaykep;
                 st = st + " />" + "\n";
-                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
+                st = st + "<Cell CellID=" + Nhaykep + "W_" + Code + Nhaykep + " CellID2=" + Nhaykep + "W_" + Code + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hang), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep;
                 st = st + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + PC_ct + Nhaykep;
                 st = st + " MaxLen=" + Nhaykep + "" + Nhaykep;
                 st = st + " MinValue=" + Nhaykep + "0" + Nhaykep;

@@ -1,6 +1,7 @@
 using System;
 using DevExpress.XtraTreeList.Nodes;
 using Microsoft.Office.Interop.Excel;
+using MIVAVEL.Bean;
 
 
 namespace MIVAVEL.utilities
@@ -61,7 +62,7 @@ namespace MIVAVEL.utilities
                 // code does not compare the number against it.
                 xml = xml + "<Cell CellID=" + Nhaykep + "R_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "R_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "0" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -73,7 +74,7 @@ namespace MIVAVEL.utilities
                 // should be made to the other.
                 xml = xml + "<Cell CellID=" + Nhaykep + "W_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "W_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "0" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -98,7 +99,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "R_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "R_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -106,7 +107,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "W_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "W_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -126,7 +127,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "R_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "R_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "0" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -134,7 +135,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "W_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "W_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "0" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -154,7 +155,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "R_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "R_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc),3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc),DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "0" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -162,7 +163,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "W_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "W_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "0" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -182,7 +183,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "R_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "R_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "0" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -190,7 +191,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "W_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "W_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "0" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -211,7 +212,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "R_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "R_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -219,7 +220,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "W_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "W_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -239,7 +240,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "R_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "R_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "0" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -247,7 +248,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "W_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "W_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "0" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -268,7 +269,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "R_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "R_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "0" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -276,7 +277,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "W_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "W_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet,cot + 2, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet,cot + 2, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "0" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -297,7 +298,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "R_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "R_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -305,7 +306,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "W_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "W_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -326,7 +327,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "R_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "R_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "0" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -334,7 +335,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "W_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "W_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "0" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -354,7 +355,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "R_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "R_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "0" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -362,7 +363,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "W_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "W_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "0" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -383,7 +384,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "R_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "R_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -391,7 +392,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "W_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "W_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -411,7 +412,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "R_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "R_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -419,7 +420,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "W_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "W_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -439,7 +440,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "R_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "R_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -447,7 +448,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "W_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "W_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -469,7 +470,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "R_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "R_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "0" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -477,7 +478,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "W_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "W_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "0" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -498,7 +499,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "R_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "R_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -506,7 +507,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "W_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "W_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet,cot + 2, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet,cot + 2, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -526,7 +527,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "R_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "R_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "0" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -534,7 +535,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "W_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "W_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "0" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -554,7 +555,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "R_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "R_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "0" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -562,7 +563,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "W_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "W_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "0" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -582,7 +583,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "R_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "R_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -590,7 +591,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "W_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "W_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -612,14 +613,14 @@ namespace MIVAVEL.utilities
                     + " HelpContextID=" + Nhaykep + "781100" + Nhaykep + " />\n";
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "R_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "R_" + ct.ToString() + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "0" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
                     + " HelpContextID=" + Nhaykep + ms + Nhaykep + " />\n";
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "W_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "W_" + ct.ToString() + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "0" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep + " HelpContextID=" + Nhaykep + ms + Nhaykep + " />\n";
@@ -640,14 +641,14 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "R_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "R_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "0" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
                     + " HelpContextID=" + Nhaykep + ms + Nhaykep + " />\n";
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "W_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "W_" + ct.ToString() + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "0" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep + " HelpContextID=" + Nhaykep + ms + Nhaykep + " />\n";
                 ct++; hc++;
@@ -665,14 +666,14 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "R_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "R_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "0" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
                     + " HelpContextID=" + Nhaykep + ms + Nhaykep + " />\n";
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "W_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "W_" + ct.ToString() + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "0" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep + " HelpContextID=" + Nhaykep + ms + Nhaykep + " />\n";
                 ct++; hc++;
@@ -690,14 +691,14 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "R_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "R_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot+1, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "0" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
                     + " HelpContextID=" + Nhaykep + ms + Nhaykep + " />\n";
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "W_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "W_" + ct.ToString() + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet,cot + 2, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet,cot + 2, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "0" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep + " HelpContextID=" + Nhaykep + ms + Nhaykep + " />\n";
                 ct++; hc++;
@@ -716,7 +717,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "R_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "R_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -724,7 +725,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "W_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "W_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -745,7 +746,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "R_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "R_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoCuoiNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep
@@ -753,7 +754,7 @@ namespace MIVAVEL.utilities
 
                 xml = xml + "<Cell CellID=" + Nhaykep + "W_" + ct.ToString() + Nhaykep + " CellID2=" + Nhaykep + "W_" + ct.ToString() + Nhaykep
                     + " Encode=" + Nhaykep + "1" + Nhaykep
-                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), 3) + Nhaykep
+                    + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, hc), DataType.decimalType) + Nhaykep
                     + " Controltype=" + Nhaykep + "16" + Nhaykep
                     + " Path=" + Nhaykep + "HSoThueDTu/HSoKhaiThue/CTieuTKhaiChinh/CDKT_HoatDongKhongLienTuc/SoDauNam/" + ct2 + Nhaykep
                     + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + "-999999999999999" + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep

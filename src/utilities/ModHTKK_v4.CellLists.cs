@@ -1,5 +1,6 @@
 using System;
 using Microsoft.Office.Interop.Excel;
+using MIVAVEL.Bean;
 
 namespace MIVAVEL.utilities
 {
@@ -49,8 +50,8 @@ namespace MIVAVEL.utilities
                     string id = "781" + name.Substring(2);
                     string min = muc.EndsWith("*") ? "-999999999999999" : "0";
                     CDKT = CDKT + "<Cell CellID=" + Nhaykep + "P_" + i + Nhaykep + " CellID2=" + Nhaykep + "P_" + i + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + ModHTKK.khukytu_dacbiet(CommonFunctions.getCell(xlSheet, cot, a)) + Nhaykep + " Controltype=" + Nhaykep + "0" + Nhaykep + " Path=" + Nhaykep + duong + "ThuyetMinh/" + name + Nhaykep + " MaxLen=" + Nhaykep + "50" + Nhaykep + " HelpContextID=" + Nhaykep + "78001" + Nhaykep + " />\n";
-                    CDKT = CDKT + "<Cell CellID=" + Nhaykep + "R_" + i + Nhaykep + " CellID2=" + Nhaykep + "R_" + i + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, a), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep + duong + "SoCuoiNam/" + name + Nhaykep + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + min + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep + " HelpContextID=" + Nhaykep + id + Nhaykep + " />\n";
-                    CDKT = CDKT + "<Cell CellID=" + Nhaykep + "W_" + i + Nhaykep + " CellID2=" + Nhaykep + "W_" + i + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, a), 3) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep + duong + "SoDauNam/" + name + Nhaykep + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + min + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep + " HelpContextID=" + Nhaykep + id + Nhaykep + " />\n";
+                    CDKT = CDKT + "<Cell CellID=" + Nhaykep + "R_" + i + Nhaykep + " CellID2=" + Nhaykep + "R_" + i + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 1, a), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep + duong + "SoCuoiNam/" + name + Nhaykep + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + min + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep + " HelpContextID=" + Nhaykep + id + Nhaykep + " />\n";
+                    CDKT = CDKT + "<Cell CellID=" + Nhaykep + "W_" + i + Nhaykep + " CellID2=" + Nhaykep + "W_" + i + Nhaykep + " Encode=" + Nhaykep + "1" + Nhaykep + " Value=" + Nhaykep + (decimal)CommonFunctions.Parse(CommonFunctions.getCell(xlSheet, cot + 2, a), DataType.decimalType) + Nhaykep + " Controltype=" + Nhaykep + "16" + Nhaykep + " Path=" + Nhaykep + duong + "SoDauNam/" + name + Nhaykep + " MaxLen=" + Nhaykep + Nhaykep + " MinValue=" + Nhaykep + min + Nhaykep + " MaxValue=" + Nhaykep + "999999999999999" + Nhaykep + " HelpContextID=" + Nhaykep + id + Nhaykep + " />\n";
                     i = i + 1;
                     a = a + 1;
                 }
