@@ -441,7 +441,7 @@ namespace MIVAVEL.Dal
         /// </summary>
         public string DongboHD(int id, string sGUID, lstHoaDon_Bean chitiet_HD, SqlConnection conn)
         {
-            string flag = "";
+            string mess = "";
             loadtk(conn);
             HistoryInvoice dataInvoice = new HistoryInvoice();
             dataInvoice.InvoiceForm = chitiet_HD.Mau;
@@ -454,20 +454,20 @@ namespace MIVAVEL.Dal
             CommandData cmdData = new CommandData();
             cmdData.CmdType = CmdType.getDataFromInvoice;
             string commandObject = "";
-            flag = CommandData.ConvertObjectToString<InvoiceDataWS>(false, dataInvoice, out commandObject);
+            mess = CommandData.ConvertObjectToString<InvoiceDataWS>(false, dataInvoice, out commandObject);
             cmdData.CommandObject = commandObject;
-            flag = cmdData.TranferDataAndProcessResult(false, out result);
-            // A non-empty flag is the service's error message, and it is returned before anything
+            mess = cmdData.TranferDataAndProcessResult(false, out result);
+            // A non-empty mess is the service's error message, and it is returned before anything
             // is posted.
-            if (flag.Length > 0)
+            if (mess.Length > 0)
             {
-                return flag;
+                return mess;
             }
             List<InvoiceDataWS> list = null;
-            flag = CommandData.ConvertStringToObject<List<InvoiceDataWS>>(false, Convert.ToString(result.Object), out list);
-            if (flag.Length > 0)
+            mess = CommandData.ConvertStringToObject<List<InvoiceDataWS>>(false, Convert.ToString(result.Object), out list);
+            if (mess.Length > 0)
             {
-                return flag;
+                return mess;
             }
             foreach (var item in list)
             {
@@ -508,9 +508,9 @@ namespace MIVAVEL.Dal
                         cmdData1.CommandObject = BuyerTaxCode;
                         cmdData1.CmdType = CmdType.getTaxPayerInfo;
                         Result tempResult = null;
-                        flag = cmdData1.TranferDataAndProcessResult(false, out tempResult);
+                        mess = cmdData1.TranferDataAndProcessResult(false, out tempResult);
                         List<ResultMST> lstMST = new List<ResultMST>();
-                        flag = CommandData.ConvertStringToObject<List<ResultMST>>(false, Convert.ToString(tempResult.Object), out lstMST);
+                        mess = CommandData.ConvertStringToObject<List<ResultMST>>(false, Convert.ToString(tempResult.Object), out lstMST);
                         foreach (ResultMST ch in lstMST)
                         {
                             string BuyerNotVATTaxCode = ch.MaSoThue.ToString();
@@ -576,7 +576,7 @@ namespace MIVAVEL.Dal
                     }
                     else
                     {
-                        object soHDionfo = new object();
+                        object soHDionfo;
                         soHDionfo = CommonFunctions.getCellValue("VAT331", "So_HD", "Where Loai =" + ct_loai2, conn);
                         if (soHDionfo != null)
                         {
@@ -587,7 +587,7 @@ namespace MIVAVEL.Dal
                     {
                         CommonFunctions.updateRowValue("CTGHISO", "TK_CO", "Where LOAI = " + ct_loai2, tk_VAT, conn);
                         VAT_BLL vat = new VAT_BLL();
-                        decimal thuesuat = new decimal(0);
+                        decimal thuesuat = 0;
                         // Inside this block TIEN_TT is always positive, so the rate is always 10
                         // and the form code is always "4". The mapping is: rate 0 gives "2", rate
                         // 5 gives "3", rate 10 gives "4".
@@ -677,10 +677,10 @@ namespace MIVAVEL.Dal
                     // discount rate of 100 makes the divisor zero and throws
                     // DivideByZeroException.
                     qsvand.Gia_Mua = (qsvand.Don_Gia / (1 + qsvand.Thue_VAT / 100)) / (1 - (qsvand.CKhau / 100));
-                    vattu.insertAllRow("", id_rec, qsvand.Ma_VT, qsvand.Ten_VT, qsvand.DV_tinh, qsvand.Gia_Mua, qsvand.Thue_VAT, qsvand.Don_Gia, qsvand.So_Luong, qsvand.Thanh_Tien, new decimal(0), "", DateTime.Now, "", "", conn);
+                    vattu.insertAllRow("", id_rec, qsvand.Ma_VT, qsvand.Ten_VT, qsvand.DV_tinh, qsvand.Gia_Mua, qsvand.Thue_VAT, qsvand.Don_Gia, qsvand.So_Luong, qsvand.Thanh_Tien, 0, "", DateTime.Now, "", "", conn);
                 }
             }
-            return flag;
+            return mess;
         }
         #endregion
     }

@@ -519,7 +519,6 @@ namespace MIVAVEL.Dal
                                     // For an existing split line, the invoice number is taken from
                                     // its stored VAT record. That number is then written to SOCT2
                                     // and used for the VAT entries below.
-                                    _v = new object();
                                     _v = CommonFunctions.getCellValue("VAT331", "So_HD", "Where isPublic =1  AND Loai =@Value", _id_tabKep, conn);
                                     if (_v != null)
                                     {
@@ -533,7 +532,7 @@ namespace MIVAVEL.Dal
                                     CommonFunctions.ExecuteQuery("Delete From VAT331 Where Loai =" + _id_tabKep, conn);
 
                                     //Xử lý thuế VAT của hóa đơn (===> Làm dòng kép)
-                                    VAT_BLL vAT_BLL = new VAT_BLL();
+                                    VAT_BLL vatBLL = new VAT_BLL();
                                     //+Lấy ds thuế của hóa đơn
                                     DataTable dtVAT = new DataTable();
                                     // Goods amounts are summed per tax rate, so one VAT entry is
@@ -587,14 +586,14 @@ namespace MIVAVEL.Dal
                                             {
                                                 _Loai_VAT2 = 1;
                                             }
-                                            vAT_BLL.xuLyVAT(false, _id_tabKep, _KY_HIEU, _SO_HD, bangCT.NGAYGS, _Ma_dt, _Ten_dt, _MST, bangCT.NOI_DUNG, TIEN_HHDV, PTTHUE, THUE_NGTE, _Loai_VAT2, "", conn);
+                                            vatBLL.xuLyVAT(false, _id_tabKep, _KY_HIEU, _SO_HD, bangCT.NGAYGS, _Ma_dt, _Ten_dt, _MST, bangCT.NOI_DUNG, TIEN_HHDV, PTTHUE, THUE_NGTE, _Loai_VAT2, "", conn);
                                         }
                                     }
 
                                     // This updates the split line's amount with the invoice's
                                     // total VAT from the header, not with the recomputed per-rate
                                     // tax.
-                                    vAT_BLL.Update_CTGHISO_VAT(_id_tabKep, _SO_HD, TK_DT_NB, "CO", _VAT, _Ma_DL, conn);
+                                    vatBLL.Update_CTGHISO_VAT(_id_tabKep, _SO_HD, TK_DT_NB, "CO", _VAT, _Ma_DL, conn);
 
                                     App_LogDAO.InsertApp_Log("Nhập phát sinh" + bangCT.TK_CO, "Làm dòng kép - Thuế VAT hóa đơn số: " + _SO_HD + " của chứng từ: " + bangCT.SOCT + ", ngày: " + bangCT.NGAYGS.ToString("dd/MM/yyyy"), "", _VAT.ToString(), "", "CẬP NHẬP CHỨNG TỪ PHÁT SINH", "SUA", conn);
                                 }
@@ -941,7 +940,6 @@ namespace MIVAVEL.Dal
                                 }
                                 else
                                 {
-                                    _v = new object();
                                     _v = CommonFunctions.getCellValue("VAT133", "So_HD", "Where isPublic =1  AND Loai =@Value", _id_tabKep, conn);
                                     if (_v != null)
                                     {
@@ -959,7 +957,7 @@ namespace MIVAVEL.Dal
                                     CommonFunctions.ExecuteQuery("Delete From VAT133 Where Loai =" + _id_tabKep, conn);
 
                                     //Xử lý thuế VAT của hóa đơn (===> Làm dòng kép)
-                                    VAT_BLL vAT_BLL = new VAT_BLL();
+                                    VAT_BLL vatBLL = new VAT_BLL();
                                     //+Lấy ds thuế của hóa đơn
                                     DataTable dtVAT = new DataTable();
                                     daHoadon = new SqlDataAdapter(" SELECT THUE_SUAT,sum([THANH_TIEN]) AS TIEN_HANG,sum([THUE_VAT]) AS TIEN_THUE FROM [dbo].[tblImpHDExcel] \r\n                                                                      Where GuiID =@GuiID AND [VCODE] =@VCODE AND (TCHAT =1 or TCHAT = 2 or TCHAT = 5) Group by THUE_SUAT Order by THUE_SUAT", conn);
@@ -994,11 +992,11 @@ namespace MIVAVEL.Dal
                                             _Loai_VAT2 = (int)CommonFunctions.Parse(_MAU, DataType.intType);
                                             if (_Loai_VAT2 > 5) _Loai_VAT2 = 1;
                                             if (_Loai_VAT2 < 1) _Loai_VAT2 = 1;
-                                            vAT_BLL.xuLyVAT(true, _id_tabKep, _KY_HIEU, _SO_HD, bangCT.NGAYGS, _Ma_dt, _Ten_dt, _MST, bangCT.NOI_DUNG, TIEN_HHDV, PTTHUE, THUE_NGTE, _Loai_VAT2, "", conn);
+                                            vatBLL.xuLyVAT(true, _id_tabKep, _KY_HIEU, _SO_HD, bangCT.NGAYGS, _Ma_dt, _Ten_dt, _MST, bangCT.NOI_DUNG, TIEN_HHDV, PTTHUE, THUE_NGTE, _Loai_VAT2, "", conn);
                                         }
                                     }
 
-                                    vAT_BLL.Update_CTGHISO_VAT(_id_tabKep, _SO_HD, _T153, "NO", _VAT, _Ma_DL, conn);
+                                    vatBLL.Update_CTGHISO_VAT(_id_tabKep, _SO_HD, _T153, "NO", _VAT, _Ma_DL, conn);
 
                                     App_LogDAO.InsertApp_Log("Nhập phát sinh" + bangCT.TK_NO, "Làm dòng kép - Thuế VAT hóa đơn số: " + _SO_HD + " của chứng từ: " + bangCT.SOCT + ", ngày: " + bangCT.NGAYGS.ToString("dd/MM/yyyy"), "", _VAT.ToString(), "", "CẬP NHẬP CHỨNG TỪ PHÁT SINH", "SUA", conn);
                                 }

@@ -40,20 +40,20 @@ namespace MIVAVEL.View
                 this.ID_loai = (int) CommonFunctions.Parse(dataRow["LOAI"].ToString(), DataType.intType);
                 if (dataRow != null)
                 {
-                    int num3 = this.gvwCTGS.FocusedRowHandle;
+                    int rowHandle = this.gvwCTGS.FocusedRowHandle;
                     if (dataRow["TK_CO"].ToString() != "")
                     {
                         this.columnName = "TK_CO";
                         this.loadFormbySoTK(dataRow["TK_CO"].ToString(), dataRow, this.columnName);
                         // Find the edited row again by its LOAI key, not its old handle, because
                         // the account form may have changed the data before the reload.
-                        num3 = this.gvwCTGS.LocateByValue("LOAI", this.ID_loai, new OperationCompleted[0]);
+                        rowHandle = this.gvwCTGS.LocateByValue("LOAI", this.ID_loai, new OperationCompleted[0]);
                         this.loadCTGS_HieuLuc();
                         // If the relocated row sits above the old top row, scroll up to it so it
                         // stays visible.
-                        if (num3 < topRowIndex)
+                        if (rowHandle < topRowIndex)
                         {
-                            topRowIndex = num3;
+                            topRowIndex = rowHandle;
                         }
                         if (this.gvwCTGS.RowCount > 0)
                         {
@@ -61,14 +61,14 @@ namespace MIVAVEL.View
                             // RowCount 10 and topRowIndex 15, the top row becomes 9. A negative
                             // handle from a LOAI value that is not found becomes 0.
                             this.gvwCTGS.TopRowIndex = Math.Max(0, Math.Min(topRowIndex, this.gvwCTGS.RowCount - 1));
-                            this.gvwCTGS.FocusedRowHandle = Math.Max(0, Math.Min(num3, this.gvwCTGS.RowCount - 1));
+                            this.gvwCTGS.FocusedRowHandle = Math.Max(0, Math.Min(rowHandle, this.gvwCTGS.RowCount - 1));
                         }
-                        this.gvwCTGS.MoveBy(num3);
-                        this.gvwCTGS.FocusedRowHandle = num3;
+                        this.gvwCTGS.MoveBy(rowHandle);
+                        this.gvwCTGS.FocusedRowHandle = rowHandle;
                     }
                     else
                     {
-                        CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_input_tk"), 0, "");
+                        CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_input_tk"), NOTIFY.LOI, "");
                     }
                 }
             }
@@ -150,7 +150,7 @@ namespace MIVAVEL.View
             }
             catch (Exception exception)
             {
-                CommonFunctions.thongBao(exception.Message, 0, "");
+                CommonFunctions.thongBao(exception.Message, NOTIFY.LOI, "");
             }
         }
 
@@ -193,49 +193,48 @@ namespace MIVAVEL.View
             // runs.
             this.gvwCTGS.SelectRow(this.ID_loai);
             this.shortkey = true;
-            string str = Key_Type;
             // A null key does nothing, and an unknown key falls through to the return without an
             // action.
-            if (str != null)
+            if (Key_Type != null)
             {
-                if (!(str == "LOCK"))
+                if (Key_Type != "LOCK")
                 {
-                    if (str == "THEM_MOI")
+                    if (Key_Type == "THEM_MOI")
                     {
                         this.Themmoi();
                         return;
                     }
-                    if (str == "XOA_DONG")
+                    if (Key_Type == "XOA_DONG")
                     {
                         this.deleteCurrentItem();
                         return;
                     }
-                    if (str == "CHEP_KO")
+                    if (Key_Type == "CHEP_KO")
                     {
                         this.copyToNewRow();
                         return;
                     }
-                    if (str == "CHEP_CT")
+                    if (Key_Type == "CHEP_CT")
                     {
                         this.copyAllToNewRow();
                         return;
                     }
-                    if (str == "DANH_DAU")
+                    if (Key_Type == "DANH_DAU")
                     {
                         this.markData();
                         return;
                     }
-                    if (str == "DL_KHOA")
+                    if (Key_Type == "DL_KHOA")
                     {
                         this.lockMonthlyData("DL_KHOA", false);
                         return;
                     }
-                    if (str == "DL_KOKHOA")
+                    if (Key_Type == "DL_KOKHOA")
                     {
                         this.lockMonthlyData("DL_KOKHOA", false);
                         return;
                     }
-                    if (str == "IN_CT")
+                    if (Key_Type == "IN_CT")
                     {
                         this.checkForm_inCT();
                     }
@@ -484,10 +483,10 @@ namespace MIVAVEL.View
                 int loai = (int) CommonFunctions.Parse(dataRow["Loai"].ToString(), DataType.intType);
                 // The handle is captured before the dialog and the reload. Layindexhang then maps
                 // it against the new RowCount so MoveBy stays within range.
-                int num2 = this.gvwCTGS.LocateByValue("LOAI", loai, new OperationCompleted[0]);
+                int rowHandle = this.gvwCTGS.LocateByValue("LOAI", loai, new OperationCompleted[0]);
                 new frmTinhToan(loai, "TIEN", "CTGHISO", 0, this.conn).ShowDialog();
                 this.loadCTGS_HieuLuc();
-                this.gvwCTGS.MoveBy(CommonFunctions.Layindexhang(num2, this.gvwCTGS.RowCount));
+                this.gvwCTGS.MoveBy(CommonFunctions.Layindexhang(rowHandle, this.gvwCTGS.RowCount));
                 this.gvwCTGS.ShowEditor();
 
             }
@@ -566,13 +565,13 @@ namespace MIVAVEL.View
             }
             else
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("auto_tax"), 1, "");
+                CommonFunctions.thongBao(BienTc.rm.GetString("auto_tax"), NOTIFY.MACDINH, "");
             }
         }
 
         private bool isHoadon(string TK, string mau)
         {
-            bool flag = false;
+            bool found = false;
             // Forms whose code starts with "9" count as invoices without a database lookup.
             if (mau.StartsWith("9"))
             {
@@ -585,17 +584,17 @@ namespace MIVAVEL.View
             table = this.loadVconfigByTK(TK + ",%");
             if (table.Rows.Count > 0)
             {
-                flag = true;
+                found = true;
             }
             else
             {
                 table = this.loadVconfigByTK(TK + "%");
                 if (table.Rows.Count > 0)
                 {
-                    flag = true;
+                    found = true;
                 }
             }
-            return flag;
+            return found;
         }
 
         private DataTable loadVconfigByTK(string pattern)
@@ -613,7 +612,7 @@ namespace MIVAVEL.View
 
         private void sbtnSave_Click(object sender, EventArgs e)
         {
-            if (CommonFunctions.thongBao(BienTc.rm.GetString("lblLayout_Save"), 2, "") == DialogResult.Yes)
+            if (CommonFunctions.thongBao(BienTc.rm.GetString("lblLayout_Save"), (int)MessageQuestion.YesNo, "") == DialogResult.Yes)
             {
                 // The layout file is named by Ten_BC inside layout_dir. An existing file with that
                 // name is overwritten.
@@ -623,57 +622,57 @@ namespace MIVAVEL.View
 
         private void sbtnReset_Click(object sender, EventArgs e)
         {
-            if (CommonFunctions.thongBao(BienTc.rm.GetString("lblLayout_Reset"), 2, "") == DialogResult.Yes)
+            if (CommonFunctions.thongBao(BienTc.rm.GetString("lblLayout_Reset"), (int)MessageQuestion.YesNo, "") == DialogResult.Yes)
             {
                 // Reset only deletes the stored layout by name. The message tells the user when it
                 // takes effect.
                 Config.rep_delete(this.Ten_BC);
-                CommonFunctions.thongBao(BienTc.rm.GetString("lblLayout_Load"), 1, "");
+                CommonFunctions.thongBao(BienTc.rm.GetString("lblLayout_Load"), NOTIFY.MACDINH, "");
             }
         }
 
         private void btnDongboHD_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (CommonFunctions.thongBao("Bạn cần nhập thứ tự hóa đơn cần đồng bộ. ", 2, "") == DialogResult.Yes)
+            if (CommonFunctions.thongBao("Bạn cần nhập thứ tự hóa đơn cần đồng bộ. ", (int)MessageQuestion.YesNo, "") == DialogResult.Yes)
             {
-                int num;
+                int iTuSo;
                 int iDenSo;
                 frmSoHD ghd = new frmSoHD(this.conn);
                 ghd.ShowDialog();
                 DataTable table = CommonFunctions.load_DataTable("select MauHD,SoHieu,KHieu from Vconfig where Loai =2 and isPublic =1 and DK= 1", this.conn);
-                string str = "";
+                string mauHD = "";
                 string khieu = "";
-                string str3 = "";
-                string str4 = "";
+                string mauSo = "";
+                string soHieu = "";
                 // Only the last matching configuration row is kept. With no rows, every value
                 // stays empty and the series becomes "/".
                 foreach (DataRow row in table.Rows)
                 {
-                    str = row["MauHD"].ToString();
-                    str4 = row["SoHieu"].ToString();
+                    mauHD = row["MauHD"].ToString();
+                    soHieu = row["SoHieu"].ToString();
                     khieu = row["KHieu"].ToString();
                 }
                 // Template "1" is used on its own; any other template is joined with its series
                 // number as "MauHD/SoHieu".
-                if (str == "1")
+                if (mauHD == "1")
                 {
-                    str3 = str;
+                    mauSo = mauHD;
                 }
                 else
                 {
-                    str3 = str + "/" + str4;
+                    mauSo = mauHD + "/" + soHieu;
                 }
                 // Invoice numbers that cannot be parsed become 0.
-                num = (int) CommonFunctions.Parse(ghd.TuSoHD, DataType.intType);
+                iTuSo = (int) CommonFunctions.Parse(ghd.TuSoHD, DataType.intType);
                 iDenSo = (int) CommonFunctions.Parse(ghd.DenSoHD, DataType.intType);
                 this.hoadondt = this.hddt.loadHDDT(this.conn);
                 string partnerGUID = this.hoadondt.PartnerGUID.ToString();
-                this.eIn_msg = this.ehoadon_bll.DongboHD(num, iDenSo, str3, khieu, partnerGUID, this.chitiet_HD, this.conn);
-                CommonFunctions.thongBao("Đồng bộ hóa đơn thành công", 2, "");
+                this.eIn_msg = this.ehoadon_bll.DongboHD(iTuSo, iDenSo, mauSo, khieu, partnerGUID, this.chitiet_HD, this.conn);
+                CommonFunctions.thongBao("Đồng bộ hóa đơn thành công", (int)MessageQuestion.YesNo, "");
             }
             else
             {
-                CommonFunctions.thongBao("Đồng bộ hóa đơn không thành công", 2, "");
+                CommonFunctions.thongBao("Đồng bộ hóa đơn không thành công", (int)MessageQuestion.YesNo, "");
             }
         }
 
@@ -693,7 +692,7 @@ namespace MIVAVEL.View
             }
             else
             {
-                CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_lock"), 1, "");
+                CommonFunctions.thongBao(BienTc.rm.GetString("frmUpdate_lock"), NOTIFY.MACDINH, "");
             }
         }
 

@@ -146,19 +146,19 @@ namespace MIVAVEL.View
             // LOAI is the key for every update, log entry and relocate below. An unparsable value
             // becomes 0.
             ID_loai = (int)CommonFunctions.Parse(drCurrent["LOAI"].ToString(), DataType.intType);
-            bool flag = false;
+            bool choSua = false;
             // Columns listed in isAllowEditcol can always be edited. Any other column is editable
             // only when the e-invoice check allows it for this entry.
             if (isAllowEditcol.Contains(e.Column.FieldName))
             {
-                flag = true;
+                choSua = true;
             }
             else
             {
-                flag = ehoadon_dal.eINV_Allowedit(ID_loai, conn);
+                choSua = ehoadon_dal.eINV_Allowedit(ID_loai, conn);
             }
 
-            if (flag)
+            if (choSua)
             {
                 try
                 {

@@ -18,41 +18,39 @@ namespace MIVAVEL.utilities
             try
             {
                 string path = "";
-                string sTR_XML = "";
+                string strXml = "";
                 DateTime ngayBC = DateTime.Now;
                 DonVi_BLL t_bll = new DonVi_BLL();
-                DONVI dONVI = t_bll.loadAll2(BienTc.namLamViec, conn);
+                DONVI donVi = t_bll.loadAll2(BienTc.namLamViec, conn);
                 new DLY_ThueDAL().layTTDly(conn);
-                string path2 = "";
-                string str5 = !FileHTKK.Trim().Equals("") ? FileHTKK : @"\133_B01_03_LCTTTT_KLT";
-                string str7 = "_0101" + BienTc.namLamViec.ToString() + "_3112" + BienTc.namLamViec.ToString();
+                string PathDataFiles = "";
+                string ten = !FileHTKK.Trim().Equals("") ? FileHTKK : @"\133_B01_03_LCTTTT_KLT";
+                string kyBC = "_0101" + BienTc.namLamViec.ToString() + "_3112" + BienTc.namLamViec.ToString();
                 // This overwrite wins, so the file name carries the actual report dates, e.g.
                 // 01/04 to 30/06 gives "_01042024_30062024".
-                str7 = "_" + detungay.ToString("ddMMyyyy") + "_" + dedenngay.ToString("ddMMyyyy");
-                string str8 = detungay.ToString("dd/MM/yyyy");
-                string str9 = dedenngay.ToString("dd/MM/yyyy");
+                kyBC = "_" + detungay.ToString("ddMMyyyy") + "_" + dedenngay.ToString("ddMMyyyy");
                 // Only the separator differs, so a directory given with or without a trailing
                 // backslash yields the same folder.
                 if (CommonFunctions.Right(HTKKdir, 1) == @"\")
                 {
-                    path2 = HTKKdir.Trim() + @"DataFiles\" + dONVI.MST.Trim() + @"\";
+                    PathDataFiles = HTKKdir.Trim() + @"DataFiles\" + donVi.MST.Trim() + @"\";
                 }
                 else
                 {
-                    path2 = HTKKdir.Trim() + @"\DataFiles\" + dONVI.MST.Trim() + @"\";
+                    PathDataFiles = HTKKdir.Trim() + @"\DataFiles\" + donVi.MST.Trim() + @"\";
                 }
-                if (!Directory.Exists(path2))
+                if (!Directory.Exists(PathDataFiles))
                 {
-                    Directory.CreateDirectory(path2);
+                    Directory.CreateDirectory(PathDataFiles);
                 }
-                path = string.Concat(new object[] { path2, @"\", str5, BienTc.namLamViec, str7, "_232.xml" });
+                path = PathDataFiles + @"\" + ten + BienTc.namLamViec + kyBC + "_232.xml";
                 // Deleted first so an export always replaces an earlier file for the same period.
                 if (File.Exists(path))
                 {
                     File.Delete(path);
                 }
-                sTR_XML = this.Get_STR_LCTTTT133B01KLT(Hang, xlSheet, dONVI.GiamDoc, Tu).ToString();
-                CommonFunctions.ghiFile(sTR_XML, path);
+                strXml = this.Get_STR_LCTTTT133B01KLT(Hang, xlSheet, donVi.GiamDoc, Tu).ToString();
+                CommonFunctions.ghiFile(strXml, path);
             }
             catch (Exception exception)
             {
