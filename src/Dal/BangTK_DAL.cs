@@ -459,7 +459,7 @@ namespace MIVAVEL.Dal
                 int id = 0;
 
                 //Tạm
-                object objtmp = new object();
+                object objtmp;
 
                 objtmp = CommonFunctions.ExecuteScalar("Select ID from BangTK where SO_TK ='" + (so_tk ?? string.Empty).Replace("'", "''") + "' AND isPublic =1", conn);
                 if (objtmp != null)
@@ -2468,7 +2468,7 @@ namespace MIVAVEL.Dal
             }
             catch (Exception ex)
             {
-                CommonFunctions.thongBao(ex.Message, 0, "GetRegisteredAcc function");
+                CommonFunctions.thongBao(ex.Message, NOTIFY.LOI, "GetRegisteredAcc function");
             }
             finally
             {

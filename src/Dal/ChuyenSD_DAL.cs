@@ -1208,7 +1208,7 @@ namespace MIVAVEL.Dal
                                             // Each keyword is handled in turn, so a later keyword
                                             // is also found inside text that earlier replacements
                                             // produced.
-                                            for (int n = 0; n < (int)15; n++)
+                                            for (int n = 0; n < 15; n++)
                                             {
                                                 index1 = cl_Folder.IndexOf(Arr[n], 0);
                                                 // Keeps replacing until the keyword no longer

@@ -325,7 +325,7 @@ namespace MIVAVEL.Dal
                                 bt.Ct = dtr2["CT"].ToString();
                                 
                                 //Lay giá trị ID của TK Cha
-                                object aObject = new object();
+                                object aObject;
                                 // Looks up the parent by dropping the last character of the
                                 // account number, e.g. 1121 finds 112. If no account of exactly
                                 // that shorter length has been inserted yet, idCha becomes 0. The

@@ -381,7 +381,7 @@ namespace MIVAVEL.Dal
               sql="IF((SELECT COUNT(*) FROM INFORMATION_SCHEMA.COLUMNS WHERE column_name =@tenCot AND table_name =@tenBang)>0)" ;
 		
 		sql +="  SELECT 1 ELSE SELECT 0";
-              object obj = new object();
+              object obj;
               SqlCommand comm = new SqlCommand(sql, conn);
               comm.Parameters.AddWithValue("@tenCot", (object)tenCot ?? DBNull.Value);
               comm.Parameters.AddWithValue("@tenBang", (object)tenBang ?? DBNull.Value);

@@ -107,7 +107,7 @@ namespace MIVAVEL.Dal
                     {
                         DataTable dtNguoikhto = new DataTable();
                         ma_dt = "";
-                        ten_dt_HD = (string)dr_KHTo["TEN_DT"].ToString();
+                        ten_dt_HD = dr_KHTo["TEN_DT"].ToString();
                         // Only active suppliers are matched by tax code. With no match, a new
                         // active supplier is created under the first active supplier group, or
                         // under an empty group code when none exists.
@@ -139,8 +139,8 @@ namespace MIVAVEL.Dal
                             {
                                 // The name on file wins over the name on the invoice, so the
                                 // voucher and the VAT entry use the stored supplier name.
-                                ma_dt = (string)dr["ma_dt"].ToString();
-                                ten_dt_HD = (string)dr["ten_dt"].ToString();
+                                ma_dt = dr["ma_dt"].ToString();
+                                ten_dt_HD = dr["ten_dt"].ToString();
                             }
                         }
                         bangCT.MA_CTNO = ma_dt;
@@ -172,8 +172,8 @@ namespace MIVAVEL.Dal
                             decimal thanhTien = (decimal)CommonFunctions.Parse(drvtHd["THANH_TIEN"].ToString(), DataType.decimalType);
                             decimal VatConvert = (decimal)CommonFunctions.Parse(drvtHd["THUE_VAT"].ToString(), DataType.decimalType);
                             decimal tienChietKhau = (decimal)CommonFunctions.Parse(drvtHd["TIEN_CK"].ToString(), DataType.decimalType);
-                            ten_vt = (string)drvtHd["TEN_VT"].ToString();
-                            dv_tinh_vt = (string)drvtHd["DV_TINH"].ToString();
+                            ten_vt = drvtHd["TEN_VT"].ToString();
+                            dv_tinh_vt = drvtHd["DV_TINH"].ToString();
                             VATTU_bean vattu_bean = new VATTU_bean();
 
                             vattu_bean.Thanh_Tien = thanhTien;
@@ -185,8 +185,8 @@ namespace MIVAVEL.Dal
                             dtTontaiVattu = loadDataTableParam("select top 1 * from [" + TKCO_khdhang + "] where Ten_VT = @Ten_VT and isPublic = 1", "@Ten_VT", ten_vt, conn);//vattu
                             foreach (DataRow drtontai in dtTontaiVattu.Rows)
                             {
-                                ma_vthd = (string)drtontai["Ma_VT"].ToString();
-                                dv_tinh_vt = (string)drtontai["DV_Tinh"].ToString();
+                                ma_vthd = drtontai["Ma_VT"].ToString();
+                                dv_tinh_vt = drtontai["DV_Tinh"].ToString();
                             }
                             if (ma_vthd == "")
                             {
@@ -258,7 +258,6 @@ namespace MIVAVEL.Dal
                     }
                     else
                     {
-                        value = new Object();
                         // When the paired line already exists, the invoice number already stored
                         // in VAT133 replaces the imported one. The SOCT update and the log below
                         // then carry that stored number.
@@ -508,8 +507,8 @@ namespace MIVAVEL.Dal
             {
                 foreach (DataRow dr in dtNguoikhto.Rows)
                 {
-                    dskh_utility.Ma_dt = (string)dr["ma_dt"].ToString();
-                    dskh_utility.Ten_dt = (string)dr["ten_dt"].ToString();
+                    dskh_utility.Ma_dt = dr["ma_dt"].ToString();
+                    dskh_utility.Ten_dt = dr["ten_dt"].ToString();
                     // For an existing record, the representative and address come from the input,
                     // not from the database. They are not written back.
                     dskh_utility.Lanhdao = ho_ten;

@@ -292,7 +292,6 @@ namespace MIVAVEL.Dal
                         else
                         {
 
-                            ID = new object();
                             ID = CommonFunctions.getCellValue("VAT331", "So_HD", "Where Loai =" + kt, conn);
                             if (ID != null)
                             {

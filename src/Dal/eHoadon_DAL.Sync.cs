@@ -265,7 +265,7 @@ namespace MIVAVEL.Dal
                             }
                             else
                             {
-                                object VATsohd = new object();
+                                object VATsohd;
                                 // When the companion entry already exists, it keeps the invoice
                                 // number already stored on its VAT record.
                                 VATsohd = CommonFunctions.getCellValue("VAT331","So_HD", "Where Loai =" +idvat,conn);

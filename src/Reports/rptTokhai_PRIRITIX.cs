@@ -88,17 +88,17 @@ namespace MIVAVEL.Reports
                 lblChitieu31DT.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(row["Chitieu31"].ToString(), DataType.decimalType)), "###,##0");
 
 
-                decimal chitieu32b = new decimal(0);
+                decimal chitieu32b = 0;
                 // Totals are summed from the unrounded amounts, so the printed total may differ by
                 // a unit from the sum of the rounded lines above it.
                 chitieu32b = chitieu28b + chitieu29b + chitieu30b + chitieu31b;
                 lblchitieu32b.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chitieu32b.ToString(), DataType.decimalType)), "###,##0");
 
-                decimal chietu32c = new decimal(0);
+                decimal chietu32c = 0;
                 chietu32c = chitieu28c + chitieu29c + chitieu30c + chitieu31c;
                 lblchitieu32cDT.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chietu32c.ToString(), DataType.decimalType)), "###,##0");
 
-                decimal chitieu32d = new decimal(0);
+                decimal chitieu32d = 0;
                 chitieu32d = chitieu28d + chitieu29d + chitieu30d + chitieu31d;
                 lblChitieu32d.Text = CommonFunctions.formatNumber(Convert.ToDecimal(CommonFunctions.Parse(chitieu32d.ToString(), DataType.decimalType)), "###,##0");
                 // The revenue total shown here is read from the Chitieu32 column, not summed from

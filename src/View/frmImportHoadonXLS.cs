@@ -387,7 +387,7 @@ namespace MIVAVEL.View
                         }
                         else
                         {
-                            CommonFunctions.thongBao((string)"File mẫu báo cáo không tồn tại", NOTIFY.LOI);
+                            CommonFunctions.thongBao("File mẫu báo cáo không tồn tại", NOTIFY.LOI);
                         }
                     }
                 }

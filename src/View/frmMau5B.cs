@@ -242,9 +242,9 @@ namespace MIVAVEL.View
                         string DV_tinh = drChange["DV_tinh"].ToString();
                         string NTE = drChange["NTE"].ToString();
 
-                        decimal Gia_Mua = new decimal(0), So_Luong = new decimal(0), Thanh_Tien = new decimal(0);
-                        decimal CKhau = new decimal(0), Tien_CKhau = new decimal(0), Don_Gia = new decimal(0);
-                        decimal LuuKho = new decimal(0), TyleTTDB = new decimal(0), ThueTTDB = new decimal(0), TyleNK = new decimal(0), ThueNK = new decimal(0), LuongKM = new decimal(0);
+                        decimal Gia_Mua = 0, So_Luong = 0, Thanh_Tien = 0;
+                        decimal CKhau = 0, Tien_CKhau = 0, Don_Gia = 0;
+                        decimal LuuKho = 0, TyleTTDB = 0, ThueTTDB = 0, TyleNK = 0, ThueNK = 0, LuongKM = 0;
 
                         Gia_Mua = (decimal)CommonFunctions.Parse(drChange["Gia_Mua"].ToString(), DataType.decimalType);
                         Don_Gia = (decimal)CommonFunctions.Parse(drChange["Don_Gia"].ToString(), DataType.decimalType);

@@ -221,9 +221,9 @@ namespace MIVAVEL.View
                 // allocation state of that item.
                 decimal gia_tri_con_lai = ccdc_bll.Load_GTconlai(manvt, tk_no, bangtk.So_tk, ID, NgayGS, conn);
                 decimal Ngay_tinh_PB = ccdc_bll.get_maxNGGia(manvt, bangtk.So_tk, ID, NgayGS, conn);
-                decimal Phan_bo = new decimal(0);
+                decimal Phan_bo = 0;
                 Phan_bo = ccdc_bll.getmax_SLPB(manvt, bangtk.So_tk, ID, NgayGS, conn);
-                decimal donGia = new decimal(0);
+                decimal donGia = 0;
                 // The unit price comes from the remaining value only when an allocation quantity
                 // exists. With a quantity of zero or less the row's own Don_Gia is used, which
                 // also avoids dividing by zero. For example, a remaining value of 1,200,000 and a

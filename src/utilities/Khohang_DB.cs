@@ -896,7 +896,6 @@ namespace MIVAVEL.utilities
             {
                 if (!Ma_vt.Trim().Equals(""))
                 {
-                    o = new object();
                     // The catalog name is concatenated into the SQL inside brackets, so it must
                     // come from BangTK and never from user input.
                     o = createCommand("Select DV_tinh From [" + mau_goc + "] Where isPublic =1 and Ma_vt =@Ma_vt", conn, "@Ma_vt", Ma_vt).ExecuteScalar();
@@ -965,7 +964,7 @@ namespace MIVAVEL.utilities
             string TKDC = string.Empty;
             try
             {
-                Object o = new object();
+                Object o;
                 CommonFunctions.openConn(conn);
                 o = createCommand("Select KCCO From BTXK Where TKDC=@TKDC AND KCCO in (Select SO_TK From BangTK Where Left(Mau,1) ='5') and isPublic =1", conn, "@TKDC", So_TK).ExecuteScalar();
                 TKDC = o == null ? "" : o.ToString();

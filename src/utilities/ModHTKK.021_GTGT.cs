@@ -264,8 +264,8 @@ namespace MIVAVEL.utilities
         // at 8 + 5 + 3 = 16. With three invoices, it ends at 8 + 3 + 3 = 14.
         Hang = Hang + 3;
         Hang2 = Hang2 + 3;
-        decimal TCongThue = new decimal(0.0);
-        decimal TCongTien = new decimal(0.0);
+        decimal TCongThue = 0;
+        decimal TCongTien = 0;
         // TienThue holds the summed GiaMua column (r[0]) and Thue holds the summed Thue_vat column
         // (r[1]). So TCongThue gets the amount total and TCongTien gets the tax total.
         TCongThue = TienThue;

@@ -1,13 +1,11 @@
 namespace MIVAVEL.utilities
 {
-    using System;
-
     internal partial class ModHTKK
     {
         public static string HTKKVer = "4.5.5";
         /// <summary>
-        /// Builds the double-quote character from code 0x22 so exports can wrap fields in quotes.
+        /// The double-quote character, which the exports wrap attribute values in.
         /// </summary>
-        public static string Nhaykep = Convert.ToString(Convert.ToChar(Convert.ToInt32((int) 0x22), (IFormatProvider) null));
+        public static string Nhaykep = "\"";
     }
 }
