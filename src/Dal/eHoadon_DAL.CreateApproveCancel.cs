@@ -111,6 +111,7 @@ namespace MIVAVEL.Dal
 
                 DataTable dthh = vattu_bll.loadAllVatTu(bangCT.LOAI, true, conn);
                 decimal tongTienHang = 0;
+                List<decimal> thueDong = new List<decimal>();
                 foreach (DataRow dr in dthh.Rows)
                 {
                     InvoiceDetailAPI _vat = new InvoiceDetailAPI();
@@ -125,6 +126,7 @@ namespace MIVAVEL.Dal
                     // amount 1,000,000 and discount 100,000 give 10 * 900,000 / 100 = 90,000.
                     ThanhTienThue = TongThue * (ThanhTien - TongtienCkhau) / 100;
                     TongThanhTien += ThanhTienThue;
+                    thueDong.Add(ThanhTienThue);
                     _InvoiceDataData.inv_vatAmount = TongThanhTien;
                 }
                 _InvoiceDataData.inv_discountAmount = sumtien;
@@ -193,10 +195,9 @@ namespace MIVAVEL.Dal
                             _vat1.inv_discountAmount += tiencK;
                             _vat1.inv_vatAmount = 0;
                             _vat1.ma_thue = ptram;
-                            decimal thueDong = ptram * ((decimal)CommonFunctions.Parse(dthh.Rows[i]["Thanh_Tien"].ToString(), DataType.decimalType) - (decimal)CommonFunctions.Parse(dthh.Rows[i]["Tien_CKhau"].ToString(), DataType.decimalType)) / 100;
-                            _vat1.inv_vatAmount = thueDong;
+                            _vat1.inv_vatAmount = thueDong[i];
                             _vat1.inv_TotalAmountWithoutVat = Math.Round(dtt,0);
-                            _vat1.inv_TotalAmount = dtt + thueDong + tiencK;
+                            _vat1.inv_TotalAmount = dtt + thueDong[i] + tiencK;
                         }
                         catch (Exception ex)
                         {

@@ -380,6 +380,7 @@ namespace MIVAVEL.Dal
                 // As in the method above, the running totals are class members and keep adding
                 // onto their existing values.
                 decimal tongTienHang = 0;
+                List<decimal> thueDong = new List<decimal>();
                 foreach (DataRow row in dtv.Rows)
                 {
                     InvoiceDetailAPI dkm = new InvoiceDetailAPI();
@@ -394,6 +395,7 @@ namespace MIVAVEL.Dal
                     // Thanh_Tien of 1,000,000 and a discount of 50,000 give 95,000.
                     ThanhTienThue = (TongThue * (ThanhTien - TongtienCkhau)) / 100;
                     TongThanhTien += ThanhTienThue;
+                    thueDong.Add(ThanhTienThue);
                     invoice.inv_vatAmount = TongThanhTien;
                 }
                 invoice.inv_discountAmount = sumtien;
@@ -449,14 +451,13 @@ namespace MIVAVEL.Dal
 
                             // ma_thue receives this row's rate, and the VAT is this row's.
                             decimal ptDong = (decimal)CommonFunctions.Parse(dtv.Rows[i]["Thue_VAT"].ToString(), DataType.decimalType);
-                            decimal thueDong = ptDong * ((decimal)CommonFunctions.Parse(dtv.Rows[i]["Thanh_Tien"].ToString(), DataType.decimalType) - (decimal)CommonFunctions.Parse(dtv.Rows[i]["Tien_CKhau"].ToString(), DataType.decimalType)) / 100;
                             dataINDetail.ma_thue = ptDong;
-                            dataINDetail.inv_vatAmount = thueDong;
+                            dataINDetail.inv_vatAmount = thueDong[i];
                             dataINDetail.inv_TotalAmountWithoutVat = System.Math.Round(dSoTienSauCK,0);
                             // The line total is the rounded-or-raw amount after discount, plus the
                             // VAT figure, plus the discount. For example, 950,000 + 95,000 +
                             // 50,000 = 1,095,000.
-                            dataINDetail.inv_TotalAmount = dSoTienSauCK + thueDong + dTienCK;
+                            dataINDetail.inv_TotalAmount = dSoTienSauCK + thueDong[i] + dTienCK;
                         }
                         catch (Exception ex)
                         {
