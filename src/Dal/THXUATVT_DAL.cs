@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using MIVAVEL.utilities;
@@ -598,7 +599,7 @@ namespace MIVAVEL.Dal
                   foreach (DataRow dr in dt.Rows)
                   {
                       decimal dd = 0;
-                      string tkDK = ";";
+                      HashSet<string> tkDK = new HashSet<string>();
                       foreach (DataRow dr2 in data.Rows)
                       {
                           decimal fs_no = 0, fs_co = 0;
@@ -657,9 +658,9 @@ namespace MIVAVEL.Dal
                           adapter.Update(dt);
                           // The opening balance is added once for each account that has a debit
                           // or a credit column, though the account repeats for each cost item.
-                          if ((IsSoTKNo || IsSoTKCo) && !tkDK.Contains(";" + ma_tk + ";") && bangtkbll.existedSOTK(ma_tk, conn))
+                          if ((IsSoTKNo || IsSoTKCo) && !tkDK.Contains(ma_tk) && bangtkbll.existedSOTK(ma_tk, conn))
                           {
-                              tkDK += ma_tk + ";";
+                              tkDK.Add(ma_tk);
                               dd = dd + MIMETO_FNC.DUDK_DT(ma_tk, tuNgay, ma_dt, conn);
                           }
                           // "IsSoTKNo != false" is the same test as IsSoTKNo.
