@@ -1348,9 +1348,9 @@ namespace MIVAVEL.Dal
             {
                 CommonFunctions.openConn(conn);
                 table_name = quoteName(table_name);
-                // The primary key is declared explicitly as clustered on [ID], with a fixed
-                // constraint name.
-                string sql = "CREATE TABLE [dbo].[" + table_name + "](\r\n                                                    [ID] [int] IDENTITY(1,1) NOT NULL,\r\n                                                    [Cot] [real] NULL,\r\n                                                    [Hang] [real] NULL,\r\n                                                    [Cell_V] [nvarchar](4000) NULL,\r\n                                                    [Cell_P] [nvarchar](4000) NULL,\r\n                                                    CONSTRAINT [PK_Table_1] PRIMARY KEY CLUSTERED ([ID] ASC) WITH (PAD_INDEX  = OFF, STATISTICS_NORECOMPUTE  = OFF, \r\n                                                    IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS  = ON, ALLOW_PAGE_LOCKS  = ON) ON [PRIMARY]) ON [PRIMARY]";
+                // The primary key is declared explicitly as clustered on [ID], its constraint
+                // named after the table.
+                string sql = "CREATE TABLE [dbo].[" + table_name + "](\r\n                                                    [ID] [int] IDENTITY(1,1) NOT NULL,\r\n                                                    [Cot] [real] NULL,\r\n                                                    [Hang] [real] NULL,\r\n                                                    [Cell_V] [nvarchar](4000) NULL,\r\n                                                    [Cell_P] [nvarchar](4000) NULL,\r\n                                                    CONSTRAINT [PK_" + table_name + "] PRIMARY KEY CLUSTERED ([ID] ASC) WITH (PAD_INDEX  = OFF, STATISTICS_NORECOMPUTE  = OFF, \r\n                                                    IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS  = ON, ALLOW_PAGE_LOCKS  = ON) ON [PRIMARY]) ON [PRIMARY]";
                 comm = new SqlCommand(sql, conn);
                 comm.ExecuteNonQuery();
             }

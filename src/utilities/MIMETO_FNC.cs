@@ -1705,7 +1705,7 @@ namespace MIVAVEL.utilities
                           "[Hang] [real] NULL," +
                           "[Cell_V] [nvarchar](150) NULL," +
                           "[Cell_P] [nvarchar](150) NULL," +
-                          "CONSTRAINT [PK_Table_1] PRIMARY KEY CLUSTERED " +
+                          "CONSTRAINT " + QuoteName("PK_" + Bang) + " PRIMARY KEY CLUSTERED " +
                           "([ID] ASC)WITH (PAD_INDEX  = OFF, STATISTICS_NORECOMPUTE  = OFF, IGNORE_DUP_KEY = OFF, ALLOW_ROW_LOCKS  = ON, ALLOW_PAGE_LOCKS  = ON) ON [PRIMARY]" +
                           ") ON [PRIMARY]", conn);
                     sqlcmdc.ExecuteNonQuery();
