@@ -208,5 +208,31 @@ namespace MIVAVEL.Tests
                 Assert.Equal("BV_16", (string)x.Descendants("Cell").Single(c => (string)c.Attribute("CellID") == "D_7").Attribute("CellID2"));
             }
         }
+
+        [Fact]
+        public void CoverPageShowsTheChosenLanguagesCaptionsOverASavedLayout()
+        {
+            string thuMuc = BienTc.layout_dir;
+            System.Globalization.CultureInfo ci = BienTc.ci;
+            try
+            {
+                BienTc.layout_dir = htkk;
+                Directory.CreateDirectory(htkk);
+                new rptBiaBCTC().SaveLayout(Path.Combine(htkk, "rptBiaBCTC.repx"));
+                BienTc.ci = new System.Globalization.CultureInfo("en-US");
+                System.Threading.Thread.CurrentThread.CurrentUICulture = BienTc.ci;
+                BienTc.rm = GetCultureInfo.getCurrentCulture();
+                var bia = new rptBiaBCTC();
+                Assert.Equal("FINANCIAL STATEMENTS", ((DevExpress.XtraReports.UI.XRLabel)typeof(rptBiaBCTC)
+                    .GetField("lblTieude", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(bia)).Text);
+            }
+            finally
+            {
+                BienTc.layout_dir = thuMuc;
+                BienTc.ci = ci;
+                System.Threading.Thread.CurrentThread.CurrentUICulture = ci;
+                BienTc.rm = GetCultureInfo.getCurrentCulture();
+            }
+        }
     }
 }

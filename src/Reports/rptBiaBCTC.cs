@@ -7,8 +7,8 @@ namespace MIVAVEL.Reports
     public partial class rptBiaBCTC : DevExpress.XtraReports.UI.XtraReport
     {
         /// <summary>
-        /// Builds the cover page: designer defaults, then localized captions, then any saved .repx
-        /// layout, then company and year data last so a loaded layout cannot replace them.
+        /// Builds the cover page: designer defaults, then any saved .repx layout, then localized
+        /// captions and company and year data last so a loaded layout cannot replace them.
         /// </summary>
         public rptBiaBCTC()
         {
@@ -16,13 +16,13 @@ namespace MIVAVEL.Reports
             // Must precede RefreshNgonNgu so the resource lookups use the chosen culture; this
             // changes the UI culture of the whole calling thread.
             System.Threading.Thread.CurrentThread.CurrentUICulture = BienTc.ci;
-            RefreshNgonNgu();
 
             String reset = "rptBiaBCTC.repx";
-            // Loading a layout recreates the controls, so the localized captions are lost, but the
-            // company name, address, tax code and year set below are kept.
+            // Loading a layout replaces the captions, so the localized captions, company name,
+            // address, tax code and year are set after it.
             if (Config.rep_exits(reset))
                 this.LoadLayout(BienTc.layout_dir + "\\" + reset);
+            RefreshNgonNgu();
 
             lblNam.Text = BienTc.rm.GetString("tl_nam") + ": " + BienTc.namLamViec;
             lblTenCty.Text = BienTc.TEN_DV;
