@@ -131,6 +131,32 @@ namespace MIVAVEL.Tests
         }
 
         [Fact]
+        public void AnInvoiceNotSubjectToTaxIsIssuedUnderThatTaxCategoryOnEveryLine()
+        {
+            using (var einv = new EInvoiceFixture())
+            using (var conn = congTy("HDDT_KCT", einv))
+            using (new TraLoi())
+            {
+                CommonFunctions.ExecuteQuery("CREATE TABLE Vconfig(ID int, Loai int, TK nvarchar(50), TK_DT nvarchar(50), TuIN bit, DK int, isPublic bit)", conn);
+                CommonFunctions.ExecuteQuery("UPDATE VAT331 SET Mau = '1', Thue_suat = 0, Thue_vat = 0", conn);
+                using (var f = new View.frmHoadonVAT(new BangCTGS { LOAI = 1, TK_CO = "5111", TIEN = 3000000 }, false, "5111", true, "9CT5111", conn))
+                {
+                    f.Show();
+                    Func<string, object> c = n => f.GetType().GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                    ((DevExpress.XtraEditors.CheckEdit)c("ckAutoSoHD")).Checked = true;
+                    typeof(DevExpress.XtraBars.BarItem).GetMethod("PerformClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c("btnTaoHD"), new object[] { null });
+                }
+                string tham;
+                CommandData.ConvertObjectToString<InvoiceDataWS>(false, new HistoryInvoice { InvoiceForm = "1", InvoiceSerial = "C24TAA", FromInvoiceNo = 1, ToInvoiceNo = 1 }, out tham);
+                Result kq;
+                Assert.Equal("", new CommandData { CmdType = Cmd.GetLishHoaDon, CommandObject = tham }.TranferDataAndProcessResult(false, out kq));
+                List<InvoiceDataWS> ds;
+                CommandData.ConvertStringToObject(false, Convert.ToString(kq.Object), out ds);
+                Assert.Equal(new[] { 4, 4 }, ds.Single().ListInvoiceDetailsWS.Select(d => d.TaxRateID));
+            }
+        }
+
+        [Fact]
         public void CancellingAnIssuedInvoiceMarksItCancelledAtTheProviderAndTheStartUpCheckCarriesItIntoTheList()
         {
             using (var einv = new EInvoiceFixture())

@@ -288,8 +288,9 @@ namespace MIVAVEL.Dal
                     _invoiceDetail.Amount = thanhtien;
                     // Inside this loop TaxRateID is recomputed from the numeric rate for every
                     // line, which replaces the value passed in. Rates 0, 5, 10, 7 and 8 map to 1,
-                    // 2, 3, 8 and 9. Any other rate maps to 4.
-                    if (thuesuat == 0)
+                    // 2, 3, 8 and 9. Any other rate maps to 4, and a 4 passed in (not subject to
+                    // tax, rate 0) stays 4.
+                    if (thuesuat == 0 && TaxRateID != 4)
                     {
                         TaxRateID = 1;
                     }
@@ -529,8 +530,9 @@ public string TaoInvoice_BKAV_Auto_HD(int TaxRateID, string tbl_Mau, BangCTGS ba
             _invoiceDetail.Price = dongia;
             _invoiceDetail.Amount = thanhtien;
             // Same per-line mapping as in TaoInvoice_BKAV: 0, 5, 10, 7 and 8 map to 1, 2, 3, 8 and
-            // 9, and everything else maps to 4. This overrides the caller's TaxRateID.
-            if (thuesuat == 0)
+            // 9, and everything else maps to 4. This overrides the caller's TaxRateID, except
+            // that a caller's 4 stays 4.
+            if (thuesuat == 0 && TaxRateID != 4)
             {
                 TaxRateID = 1;
             }
